@@ -1,0 +1,10 @@
+namespace AhpCtrl.CalRelative
+{
+	public enum MatrixAdjustAlgorithm
+	{
+		None,
+		OptimalDirection,
+		IntervalNumber,
+		OptimalDirectionFailed
+	}
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace AhpCtrl
+{
+	public enum ConnLineEnd
+	{
+		ArrayTo,
+		ArrayFrom,
+		ArrayNone
+	}
+}

@@ -1,0 +1,23 @@
+using System.Windows.Forms;
+using OblaNex;
+using Common;
+using DevComponents.DotNetBar;
+
+namespace AhpCtrl
+{
+    public partial class FormGroupMatrixCompare : DevComponents.DotNetBar.Metro.MetroForm
+    {
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (EGy91N7Vcv != null))
+            {
+                EGy91N7Vcv.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,139 @@
+using System;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+
+namespace AhpCtrl
+{
+    public partial class FormQuesSettings : Office2007Form
+    {
+        private string TitleAll__;
+        private string TitleSummary__;
+        private string Summary__;
+        private string TitleNote__;
+        private string Note__;
+        private string TitleContent__;
+        private string Thanks__;
+        private bool IsExportPDF__;
+        private bool IsExportRTF__;
+
+        public string TitleAll
+        {
+            get { return this.TitleAll__; }
+        }
+
+        public string TitleSummary
+        {
+            get { return this.TitleSummary__; }
+        }
+
+        public string Summary
+        {
+            get { return this.Summary__; }
+        }
+
+        public string TitleNote
+        {
+            get { return this.TitleNote__; }
+        }
+
+        public string Note
+        {
+            get { return this.Note__; }
+        }
+
+        public string TitleContent
+        {
+            get { return this.TitleContent__; }
+        }
+
+        public string Thanks
+        {
+            get { return this.Thanks__; }
+        }
+
+        public bool IsExportPDF
+        {
+            get { return this.IsExportPDF__; }
+        }
+
+        public bool IsExportRTF
+        {
+            get { return this.IsExportRTF__; }
+        }
+
+        public FormQuesSettings()
+        {
+            this.InitializeComponent();
+
+            this.TitleAll__ = (string)QuesDefaultText.TitleAll;
+            this.TitleSummary__ = (string)QuesDefaultText.TitleSummary;
+            this.Summary__ = (string)QuesDefaultText.Summary;
+            this.TitleNote__ = (string)QuesDefaultText.TitleNote;
+            this.Note__ = (string)QuesDefaultText.NoteXls1;
+            this.TitleContent__ = (string)QuesDefaultText.TitleContent;
+            this.Thanks__ =  (string)QuesDefaultText.Thanks;
+            this.IsExportPDF__ = true;
+        }
+
+        #region Form events:
+        private void buttonItem1_Click(object sender, EventArgs e)
+        {
+            this.UpdateControl();
+        }
+
+        private void buttonItem2_Click(object sender, EventArgs e)
+        {
+            if (DialogResult.Yes == DevComponents.DotNetBar.MessageBoxEx.Show(QuesDefaultText.SetDefaultTextConfirm,
+                MessageBoxCaption.Hint,
+                MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+            {
+                this.UpdateControl();
+            }
+
+        }
+
+        private void buttonNomal_Click(object sender, EventArgs e)
+        {
+            this.SaveControl();
+        }
+
+        private void buttonOK_Click(object sender, EventArgs e)
+        {
+            this.SaveControl();
+        }
+
+        #endregion
+
+        #region Save and Update contorl:
+        private void UpdateControl()
+        {
+            this.textBoxTitleAll.Text = QuesDefaultText.TitleAll;
+            this.textBoxTitleAnalysis.Text = QuesDefaultText.TitleSummary;
+            this.textBoxAnalysis.Text = QuesDefaultText.Summary;
+            this.textBoxTitleNote.Text = QuesDefaultText.TitleNote;
+            this.textBoxNote.Text = QuesDefaultText.NoteXls1;
+            this.textBoxTitleContent.Text = QuesDefaultText.TitleContent;
+            this.textBoxThanks.Text = QuesDefaultText.Thanks;
+        }
+
+        private void SaveControl()
+        {
+            this.TitleAll__ = (string)this.textBoxTitleAll.Text.Trim();
+            this.TitleSummary__ = (string)this.textBoxTitleAnalysis.Text.Trim();
+            this.Summary__ = (string)this.textBoxAnalysis.Text.Trim();
+            this.TitleNote__ = (string)this.textBoxTitleNote.Text.Trim();
+            this.Note__ = (string)this.textBoxNote.Text.Trim();
+            this.TitleContent__ = (string)this.textBoxTitleContent.Text.Trim();
+            this.Thanks__ = (string)this.textBoxThanks.Text.Trim();
+            if (this.radioButtonExportPDF.Checked)
+            {
+                this.IsExportPDF__ = true;
+            }
+            else
+            {
+                this.IsExportPDF__ = false;
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,223 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Netron.GraphLib;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Metro;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.Editors;
+using AhpCtrl.Document;
+using AhpCtrl.CalRelative;
+using ZedGraph;
+using OblaNex;
+
+namespace AhpCtrl
+{
+    /// <summary>
+    /// 显示权重计算结果详细信息
+    /// </summary>
+    public partial class FormResultDetail : MetroForm
+    {
+        /// <summary>
+        /// 填充各项目的加权结果列表
+        /// </summary>
+        private void FillSuperGridRows(int itemIndex, ArrayList list, ListViewGroup insertInto)
+        {
+            JudgeMatrix jm = null;
+            list.Clear();
+            list.Add(ebNGelJ0CZHoymTYqK9U());
+            list.Add(P31PVdJ0zCIP5XrljpVH());
+            InsertListRow(list, insertInto, true, ListRowDataType.MiddleItem);
+            TextValuePair tvpair = null;
+            List<TextValuePair> list2 = new List<TextValuePair>(CFUvoxdmpX.Items.Count);
+            if (QNjvsHr97s && s0ivllqfmM != AggregateType.MatrixAggregateAri && s0ivllqfmM != AggregateType.MatrixAggregateGeo)
+            {
+                Expert expert = null;
+                foreach (Expert ex in LC5v2nGwQ7.Experts)
+                {
+                    if (ex.IsActive)
+                    {
+                        expert = ex;
+                        break;
+                    }
+                }
+                if (expert == null)
+                {
+                    MessageBox.Show(this, (string)JGhg49JPEky8HysFBCwd(33820), (string)JGhg49JPEky8HysFBCwd(1538), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
+            }
+            for (int i = 0; i < CFUvoxdmpX.Matrixs.Count; i++)
+            {
+                jm = (JudgeMatrix)CFUvoxdmpX[i];
+                foreach (Shape shape in (ArrayList)LC5v2nGwQ7.Layers[itemIndex])
+                {
+                    if (shape.Id != jm.ProjectTreeNode)
+                        continue;
+                    tvpair = new TextValuePair(shape.Id, (string)shape.ConnectorText, jm.Weight);
+                    list2.Add(tvpair);
+                }
+            }
+            list2.Sort(IDBv3poUZM);
+            for (int j = 0; j < list2.Count; j++)
+            {
+                list.Clear();
+                list.Add(list2[j].Text);
+                if (Math.Abs((list2[j].Value + 1.0)) < 1e-5)
+                {
+                    list.Add(JGhg49JPEky8HysFBCwd(51938));
+                }
+                else
+                {
+                    list.Add(list2[j].Value.ToString((string)JGhg49JPEky8HysFBCwd(46698)));
+                }
+                InsertListRow(list, insertInto, false, ListRowDataType.MiddleItem);
+            }
+        }
+
+        /// <summary>
+        /// 填充主表格控件
+        /// </summary>
+        private void FillSuperGridRows(Expert Father, long OwnerProjectID)
+        {
+            string tmp;
+            JudgeMatrixs rm;
+            JudgeMatrix om;
+            ArrayList list;
+
+            if (Father != null)
+                rm = (JudgeMatrixs)Father.Matrixs;
+            else
+                rm = CFUvoxdmpX;
+            om = (JudgeMatrix)rm.FindMatrix(OwnerProjectID);
+
+            if (tgDvRAxSs3)
+                tmp = "";
+            else
+                tmp = string.Concat(JGhg49JPEky8HysFBCwd(110870), GGUpU5J0T29lfVj6wT22(), om.CalConsistencyRatio().ToString((string)JGhg49JPEky8HysFBCwd(46698)));
+
+            f7QSKd5N7n.Text = string.Concat(new string[]
+            {
+                LC5v2nGwQ7.GetNodeText(om.ProjectTreeNode).ToString(),
+                (string)JGhg49JPEky8HysFBCwd(34812),
+                (string)q3nNhcJ0BvkopHxaAjIV(),
+                om.CalWeightiness(tgDvRAxSs3, kcxvmeK4Ic, vtcvjKrfDo, bPxvXiH346).ToString((string)JGhg49JPEky8HysFBCwd(46698)),
+                (string)JGhg49JPEky8HysFBCwd(110870),
+                (string)svwZRIJ0d91QmRh9iL1f(),
+                kK7iM6at4F,
+                (string)KDBGvQJ0ACLUPqE6cCop(),
+                om.Weight.ToString((string)JGhg49JPEky8HysFBCwd(46698)),
+                tmp,
+                (string)JGhg49JPEky8HysFBCwd(52036)
+            });
+
+            h6ZSP0MZWZ.Items.Clear();
+
+            list = new ArrayList(16);
+            list.Add(LC5v2nGwQ7.GetNodeText(om.ProjectTreeNode).ToString());
+            for (int j = 0; j < om.CriteriaNumber; j++)
+            {
+                list.Add(LC5v2nGwQ7.GetNodeText(om.GetItemTreeNode(j)).ToString());
+            }
+            list.Add(JGhg49JPEky8HysFBCwd(51930));
+            InsertAMatrixListRow(list, true, ListRowDataType.Matrix);
+
+            List<double> nums = new List<double>();
+            List<string> Captions = new List<string>();
+            for (int i = 0; i < om.CriteriaNumber; i++)
+            {
+                list.Clear();
+                list.Add(LC5v2nGwQ7.GetNodeText(om.GetItemTreeNode(i)).ToString());
+                for (int j = 0; j < om.CriteriaNumber; j++)
+                {
+                    if (Math.Abs((om.GetElement(i, j) + 1.0)) < 1e-5)
+                        list.Add(JGhg49JPEky8HysFBCwd(51938));
+                    else
+                        list.Add(om.GetElement(i, j).ToString((string)JGhg49JPEky8HysFBCwd(46698)));
+                }
+                list.Add(om.GetItemWeight(i).ToString((string)JGhg49JPEky8HysFBCwd(46698)));
+                InsertAMatrixListRow(list, false, ListRowDataType.Matrix);
+                nums.Add(om.GetItemWeight(i));
+                Captions.Add((string)LC5v2nGwQ7.GetNodeText(om.GetItemTreeNode(i)));
+            }
+
+            List<Color> cs = new List<Color>(nums.Count);
+            OblaNexConsts ctsConst = new OblaNexConsts();
+            for (int i = 0; i < nums.Count; i++)
+            {
+                cs.Add(ctsConst.ColorList[i % ctsConst.ColorList.Count()]);
+            }
+            EmbeddedChartControlAndInformation(nums, Captions, cs);
+        }
+
+        private void EmbeddedChartControlAndInformation(List<Double> cost,List<String> cl,List<Color> cls)
+        {
+            EmbeddedChartControl(cost,cl,cls);
+            NoEmbeddedChartControl(cost, cl, cls);
+        }
+        /// <summary>
+        /// 内嵌图表方式
+        /// </summary>
+        private void EmbeddedChartControl (List<Double> cost, List<String> l,List<Color> m)
+        {
+            GraphPane myPane = i6jSR5WS15.GraphPane;
+
+            i6jSR5WS15.IsShowPointValues = true;
+            i6jSR5WS15.PointValueEvent += new ZedGraphControl.PointValueHandler(b83vGt7wcM);
+            this.i6jSR5WS15.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(this.MyContextMenuBuilder);
+            myPane.Chart.Fill = new Fill(
+                System.Drawing.Color.White, System.Drawing.Color.LightGray, 45.0F);
+
+            // Rebuild the curves
+            i6jSR5WS15.ZoomOutAll(myPane);
+            myPane.CurveList.Clear();
+            myPane.GraphObjList.Clear();
+            myPane.YAxis.Scale.Max = 1;
+            myPane.YAxis.Scale.Min = 0;
+            myPane.YAxis.Scale.IsVisible = true;
+            myPane.YAxis.Scale.Is129 = false;
+            myPane.YAxis.MajorGrid.IsVisible = true;
+            myPane.Title.Text = UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(119508);
+            myPane.Title.IsVisible = false;
+            myPane.XAxis.Title.Text = null;
+            myPane.YAxis.Title.Text = null;
+            for (int i = 0; i < cost.Count; i++)
+            {
+                double[] y = new double[1];
+                y[0] = cost[i];
+                BarItem curve = myPane.AddBar(null, null, y, m[i]);
+                curve.Tag = l[i];
+                curve.Bar.Fill = new Fill(m[i], Color.White, m[i]);
+            }
+            myPane.XAxis.Type = ZedGraph.AxisType.Text;
+            this.i6jSR5WS15.AxisChange();
+            BarItem.CreateBarLabels(myPane, false, UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(46698), true);
+            this.i6jSR5WS15.Invalidate();
+        }
+
+        /// <summary>
+        /// 非图表方式
+        /// </summary>
+        private void NoEmbeddedChartControl(List<Double> cost, List<String> l, List<Color> m)
+        {
+        }
+
+        /// <summary>
+        /// 定制鼠标右击时菜单栏选项
+        /// </summary>
+        private void MyContextMenuBuilder(ZedGraphControl sender, ContextMenuStrip menuStrip, Point mousePt, ZedGraphControl.ContextMenuObjectState objState)
+        {
+            foreach (ToolStripMenuItem toolStripMenuItem in menuStrip.Items)
+            {
+                if ((string)toolStripMenuItem.Tag == (string)JGhg49JPEky8HysFBCwd(107410))
+                {
+                    menuStrip.Items.Remove(toolStripMenuItem);
+                    return;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,293 @@
+using System;
+ using System.Collections;
+using System.Windows.Forms;
+
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Metro;
+
+using AhpCtrl.CalRelative;
+using AhpCtrl.Document;
+using AhpCtrl.Basic;
+
+ 
+
+namespace AhpCtrl
+{
+    /// <summary>
+    /// 显示层次分析法结果和详细数据
+    /// 1、权重结果
+    /// 2、最大特征值
+    /// 3、CI,CR
+    /// </summary>
+    public partial class FormResultDetail : MetroForm
+    {
+        /// <summary>
+        /// 创建明细列表的分组
+        /// </summary>
+        /// <param name="key"></param>
+        /// <param name="header"></param>
+        /// <param name="dataType"></param>
+        /// <returns></returns>
+        private ListViewGroup CreateDetailGroup(string key, string header, ListRowDataType dataType)
+        {
+            ListViewGroup group;
+
+            group = new ListViewGroup(key, header);
+            group.Tag = dataType;
+
+            if (dLZiIZEYs7.Groups.Add(group) == -1)
+            {
+                return null;
+            }
+            return group;
+        }
+
+        /// <summary>
+        /// 绘制列表的某行的数据
+        /// </summary>
+        /// <param name="cols"></param>
+        /// <param name="group"></param>
+        /// <param name="isFirstRow"></param>
+        /// <param name="dataType"></param>
+        public void InsertListRow(ArrayList cols, ListViewGroup group, bool isFirstRow, ListRowDataType dataType)
+        {
+            ListViewItem lvi;
+            ListViewItem.ListViewSubItem lsi;
+
+            if (cols.Count > 128)
+            {
+                AhpMetroMessageBox.Show(this, "传入参数过长", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            lvi = (ListViewItem)dLZiIZEYs7.Items.Add((string)cols[0]);                   
+            for (int i = 1; i < cols.Count; i++)
+            {
+                lsi = (ListViewItem.ListViewSubItem)lvi.SubItems.Add((string)cols[i]);
+                if (isFirstRow)
+                {
+                    lsi.BackColor = HZjvEeIHQ2;
+                }
+                else
+                {
+                    lsi.BackColor = CBNvtGAfw7;
+                }
+            }
+
+            lvi.BackColor = HZjvEeIHQ2;
+            lvi.UseItemStyleForSubItems = false;
+            lvi.Tag = dataType;
+            lvi.Group = group;
+            dLZiIZEYs7.SmallImageList = dSlvpL1qHn;
+        }
+
+        public void InsertAMatrixListRow(ArrayList cols, bool isFirstRow, ListRowDataType dataType)
+        {
+            ListViewItem lvi;
+            ListViewItem.ListViewSubItem lsi;
+
+            if (I23i78CC5j == null)
+            {
+                I23i78CC5j = new ListViewGroup("_matrixGroup", "_matrixGroup");
+                h6ZSP0MZWZ.Groups.Add(I23i78CC5j);
+            }
+
+            if (cols.Count > 128)
+            {
+                AhpMetroMessageBox.Show(this, "传入参数过长", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            lvi = (ListViewItem)h6ZSP0MZWZ.Items.Add((string)cols[0]);
+            for (int i = 1; i < cols.Count; i++)
+            {
+                lsi = (ListViewItem.ListViewSubItem)lvi.SubItems.Add((string)cols[i]);
+                if (isFirstRow)
+                {
+                    lsi.BackColor = HZjvEeIHQ2;
+                }
+                else
+                {
+                    lsi.BackColor = CBNvtGAfw7;
+                }
+            }
+
+            lvi.BackColor = HZjvEeIHQ2;
+            lvi.UseItemStyleForSubItems = false;
+            lvi.Tag = dataType;
+            lvi.Group = I23i78CC5j;
+            h6ZSP0MZWZ.SmallImageList = dSlvpL1qHn;
+        }
+        //检验名称是否已经被占用
+        private bool CheckNames(string name)
+        {
+            int i;
+
+            for (i = 0; i < p9FvuB33gU.Count; i++)
+            {
+                if (((string)p9FvuB33gU[i]) == name)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 为指标添加选择菜单
+        /// </summary>
+        private void AddButton()
+        {
+            ButtonItem bi;
+            string name;
+            Expert expert;
+            JudgeMatrixs matrixs;
+            int i;
+
+            if (QNjvsHr97s)
+            {
+                expert = null;
+                foreach (Expert item in LC5v2nGwQ7.Experts)
+                {
+                    if (item.IsValid)
+                    {
+                        expert = item;
+                        break;
+                    }
+                }
+
+                if (expert == null)
+                {
+                    AhpMetroMessageBox.Show(this, "没有有效的专家", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                matrixs = expert.JudgeMatrixs;
+            }
+            else
+            {
+                matrixs = CFUvoxdmpX;
+            }
+
+            for (i = 0; i < matrixs.Count; i++)
+            {
+                name = (string)LC5v2nGwQ7.FindIndex(matrixs[i].Id).Name;
+
+                bi = new ButtonItem();
+                bi.ButtonStyle = eButtonStyle.ImageAndText;
+                bi.Name = "btnIndex" + matrixs[i].Id.ToString();
+                bi.Text = name;
+                bi.Click += new EventHandler(IndexButtonClick);
+                bi.Checked = true;
+                bi.ButtonStyle = eButtonStyle.ImageAndText;
+                bi.OptionGroup = "resultGroup";
+                bi.ColorTable = eButtonColor.Flat;
+                bi.Tooltip = "indexButton";
+                bi.Tag = matrixs[i].Id;
+
+                gZ1SVSLYXm.Items.Add(bi);
+            }
+        }
+
+        /// <summary>
+        /// 为专家添加选择菜单
+        /// </summary>
+        private void AddButtonRow()
+        {
+            ButtonItem bi;
+            string name;
+            Expert expert;
+            double weight;
+            int i, j;
+            int number;
+
+            if (s0ivllqfmM == AggregateType.MatrixAggregateAri || s0ivllqfmM == AggregateType.MatrixAggregateGeo)
+            {
+                name = "专家组合(各个有效专家权重相等)";
+
+                bi = new ButtonItem();
+                bi.ButtonStyle = eButtonStyle.ImageAndText;
+                bi.Name = "btnExpertAggregate";
+                bi.Text = name;
+                bi.Click += new EventHandler(i7lvrbbCio);
+                bi.Checked = true;
+                bi.ButtonStyle = eButtonStyle.ImageAndText;
+                bi.OptionGroup = "resultGroup";
+                bi.ColorTable = eButtonColor.Flat;
+                bi.Tooltip = "aggregateButton";
+                bi.Tag = null;
+
+                AtTSSXe1cA.Items.Add(bi);
+            }
+
+            for (i = 0; i < LC5v2nGwQ7.Experts.Count; i++)
+            {
+                expert = (Expert)LC5v2nGwQ7.Experts[i];
+                if (!CheckNames(expert.Id))
+                {
+                    continue;
+                }
+
+                //只有一个专家或未设置权重时各个有效专家权重相等
+                if (expert.Weight == -1d || Vu4vyBtLly == true)
+                {
+                    number = 0;
+                    for (j = 0; j < LC5v2nGwQ7.Experts.Count; j++)
+                    {
+                        if (((Expert)LC5v2nGwQ7.Experts[j]).IsValid != true)
+                        {
+                            continue;
+                        }
+                        number++;
+                    }
+                    weight = 1.0d / number;
+                }
+                else
+                {
+                    weight = expert.Weight;
+                }
+
+                name = expert.Id + "(" + weight.ToString("#0.0000") + ")";
+
+                bi = new ButtonItem();
+                bi.ButtonStyle = eButtonStyle.ImageAndText;
+                bi.Name = "btnExpert" + expert.Id;
+                bi.Text = name;
+                bi.Click += new EventHandler(i7lvrbbCio);
+                bi.Checked = true;
+                bi.ButtonStyle = eButtonStyle.ImageAndText;
+                bi.OptionGroup = "resultGroup";
+                bi.ColorTable = eButtonColor.Flat;
+                bi.Tooltip = "expertButton";
+                bi.Tag = expert;
+
+                AtTSSXe1cA.Items.Add(bi);
+            }
+        }
+
+        /// <summary>
+        /// 指标菜单项响应
+        /// </summary>
+        private void IndexButtonClick(object sender, EventArgs e)
+        {
+            Expert expert;
+            ButtonItem bi;
+            int i;
+
+            expert = null;
+            if (QNjvsHr97s)
+            {
+                for (i = 0; i < AtTSSXe1cA.Items.Count; i++)
+                {
+                    bi = AtTSSXe1cA.Items[i] as ButtonItem;
+                    if (bi.Checked)
+                    {
+                        expert = bi.Tag as Expert;
+                        break;
+                    }
+                }
+            }
+
+            ewIvIDKvbi(expert, (long)(sender as ButtonItem).Tag);
+        }
+    }
+}

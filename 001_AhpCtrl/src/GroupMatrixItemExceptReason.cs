@@ -1,0 +1,11 @@
+using System;
+
+namespace AhpCtrl
+{
+    public class GroupMatrixItemExceptReason
+    {
+        public static String BigDiff;
+        public static String NA;
+        public static String InCompatible;
+    };
+}

@@ -1,0 +1,246 @@
+using AhpCtrl.CalRelative;
+using AhpCtrl.Document;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+using AhpCtrl;
+
+namespace AhpCtrl
+{
+    /// <summary>
+    /// 判断矩阵检查的UI组件
+    /// </summary>
+    public partial class MatrixCheckCtrl : DevComponents.DotNetBar.Controls.SlidePanel
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void ShowMatrixCheckResult(MatrixCheckResult e, bool l = true)
+        {
+            JudgeMatrixs judgeMatrixs = null;
+            JudgeMatrix judgeMatrix = null;
+            Expert ex = null;
+            ListView lv;
+            DevComponents.DotNetBar.LabelX lbl, lbl1;
+            string w, crText1, crText2, w2;
+            double w3, w4;
+            ArrayList assignedValueList, actualValueList, isGroupValueList;
+            List<double> drawSizeList;
+            List<string> drawLabelList;
+            List<Color> drawColorsList;
+            OblaNex.OblaNexConsts acc;
+            int pairCount;
+            double rate;
+            object rateDesc;
+            int i, j;
+
+            eUS40MM9IU = null;
+
+            if (LVyXtNlPo0g5ISyPdDU(e) > 0L)
+            {
+                foreach (Expert f in s82bJul0WWacoeayeof(X9Z4HJD3cE))
+                {
+                    if (gU7cTrljMeNoFXH3iff(f) != LVyXtNlPo0g5ISyPdDU(e))
+                        continue;
+                    ex = f;
+                    break;
+                }
+            }
+
+            lv = PNQwUhm5mS;
+            lbl = tkXwhJktX3;
+            lbl1 = QKpBLrp4GE;
+
+            if (l)
+            {
+                if (kVKKE5lWAp6MMbhAuaO(e) == MatrixAdjustAlgorithm.IntervalNumber)
+                {
+                    if (KVYpwLll9FmBBTj7sDo(e) <= 0.1)
+                    {
+                        lbl.Text = (string)AVJulhlGIhwZDKWpwWH();
+                    }
+                    else
+                    {
+                        lv = M0aaYU4UkQ;
+                        lbl = D19NCAefLo;
+                        lbl.Text = (string)vrTmKClgtVyWu1qw3ej();
+                        lbl1 = wPZB8WGb7G;
+                    }
+                }
+                else if (kVKKE5lWAp6MMbhAuaO(e) == MatrixAdjustAlgorithm.OptimalDirection)
+                {
+                    if (CAyxoWlfsaqt9wbOJTR(e) == 1)
+                    {
+                        lv = NpfDd5ays3;
+                        lbl = YGuBeah6sb;
+                        lbl.Text = (string)vGt36Hl7sFHad3G4dem();
+                        lbl1 = GfQBxEnOsI;
+                    }
+                    else
+                    {
+                        lv = m7pf4eR3rM;
+                        lbl = E2bDfr1liq;
+                        pairCount = dE6fFSlZl0iYNbdbVSP(e) * (dE6fFSlZl0iYNbdbVSP(e) - 1) / 2;
+                        rate = (double)CAyxoWlfsaqt9wbOJTR(e) / pairCount;
+                        if (rate < 0.133333)
+                            rateDesc = FB17MalYAmNju09ZuAQ();
+                        else if (rate < 0.31)
+                            rateDesc = h7KNCtlIGUDW8U2TRH2();
+                        else
+                            rateDesc = LEPKx4lLbHbOKtVELvH();
+                        lbl.Text = string.Concat(ykFuymlhk2XtWZuafcT(), CAyxoWlfsaqt9wbOJTR(e).ToString(), kgJwI7laIUsuoXBAe58(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
+                        lbl1 = a5vBWxhXnf;
+                    }
+                }
+                else if (kVKKE5lWAp6MMbhAuaO(e) == MatrixAdjustAlgorithm.OptimalDirectionFailed)
+                {
+                    lv = sYTNE5mh5X;
+                    lbl = hK2ZlPtY5I;
+                    lbl.Text = (string)G075GClspUvb9h7eVjP();
+                    lbl1 = AQdBAINFeo;
+                }
+            }
+            else
+            {
+                lv = zStBzaPGZx;
+                lbl = rqIOfVyxiS;
+                lbl1 = thNOZgKacg;
+                if (kVKKE5lWAp6MMbhAuaO(e) == MatrixAdjustAlgorithm.IntervalNumber)
+                {
+                    if (KVYpwLll9FmBBTj7sDo(e) <= 0.1)
+                        lbl.Text = (string)AVJulhlGIhwZDKWpwWH();
+                }
+                else if (kVKKE5lWAp6MMbhAuaO(e) == MatrixAdjustAlgorithm.OptimalDirection)
+                {
+                    pairCount = dE6fFSlZl0iYNbdbVSP(e) * (dE6fFSlZl0iYNbdbVSP(e) - 1) / 2;
+                    rate = (double)CAyxoWlfsaqt9wbOJTR(e) / pairCount;
+                    if (rate < 0.133333)
+                        rateDesc = FB17MalYAmNju09ZuAQ();
+                    else if (rate < 0.31)
+                        rateDesc = h7KNCtlIGUDW8U2TRH2();
+                    else
+                        rateDesc = LEPKx4lLbHbOKtVELvH();
+                    lbl.Text = string.Concat(ykFuymlhk2XtWZuafcT(), CAyxoWlfsaqt9wbOJTR(e).ToString(), kgJwI7laIUsuoXBAe58(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
+                }
+            }
+
+            if (ex != null)
+                judgeMatrixs = (JudgeMatrixs)SQxLVHlR8ESSiEeFKd7(ex);
+            else
+                judgeMatrixs = H3446oe2sW;
+
+            judgeMatrix = (JudgeMatrix)oyyuGTlSCsZXBOyf4U4(judgeMatrixs, RdRuDPlT6CM85iD3QLT(e));
+
+            XFcBExNTIL.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
+            WQmBjlZ62C.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
+            YcQBmHt2gJ.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
+            JT7BR8I1eI.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
+            XAMBt1gsg6.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
+            QioOU9k9Os.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
+
+            #region 权重描述
+
+            switch (XDVW26luWFvrGSsWFmC(judgeMatrix))
+            {
+                case MatrixAdjustAlgorithm.None:
+                    w = "";
+                    break;
+                case MatrixAdjustAlgorithm.OptimalDirection:
+                    w = (string)QH419jloHy4K27ac9pf();
+                    break;
+                case MatrixAdjustAlgorithm.OptimalDirectionFailed:
+                    w = (string)UKjM36l5vVfK7EY8hOq();
+                    break;
+                default:
+                    w = (string)YaLCDQlBnyCw8g2fVaL();
+                    break;
+            }
+
+            w3 = judgeMatrix.CalWeightinessOri(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
+            crText1 = hHb4eO0VNM ? "" : YZ3Vm4ldhtF22QOjumw(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
+            w4 = judgeMatrix.CalWeightiness(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
+            crText2 = hHb4eO0VNM ? "" : YZ3Vm4ldhtF22QOjumw(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
+            w2 = string.Concat(new object[] { BAcFgclAK9Pyx1P4Rfv(), crText1, PU7PvxWANcBevX39c42(51912), OHD8EIlecOJSaUgvu2D(), crText2 });
+
+            if (Math.Abs(w3 - w4) < 1e-06)
+            {
+                lbl1.Text = string.Concat(new object[] { w3.ToString((string)PU7PvxWANcBevX39c42(46698)), PU7PvxWANcBevX39c42(51922), w.Length != 0 ? string.Concat(w, PU7PvxWANcBevX39c42(51922)) : "", w2 });
+            }
+            else
+            {
+                lbl1.Text = string.Concat(new object[] { BAcFgclAK9Pyx1P4Rfv(), w3.ToString((string)PU7PvxWANcBevX39c42(46698)), PU7PvxWANcBevX39c42(51912), OHD8EIlecOJSaUgvu2D(), w4.ToString((string)PU7PvxWANcBevX39c42(46698)), PU7PvxWANcBevX39c42(51922), w.Length != 0 ? string.Concat(w, PU7PvxWANcBevX39c42(51922)) : "", w2 });
+            }
+
+            #endregion
+
+            #region 判断矩阵列表
+
+            lv.Items.Clear();
+            assignedValueList = new ArrayList(16);
+            actualValueList = new ArrayList(16);
+            isGroupValueList = new ArrayList(16);
+
+            assignedValueList.Add(lUqIjNlFnZpbLSiJ2rc(vloKgplvBtfmGFlK6UF(X9Z4HJD3cE, AVJiw2l4nVN1rD4t6r9(judgeMatrix))));
+            for (i = 0; i < JjVTYalMQbOaVLFEAfg(judgeMatrix); i++)
+            {
+                assignedValueList.Add(lUqIjNlFnZpbLSiJ2rc(vloKgplvBtfmGFlK6UF(X9Z4HJD3cE, mH6VS0lwU9KDZMCcDEP(judgeMatrix, i))));
+            }
+            assignedValueList.Add(PU7PvxWANcBevX39c42(51930));
+            InsertAMatrixListRow(lv, assignedValueList, true, ListRowDataType.Matrix, null, null);
+
+            drawSizeList = new List<double>();
+            drawLabelList = new List<string>();
+
+            for (i = 0; i < JjVTYalMQbOaVLFEAfg(judgeMatrix); i++)
+            {
+                assignedValueList.Clear();
+                actualValueList.Clear();
+                isGroupValueList.Clear();
+
+                assignedValueList.Add(lUqIjNlFnZpbLSiJ2rc(vloKgplvBtfmGFlK6UF(X9Z4HJD3cE, mH6VS0lwU9KDZMCcDEP(judgeMatrix, i))));
+                actualValueList.Add("");
+                isGroupValueList.Add(false);
+
+                for (j = 0; j < JjVTYalMQbOaVLFEAfg(judgeMatrix); j++)
+                {
+                    if (Math.Abs(CQaUQVlHPM4PpvCGdPK(judgeMatrix, i, j) + 1d) < 1e-05)
+                    {
+                        assignedValueList.Add(PU7PvxWANcBevX39c42(51938));
+                        actualValueList.Add(PU7PvxWANcBevX39c42(51938));
+                        isGroupValueList.Add(false);
+                    }
+                    else
+                    {
+                        assignedValueList.Add(CQaUQVlHPM4PpvCGdPK(judgeMatrix, i, j).ToString((string)PU7PvxWANcBevX39c42(46698)));
+                        actualValueList.Add(zelPOylpiR3tjKaTtTb(judgeMatrix, i, j).ToString((string)PU7PvxWANcBevX39c42(46698)));
+                        if (i >= j)
+                            isGroupValueList.Add(false);
+                        else
+                            isGroupValueList.Add(true);
+                    }
+                }
+
+                assignedValueList.Add(vlKTi6lUf06L42xJYAs(judgeMatrix, i).ToString((string)PU7PvxWANcBevX39c42(46698)));
+                InsertAMatrixListRow(lv, assignedValueList, false, ListRowDataType.Matrix, actualValueList, isGroupValueList);
+
+                drawSizeList.Add(vlKTi6lUf06L42xJYAs(judgeMatrix, i));
+                drawLabelList.Add((string)vloKgplvBtfmGFlK6UF(X9Z4HJD3cE, mH6VS0lwU9KDZMCcDEP(judgeMatrix, i)));
+            }
+
+            #endregion
+
+            #region 图形颜色
+
+            drawColorsList = new List<Color>(drawSizeList.Count);
+            acc = new OblaNex.OblaNexConsts();
+            for (i = 0; i < drawSizeList.Count; i++)
+            {
+                drawColorsList.Add(acc.ColorList[i % acc.ColorList.Length]);
+            }
+
+            #endregion
+        }
+    }
+}

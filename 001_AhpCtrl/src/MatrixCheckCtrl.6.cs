@@ -1,0 +1,293 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using AhpCtrl.Document;
+using AhpCtrl.CalRelative;
+using AhpCtrl.Xml;
+using AhpCtrl.RichTextPanel;
+using Netron.GraphLib;
+
+namespace AhpCtrl
+{
+    /// <summary>
+    /// 判断矩阵一致性检验界面控件
+    /// </summary>
+    public partial class MatrixCheckCtrl : DevComponents.DotNetBar.Controls.SlidePanel
+    {
+        //选择专家，展示该专家判断矩阵的一致性检验结果
+        private void c094MhS45q(object e, EventArgs l)
+        {
+            if (this.RhFOHQ3fO1.Items.Count <= 0)
+                return;
+
+            if (this.RhFOHQ3fO1.SelectedItem == null)
+                return;
+
+            if (this.RhFOHQ3fO1.SelectedItem.Tag == null)
+                return;
+
+            Expert ex = null;
+            long egs = (long)this.RhFOHQ3fO1.SelectedItem.Tag;
+
+            //根据专家Id,获取专家对象
+            foreach (Expert exp in this.X9Z4HJD3cE.ExpertsCollection)
+            {
+                if (exp.ExpertSortNumber == egs)
+                {
+                    ex = exp;
+                    break;
+                }
+            }
+
+            if (ex == null)
+            {
+                MessageBox.Show("请修改完不一致的矩阵之后，再查看该类矩阵的检验结果", "判断矩阵一致性", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+
+            this.lq54KFb014(ex, false);
+
+            if (this.HWxO53vDL7.Items.Count > 0)
+            {
+                (this.HWxO53vDL7.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
+                MatrixCheckResult mcResult = (this.HWxO53vDL7.Items[0] as DevComponents.DotNetBar.ButtonItem).Tag as MatrixCheckResult;
+                this.VshKkKSHIN(mcResult, false);
+            }
+        }
+
+        //判断矩阵一致性检验结果展示
+        private void lq54KFb014(Expert ex, bool isGroup)
+        {
+            DevComponents.DotNetBar.ItemPanel currentitempanel = null;
+            //判断矩阵对象的集合
+            JudgeMatrixs modeljudgematrixs = null;
+            string strmsg = null;
+            DevComponents.DotNetBar.ButtonItem mcresult = null;
+
+            if (!isGroup)
+                this.WBF436W6mBsKohaUXe5(this.HWxO53vDL7.Items);
+
+            modeljudgematrixs = ex.JudgeMatrixs;
+            if (modeljudgematrixs == null)
+                return;
+
+            for (int nCount = 0; nCount < modeljudgematrixs.Count; nCount++)
+            {
+                if (modeljudgematrixs[nCount].mDimension == 0)
+                    continue;
+
+                //与判断矩阵相关的检验结果
+                MatrixCheckResult m = null;
+                foreach (MatrixCheckResult result in this.WYj4bLSgrq)
+                {
+                    if (this.koK4gwUaHa)
+                    {
+                        if (result.mExpertSortNumber != ex.ExpertSortNumber)
+                            continue;
+                    }
+                    if (result.mMatrixIndex != modeljudgematrixs[nCount].GetIndex())
+                        continue;
+                    m = result;
+                    break;
+                }
+                if (m == null)
+                    continue;
+
+                if (!isGroup)
+                {
+                    currentitempanel = this.HWxO53vDL7;
+                }
+                else
+                {
+                    if (m.mMatrixType == MatrixAdjustAlgorithm.IntervalNumber)
+                    {
+                        if (m.mCheckValues - 0.1 <= 1e-05)
+                            currentitempanel = this.WNhwo3ef9i;
+                        else
+                            currentitempanel = this.yOhNSaKWIN;
+                    }
+                    else if (m.mMatrixType == MatrixAdjustAlgorithm.OptimalDirection)
+                    {
+                        if (m.mResultValues == 1)
+                            currentitempanel = this.E3bBYpVCS1;
+                        else
+                            currentitempanel = this.YM3D5qw7TO;
+                    }
+                    else if (m.mMatrixType == MatrixAdjustAlgorithm.OptimalDirectionFailed)
+                    {
+                        currentitempanel = this.pRhZ0WyysR;
+                    }
+                }
+
+                if (m.mMatrixType == MatrixAdjustAlgorithm.OptimalDirection)
+                {
+                    strmsg = string.Concat(new string[] { "不一致元素：", m.mResultValues.ToString(), "\n判断矩阵：", this.X9Z4HJD3cE.GetIdxItemByIndex(modeljudgematrixs[nCount].GetIndex()).ToString(), "\n专家：", ex.ExpertName.ToString(), "\n该矩阵需修改，是否修改？" });
+                }
+                else
+                {
+                    strmsg = string.Concat(new string[] { "判断矩阵：", this.X9Z4HJD3cE.GetIdxItemByIndex(modeljudgematrixs[nCount].GetIndex()).ToString(), "\n专家：", ex.ExpertName.ToString(), "\n该矩阵需修改，是否修改？" });
+                }
+
+                mcresult = new DevComponents.DotNetBar.ButtonItem();
+                mcresult.Text = string.Format("判断矩阵{0} * 专家{1}", modeljudgematrixs[nCount].GetIndex().ToString(), ex.ExpertSortNumber.ToString());
+                mcresult.Tooltip = strmsg;
+                //结果不一致的矩阵需在菜单界面选择定制
+                if (!isGroup)
+                {
+                    mcresult.Click += this.JwO4w1bbuR;
+                }
+                else
+                {
+                    mcresult.Click += this.j6W4489tsk;
+                }
+                mcresult.AutoCheckOnClick = true;
+                mcresult.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
+                mcresult.OptionGroup = "判断矩阵检验结果";
+                mcresult.Category = "判断矩阵";
+
+                if (m.mMatrixType == MatrixAdjustAlgorithm.IntervalNumber)
+                {
+                    if (m.mCheckValues - 0.1 <= 1e-05)
+                    {
+                        //检验成功,设置图片为勾
+                        mcresult.Image = Resources.Images.Check;
+                    }
+                    else
+                    {
+                        mcresult.Image = Resources.Images.Warning;
+                    }
+                }
+                else if (m.mMatrixType == MatrixAdjustAlgorithm.OptimalDirection)
+                {
+                    if (m.mResultValues == 1)
+                    {
+                        mcresult.Image = Resources.Images.Check;
+                    }
+                    else
+                    {
+                        int nPairs = m.mDimension * (m.mDimension - 1) / 2;
+                        double dRelativeValue = (double)m.mResultValues / (double)nPairs;
+                        if (dRelativeValue < 0.133333)
+                        {
+                            mcresult.Image = Resources.Images.Comment;
+                        }
+                        else if (dRelativeValue < 0.31)
+                        {
+                            mcresult.Image = Resources.Images.Warning;
+                        }
+                        else
+                        {
+                            mcresult.Image = Resources.Images.UnCheck;
+                        }
+                    }
+                }
+                else if (m.mMatrixType == MatrixAdjustAlgorithm.OptimalDirectionFailed)
+                {
+                    mcresult.Image = Resources.Images.UnCheck;
+                }
+
+                if (this.SDl4yXB1l6 == 0)
+                {
+                    mcresult.HotTrackingStyle = DevComponents.DotNetBar.eHotTrackingStyle.Color;
+                }
+
+                mcresult.Tag = m;
+                if (currentitempanel != null)
+                    currentitempanel.Items.Add(mcresult);
+            }
+
+            if (currentitempanel != null)
+                currentitempanel.Refresh();
+        }
+
+        //单击判断矩阵不一致项菜单,进入到修改权重界面
+        private void j6W4489tsk(object e, EventArgs l)
+        {
+            MatrixCheckResult m = (MatrixCheckResult)(e as DevComponents.DotNetBar.ButtonItem).Tag;
+            this.VshKkKSHIN(m, true);
+        }
+
+        //单击判断矩阵不一致项菜单
+        private void JwO4w1bbuR(object e, EventArgs l)
+        {
+            //不一致的矩阵需在菜单界面选择定制
+            MatrixCheckResult m = (MatrixCheckResult)(e as DevComponents.DotNetBar.ButtonItem).Tag;
+            this.VshKkKSHIN(m, false);
+        }
+
+        //切换tab页事件
+        private void f6f4PP90yc(object e, DevComponents.DotNetBar.SuperTabStripSelectedTabChangedEventArgs l)
+        {
+            if (this.AoQOB3tkKs.Checked && this.bhRBJwQ31U.SelectedTabIndex == 0)
+            {
+                this.cFjO3ukjm6.Enabled = this.HWxO53vDL7.Enabled;
+                return;
+            }
+            this.cFjO3ukjm6.Enabled = false;
+        }
+
+        //单击是否定义相同权重
+        private void GFN4aRa1Lp(object e, DevComponents.DotNetBar.CheckBoxChangeEventArgs l)
+        {
+            this.hbW4hvVgan();
+        }
+
+        //刷新显示判断矩阵一致性结果
+        private void hbW4hvVgan()
+        {
+            this.WYj4bLSgrq = this.QqtKucvmQH(this.AoQOB3tkKs.Checked);
+            this.ADEKyIPExk();
+
+            if (this.AoQOB3tkKs.Checked && this.bhRBJwQ31U.SelectedTabIndex == 0)
+            {
+                this.cFjO3ukjm6.Enabled = this.HWxO53vDL7.Enabled;
+            }
+            else
+            {
+                this.cFjO3ukjm6.Enabled = false;
+            }
+
+            if (this.mDJwMu9b4F.Tabs.Count > 0)
+            {
+                int id = this.mDJwMu9b4F.SelectedTabIndex;
+                DevComponents.DotNetBar.ItemPanel judgemtcheck = null;
+                switch (id)
+                {
+                    case 0:
+                        judgemtcheck = this.WNhwo3ef9i;
+                        break;
+                    case 1:
+                        judgemtcheck = this.yOhNSaKWIN;
+                        break;
+                    case 2:
+                        judgemtcheck = this.E3bBYpVCS1;
+                        break;
+                    case 3:
+                        judgemtcheck = this.YM3D5qw7TO;
+                        break;
+                    case 4:
+                        judgemtcheck = this.pRhZ0WyysR;
+                        break;
+                    default:
+                        break;
+                }
+
+                if (judgemtcheck != null && judgemtcheck.Items != null && judgemtcheck.Items.Count > 0)
+                {
+                    (judgemtcheck.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
+                    MatrixCheckResult m = (judgemtcheck.Items[0] as DevComponents.DotNetBar.ButtonItem).Tag as MatrixCheckResult;
+                    this.VshKkKSHIN(m, true);
+                }
+            }
+
+            if (this.RhFOHQ3fO1.Items.Count > 0)
+            {
+                (this.RhFOHQ3fO1.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
+                this.c094MhS45q(this.RhFOHQ3fO1, null);
+            }
+
+            this.RhFOHQ3fO1.Refresh();
+        }
+    }
+}

@@ -1,0 +1,123 @@
+using AhpCtrl.Document;
+using AhpCtrl.Interface;
+using Common.Util;
+using DevComponents.DotNetBar;
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace AhpCtrl
+{
+    public partial class MatrixCheckCtrl : DevComponents.DotNetBar.Controls.SlidePanel
+    {
+        private int GetWindowsVersionLevel()
+        {
+            OperatingSystem os = Environment.OSVersion;
+            if (os.Platform == PlatformID.Win32NT && os.Version.Major >= 6)
+            {
+                return 1;
+            }
+            if (os.Platform == PlatformID.Win32NT && os.Version.Major == 5 && os.Version.Minor >= 1)
+            {
+                return 0;
+            }
+            return -1;
+        }
+
+        private void resultTab_SelectedTabChanged(object sender, TabStripTabChangedEventArgs e)
+        {
+            ItemPanel panel = null;
+            if (e.NewTab == ooqw4PIKd2)
+            {
+                if (WNhwo3ef9i.Items.Count > 0)
+                {
+                    panel = WNhwo3ef9i;
+                }
+            }
+            else if (e.NewTab == B6qNVx04VO)
+            {
+                if (yOhNSaKWIN.Items.Count > 0)
+                {
+                    panel = yOhNSaKWIN;
+                }
+            }
+            else if (e.NewTab == YqxBgH4sTj)
+            {
+                if (E3bBYpVCS1.Items.Count > 0)
+                {
+                    panel = E3bBYpVCS1;
+                }
+            }
+            else if (e.NewTab == HPeDBbDSHZ)
+            {
+                if (YM3D5qw7TO.Items.Count > 0)
+                {
+                    panel = YM3D5qw7TO;
+                }
+            }
+            else if (e.NewTab == zOMZkQvo0A)
+            {
+                if (pRhZ0WyysR.Items.Count > 0)
+                {
+                    panel = pRhZ0WyysR;
+                }
+            }
+            else if (WNhwo3ef9i.Items.Count > 0)
+            {
+                panel = WNhwo3ef9i;
+            }
+
+            if (panel == null || panel.Items.Count <= 0)
+            {
+                return;
+            }
+            (panel.Items[0] as ButtonItem).Checked = true;
+            MatrixCheckResult matrixCheckResult = (panel.Items[0] as ButtonItem).Tag as MatrixCheckResult;
+            VshKkKSHIN(matrixCheckResult, true);
+        }
+
+        private void btnUpdateWeights_Click(object sender, EventArgs e)
+        {
+            if (QqtKucvmQH(true).Count == 0)
+            {
+                MessageBoxEx.Show(this, "计算全部权重结果中有不一致现象!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            if (MessageBoxEx.Show(this, "是否更新专家指标的权重?", "确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            {
+                return;
+            }
+            int num = 0;
+            foreach (Expert val in X9Z4HJD3cE.Experts)
+            {
+                foreach (MatrixCheckResult item in WYj4bLSgrq)
+                {
+                    if (val.ID != item.ExpertID)
+                    {
+                        continue;
+                    }
+                    val.SyncData(false);
+                    ogH4lmnxNP.UpdateExpertWeight(val.Name, false);
+                    num++;
+                    break;
+                }
+            }
+            hbW4hvVgan();
+            MessageBoxEx.Show(this, string.Format("总共更新了{0}个专家指标的权重", num.ToString()), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+
+        private void ExportResults()
+        {
+            SaveFileDialog saveFileDialog2 = new SaveFileDialog();
+            saveFileDialog2.Filter = LangModelManager.GetLanguageString("brgWpQpC4qrZ4n2Vlj");
+            saveFileDialog2.FileName = LangModelManager.GetLanguageString("bauWYVphxwyPUZlpXh");
+            saveFileDialog2.AddExtension = true;
+            saveFileDialog2.InitialDirectory = Directory.GetCurrentDirectory();
+            if (saveFileDialog2.ShowDialog() == DialogResult.OK)
+            {
+                E594nLv6H1(saveFileDialog2.FileName, WYj4bLSgrq);
+            }
+        }
+    }
+}

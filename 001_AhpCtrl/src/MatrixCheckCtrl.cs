@@ -1,0 +1,506 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Drawing.Printing;
+using System.Drawing;
+
+using DevComponents.DotNetBar;
+
+using Netron.GraphLib;
+using Netron.GraphLib.UI;
+
+using AhpCtrl.Interface;
+using AhpCtrl.CalRelative;
+using AhpCtrl.Document;
+
+namespace AhpCtrl
+{
+    /// <summary>
+    /// 计算结果一致性检查面板
+    /// </summary>
+    public partial class MatrixCheckCtrl : DevComponents.DotNetBar.Controls.SlidePanel
+    {
+        #region 构造函数
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        /// <param name="parentWindow"></param>
+        /// <param name="graphMain"></param>
+        /// <param name="doc"></param>
+        /// <param name="jms"></param>
+        /// <param name="isShowGroupDecision"></param>
+        /// <param name="isAverageExpertWeight"></param>
+        /// <param name="eids"></param>
+        /// <param name="aggType"></param>
+        /// <param name="usingPSOglobal"></param>
+        /// <param name="preciseLevelPSO"></param>
+        /// <param name="matrixCalcMethod"></param>
+        /// <param name="emPrecise"></param>
+        /// <param name="directExport"></param>
+        /// <param name="exportType"></param>
+        /// <param name="goalText"></param>
+        public MatrixCheckCtrl(IExpertPanelWindow parentWindow, GraphControl graphMain, 
+            Doc doc, JudgeMatrixs jms, Boolean isShowGroupDecision,
+            Boolean isAverageExpertWeight,
+            ArrayList eids, AggregateType aggType, Boolean usingPSOglobal,
+            Int32 preciseLevelPSO, Int32 matrixCalcMethod, Double emPrecise,
+            Boolean directExport, Int32 exportType, String goalText)
+        {
+            Nbp2gZWBMNGjFtJRm7C();
+
+            TZH4QO0oV3 = Color.FromArgb(245, 245, 255);
+            Nmc4T9FU4L = Color.FromArgb(255, 255, 255);
+            RTs498NMTa = 2;
+            n4A4Y2eftd = 1e-05;
+            Imv4x6nSRf = AggregateType.MatrixAggregateAri;
+            Sk048ahcH5 = true;
+            e464A9tA00 = -1;
+
+            wJF4Wn4IOx = 89.86f;
+            WhN4J0LTrK = 89.86f;
+            gmq4CtFGas = 72.0f;
+            s7r4vMfY6j = 72.0f;
+
+            p8a4VMV3nv = "A4";
+            J6O42w2pEo = "";
+            bn44of5QxQ = "";
+
+            AYw4Fp4X3h = true;
+            wx04pTK9kR = Color.FromArgb(236, 236, 255);
+
+            SMv4Ei3HQH = 1;
+            qMH4t8npFG = 1;
+            GnZ4RrRXXK = "";
+            s8g4m1WkJT = "";
+            mSq4jkninb = true;
+            RbT4Xr3DjM = true;
+            WTv4uUd7x4 = -1;
+
+            nTTlC1Wee6N9lAdceMj(this);
+
+            epS4dCT1vc();
+
+            sdY4IKTWAu();
+
+            ogH4lmnxNP = parentWindow;
+
+            try
+            {
+                SDl4yXB1l6 = cdE4NYChGV();
+            }
+            catch (System.Exception)
+            {
+                SDl4yXB1l6 = -1;
+            }
+
+            hHb4eO0VNM = usingPSOglobal;
+            RTs498NMTa = preciseLevelPSO;
+            b2Z4rbU1M0 = matrixCalcMethod;
+            n4A4Y2eftd = emPrecise;
+            tfQ4GvO5kG = graphMain;
+            X9Z4HJD3cE = doc;
+            H3446oe2sW = jms;
+            koK4gwUaHa = isShowGroupDecision;
+            Sk048ahcH5 = isAverageExpertWeight;
+            MgE4LQjvR2 = eids;
+            Imv4x6nSRf = aggType;
+
+            ap84chbGi1 = new ImageList();
+            System.Drawing.Size v = new System.Drawing.Size(1, 19);
+            ap84chbGi1.ImageSize = v;
+
+            tgZ4sgPrJQ = directExport;
+            WTv4uUd7x4 = exportType;
+
+            vT94isQA5X = goalText;
+
+            XQto97WN63BTXiU0XAu(hx4wpBZIWx, true);
+
+            if (matrixCalcMethod == 0)
+            {
+                zZqRQsWD2cBIgqc1AYQ(hx4wpBZIWx, NpmNbWWk5Afw4NwmhFE());
+            }
+            else if (matrixCalcMethod == 1)
+            {
+                zZqRQsWD2cBIgqc1AYQ(hx4wpBZIWx, xKcIkjW4JcaDKYAjw2v());
+            }
+            else
+            {
+                zZqRQsWD2cBIgqc1AYQ(hx4wpBZIWx, c3c90HWv2vEvevfA6P8());
+            }
+
+            WBF436W6mBsKohaUXe5(gol6l6WFvovc6XUUfdu(RhFOHQ3fO1));
+            WBF436W6mBsKohaUXe5(QR2GyHWwiQbMUY4QXNH(Q4xBulV1hl));
+
+            C8IXsnWKAa7aEOLudIV(this, eZZ9GYWMyvAhOyx0vSm());
+
+            WYj4bLSgrq = GetMatrixCheckResults(true);
+
+            InitializeContent();
+
+            C8IXsnWKAa7aEOLudIV(this, z9jU4xWHjGNqwixZyXq());
+
+            lwJhgoWUsUyZa18SJIW(cFjO3ukjm6, WeikFVWp8qfs3MvprnW(HWxO53vDL7));
+        }
+        #endregion
+
+        #region 开发者可访问的公共属性
+        /// <summary>
+        /// 许可证类型
+        /// </summary>
+        public int LicenseType
+        {
+            get { return e464A9tA00; }
+            set 
+            { 
+                e464A9tA00 = value;
+
+                if (e464A9tA00 == 0)
+                {
+                    Jy8ED3W59DFx2TWWLIv(FCYwFsuHWB, false); 
+                }
+                else
+                {
+                    Jy8ED3W59DFx2TWWLIv(FCYwFsuHWB, false); 
+                }
+            }
+        }
+        
+        /// <summary>
+        /// 导出时的顶部边距
+        /// </summary>
+        public float ExportTopMargin
+        {
+            get { return wJF4Wn4IOx; }
+            set { wJF4Wn4IOx = value; }
+        }
+        /// <summary>
+        /// 导出时的底部边距
+        /// </summary>
+        public float ExportBottomMargin
+        {
+            get { return WhN4J0LTrK; }
+            set { WhN4J0LTrK = value; }
+        }
+        /// <summary>
+        /// 导出时的左边距
+        /// </summary>
+        public float ExportLeftMargin
+        {
+            get { return gmq4CtFGas; }
+            set { gmq4CtFGas = value; }
+        }
+        /// <summary>
+        /// 导出时的右边距
+        /// </summary>
+        public float ExportRightMargin
+        {
+            get { return s7r4vMfY6j; }
+            set { s7r4vMfY6j = value; }
+        }
+        /// <summary>
+        /// 目标层的文本
+        /// </summary>
+        public string GoalText
+        {
+            set { vT94isQA5X = value; }
+        }
+        /// <summary>
+        /// 是否横向布局
+        /// </summary>
+        public bool LandscapePage
+        {
+            get { return fKR4SKJIeH; }
+            set { fKR4SKJIeH = value; }
+        }
+        /// <summary>
+        /// 页尺寸
+        /// </summary>
+        public string PageSize
+        {
+            get { return p8a4VMV3nv; }
+            set { p8a4VMV3nv = value; }
+        }
+        /// <summary>
+        /// 导出文件属性中的作者选项
+        /// </summary>
+        public string AuthorOfExportDoc
+        {
+            get { return J6O42w2pEo; }
+            set { J6O42w2pEo = value; }
+        }
+        /// <summary>
+        /// 导出文件属性中的主题选项
+        /// </summary>
+        public string SubjectOfExportDoc
+        {
+            get { return bn44of5QxQ; }
+            set { bn44of5QxQ = value; }
+        }
+
+        /// <summary>
+        /// 打印时，表格是否适合页面宽度
+        /// </summary>
+        public bool TableFitToPage
+        {
+            get { return AYw4Fp4X3h; }
+            set { AYw4Fp4X3h = value; }
+        }
+        /// <summary>
+        /// 标题栏的背景
+        /// </summary>
+        public Color TableHeaderBKGround
+        {
+            get { return wx04pTK9kR; }
+            set { wx04pTK9kR = value; }
+        }
+        #endregion
+
+        #region 私有方法
+        /// <summary>
+        /// 得到所有判断矩阵的一致性信息
+        /// </summary>
+        /// <param name="onlyInconsistence"></param>
+        /// <returns></returns>
+        private List<MatrixCheckResult> GetMatrixCheckResults(Boolean onlyInconsistence)
+        {
+            List<MatrixCheckResult> s = new List<MatrixCheckResult>();
+            JudgeMatrixs matrixs = null;
+            JudgeMatrix v = null;
+
+            if (!koK4gwUaHa)
+            {
+                matrixs = H3446oe2sW;
+                for (Int32 i = 0; matrixs != null && i < matrixs.Count; ++i)
+                {
+                    v = matrixs[i];
+                    if (v.AdjustAlgorithm != MatrixAdjustAlgorithm.NoUse)
+                    {
+                        Int32 adjustOptimateNumber = 0;
+                        Int32 dim = v.DimenseOfMatrix;
+                        if (v.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
+                        {
+                            for (Int32 m = 0; m < dim; ++m)
+                            {
+                                for (Int32 n = m; n < dim; ++n)
+                                {
+                                    Double adjustedMatrixValue = v.GetMatrixValueByIndex(m, n);
+                                    Double noAdjustedMatrixValue = v.GetNoAdjustedMatrixValueByIndex(m, n);
+                                    if (Math.Abs(adjustedMatrixValue - noAdjustedMatrixValue) > 0.00001)
+                                    {
+                                        ++adjustOptimateNumber;
+                                    }
+                                }
+                            }
+                        }
+                        
+                        Double weigthness = v.CalWeightiness(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
+
+                        MatrixCheckResult cr = 
+                            v.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection && adjustOptimateNumber == 0 ?
+                            new MatrixCheckResult(-1L, v.UpperShapeID, GetNodeStringByID(v.UpperShapeID), v.DimenseOfMatrix, MatrixAdjustAlgorithm.OptimalDirectionFailed, weigthness, adjustOptimateNumber) :
+                            new MatrixCheckResult(-1L, v.UpperShapeID, GetNodeStringByID(v.UpperShapeID), v.DimenseOfMatrix, v.AdjustAlgorithm, weigthness, adjustOptimateNumber);
+
+                        if (onlyInconsistence)
+                        {
+                            if (cr.AdjustAlgorithm == MatrixAdjustAlgorithm.IntervalNumber)
+                            {
+                                if (cr.Consistence > 0.1)
+                                {
+                                    s.Add(cr);
+                                }
+                            }
+                            else if (cr.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
+                            {
+                                if (cr.AdjustOptimateNumber > 1)
+                                {
+                                    Int32 countOfUpperTriMat = cr.Dimense * (cr.Dimense - 1) / 2;
+                                    if ((Double)cr.AdjustOptimateNumber / countOfUpperTriMat >= 0.133333)
+                                    {
+                                        s.Add(cr);
+                                    }
+                                }
+                            }
+                            else if (cr.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirectionFailed)
+                            {
+                                s.Add(cr);
+                            }
+                        }
+                        else
+                        {
+                            s.Add(cr);
+                        }
+                    }
+                }
+            }
+            else if (X9Z4HJD3cE != null)
+            {
+                for (Int32 k = 0; k < X9Z4HJD3cE.Experts.Count; ++k)
+                {
+                    Expert ee = (Expert)X9Z4HJD3cE.Experts[k];
+                    if (ee.Enable)
+                    {
+                        matrixs = ee.MatrixCalculate;
+                        if (matrixs != null)
+                        {
+                            for (Int32 j = 0; j < matrixs.Count; ++j)
+                            {
+                                v = matrixs[j];
+                                if (v.AdjustAlgorithm != MatrixAdjustAlgorithm.NoUse)
+                                {
+                                    Int32 adjustOptimateNumber = 0;
+                                    Int32 dim = v.DimenseOfMatrix;
+                                    if (v.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
+                                    {
+                                        for (Int32 m = 0; m < dim; ++m)
+                                        {
+                                            for (Int32 n = m; n < dim; ++n)
+                                            {
+                                                Double adjustedMatrixValue = v.GetMatrixValueByIndex(m, n);
+                                                Double noAdjustedMatrixValue = v.GetNoAdjustedMatrixValueByIndex(m, n);
+                                                if (Math.Abs(adjustedMatrixValue - noAdjustedMatrixValue) > 0.00001)
+                                                {
+                                                    ++adjustOptimateNumber;
+                                                }
+                                            }
+                                        }
+                                    }
+
+                                    Double weigthness = v.CalWeightiness(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
+
+                                    MatrixCheckResult mcr = v.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection && adjustOptimateNumber == 0 ?
+                                        new MatrixCheckResult(ee.IDNum, v.UpperShapeID, GetNodeStringByID(v.UpperShapeID), v.DimenseOfMatrix, MatrixAdjustAlgorithm.OptimalDirectionFailed, weigthness, adjustOptimateNumber) :
+                                        new MatrixCheckResult(ee.IDNum, v.UpperShapeID, GetNodeStringByID(v.UpperShapeID), v.DimenseOfMatrix, v.AdjustAlgorithm, weigthness, adjustOptimateNumber);
+
+                                    if (onlyInconsistence)
+                                    {
+                                        if (mcr.AdjustAlgorithm == MatrixAdjustAlgorithm.IntervalNumber)
+                                        {
+                                            if (mcr.Consistence > 0.1)
+                                            {
+                                                s.Add(mcr);
+                                            }
+                                        }
+                                        else if (mcr.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
+                                        {
+                                            if (mcr.AdjustOptimateNumber > 1)
+                                            {
+                                                Int32 countOfUpperTriangularMat = mcr.Dimense * (mcr.Dimense - 1) / 2;
+                                                if ((Double)mcr.AdjustOptimateNumber / countOfUpperTriangularMat >= 0.133333)
+                                                {
+                                                    s.Add(mcr);
+                                                }
+                                            }
+                                        }
+                                        else if (mcr.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirectionFailed)
+                                        {
+                                            s.Add(mcr);
+                                        }
+                                    }
+                                    else
+                                    {
+                                        s.Add(mcr);
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+
+            return s;
+        }
+
+        private void InitializeContent()
+        {
+            if (H3446oe2sW == null)
+            {
+                Kp4mHUWQHwgP73jrXZw(this, PU7PvxWANcBevX39c42(51824), PU7PvxWANcBevX39c42(51878), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (X9Z4HJD3cE == null)
+            {
+                Kp4mHUWQHwgP73jrXZw(this, PU7PvxWANcBevX39c42(51824), PU7PvxWANcBevX39c42(51878), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            SelectFirstResults();
+        }
+
+        /// <summary>
+        /// 选中当前页和列表中的第一项
+        /// </summary>
+        private void SelectFirstResults()
+        {
+            oOuKzoBruG();
+
+            if (telV9cWihjt9FEKbtXk(QR2GyHWwiQbMUY4QXNH(mDJwMu9b4F)) > 0)
+            {
+                Int32 selectedIndex = jrATBAWmftP4bWjZqqq(mDJwMu9b4F);
+                ItemPanel itemPanel = null;
+
+                switch (selectedIndex)
+                {
+                    case 0:
+                        itemPanel = WNhwo3ef9i;
+                        break;
+                    case 1:
+                        itemPanel = yOhNSaKWIN;
+                        break;
+                    case 2:
+                        itemPanel = E3bBYpVCS1;
+                        break;
+                    case 3:
+                        itemPanel = YM3D5qw7TO;
+                        break;
+                    case 4:
+                        itemPanel = pRhZ0WyysR;
+                        break;
+                }
+                if (itemPanel != null && gol6l6WFvovc6XUUfdu(itemPanel) != null
+                    && telV9cWihjt9FEKbtXk(gol6l6WFvovc6XUUfdu(itemPanel)) > 0)
+                {
+                    INy9Q9WCudxV8WqNoit(NL3kL5WrS9eRjABn0JU(gol6l6WFvovc6XUUfdu(itemPanel), 0) as ButtonItem, true);
+                    MatrixCheckResult result = oRdlyCWzrqD95mFs1m0(NL3kL5WrS9eRjABn0JU(gol6l6WFvovc6XUUfdu(itemPanel), 0) as ButtonItem) as MatrixCheckResult;
+                    VshKkKSHIN(result, true);
+                }
+            }
+
+            if (telV9cWihjt9FEKbtXk(gol6l6WFvovc6XUUfdu(RhFOHQ3fO1)) > 0)
+            {
+                INy9Q9WCudxV8WqNoit(NL3kL5WrS9eRjABn0JU(gol6l6WFvovc6XUUfdu(RhFOHQ3fO1), 0) as ButtonItem, true);
+                c094MhS45q(RhFOHQ3fO1, null);
+            }
+        }
+
+        private void CheckConsistency_Click(object sender, EventArgs e)
+        {
+            List<MatrixCheckResult> mcr1 = GetMatrixCheckResults(true);
+            List<MatrixCheckResult> mcr2 = GetMatrixCheckResults(false);
+
+            if (mcr1.Count == 0 && mcr2.Count==0)
+            {
+                Kp4mHUWQHwgP73jrXZw(this, AjSS8qlJ6IpH2tskn0U(), kP6aVOl3gG5TQnfAg7b(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+
+            if (mcr1.Count > 0)
+            {
+                dDt4fcZ0u4();
+                return;
+            }
+
+            if (mcr2.Count > 0)
+            {
+                if (Kp4mHUWQHwgP73jrXZw(this, UmombHly4cEsITLpClZ(), ALTQ7DltNP8J81RKEMF(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                {
+                    return;
+                }
+            }
+
+            dDt4fcZ0u4();
+        }
+        #endregion
+    }
+}

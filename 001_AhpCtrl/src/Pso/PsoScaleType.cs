@@ -1,0 +1,9 @@
+namespace AhpCtrl.Pso
+{
+	public enum PsoScaleType
+	{
+		Complementation,
+		Reciprocal,
+		EqualsNotOne
+	}
+}

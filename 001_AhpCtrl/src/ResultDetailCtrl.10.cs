@@ -1,0 +1,119 @@
+using System;
+using System.Windows.Forms;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar;
+using FuzzyMatrixLib;
+using Netron.GraphLib;
+using OblaNex;
+using DevComponents.DotNetBar.SuperGrid;
+using DevComponents.Tree;
+
+namespace AhpCtrl
+{
+    public partial class ResultDetailCtrl : SlidePanel
+    {
+        private void OnRefreshDetail(object sender, EventArgs e)
+        {
+            int nSelTab = qyJgdv3eyw.SelectedTabIndex;
+            int nRightIndex = GetCheckedIndex(RXlLhMU4GF);
+            int nLeftIndex = 0;
+            if (qauYZ6WfsU)
+            {
+                nLeftIndex = GetCheckedIndex(iUKLaj2qtU);
+            }
+
+            Q3cr0F0h7F = gRHAtPxqnO.SelectedIndex + 2;
+            di0rkBeFXD = string.Concat("", Q3cr0F0h7F.ToString());
+
+            if (kgjrzCVcH8 == null)
+            {
+                return;
+            }
+            if (sTTYMOYrUG == null)
+            {
+                return;
+            }
+
+            QCVLcX2HwE.SelectedIndex = 0;
+            if (!wY7r8EBjGv())
+            {
+                MessageBox.Show(this, "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+
+            pO0rAjfnPa();
+            vg3LxRold7.Visible = true;
+            switch (GXYYNmls1a)
+            {
+                case 0:
+                    vg3LxRold7.Text = DisplayStyleText0();
+                    break;
+                case 1:
+                    vg3LxRold7.Text = DisplayStyleText1();
+                    break;
+                default:
+                    vg3LxRold7.Text = DisplayStyleText2();
+                    break;
+            }
+
+            LQtrKLjKc1();
+            eEFrXJKndv();
+            if (qauYZ6WfsU)
+            {
+                sk1LPQLQqU.Width = 200;
+                v4Cgri3USR.Expanded = true;
+            }
+            else
+            {
+                sk1LPQLQqU.Width = 0;
+                v4Cgri3USR.Expanded = false;
+            }
+
+            RFvreKunB3();
+            if (qauYZ6WfsU)
+            {
+                FyWrsRZAfV();
+                kYjr94V6Mq();
+                if (BXCWw192aG.Items.Count > 0)
+                {
+                    tLaYV6hkQb = (BXCWw192aG.Items[0] as ButtonItem).Tag as Document.Expert;
+                    (BXCWw192aG.Items[0] as ButtonItem).Checked = true;
+                }
+                if (iUKLaj2qtU.Items.Count > 0)
+                {
+                    GnwYvvTV6h = (iUKLaj2qtU.Items[0] as ButtonItem).Tag as Document.Expert;
+                    (iUKLaj2qtU.Items[0] as ButtonItem).Checked = true;
+                }
+            }
+
+            if (RXlLhMU4GF.Items.Count > 0)
+            {
+                (RXlLhMU4GF.Items[0] as ButtonItem).Checked = true;
+                Document.Expert expert = null;
+                if (iUKLaj2qtU.Items.Count > 0)
+                {
+                    expert = (iUKLaj2qtU.Items[0] as ButtonItem).Tag as Document.Expert;
+                }
+                kfTYCEEqBc = (long)(RXlLhMU4GF.Items[0] as ButtonItem).Tag;
+                SwCrdE0FRn(expert, (long)(RXlLhMU4GF.Items[0] as ButtonItem).Tag);
+            }
+
+            qyJgdv3eyw.SelectedTabIndex = 0;
+            qyJgdv3eyw.SelectedTabIndex = nSelTab;
+            if (nSelTab != 1)
+            {
+                return;
+            }
+
+            if (qauYZ6WfsU)
+            {
+                ButtonItem left = iUKLaj2qtU.Items[nLeftIndex] as ButtonItem;
+                left.Checked = true;
+                IBLrxuyncc(left);
+            }
+            ButtonItem right = RXlLhMU4GF.Items[nRightIndex] as ButtonItem;
+            right.Checked = true;
+            nvkrgIG1tF(right);
+        }
+    }
+}

@@ -1,0 +1,198 @@
+using AhpCtrl.Document;
+
+using System;
+using System.Windows.Forms;
+
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar.SuperGrid;
+using DevComponents.DotNetBar.SuperGrid.Style;
+
+namespace AhpCtrl {
+    public partial class ResultDetailCtrl : SlidePanel {
+        protected override void Dispose(bool disposing) {
+            if (disposing) {
+                if (k3IY2Qx05Z != null) {
+                    k3IY2Qx05Z.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        private void btnOpchange_Click(object sender, EventArgs l) {
+            tLaYV6hkQb = (sender as ButtonItem).Tag as Expert;
+            eEFrXJKndv();
+        }
+
+        private void match() {
+            BXCWw192aG.Items.Clear();
+
+            string tooltip = null;
+            if (jqfYnI2xlx == AggregateType.MatrixAggregateAri || jqfYnI2xlx == AggregateType.MatrixAggregateGeo) {
+                if (UTGYWjKJ98 == "")
+                    tooltip = AhpCtrl.Document.Utility.GetResourceStr("L0642");
+                else
+                    tooltip = "";
+            }
+            else {
+                if (UTGYWjKJ98 == "")
+                    tooltip = AhpCtrl.Document.Utility.GetResourceStr("L0647");
+                else
+                    tooltip = "";
+            }
+
+            {
+                var item = new ButtonItem();
+                item.Text = AhpCtrl.Document.Utility.GetResourceStr("L0641");
+                item.Tooltip = tooltip;
+                item.Click += new EventHandler(this.btnOpchange_Click);
+                item.AutoCheckOnClick = true;
+                item.ButtonStyle = eButtonStyle.ImageAndText;
+                item.OptionGroup = "ExpertOption";
+                item.Symbol = "";
+                if (pciY8jhQV1 == 0)
+                    item.HotTrackingStyle = eHotTrackingStyle.Image;
+                item.Tag = null;
+
+                BXCWw192aG.Items.Add(item);
+            }
+
+            for (int j = 0; j < kgjrzCVcH8.GetExpertCount(); j++) {
+                var exp = kgjrzCVcH8.GetExpert(j);
+                if (!HferTQmBRe(exp.Name))
+                    continue;
+
+                double v = 0d;
+                if (exp.Weight == -1d || sbsYD10UPU) {
+                    int count = 0;
+                    for (int k = 0; k < kgjrzCVcH8.GetExpertCount(); k++) {
+                        if (kgjrzCVcH8.GetExpert(k).Enabled)
+                            count++;
+                    }
+                    v = 1d / count;
+                }
+                else {
+                    v = exp.Weight;
+                }
+
+                tooltip = exp.Name + "(" + v.ToString(di0rkBeFXD) + ")";
+
+                var item = new ButtonItem();
+                item.Text = exp.Name;
+                item.Tooltip = tooltip;
+                item.Click += new EventHandler(this.btnOpchange_Click);
+                item.AutoCheckOnClick = true;
+                item.ButtonStyle = eButtonStyle.ImageAndText;
+                item.OptionGroup = "ExpertOption";
+                item.Symbol = "";
+                if (pciY8jhQV1 == 0)
+                    item.HotTrackingStyle = eHotTrackingStyle.Image;
+                item.Tag = exp;
+
+                BXCWw192aG.Items.Add(item);
+            }
+        }
+
+        private void GridGroupToggle(object sender, GridColumnGroupedEventArgs e) {
+            string st = (string)e.GridGroup.Tag;
+            if (e.GridColumn.ColumnIndex == 0) {
+                try {
+
+                    int ind = Convert.ToInt32(st);
+                    if (ind < 0) {
+                        if (!bUXYx9qOr0)
+                            e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0619");
+                        else
+                            e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0645");
+                    }
+                    else {
+
+                        double valueIn;
+                        if (!bUXYx9qOr0) {
+                            try {
+                                valueIn = e9HYSxJ425[ind - 1];
+                                if (jqfYnI2xlx == AggregateType.ResultAggregateAri || jqfYnI2xlx == AggregateType.ResultAggregateGeo)
+                                    e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + AhpCtrl.Document.Utility.GetResourceStr("L0618") + valueIn.ToString(di0rkBeFXD) + (tLaYV6hkQb == null ? "    " : "");
+                                else
+                                    e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + AhpCtrl.Document.Utility.GetResourceStr("L0618") + valueIn.ToString(di0rkBeFXD);
+                            }
+                            catch (Exception) {
+                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + AhpCtrl.Document.Utility.GetResourceStr("L0618");
+                            }
+                        }
+                        else {
+                            switch (ind) {
+                                case 1: {
+                                        try {
+                                            valueIn = e9HYSxJ425[ind - 1];
+                                            if (valueIn <= 100000)
+                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0646") + valueIn.ToString(di0rkBeFXD);
+                                            else
+                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0647");
+
+                                        }
+                                        catch (Exception) {
+                                            e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0647");
+                                        }
+                                    }; break;
+                                case 2: {
+                                        try {
+                                            valueIn = e9HYSxJ425[ind - 1];
+                                            if (valueIn <= 100000)
+                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0648") + valueIn.ToString(di0rkBeFXD);
+                                            else
+                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0649");
+
+                                        }
+                                        catch (Exception) {
+                                            e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0649");
+                                        }
+                                    }; break;
+                                case 3: {
+                                        try {
+                                            valueIn = e9HYSxJ425[ind - 1];
+                                            if (valueIn <= 100000)
+                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0650") + valueIn.ToString(di0rkBeFXD);
+                                            else
+                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0651");
+
+                                        }
+                                        catch (Exception) {
+                                            e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0651");
+                                        }
+                                    }; break;
+
+                                default: {
+                                        try {
+                                            valueIn = e9HYSxJ425[ind - 1];
+                                            if (valueIn <= 100000)
+                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0652") + ind + AhpCtrl.Document.Utility.GetResourceStr("L0653") + valueIn.ToString(di0rkBeFXD);
+                                            else
+                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0652") + ind + AhpCtrl.Document.Utility.GetResourceStr("L0654");
+                                        }
+                                        catch (Exception) {
+                                            e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0652") + ind + AhpCtrl.Document.Utility.GetResourceStr("L0654");
+                                        }
+                                    }; break;
+
+                            }
+                        }
+                    }
+                }
+                catch (Exception) {
+                    if (!bUXYx9qOr0)
+                        e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0655");
+                    else
+                        e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0656");
+
+                }
+            }
+
+        }
+
+        private void superGridControl_ColumnHeaderClick(object sender, GridColumnHeaderClickEventArgs e) {
+            if (e.GridColumn.ColumnIndex == 4)
+                MessageBox.Show(this, AhpCtrl.Document.Utility.GetResourceStr("L0655"), AhpCtrl.Document.Utility.GetResourceStr("L0657"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+    }
+}

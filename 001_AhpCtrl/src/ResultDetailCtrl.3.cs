@@ -1,0 +1,117 @@
+using AhpCtrl.CalRelative;
+using AhpCtrl.Document;
+using Netron.GraphLib;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+
+namespace AhpCtrl
+{
+    /// <summary>
+    /// 判断矩阵聚合结果明细控件
+    /// </summary>
+    public partial class ResultDetailCtrl : SlidePanel
+    {
+        /// <summary>
+        /// 将指定层次中各节点的结果写入列表
+        /// </summary>
+        private void InsertListRows(int expertMatrixList, ArrayList groupDataList, ListViewGroup listViewGroup)
+        {
+            JudgeMatrix judgeMatrix = null;
+            TextValuePair textValuePair = null;
+            List<TextValuePair> matrixValueList = null;
+            IEnumerator enumerator;
+            int index;
+            Expert expert;
+
+            groupDataList.Clear();
+            groupDataList.Add(GetNameColumnText());
+            groupDataList.Add(GetValueColumnText());
+            InsertListRow(groupDataList, listViewGroup, true, ListRowDataType.MiddleItem);
+
+            matrixValueList = new List<TextValuePair>(this.sTTYMOYrUG.Elements.Count);
+
+            if (this.qauYZ6WfsU
+                && this.jqfYnI2xlx != AggregateType.MatrixAggregateAri
+                && this.jqfYnI2xlx != AggregateType.MatrixAggregateGeo)
+            {
+                expert = null;
+                enumerator = this.kgjrzCVcH8.Experts.GetEnumerator();
+                try
+                {
+                    while (enumerator.MoveNext())
+                    {
+                        Expert expert2 = (Expert)enumerator.Current;
+                        if (expert2.Selected)
+                        {
+                            expert = expert2;
+                            break;
+                        }
+                    }
+                }
+                finally
+                {
+                    IDisposable disposable = enumerator as IDisposable;
+                    if (disposable != null)
+                    {
+                        disposable.Dispose();
+                    }
+                }
+                if (expert == null)
+                {
+                    MessageBoxEx.Show(this, GetSelectExpertMessage(), cTmTUEKfrsjAPRFAmKd(1524), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    return;
+                }
+            }
+
+            for (int num = 0; num < this.sTTYMOYrUG.Matrixs.Count; num++)
+            {
+                judgeMatrix = (JudgeMatrix)this.sTTYMOYrUG[num];
+                enumerator = ((ArrayList)this.kgjrzCVcH8.Layers[expertMatrixList]).GetEnumerator();
+                try
+                {
+                    while (enumerator.MoveNext())
+                    {
+                        Shape shape = (Shape)enumerator.Current;
+                        if (shape.UID == judgeMatrix.ShapeUID)
+                        {
+                            textValuePair = new TextValuePair(shape.UID, (string)shape.Tag, judgeMatrix.Weight);
+                            matrixValueList.Add(textValuePair);
+                        }
+                    }
+                }
+                finally
+                {
+                    IDisposable disposable2 = enumerator as IDisposable;
+                    if (disposable2 != null)
+                    {
+                        disposable2.Dispose();
+                    }
+                }
+            }
+
+            if (this.VIXWh0UsK1.Value)
+            {
+                matrixValueList.Sort(new Comparison<TextValuePair>(CompareTextValuePair));
+            }
+
+            for (index = 0; index < matrixValueList.Count; index++)
+            {
+                groupDataList.Clear();
+                groupDataList.Add(matrixValueList[index].Text);
+                if (Math.Abs(matrixValueList[index].Value + 1d) < 1e-05)
+                {
+                    groupDataList.Add(cTmTUEKfrsjAPRFAmKd(51938));
+                }
+                else
+                {
+                    groupDataList.Add(matrixValueList[index].Value.ToString(this.di0rkBeFXD));
+                }
+                InsertListRow(groupDataList, listViewGroup, false, ListRowDataType.MiddleItem);
+            }
+        }
+    }
+}

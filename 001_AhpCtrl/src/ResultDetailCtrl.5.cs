@@ -1,0 +1,252 @@
+using AhpCtrl.CalRelative;
+using AhpCtrl.Document;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace AhpCtrl
+{
+	public partial class ResultDetailCtrl : SlidePanel
+	{
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public void InsertAMatrixListRow(ArrayList cols, bool isFirstRow, ListRowDataType dataType, ArrayList noAdjustedMarix = null, ArrayList arrayRowNoAdjustShowFlag = null)
+		{
+			if (NGqYJt7x13 == null)
+			{
+				NGqYJt7x13 = new ListViewGroup(string.Empty, string.Empty);
+				inrgYAHoU6.Groups.Add(NGqYJt7x13);
+			}
+			if (cols.Count > 128)
+			{
+				MessageBox.Show(this, "对应的列表项不存在！", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+			ListViewItem listViewItem = inrgYAHoU6.Items.Add((string)cols[0]);
+			listViewItem.UseItemStyleForSubItems = false;
+			listViewItem.BackColor = LZWYwSNWyJ;
+			for (int num = 1; num < cols.Count; num++)
+			{
+				ListViewItem.ListViewSubItem listViewSubItem = listViewItem.SubItems.Add((string)cols[num]);
+				if (isFirstRow)
+				{
+					listViewSubItem.BackColor = LZWYwSNWyJ;
+				}
+				else
+				{
+					listViewSubItem.BackColor = pK8YPsXBw0;
+				}
+				if (noAdjustedMarix == null || arrayRowNoAdjustShowFlag == null)
+				{
+					continue;
+				}
+				if (num >= cols.Count - 1 || num >= noAdjustedMarix.Count)
+				{
+					continue;
+				}
+				if ((string)cols[num] == "权重" || (string)noAdjustedMarix[num] == (string)cols[num])
+				{
+					continue;
+				}
+				listViewSubItem.Text = string.Concat((string)cols[num], "：调整值为", (string)noAdjustedMarix[num], "");
+				if ((bool)arrayRowNoAdjustShowFlag[num])
+				{
+					listViewSubItem.BackColor = Color.Red;
+				}
+			}
+			listViewItem.Group = NGqYJt7x13;
+			listViewItem.Tag = dataType;
+			inrgYAHoU6.SmallImageList = GQcY4Ti1mo;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private bool ContainsName(string value)
+		{
+			for (int num = 0; num < OMFYfukg9j.Count; num++)
+			{
+				if ((string)OMFYfukg9j[num] == value)
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void BuildMatrixButtons()
+		{
+			RXlLhMU4GF.Items.Clear();
+			JudgeMatrixs judgeMatrixs;
+			if (qauYZ6WfsU)
+			{
+				Expert expert = null;
+				foreach (Expert item in kgjrzCVcH8.Experts)
+				{
+					if (item.IsAHP)
+					{
+						expert = item;
+						break;
+					}
+				}
+				if (expert == null)
+				{
+					MessageBox.Show(this, Application.ProductName, "请先点击表格", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					return;
+				}
+				judgeMatrixs = expert.JudgeMatrixs;
+			}
+			else
+			{
+				judgeMatrixs = sTTYMOYrUG;
+			}
+			for (int num = 0; num < judgeMatrixs.Count; num++)
+			{
+				string name = (string)kgjrzCVcH8.GetNodeByID(judgeMatrixs[num].ID).Name;
+				ButtonItem buttonItem = new ButtonItem();
+				buttonItem.Name = "" + judgeMatrixs[num].ID.ToString();
+				buttonItem.Text = name;
+				buttonItem.Click += MatrixButton_Click;
+				buttonItem.AutoCheckOnClick = true;
+				buttonItem.ButtonStyle = eButtonStyle.ImageAndText;
+				buttonItem.OptionGroup = "";
+				buttonItem.Tooltip = "";
+				if (pciY8jhQV1 == 0)
+				{
+					buttonItem.HotTrackingStyle = eHotTrackingStyle.Color;
+				}
+				buttonItem.Tag = judgeMatrixs[num].ID;
+				RXlLhMU4GF.Items.Add(buttonItem);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void BuildExpertButtons()
+		{
+			iUKLaj2qtU.Items.Clear();
+			string name;
+			if (jqfYnI2xlx == AggregateType.MatrixAggregateAri || jqfYnI2xlx == AggregateType.MatrixAggregateGeo)
+			{
+				if (UTGYWjKJ98 == "Prority")
+				{
+					name = "有体系结构时的子叶节点权重";
+				}
+				else
+				{
+					name = "无体系结构时的子叶节点判断矩阵";
+				}
+			}
+			else if (UTGYWjKJ98 == "Prority")
+			{
+				name = "调整前矩阵";
+			}
+			else
+			{
+				name = "无体系结构时的子叶节点判断矩阵";
+			}
+			ButtonItem buttonItem = new ButtonItem();
+			buttonItem.Name = "";
+			buttonItem.Text = name;
+			buttonItem.Click += hfDrLTT9F3;
+			buttonItem.AutoCheckOnClick = true;
+			buttonItem.ButtonStyle = eButtonStyle.ImageAndText;
+			buttonItem.OptionGroup = "";
+			buttonItem.Tooltip = "";
+			if (pciY8jhQV1 == 0)
+			{
+				buttonItem.HotTrackingStyle = eHotTrackingStyle.Color;
+			}
+			buttonItem.Tag = null;
+			iUKLaj2qtU.Items.Add(buttonItem);
+			for (int num = 0; num < kgjrzCVcH8.Count; num++)
+			{
+				Expert expert = (Expert)kgjrzCVcH8.Experts[num];
+				if (!ContainsName(expert.Name))
+				{
+					continue;
+				}
+				double weight;
+				if (expert.Weight == -1.0 || sbsYD10UPU)
+				{
+					int count = 0;
+					for (int num2 = 0; num2 < kgjrzCVcH8.Count; num2++)
+					{
+						if (((Expert)kgjrzCVcH8.Experts[num2]).IsAHP)
+						{
+							count++;
+						}
+					}
+					weight = 1.0 / count;
+				}
+				else
+				{
+					weight = expert.Weight;
+				}
+				name = string.Concat(expert.Name, "", weight.ToString(di0rkBeFXD), "");
+				buttonItem = new ButtonItem();
+				buttonItem.Name = "" + expert.Name;
+				buttonItem.Text = name;
+				buttonItem.Click += hfDrLTT9F3;
+				buttonItem.AutoCheckOnClick = true;
+				buttonItem.ButtonStyle = eButtonStyle.ImageAndText;
+				buttonItem.OptionGroup = "";
+				buttonItem.Tooltip = "";
+				if (pciY8jhQV1 == 0)
+				{
+					buttonItem.HotTrackingStyle = eHotTrackingStyle.Color;
+				}
+				buttonItem.Tag = expert;
+				iUKLaj2qtU.Items.Add(buttonItem);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private int GetSystemVersionFlag()
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version.Major >= 6)
+			{
+				return 1;
+			}
+			if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+			{
+				return -1;
+			}
+			if (Environment.OSVersion.Version.Major != 5)
+			{
+				return -1;
+			}
+			if (Environment.OSVersion.Version.Minor < 1)
+			{
+				return -1;
+			}
+			return 0;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void MatrixButton_Click(object sender, EventArgs e)
+		{
+			SelectMatrix(sender as ButtonItem);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void SelectMatrix(ButtonItem sender)
+		{
+			Expert expert = null;
+			if (qauYZ6WfsU)
+			{
+				for (int num = 0; num < iUKLaj2qtU.Items.Count; num++)
+				{
+					if ((iUKLaj2qtU.Items[num] as ButtonItem).Checked)
+					{
+						expert = (iUKLaj2qtU.Items[num] as ButtonItem).Tag as Expert;
+						break;
+					}
+				}
+			}
+			kfTYCEEqBc = (long)sender.Tag;
+			SwCrdE0FRn(expert, (long)sender.Tag);
+		}
+	}
+}

@@ -1,0 +1,275 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using Netron.GraphLib;
+using Netron.GraphLib.UI;
+using AhpCtrl.Document;
+using AhpCtrl.CalRelative;
+
+namespace AhpCtrl
+{
+    /// <summary>
+    /// 显示结果详情
+    /// </summary>
+    public partial class ResultDetailCtrl : SlidePanel
+    {
+        /// <summary>
+        /// 导出图片
+        /// </summary>
+        private void ButtonItem_Click(object e, EventArgs l)
+        {
+            ButtonItem_Exports(e as ButtonItem);
+        }
+
+        private void ButtonItem_Exports(ButtonItem e)
+        {
+            long layIdx = -1;
+            for (int i = 0; i < RXlLhMU4GF.SubItems.Count; i++)
+            {
+                ButtonItem item = RXlLhMU4GF.SubItems[i] as ButtonItem;
+                if (item.Checked)
+                {
+                    layIdx = (long)item.Tag;
+                    break;
+                }
+            }
+            GnwYvvTV6h = e.Tag as Expert;
+            SwCrdE0FRn(e.Tag as Expert, layIdx);
+        }
+
+        /// <summary>
+        /// 更改分析总图
+        /// </summary>
+        private bool ExporMainGraph()
+        {
+            try
+            {
+                this.kgjrzCVcH8.CopyGraphicShapesAndConns(this.VuPYKnkopu, this.IO3L7Zkj45, false);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// 刷新权重显示
+        /// </summary>
+        private void RefreshWeightDisplay()
+        {
+            JudgeMatrix matrix = null;
+
+            //遍历判断矩阵
+            for (int i = 0; i < this.sTTYMOYrUG.Count; i++)
+            {
+                matrix = (JudgeMatrix)this.sTTYMOYrUG[i];
+
+                //设置决策人权重
+                foreach (Shape shp in this.IO3L7Zkj45.Shapes)
+                {
+                    if (shp.Tag != matrix.Tag)
+                    {
+                        continue;
+                    }
+                    shp.Text = matrix.Weight.ToString(this.di0rkBeFXD);
+                }
+            }
+
+            //设置权重
+            for (int j = 0; j < this.sTTYMOYrUG.Results.Count; j++)
+            {
+                foreach (Shape shp in this.IO3L7Zkj45.Shapes)
+                {
+                    OblaNex.ResultItem result = (OblaNex.ResultItem)this.sTTYMOYrUG.Results[j];
+                    if (shp.Tag != result.Tag)
+                    {
+                        continue;
+                    }
+                    shp.Text = result.Weight.ToString(this.di0rkBeFXD);
+                }
+            }
+        }
+
+        public void ExportMatrix()
+        {
+            this.yDVYeB5McR = this.utsYICBDtO;
+            this.WFoY9ArAtW = this.utsYICBDtO;
+
+            #region 获取导出类型
+
+            bool needParameters;
+            if (this.qkDYLixZcs == -1)
+            {
+                needParameters = this.QCVLcX2HwE.SelectedIndex == 0
+                    || this.QCVLcX2HwE.SelectedIndex == 1
+                    || this.QCVLcX2HwE.SelectedIndex == 2;
+            }
+            else
+            {
+                needParameters = this.qkDYLixZcs == 0
+                    || this.qkDYLixZcs == 1
+                    || this.qkDYLixZcs == 2;
+            }
+
+            if (needParameters)
+            {
+                FormExportParameters parameters = new FormExportParameters(this.QCVLcX2HwE.SelectedIndex);
+                parameters.Author = this.R6CYH3fepN;
+                parameters.Remark = "";
+                parameters.DocTitle = this.utsYICBDtO;
+                parameters.HeaderText = this.utsYICBDtO;
+                parameters.HeaderSize = 1;
+                parameters.FooterSize = 1;
+                parameters.ShowHeader = true;
+                parameters.ShowFooter = true;
+                if (System.Windows.Forms.DialogResult.OK != parameters.ShowDialog())
+                {
+                    return;
+                }
+
+                this.R6CYH3fepN = parameters.Author;
+                this.yDVYeB5McR = parameters.DocTitle;
+                this.c72Y6Xg3Lt = parameters.Remark;
+                if (parameters.ShowHeader)
+                {
+                    this.iHvYrCkNVc = true;
+                    this.WFoY9ArAtW = parameters.HeaderText;
+                    this.Hy7YTQTUIv = parameters.HeaderSize;
+                }
+                else
+                {
+                    this.iHvYrCkNVc = false;
+                }
+                if (parameters.ShowFooter)
+                {
+                    this.k9lYYp2qyK = true;
+                    this.HWrYQCWLXe = parameters.FooterSize;
+                }
+                else
+                {
+                    this.k9lYYp2qyK = false;
+                }
+            }
+            #endregion
+
+            string language = System.Threading.Thread.CurrentThread.CurrentUICulture.Parent.Name;
+            System.Text.StringBuilder fileText = new System.Text.StringBuilder();
+            System.Text.StringBuilder imageText = new System.Text.StringBuilder();
+            if (language == "D1BDN")
+            {
+                fileText.Append("File");
+                imageText.Append("File");
+            }
+            else
+            {
+                fileText.Append("文件");
+                imageText.Append("文件");
+            }
+
+            int exportType = this.qkDYLixZcs >= 0 ? this.qkDYLixZcs : this.QCVLcX2HwE.SelectedIndex;
+
+            #region 设定后缀
+
+            switch (exportType)
+            {
+                case 1:
+                    this.y3DgKlBVm6.Filter = fileText.ToString() + "(*.xls)|*.xls";
+                    this.y3DgKlBVm6.DefaultExt = "xls";
+                    this.y3DgKlBVm6.RestoreDirectory = true;
+                    break;
+
+                case 2:
+                    this.y3DgKlBVm6.Filter = fileText.ToString() + "(*.doc)|*.doc";
+                    this.y3DgKlBVm6.DefaultExt = "doc";
+                    this.y3DgKlBVm6.RestoreDirectory = true;
+                    break;
+
+                case 3:
+                    this.y3DgKlBVm6.Filter = fileText.ToString() + "(*.*)|*.*";
+                    this.y3DgKlBVm6.DefaultExt = "";
+                    this.y3DgKlBVm6.RestoreDirectory = true;
+                    break;
+
+                case 4:
+                    this.y3DgKlBVm6.Filter = imageText.ToString() + "(*.*)|*.*";
+                    this.y3DgKlBVm6.DefaultExt = "";
+                    this.y3DgKlBVm6.RestoreDirectory = true;
+                    break;
+
+                default:
+                    this.y3DgKlBVm6.Filter = fileText.ToString() + "(*.pdf)|*.pdf";
+                    this.y3DgKlBVm6.DefaultExt = "pdf";
+                    this.y3DgKlBVm6.RestoreDirectory = true;
+                    break;
+            }
+            #endregion
+
+            this.y3DgKlBVm6.FileName = this.utsYICBDtO.Replace('>', '-');
+            if (this.y3DgKlBVm6.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            {
+                return;
+            }
+
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                //生成WORD、PDF、EXCEL
+                switch (exportType)
+                {
+                    case 1: //Excel
+                        uENrCDXfHe(this.y3DgKlBVm6.FileName);
+                        break;
+
+                    case 2: //Word
+                        OjxrW2G6Zr(this.y3DgKlBVm6.FileName);
+                        break;
+
+                    case 3:
+                        Ii2rF5GBXv(this.y3DgKlBVm6.FileName);
+                        break;
+
+                    case 4:
+                        BvSr2buEyM(this.y3DgKlBVm6.FileName);
+                        break;
+
+                    default: //PDF
+                        m16rvUEgRd(this.y3DgKlBVm6.FileName);
+                        break;
+                }
+                this.Cursor = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                System.Text.StringBuilder errorText = new System.Text.StringBuilder();
+                if (language == "D1BDN")
+                {
+                    errorText.Append("参数是否完整？");
+                }
+                else
+                {
+                    errorText.Append("文件类型错误");
+                }
+                MessageBox.Show(errorText.ToString() + ex.Message,
+                        Application.ProductName,
+                        MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            System.Text.StringBuilder message = new System.Text.StringBuilder();
+            if (language == "D1BDN")
+            {
+                message.Append("Export completed!");
+            }
+            else
+            {
+                message.Append("已经导出成功！");
+            }
+            ToastNotification.Show(this, message.ToString(), 5000, eToastPosition.MiddleCenter);
+        }
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace AhpCtrl
+{
+    public class ToolsPanelPara
+    {
+        public const double MaxDistance = 300;
+    }
+}

@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+
+
+namespace AhpCtrl.UndoRedo
+{
+    public class Redo
+    {
+        public Redo()
+        {
+        }
+
+
+    }
+}

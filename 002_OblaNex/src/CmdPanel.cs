@@ -1,0 +1,434 @@
+/*
+ * Draws a panel as a rounded, glossy button with a centred caption, and fades its colour on hover.
+ * OnPaint builds rounded-rectangle paths with DrawArc and DrawArc2. Both write the shared
+ * _graphPath, _oRR and corner-cursor fields, so each path must be drawn before the next call
+ * replaces it. The colour on screen lives in _R, _G and _B. Mouse enter and leave set the fade
+ * direction in _ct and start a timer. Each tick steps those channels toward the hover or idle
+ * colour and repaints, and the timer stops once the target is reached.
+ */
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+namespace OblaNex
+{
+    public partial class CmdPanel : Panel
+    { 
+		private int _x;
+		private int _y;
+		private int _width;
+		private int _height;
+		/// <summary>
+		/// Diameter of each corner arc; _nRR is the sweep of each arc in degrees and _al its start
+		/// angle.
+		/// </summary>
+		private int _RR;
+		/// <summary>
+		/// Inset of the outline in pixels; OnPaint resets it and each DrawArc call grows it by one.
+		/// </summary>
+		private int _oRR;
+		private int _nRR;
+		private int _cx;
+		private int _cy;
+		private GraphicsPath _graphPath;
+		private int _ct;
+		/// <summary>
+		/// Channels of the colour currently painted; the timer moves them between _BaseColor and
+		/// _BaseColorOn.
+		/// </summary>
+		private int _R;
+		private int _G;
+		private int _B;
+		private Color _BaseColor=Color.FromArgb(215,227,242);
+		private Color _BaseColorOn=Color.FromArgb(215,227,242);
+		/// <summary>
+		/// Largest step a channel moves per tick; _Flash, _FlashAdd and _FlashAdd1 hold the step
+		/// chosen for R, G and B.
+		/// </summary>
+		private int _He;
+		private int _Flash;
+		private int _FlashAdd;
+		private int _FlashAdd1;
+		private int _al;
+		private int _Opacity;
+		private string _Caption="";
+		private Timer _TimerColor;
+
+        /// <summary>
+        /// CmdPanel 构造函数.
+        /// </summary>
+        public CmdPanel() : base(){
+			_RR=2;
+			_al=180;
+			_nRR=90;
+			_oRR=-1;
+			_R=215;
+			_G=227;
+			_B=242;
+			_BaseColor=Color.FromArgb(215,227,242);
+			_BaseColorOn=Color.FromArgb(215,227,242);
+			_He=8;
+			_Flash=1;
+			_FlashAdd=1;
+			_FlashAdd1=1;
+			_Opacity=255;
+			_Caption="";
+			_TimerColor=new Timer();
+			SbnNCCwy4nOkehrDSnT(this);
+			_TimerColor.Interval=1;
+			_TimerColor.Tick+=new EventHandler(TimerColor_Tick);
+			// Double buffering keeps the frequent timer-driven Refresh calls from flickering;
+			// UserPaint makes OnPaint draw the whole control.
+			SetStyle(ControlStyles.DoubleBuffer|ControlStyles.AllPaintingInWmPaint|ControlStyles.UserPaint, true);
+            SetStyle(ControlStyles.OptimizedDoubleBuffer, true);
+        }
+
+        /// <summary>
+        /// 背景色
+        /// </summary>
+        public Color BaseColor
+		{
+			get {
+				return _BaseColor;
+			}
+			// Copies the channels into the painted colour so the new idle colour shows at once;
+			// the painted alpha always comes from Opacity.
+			set {
+				_BaseColor = value;
+				_R=_BaseColor.R;
+				_G=_BaseColor.G;
+				_B=_BaseColor.B;
+			}
+		}
+
+        /// <summary>
+        /// 背景色
+        /// </summary>
+        public Color BaseColorOn
+		{
+			get {
+				return _BaseColorOn;
+			}
+			set {
+				_BaseColorOn = value;
+				_R=_BaseColor.R;
+				_G=_BaseColor.G;
+				_B=_BaseColor.B;
+			}
+		}
+
+        /// <summary>
+        /// 按钮标题.
+        /// </summary>
+        public string Caption
+		{
+			get {
+				return _Caption;
+			}
+			set {
+				_Caption = value;
+                Refresh();
+			}
+		}
+
+        /// <summary>
+        /// 背景闪烁.
+        /// </summary>
+        public int Speed
+		{
+			get {
+				return _He;
+			}
+			set {
+				_He = value;
+			}
+		}
+
+        /// <summary>
+        /// 背景透明度.
+        /// </summary>
+        public int Opacity
+		{
+			get {
+				return _Opacity;
+			}
+			set {
+				// Values outside 0 to 255 are ignored and the previous opacity is kept.
+				if (value<256 & value>-1)
+				{
+					_Opacity=value;
+				}
+			}
+		}
+
+        /// <summary>
+        /// 发送OnPaint重绘事务
+        /// </summary>
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			_x=0;
+			// Leaves a 3-pixel margin so the inset outlines stay inside the client area.
+			_width=Width+_x-3;
+			_y=0;
+			_height=Height+_y-3;
+			Point point2=new Point(_x, _y);
+			Point point3=new Point(_x, _y+_height-15);
+			Pen pen=new Pen(Color.FromArgb(_Opacity, _R-18, _G-17, _B-19));
+			Pen pen2=new Pen(Color.FromArgb(_Opacity, _R-39, _G-24, _B-3));
+			Pen pen3=new Pen(Color.FromArgb(_Opacity, _R+14, _G+9, _B+3));
+			Pen pen4=new Pen(Color.FromArgb(_Opacity, _R-8, _G-4, _B-2));
+			Pen pen5=new Pen(Color.FromArgb(_Opacity, _R, _G, _B));
+			Pen pen6=new Pen(Color.FromArgb(_Opacity, _R-16, _G-11, _B-5));
+			Pen pen7=new Pen(Color.FromArgb(_Opacity, _R, _G+4, _B));
+			Pen pen8=new Pen(Color.FromArgb(_Opacity, _R-22, _G-10, _B));
+            e.Graphics.PageUnit = GraphicsUnit.Pixel;
+            e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
+			_cx=_x;
+			_cy=_y;
+			_al=180;
+			// DrawArc adds one before building, so the three outlines below are inset by 1, 2 and
+			// 3 pixels, and the fills use an inset of 3.
+			_oRR=0;
+			DrawArc();
+			e.Graphics.DrawPath(pen,_graphPath);
+			DrawArc();
+			e.Graphics.DrawPath(pen2,_graphPath);
+			DrawArc();
+			e.Graphics.DrawPath(pen3,_graphPath);
+			// Top band from y 0 to 20 in the plain current colour; the gradient band starting at y
+			// 15 overlaps it by five pixels.
+			DrawArc2(0,20);
+			e.Graphics.FillPath(pen5.Brush,_graphPath);
+			LinearGradientBrush linearGradientBrush=new LinearGradientBrush(point2,point3,pen6.Color,pen7.Color);
+			DrawArc2(15,_height-15);
+			e.Graphics.FillPath(linearGradientBrush,_graphPath);
+			DrawArc2(_height-18,18);
+			// Rough centring from character count and font size, in integer arithmetic; for
+			// example Width 100, a 4-character caption and a 9-point font give 50 - 36/2 = 32.
+			int x=(Width/2)-(Caption.Length*((int)Font.Size)/2);
+			PointF point=new PointF(x, Height-18);
+			Pen pen9=new Pen(ForeColor);
+			e.Graphics.DrawString(Caption, Font, pen9.Brush, point);
+			base.OnPaint(e);
+		}
+
+        /// <summary>
+        /// 发送MouseEnter事务
+        /// </summary>
+		protected override void OnMouseEnter(System.EventArgs e)
+		{
+			Point point=PointToClient(Cursor.Position);
+			if (point.X>0|point.X<Width|point.Y>0|point.Y<Height)
+			{
+				_ct=0;
+				_TimerColor.Start();
+			}
+			base.OnMouseEnter(e);
+		}
+
+        /// <summary>
+        /// 发送MouseLeave事务
+        /// </summary>
+		protected override void OnMouseLeave(System.EventArgs e)
+		{
+			Point point=PointToClient(Cursor.Position);
+			// Reverses the fade only when the pointer is really outside the client area, not when
+			// it has merely moved onto a child control.
+			if (point.X<0|point.X>=Width|point.Y<0|point.Y>=Height)
+			{
+				_ct=1;
+				_TimerColor.Start();
+			}
+			base.OnMouseLeave(e);
+		}
+
+        /// <summary>
+        ///  画正常圆角.
+        /// </summary>
+		public void DrawArc()
+		{
+			_cx=_x;
+			_cy=_y;
+			_al=180;
+			_oRR++;
+			_graphPath=new GraphicsPath();
+			// Arcs run clockwise from the top-left corner at start angles 180, 270, 360, 450 and
+			// 540; the fifth repeats the first corner and closes the outline.
+			_graphPath.AddArc(_cx+_oRR, _cy+_oRR, _RR, _RR, _al, _nRR);
+
+            _al += 90;
+            _cx += _width;
+			_graphPath.AddArc(_cx-_oRR, _cy+_oRR, _RR, _RR, _al, _nRR);
+
+            _al += 90;
+            _cy += _height;
+			_graphPath.AddArc(_cx-_oRR, _cy-_oRR, _RR, _RR, _al, _nRR);
+
+            _al += 90;
+            _cx -= _width;
+			_graphPath.AddArc(_cx+_oRR, _cy-_oRR, _RR, _RR, _al, _nRR);
+
+            _al += 90;
+            _cy -= _height;
+			_graphPath.AddArc(_cx+_oRR, _cy+_oRR, _RR, _RR, _al, _nRR);
+		}
+
+        /// <summary>
+        /// 画偏移圆角.
+        /// </summary>
+        public void DrawArc2(int OF_Y, int SW_Y)
+        {
+            _cx = _x;
+            _cy = _y + OF_Y;
+            _al = 180;
+            _graphPath = new GraphicsPath();
+            _graphPath.AddArc(_cx + _oRR, _cy + _oRR, _RR, _RR, _al, _nRR);
+
+            _al += 90;
+            _cx += _width;
+            _graphPath.AddArc(_cx - _oRR, _cy + _oRR, _RR, _RR, _al, _nRR);
+
+            _al += 90;
+            _cy += SW_Y;
+            _graphPath.AddArc(_cx - _oRR, _cy - _oRR, _RR, _RR, _al, _nRR);
+
+            _al += 90;
+            _cx -= _width;
+            _graphPath.AddArc(_cx + _oRR, _cy - _oRR, _RR, _RR, _al, _nRR);
+
+            _al += 90;
+            _cy -= SW_Y;
+            _graphPath.AddArc(_cx + _oRR, _cy + _oRR, _RR, _RR, _al, _nRR);
+        }
+		
+		private void TimerColor_Tick(object sender, EventArgs e)
+		{
+			if (_ct == 0)
+			{
+				// A channel within _He of its target moves by 1, otherwise by _He, so it never
+				// overshoots; for example 215 to 255 with _He 8 takes five steps of 8, while a gap
+				// of 13 takes one step of 8 and then five steps of 1.
+				if (Math.Abs(_BaseColorOn.R - _R) <= _He)
+				{
+					_Flash = 1;
+				}
+				else
+				{
+					_Flash = _He;
+				}
+				if (Math.Abs(_BaseColorOn.G - _G) <= _He)
+				{
+					_FlashAdd = 1;
+				}
+				else
+				{
+					_FlashAdd = _He;
+				}
+				if (Math.Abs(_BaseColorOn.B - _B) <= _He)
+				{
+					_FlashAdd1 = 1;
+				}
+				else
+				{
+					_FlashAdd1 = _He;
+				}
+				if (_BaseColorOn.R < _R)
+				{
+					_R -= _Flash;
+				}
+				else if (_BaseColorOn.R > _R)
+				{
+					_R += _Flash;
+				}
+				if (_BaseColorOn.G < _G)
+				{
+					_G -= _FlashAdd;
+				}
+				else if (_BaseColorOn.G > _G)
+				{
+					_G += _FlashAdd;
+				}
+				if (_BaseColorOn.B < _B)
+				{
+					_B -= _FlashAdd1;
+				}
+				else if (_BaseColorOn.B > _B)
+				{
+					_B += _FlashAdd1;
+				}
+				// The painted colour only changes on Refresh, so the last step before stopping has
+				// already been shown by the previous tick.
+				if (_BaseColorOn.ToArgb() == Color.FromArgb(_R, _G, _B).ToArgb())
+				{
+					_TimerColor.Stop();
+				}
+				else
+				{
+					Refresh();
+				}
+			}
+			else if (_ct == 1)
+			{
+				// Uses >= instead of <=, so a gap of exactly _He is covered in a single step
+				// toward the idle colour.
+				if (Math.Abs(_BaseColor.R - _R) >= _He)
+				{
+					_Flash = _He;
+				}
+				else
+				{
+					_Flash = 1;
+				}
+				if (Math.Abs(_BaseColor.G - _G) >= _He)
+				{
+					_FlashAdd = _He;
+				}
+				else
+				{
+					_FlashAdd = 1;
+				}
+				if (Math.Abs(_BaseColor.B - _B) >= _He)
+				{
+					_FlashAdd1 = _He;
+				}
+				else
+				{
+					_FlashAdd1 = 1;
+				}
+				if (_BaseColor.R < _R)
+				{
+					_R -= _Flash;
+				}
+				else if (_BaseColor.R > _R)
+				{
+					_R += _Flash;
+				}
+				if (_BaseColor.G < _G)
+				{
+					_G -= _FlashAdd;
+				}
+				else if (_BaseColor.G > _G)
+				{
+					_G += _FlashAdd;
+				}
+				if (_BaseColor.B < _B)
+				{
+					_B -= _FlashAdd1;
+				}
+				else if (_BaseColor.B > _B)
+				{
+					_B += _FlashAdd1;
+				}
+				if (_BaseColor.ToArgb() == Color.FromArgb(_R, _G, _B).ToArgb())
+				{
+					_TimerColor.Stop();
+				}
+				else
+				{
+					Refresh();
+				}
+			}
+		}
+    }
+}

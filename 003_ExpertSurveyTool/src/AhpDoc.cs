@@ -1,0 +1,52 @@
+using System;
+using System.Windows.Forms;
+using System.IO;
+
+namespace ExpertSurveyTool
+{
+    public class CommonCommand
+    {
+        DevComponents.DotNetBar.Command _OK;
+        public DevComponents.DotNetBar.Command OK
+        {
+            get { return _OK; }
+            set { _OK = value; }
+        }
+
+        DevComponents.DotNetBar.Command _Cancel;
+        public DevComponents.DotNetBar.Command Cancel
+        {
+            get { return _Cancel; }
+            set { _Cancel = value; }
+        }
+        public CommonCommand()
+        {
+        }
+    }
+
+    public class Consts
+    {
+        public static string ModelFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).Trim() + "\\yaahp\\model.eme";
+
+        public static string ModelFileForSetup = System.IO.Path.GetTempPath() + "model.eme";
+        public Consts() { }
+
+        public static string ModelFileTemp = System.IO.Path.GetTempPath() + "model.emedata";
+
+        public static string SMTPServer = "smtp.ym.163.com";
+        public static string EWEmailAddress = "expert_agent@survey-mail.example";
+        public static string EWLogin = "expert_agent@survey-mail.example";
+        public static string EWPwd = "YOUR_SMTP_PASSWORD";
+        public static string WWW = "http://www.survey-mail.example";
+
+        public static string EWUserDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).Trim() + "\\yaahp\\eme\\";
+        public static string IsccExe = EWUserDir + "inno\\ISCC.exe";
+        public static string ISSFile = EWUserDir + "yaahpes.iss";
+        public static string ISSFileOri = EWUserDir + "yaahpes_ori.iss";
+        public static string EWSetupPathName = EWUserDir + "yaahpESSetup.exe";
+
+        public static string EWSetupTitleStub = "yaahp_stub";
+        public static string EWSetupTitleTemplate = "专家调查";
+        public static string EWInstallPathStub = "yaahpes_path_stub";
+    }
+}

@@ -1,0 +1,213 @@
+using System.Windows.Forms;
+using GlacialComponents.Controls;
+using DevComponents.DotNetBar.Controls;
+using OblaNex;
+
+namespace MatrixInputCtrls
+{
+	public partial class MatrixInput : System.Windows.Forms.UserControl
+	{
+		internal void DoInplaceEditValueChanged(long e1,long e2,long weight,string val)
+		{
+			if(this.inplaceEditValueChangedHandler!=null)InvokeInplaceEditValueChanged(this.inplaceEditValueChangedHandler,this,new MatrixInputInplaceEditValueChangedEventArgs(e1,e2,weight,val));
+		}
+		
+		public string GoalText
+		{
+			get{return (string)GetLabelGoalText(this.compareLabel);}
+			set{SetLabelGoalText(this.compareLabel,value);}
+		}
+		
+		public long UpperShapeID
+		{
+			get{return this.lastStamp;}
+			set{this.lastStamp=value;}
+		}
+		
+        private void ResizeColumns()
+        {
+            ClearCollection(GetListItems(this.itemList));
+            ClearColumns(GetListColumns(this.itemList));
+        }
+
+        public void ClearMaxInfluencedItem(int len)
+        {
+            int i, j;
+            object subItem;
+            if (GetCollectionCount(GetListItems(this.itemList)) != len) return;
+            if (GetCollectionCount(GetItemSubItems(GetItemAt(GetListItems(this.itemList), 0))) < len) return;
+            this.firstColumn = -1;
+            this.hoverRowIndex = -1;
+            this.columnCount = -1;
+            this.editColumnIndex = -1;
+            this.anchorIndex = -1;
+            this.endIndex = -1;
+            for (i = 0; i < len; i++)
+                for (j = i + 1; j < len; j++)
+                {
+                    subItem = GetSubItemAt(GetItemSubItems(GetItemAt(GetListItems(this.itemList), i)), (j + 1));
+                    SetSubItemShowUnderLine(subItem, false);
+                    if (IsSubItemReadonly(subItem))
+                        SetSubItemBackColor(subItem, this.activeColor);
+                    else
+                        SetSubItemBackColor(subItem, this.highlightColor);
+                }
+        }
+		
+        public void SetMaxInfluencedItem(int row1, int col1, int row2, int col2, int row3, int col3, int len)
+        {
+            bool bRel1 = false, bRel2 = false, bNotRel = false;
+            int i, j;
+            object subItem;
+            if (GetCollectionCount(GetListItems(this.itemList)) < len) return;
+            if (GetCollectionCount(GetItemSubItems(GetItemAt(GetListItems(this.itemList), 0))) < len) return;
+
+            this.itemCount = len;
+            this.firstColumn = row1;
+            this.hoverRowIndex = row2;
+            this.columnCount = row3;
+            this.editColumnIndex = col1;
+            this.anchorIndex = col2;
+            this.endIndex = col3;
+
+            if (GetListSelectedIndex(this.comboBox) == 0)
+            {
+                bRel1 = true;
+                bRel2 = true;
+                bNotRel = true;
+            }
+            if (GetListSelectedIndex(this.comboBox) == 1)
+            {
+                bRel1 = true;
+                bRel2 = true;
+                bNotRel = false;
+            }
+            if (GetListSelectedIndex(this.comboBox) == 2)
+            {
+                bRel1 = true;
+                bRel2 = false;
+                bNotRel = false;
+            }
+            if (GetListSelectedIndex(this.comboBox) == 3)
+            {
+                bRel1 = false;
+                bRel2 = false;
+                bNotRel = false;
+            }
+
+            for (i = 0; i < len; i++)
+                for (j = i + 1; j < len; j++)
+                {
+                    subItem = GetSubItemAt(GetItemSubItems(GetItemAt(GetListItems(this.itemList), i)), (j + 1));
+                    if ((i == row1) && (j == col1) && bRel1)
+                    {
+                        SetSubItemShowUnderLine(subItem, true);
+                        SetSubItemBackColor(subItem, this.errorColor);
+                        SetSubItemUnderLineColor(subItem, this.errorColor);
+                    }
+                    else if ((i == row2) && (j == col2) && bRel2)
+                    {
+                        SetSubItemShowUnderLine(subItem, true);
+                        SetSubItemBackColor(subItem, this.focusColor);
+                        SetSubItemUnderLineColor(subItem, this.focusColor);
+                    }
+                    else if ((i == row3) && (j == col3) && bNotRel)
+                    {
+                        SetSubItemShowUnderLine(subItem, true);
+                        SetSubItemBackColor(subItem, this.disabledColor);
+                        SetSubItemUnderLineColor(subItem, this.disabledColor);
+                    }
+                    else
+                    {
+                        SetSubItemShowUnderLine(subItem, false);
+                        if (IsSubItemReadonly(subItem))
+                            SetSubItemBackColor(subItem, this.activeColor);
+                        else
+                            SetSubItemBackColor(subItem, this.highlightColor);
+                    }
+                }
+        }
+		
+		public void SetMaxNormalItem(int row,int col)
+		{
+			SetSubItemBackColor(GetSubItemAt(GetItemSubItems(GetItemAt(GetListItems(this.itemList),row)),col),this.errorColor);
+		}
+		
+        public void SetListItemInplaceEdit(bool isInplaceEdit)
+        {
+            int i;
+            for (i = 0; i < GetCollectionCount(GetListColumns(this.itemList)); i++)
+                if (!isInplaceEdit)
+                    SetColumnEmbeddedType(GetColumnAt(GetListColumns(this.itemList), i), GLActivatedEmbeddedTypes.None);
+                else if (this.inplaceEditEnabled)
+                    SetColumnEmbeddedType(GetColumnAt(GetListColumns(this.itemList), i), GLActivatedEmbeddedTypes.ComboBox);
+                else
+                    SetColumnEmbeddedType(GetColumnAt(GetListColumns(this.itemList), i), GLActivatedEmbeddedTypes.TextBox);
+        }
+		
+		public void InitGridItems(MatrixItem[] items)
+		{
+			int i,j;
+            GLSubItem subItem;
+			ShapeInfoPair ss;
+			GLColumn col=null;
+			MatrixItem rowItem, colItem;
+			string sText;
+			
+            this.ResizeColumns();
+           
+			SetScaleItem1Text(this.compareScale,"");
+			SetScaleItem2Text(this.compareScale,"");
+
+            ClearArrayList(this.gridItems);
+            for (i = 0; i < items.Length; i++)
+                AddToArrayList(this.gridItems, items[i]);
+			
+			//Add Headers Item & Text Label.
+            AddColumn(GetListColumns(this.itemList), "", 199, HorizontalAlignment.Center);
+            for (i = 0; i < GetArrayListCount(this.gridItems); i++)
+            {
+                rowItem = (MatrixItem)GetArrayListItem(this.gridItems, i);
+                if (this.inplaceEditEnabled)
+                    col = (GLColumn)AddColumn(GetListColumns(this.itemList), GetShapeText(rowItem), 99, HorizontalAlignment.Center);
+                else
+                    col = (GLColumn)AddColumn(GetListColumns(this.itemList), GetShapeText(rowItem), 66, HorizontalAlignment.Center);
+                if (this.isInplaceEdit)
+                {
+                    if (this.inplaceEditEnabled)
+                        SetColumnEmbeddedType(col, GLActivatedEmbeddedTypes.ComboBox);
+                    else
+                        SetColumnEmbeddedType(col, GLActivatedEmbeddedTypes.TextBox);
+                }
+            }
+
+            for (i = 0; i < GetArrayListCount(this.gridItems); i++)
+            {
+                rowItem = (MatrixItem)GetArrayListItem(this.gridItems, i);
+                SetSubItemBackColor(GetSubItemAt(GetItemSubItems(AddItem(GetListItems(this.itemList), GetShapeText(rowItem))), 0), this.headerBackColor);
+            }
+
+            for (i = 0; i < GetArrayListCount(this.gridItems); i++)
+                for (j = 0; j < GetArrayListCount(this.gridItems); j++)
+                {
+                    rowItem = (MatrixItem)GetArrayListItem(this.gridItems, i);
+                    colItem = (MatrixItem)GetArrayListItem(this.gridItems, j);
+                    ss = new ShapeInfoPair(GetShapeId(rowItem), GetShapeId(colItem),
+                        (string)GetShapeText(rowItem), (string)GetShapeText(colItem),
+                        false, (string)GetShapeComment(rowItem), (string)GetShapeComment(colItem));
+                    if (i == j)
+                        sText = (string)GetRowByIndex(3422);
+                    else if (i < j)
+                        sText = (string)GetRowByIndex(3428);
+                    else
+                        sText = "";
+                    subItem = (GLSubItem)AddSubItem(GetItemSubItems(GetItemAt(GetListItems(this.itemList), i)), sText);
+                    if (i < j)
+                        SetSubItemBackColor(subItem, this.highlightColor);
+                    else
+                        SetSubItemBackColor(subItem, this.errorColor2);
+                    SetSubItemTag(subItem, ss);
+                }
+		}
+	}
+}

@@ -1,0 +1,191 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using OblaNex;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.Editors;
+using GlacialComponents.Controls;
+
+
+namespace MatrixInputCtrls
+{
+    public partial class MatrixInput : UserControl
+    {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void InitializeComponent()
+        {
+            ComponentResourceManager componentResourceManager = new ComponentResourceManager(TypeFromHandle(ResolveTypeHandle(33554439)));
+            mainPanel = new PanelEx();
+            Ergss0QOep = new TableLayoutPanel();
+            valueTextBox = new TextBoxX();
+            detailTextBox = new TextBoxX();
+            bHAswXUprg = new ButtonX();
+            directValueNoticeLabel = new Label();
+            fuzzyScaleCtrl = new CompareScaleFuzzyCtrl();
+            itemList = new GlacialList();
+            compareScale = new CompareScaleCtrl();
+            comboBox = new ComboBoxEx();
+            extremeItem = new ComboItem();
+            secondItem = new ComboItem();
+            thirdItem = new ComboItem();
+            absoluteItem = new ComboItem();
+            compareLabel = new CompareLabel();
+            SuspendControlLayout(mainPanel);
+            SuspendControlLayout(Ergss0QOep);
+            SuspendHostLayout(this);
+
+            ApplyLocalizedResources(componentResourceManager, mainPanel, GetRowByIndex(4020));
+            SetPanelColorScheme(mainPanel, eDotNetBarStyle.StyleManagerControlled);
+            AddChildControl(GetControlChildren(mainPanel), comboBox);
+            AddChildControl(GetControlChildren(mainPanel), Ergss0QOep);
+            AddChildControl(GetControlChildren(mainPanel), bHAswXUprg);
+            AddChildControl(GetControlChildren(mainPanel), directValueNoticeLabel);
+            SetPanelDisabledBackColor(mainPanel, Color.Empty);
+            SetControlName(mainPanel, GetRowByIndex(4020));
+
+            ApplyLocalizedResources(componentResourceManager, Ergss0QOep, GetRowByIndex(4048));
+            AddTableLayoutControl(GetTableLayoutControls(Ergss0QOep), valueTextBox, 2, 0);
+            AddTableLayoutControl(GetTableLayoutControls(Ergss0QOep), detailTextBox, 0, 0);
+            AddTableLayoutControl(GetTableLayoutControls(Ergss0QOep), compareLabel, 1, 0);
+            SetControlName(Ergss0QOep, GetRowByIndex(4048));
+
+            ApplyLocalizedResources(componentResourceManager, valueTextBox, GetRowByIndex(4086));
+            SetControlBackColor(valueTextBox, WhiteColor());
+            SetBorderBottomStyle(GetTextBoxBorder(valueTextBox), eStyleBorderType.Solid);
+            SetBorderColor(GetTextBoxBorder(valueTextBox), LightGrayColor());
+            SetBorderLeftStyle(GetTextBoxBorder(valueTextBox), eStyleBorderType.Solid);
+            SetBorderRightStyle(GetTextBoxBorder(valueTextBox), eStyleBorderType.Solid);
+            SetBorderTopStyle(GetTextBoxBorder(valueTextBox), eStyleBorderType.Solid);
+            SetStyleClass(GetTextBoxBorder(valueTextBox), GetRowByIndex(4118));
+            SetCornerType(GetTextBoxBorder(valueTextBox), eCornerType.Square);
+            SetTextBoxDisabledBackColor(valueTextBox, WhiteColor());
+            SetControlForeColor(valueTextBox, BlackColor());
+            SetControlName(valueTextBox, GetRowByIndex(4086));
+            SetTextBoxReadOnly(valueTextBox, true);
+
+            ApplyLocalizedResources(componentResourceManager, detailTextBox, GetRowByIndex(4140));
+            SetControlBackColor(detailTextBox, WhiteColor());
+            SetBorderBottomStyle(GetTextBoxBorder(detailTextBox), eStyleBorderType.Solid);
+            SetBorderColor(GetTextBoxBorder(detailTextBox), LightGrayColor());
+            SetBorderLeftStyle(GetTextBoxBorder(detailTextBox), eStyleBorderType.Solid);
+            SetBorderRightStyle(GetTextBoxBorder(detailTextBox), eStyleBorderType.Solid);
+            SetBorderTopStyle(GetTextBoxBorder(detailTextBox), eStyleBorderType.Solid);
+            SetStyleClass(GetTextBoxBorder(detailTextBox), GetRowByIndex(4118));
+            SetCornerType(GetTextBoxBorder(detailTextBox), eCornerType.Square);
+            SetTextBoxDisabledBackColor(detailTextBox, WhiteColor());
+            SetControlForeColor(detailTextBox, BlackColor());
+            SetControlName(detailTextBox, GetRowByIndex(4140));
+            SetTextBoxReadOnly(detailTextBox, true);
+
+            SetAccessibleRole(bHAswXUprg, AccessibleRole.PushButton);
+            ApplyLocalizedResources(componentResourceManager, bHAswXUprg, GetRowByIndex(4172));
+            SetButtonColorTable(bHAswXUprg, eButtonColor.OrangeWithBackground);
+            SetControlName(bHAswXUprg, GetRowByIndex(4172));
+            SetPopupItemStyle(bHAswXUprg, eDotNetBarStyle.StyleManagerControlled);
+            AddControlClickHandler(bHAswXUprg, new EventHandler(OnInputChanged));
+
+            ApplyLocalizedResources(componentResourceManager, directValueNoticeLabel, GetRowByIndex(4210));
+            SetControlForeColor(directValueNoticeLabel, RedColor());
+            SetControlName(directValueNoticeLabel, GetRowByIndex(4210));
+
+            SetControlBackColor(fuzzyScaleCtrl, WhiteColor());
+            SetUserControlBorderStyle(fuzzyScaleCtrl, BorderStyle.FixedSingle);
+            ApplyLocalizedResources(componentResourceManager, fuzzyScaleCtrl, GetRowByIndex(4252));
+            SetFuzzyLowerValue(fuzzyScaleCtrl, -9);
+            SetControlName(fuzzyScaleCtrl, GetRowByIndex(4252));
+            SetFuzzyUpperValue(fuzzyScaleCtrl, 2);
+            SetFuzzyValue(fuzzyScaleCtrl, 1);
+            AddFuzzyValueChangedHandler(fuzzyScaleCtrl, new CompareScaleFuzzyCtrl.ValueChanged(OnFuzzyValueChanged));
+
+            SetAllowColumnResize(itemList, true);
+            SetAllowMultiselect(itemList, false);
+            SetAlternateBackground(itemList, DarkGreenColor());
+            SetAlternatingColors(itemList, false);
+            ApplyLocalizedResources(componentResourceManager, itemList, GetRowByIndex(4284));
+            SetAutoHeight(itemList, true);
+            SetControlBackColor(itemList, ControlLightLightColor());
+            SetBackgroundStretchToFit(itemList, true);
+            SetGlacialControlStyles(itemList, GLControlStyles.XP);
+            SetFullRowSelect(itemList, false);
+            SetGridColor(itemList, LightGrayColor());
+            SetGridLines(itemList, GLGridLines.gridBoth);
+            SetGridLineStyle(itemList, GLGridLineStyles.gridSolid);
+            SetGridTypes(itemList, GLGridTypes.gridOnExists);
+            SetHeaderHeight(itemList, 19);
+            SetHeaderVisible(itemList, true);
+            SetHeaderWordWrap(itemList, false);
+            SetHotColumnTracking(itemList, false);
+            SetHotItemTracking(itemList, false);
+            SetHotTrackingColor(itemList, LightGrayColor());
+            SetHoverEvents(itemList, false);
+            SetHoverTime(itemList, 1);
+            SetImageList(itemList, null);
+            SetInplaceEditType(itemList, 0);
+            SetListFuzzy(itemList, false);
+            SetItemHeight(itemList, 19);
+            SetItemWordWrap(itemList, false);
+            SetControlName(itemList, GetRowByIndex(4284));
+            SetSelectable(itemList, true);
+            SetSelectedTextColor(itemList, WhiteColor());
+            SetListSelectionColor(itemList, DodgerBlueColor());
+            SetShowBorder(itemList, true);
+            SetShowFocusRect(itemList, false);
+            SetSortType(itemList, SortTypes.None);
+            SetSuperFlatHeaderColor(itemList, WhiteColor());
+            AddInplaceEditEndHandler(itemList, new GlacialList.InplaceEditEnd(ValidateInplaceEdit));
+            AddInplaceEditBeginHandler(itemList, new GlacialList.InplaceEditBegin(OnInplaceEditBegin));
+            AddInplaceEditCancelHandler(itemList, new GlacialList.InplaceEditCancel(OnInplaceEditCancel));
+            AddGlacialSelectionChangedHandler(itemList, new GlacialList.ClickedEventHandler(OnListClick));
+
+            ApplyLocalizedResources(componentResourceManager, compareScale, GetRowByIndex(4304));
+            SetControlBackColor(compareScale, WhiteColor());
+            SetUserControlBorderStyle(compareScale, BorderStyle.FixedSingle);
+            SetControlName(compareScale, GetRowByIndex(4304));
+            SetScaleValue(compareScale, 1);
+            AddItemLabelClickedHandler(compareScale, new CompareScaleCtrl.ItemLabelClicked(HandleItemLabelClicked));
+            AddScaleValueChangedHandler(compareScale, new CompareScaleCtrl.ValueChanged(OnCompareScaleValueChanged));
+
+            SetDisplayMember(comboBox, GetRowByIndex(4326));
+            SetComboDrawMode(comboBox, DrawMode.OwnerDrawFixed);
+            SetComboDropDownStyle(comboBox, ComboBoxStyle.DropDownList);
+            SetFormattingEnabled(comboBox, true);
+            ApplyLocalizedResources(componentResourceManager, comboBox, GetRowByIndex(4338));
+            AddComboItemRange(GetComboItems(comboBox), new object[4]
+            {
+                extremeItem,
+                absoluteItem,
+                secondItem,
+                thirdItem
+            });
+            SetControlName(comboBox, GetRowByIndex(4338));
+            SetComboBoxStyle(comboBox, eDotNetBarStyle.StyleManagerControlled);
+            AddComboSelectionChangedHandler(comboBox, new EventHandler(OnComboSelectionChanged));
+
+            ApplyLocalizedResources(componentResourceManager, extremeItem, GetRowByIndex(4380));
+            ApplyLocalizedResources(componentResourceManager, secondItem, GetRowByIndex(4406));
+            ApplyLocalizedResources(componentResourceManager, thirdItem, GetRowByIndex(4432));
+            ApplyLocalizedResources(componentResourceManager, absoluteItem, GetRowByIndex(4460));
+
+            SetControlBackColor(compareLabel, TransparentColor());
+            ApplyLocalizedResources(componentResourceManager, compareLabel, GetRowByIndex(4486));
+            SetLabelGoalText(compareLabel, GetRowByIndex(0));
+            SetControlName(compareLabel, GetRowByIndex(4486));
+
+            ApplyLocalizedResources(componentResourceManager, this, GetRowByIndex(94));
+            SetAutoScaleMode(this, AutoScaleMode.Font);
+            SetControlBackColor(this, TransparentColor());
+            AddChildControl(GetContainerControls(this), fuzzyScaleCtrl);
+            AddChildControl(GetContainerControls(this), itemList);
+            AddChildControl(GetContainerControls(this), mainPanel);
+            AddChildControl(GetContainerControls(this), compareScale);
+            SetControlDisplayName(this, GetRowByIndex(4522));
+            ResumeControlLayout(mainPanel, false);
+            ApplyControlLayout(mainPanel);
+            ResumeControlLayout(Ergss0QOep, false);
+            ResumeHostLayout(this, false);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace App.Licensing
+{
+    enum LicenseLimit
+    {
+        Trial_Days,
+        Runtime_Minutes
+    }
+}

@@ -1,0 +1,7 @@
+namespace Layout;
+
+internal enum TrialLimits
+{
+	Trial_Days,
+	Runtime_Minutes
+}
