@@ -1,7 +1,7 @@
 namespace ScriptEngine
 {
     using System;
-    using LuaInterface;
+    using NLua;
 
     /// <summary>
     /// Lua脚本引擎

@@ -1,4 +1,3 @@
-using FuzzyComprehensiveEvaluation.Helper;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
