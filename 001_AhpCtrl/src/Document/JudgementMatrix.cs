@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Collections;
-using FuzzyComprehensiveEvaluation.Ilog.Cplex;
 using AhpCtrl.Document.json;
 using System.Xml;
 using System.IO;
@@ -861,6 +860,14 @@ namespace AhpCtrl.Document
             {
                 throw new Exception("从Json文档中读取矩阵出错卡GIS:" + this.upperShapeid.ToString() + " 卡XML:" + ex.Message);
             }
+        }
+
+        /// <summary>
+        /// 按上层节点的ID比较
+        /// </summary>
+        public int CompareTo(object obj)
+        {
+            return this.upperShapeid.CompareTo(((JudgementMatrix)obj).upperShapeid);
         }
     }
 }

@@ -4,6 +4,7 @@ namespace AhpCtrl.Pso
 	{
 		Complementation,
 		Reciprocal,
-		EqualsNotOne
+		EqualsNotOne,
+		Difference
 	}
 }
