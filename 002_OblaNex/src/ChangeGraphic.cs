@@ -300,6 +300,13 @@ namespace OblaNex
             }
         }
 
+        //鼠标停留时显示的点值
+        string MyPointValueHandler(ZedGraphControl sender, GraphPane pane, CurveItem curve, int iPt)
+        {
+            PointPair pt = curve[iPt];
+            return curve.Label.Text + ": " + pt.X.ToString("f4") + ", " + pt.Y.ToString("f4");
+        }
+
         void ZoomEvent(ZedGraphControl sender, ZoomState oldState, ZoomState newState)
         {
 

@@ -75,7 +75,6 @@ namespace OblaNex
 			_Opacity=255;
 			_Caption="";
 			_TimerColor=new Timer();
-			SbnNCCwy4nOkehrDSnT(this);
 			_TimerColor.Interval=1;
 			_TimerColor.Tick+=new EventHandler(TimerColor_Tick);
 			// Double buffering keeps the frequent timer-driven Refresh calls from flickering;

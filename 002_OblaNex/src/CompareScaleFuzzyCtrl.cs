@@ -35,6 +35,8 @@ namespace OblaNex
         /// </summary>
         private ValueChanged valueChanged;
 
+        public delegate bool ValueChanged(object sender, ValueChangedEventArgs e);
+
         public CompareScaleFuzzyCtrl()
         {
             InitializeComponent();

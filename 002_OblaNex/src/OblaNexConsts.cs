@@ -35,6 +35,33 @@ namespace OblaNex
             }
         }
         /// <summary>
+        /// 性能图中目标列的名称
+        /// </summary>
+        public static string StatisticsNamePerformance
+        {
+            get { return "StatisticsNamePerformance"; }
+        }
+        /// <summary>
+        /// 分组检查图的纵轴标签
+        /// </summary>
+        public static string essenceStr { get { return "essenceStr"; } }
+        public static string inventoryStr { get { return "inventoryStr"; } }
+        public static string stockStr { get { return "stockStr"; } }
+        public static string bookVoucherStatusStr { get { return "bookVoucherStatusStr"; } }
+        public static string separateCreateStr { get { return "separateCreateStr"; } }
+        public static string accountIsSubmitStr { get { return "accountIsSubmitStr"; } }
+        public static string accountCheckStr { get { return "accountCheckStr"; } }
+        public static string accountPostStr { get { return "accountPostStr"; } }
+        public static string accountIsCastSubmitStr { get { return "accountIsCastSubmitStr"; } }
+        public static string formsIsSubmitStr { get { return "formsIsSubmitStr"; } }
+        public static string formsCheckStr { get { return "formsCheckStr"; } }
+        public static string formsPostStr { get { return "formsPostStr"; } }
+        public static string formsIsCastSubmitStr { get { return "formsIsCastSubmitStr"; } }
+        public static string assistActiveQuerykerStr { get { return "assistActiveQuerykerStr"; } }
+        public static string assistActiveFalseStr { get { return "assistActiveFalseStr"; } }
+        public static string accountIsBillIncidenceStr { get { return "accountIsBillIncidenceStr"; } }
+        public static string formsIsBillIncidenceStr { get { return "formsIsBillIncidenceStr"; } }
+        /// <summary>
         /// 颜色列表
         /// </summary>
         public List<Color> ColorList

@@ -259,6 +259,13 @@ namespace OblaNex
             zedGraphCtrl.Refresh();
         }
 
+        //鼠标停留时显示的点值
+        string zedGraphCtrl_PointValueEvent(ZedGraphControl sender, GraphPane pane, CurveItem curve, int iPt)
+        {
+            PointPair pt = curve[iPt];
+            return curve.Label.Text + ": " + pt.Y.ToString("f4");
+        }
+
         void zedGraphCtrl_ZoomEvent(ZedGraphControl sender, ZoomState oldState, ZoomState newState)
         {
         }

@@ -54,6 +54,11 @@ namespace OblaNex
 
         #region Item selected event
         /// <summary>
+        /// Handler of the item selected event.
+        /// </summary>
+        public delegate void UndoRedoListSelected(object sender, UndoRedoListSelectedEventArgs e);
+
+        /// <summary>
         /// The event fired while selected a item.
         /// </summary>
         [Browsable(true), Description("Occurs when the user selected a item."), Category("Behavior")]
