@@ -506,7 +506,6 @@ namespace OblaNex
             gaugeLinearScale1.Labels.Layout.Font = new System.Drawing.Font("黑体", 2F);
             gaugeLinearScale1.Labels.Layout.Placement = DevComponents.Instrumentation.DisplayPlacement.Far;
             gaugeLinearScale1.Labels.Layout.ScaleOffset = 0.01F;
-            gaugeLinearScale1.Location = ((System.Drawing.PointF)(resources.GetObject("gaugeLinearScale1.Location")));
             gaugeLinearScale1.MajorTickMarks.Interval = 0.1D;
             gradientFillColor3.BorderColor = System.Drawing.Color.DimGray;
             gradientFillColor3.BorderWidth = 1;

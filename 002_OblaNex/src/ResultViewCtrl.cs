@@ -747,7 +747,6 @@ namespace OblaNex {
             this.chartCtrl1.DataSourceName = "";
             resources.ApplyResources(this.chartCtrl1, "chartCtrl1");
             this.chartCtrl1.IsWindowLess = false;
-            this.chartCtrl1.Legend.Location = ((System.Drawing.Point)(resources.GetObject("chartCtrl1.Legend.Location")));
             this.chartCtrl1.Localize = null;
             this.chartCtrl1.Name = "chartCtrl1";
             this.chartCtrl1.PrimaryXAxis.LogLabelsDisplayMode = Syncfusion.Windows.Forms.Chart.LogLabelsDisplayMode.Default;
@@ -823,7 +822,6 @@ namespace OblaNex {
             this.chartCtrl2.DataSourceName = "";
             resources.ApplyResources(this.chartCtrl2, "chartCtrl2");
             this.chartCtrl2.IsWindowLess = false;
-            this.chartCtrl2.Legend.Location = ((System.Drawing.Point)(resources.GetObject("chartCtrl2.Legend.Location")));
             this.chartCtrl2.Localize = null;
             this.chartCtrl2.Name = "chartCtrl2";
             this.chartCtrl2.PrimaryXAxis.LogLabelsDisplayMode = Syncfusion.Windows.Forms.Chart.LogLabelsDisplayMode.Default;
@@ -860,7 +858,6 @@ namespace OblaNex {
             this.chartCtrl3.DataSourceName = "";
             resources.ApplyResources(this.chartCtrl3, "chartCtrl3");
             this.chartCtrl3.IsWindowLess = false;
-            this.chartCtrl3.Legend.Location = ((System.Drawing.Point)(resources.GetObject("chartCtrl3.Legend.Location")));
             this.chartCtrl3.Localize = null;
             this.chartCtrl3.Name = "chartCtrl3";
             this.chartCtrl3.PrimaryXAxis.LogLabelsDisplayMode = Syncfusion.Windows.Forms.Chart.LogLabelsDisplayMode.Default;
