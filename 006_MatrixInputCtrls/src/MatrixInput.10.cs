@@ -29,12 +29,14 @@ namespace MatrixInputCtrls
             public int upperValue = -1;
         }
 
-        public partial class MatrixInputInplaceEditValueChangedEventArgs : EventArgs
-        {
-            public long upperShapeID;
-            public long shape1ID;
-            public long shape2ID;
-            public string relative;
-        }
+        /// <summary>
+        /// 判断值改变的委托.
+        /// </summary>
+        public delegate bool ValueChanged(object sender, MatrixInputValueChangedEventArgs e);
+
+        /// <summary>
+        /// 就地编辑值改变的委托.
+        /// </summary>
+        public delegate bool InplaceEditValueChanged(object sender, MatrixInputInplaceEditValueChangedEventArgs e);
     }
 }

@@ -4,12 +4,7 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using GlacialComponents.Controls;
-using GlacialComponents.Controls.GlacialTreeList.Internal;
 using DevComponents.DotNetBar;
-
-using Matrix.Structure.Functions;
-
-using Matrix;
 
 namespace MatrixInputCtrls
 {

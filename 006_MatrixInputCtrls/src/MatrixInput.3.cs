@@ -147,16 +147,16 @@ namespace MatrixInputCtrls
                     return;
                 }
 
-                SetFuzzyValue(fuzzyScaleCtrl, ToFuzzyScaleValue(fuzzyScaleCtrl, absoluteVal));
+                SetFuzzyValue(fuzzyScaleCtrl, GetFuzzyMiddleLevel(fuzzyScaleCtrl, absoluteVal));
                 if (result != -1)
                 {
-                    SetFuzzyLowerValue(fuzzyScaleCtrl, ToFuzzyScaleValue(fuzzyScaleCtrl, lowerVal));
-                    SetFuzzyUpperValue(fuzzyScaleCtrl, ToFuzzyScaleValue(fuzzyScaleCtrl, upperVal));
+                    SetFuzzyLowerValue(fuzzyScaleCtrl, GetFuzzyMiddleLevel(fuzzyScaleCtrl, lowerVal));
+                    SetFuzzyUpperValue(fuzzyScaleCtrl, GetFuzzyMiddleLevel(fuzzyScaleCtrl, upperVal));
                 }
                 else
                 {
-                    SetFuzzyLowerValue(fuzzyScaleCtrl, ToFuzzyScaleLower(fuzzyScaleCtrl, lowerVal));
-                    SetFuzzyUpperValue(fuzzyScaleCtrl, ToFuzzyScaleUpper(fuzzyScaleCtrl, upperVal));
+                    SetFuzzyLowerValue(fuzzyScaleCtrl, GetFuzzyLower1Level(fuzzyScaleCtrl, lowerVal));
+                    SetFuzzyUpperValue(fuzzyScaleCtrl, GetFuzzyUpper1Level(fuzzyScaleCtrl, upperVal));
                 }
 
                 if (IsSubItemReadonly(currentSubItem))

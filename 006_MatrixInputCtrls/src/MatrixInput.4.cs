@@ -24,14 +24,14 @@ namespace MatrixInputCtrls
                     ToastNotification.Show(this, "力度调整不能为零!", null, 6666, eToastGlowColor.Red, eToastPosition.TopCenter);
                     itemList.Items[e.Row].SubItems[e.Column].Text = m_saveString;
                     ShapeInfoPair currentPair = (ShapeInfoPair)currentSubItem.Tag;
-                    SetHeadLine(lastStamp, currentPair.FormerId, currentPair.LatterId, m_saveString);
+                    DoInplaceEditValueChanged(lastStamp, currentPair.FormerID, currentPair.LatterID, m_saveString);
                     compareScale.Enabled = true;
                     return false;
                 }
 
                 try
                 {
-                    ((ShapeInfoPair)itemList.Items[e.Row].SubItems[e.Column].Tag).DirectValue = true;
+                    ((ShapeInfoPair)itemList.Items[e.Row].SubItems[e.Column].Tag).IsDirectValue = true;
                 }
                 catch (System.Exception)
                 {
@@ -53,7 +53,7 @@ namespace MatrixInputCtrls
                     {
                         itemList.Items[e.Row].SubItems[e.Column].Text = m_saveString;
                         ShapeInfoPair resetPair = (ShapeInfoPair)currentSubItem.Tag;
-                        SetHeadLine(lastStamp, resetPair.FormerId, resetPair.LatterId, m_saveString);
+                        DoInplaceEditValueChanged(lastStamp, resetPair.FormerID, resetPair.LatterID, m_saveString);
                     }
                     catch (System.Exception)
                     {
@@ -67,7 +67,7 @@ namespace MatrixInputCtrls
             }
 
             ShapeInfoPair pair = (ShapeInfoPair)currentSubItem.Tag;
-            SetHeadLine(lastStamp, pair.FormerId, pair.LatterId, sNewValue);
+            DoInplaceEditValueChanged(lastStamp, pair.FormerID, pair.LatterID, sNewValue);
             compareScale.Enabled = true;
 
             return false;

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using OblaNex.CompareScaleCtrl;
+using static OblaNex.CompareScaleCtrl;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
@@ -110,7 +110,7 @@ namespace MatrixInputCtrls
         {
             detailTextBox.Visible = true;
             valueTextBox.Visible = true;
-            bHAswXUprg.Text = "数值";
+            actionButton.Text = "数值";
 
             isDirty = true;
         }
@@ -125,11 +125,11 @@ namespace MatrixInputCtrls
                 valueTextBox.Visible = false;
                 if (currentValue == "数值型矩阵")
                 {
-                    bHAswXUprg.Text = "业务描述";
+                    actionButton.Text = "业务描述";
                 }
                 else
                 {
-                    bHAswXUprg.Text = "文本业务描述";
+                    actionButton.Text = "文本业务描述";
                 }
 
                 isDirty = false;
@@ -140,11 +140,11 @@ namespace MatrixInputCtrls
                 valueTextBox.Visible = true;
                 if (currentValue == "数值型矩阵")
                 {
-                    bHAswXUprg.Text = "数值";
+                    actionButton.Text = "数值";
                 }
                 else
                 {
-                    bHAswXUprg.Text = "文本数值";
+                    actionButton.Text = "文本数值";
                 }
 
                 isDirty = true;
@@ -170,11 +170,11 @@ namespace MatrixInputCtrls
                 valueTextBox.Visible = false;
                 if (currentValue == "数值型矩阵")
                 {
-                    bHAswXUprg.Text = "业务描述";
+                    actionButton.Text = "业务描述";
                 }
                 else
                 {
-                    bHAswXUprg.Text = "文本业务描述";
+                    actionButton.Text = "文本业务描述";
                 }
 
                 isDirty = false;
@@ -185,11 +185,11 @@ namespace MatrixInputCtrls
                 valueTextBox.Visible = true;
                 if (currentValue == "数值型矩阵")
                 {
-                    bHAswXUprg.Text = "数值";
+                    actionButton.Text = "数值";
                 }
                 else
                 {
-                    bHAswXUprg.Text = "文本数值";
+                    actionButton.Text = "文本数值";
                 }
 
                 isDirty = true;

@@ -17,12 +17,12 @@ namespace MatrixInputCtrls
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
-            ComponentResourceManager componentResourceManager = new ComponentResourceManager(TypeFromHandle(ResolveTypeHandle(33554439)));
+            ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(MatrixInput));
             mainPanel = new PanelEx();
-            Ergss0QOep = new TableLayoutPanel();
+            tableLayoutPanel = new TableLayoutPanel();
             valueTextBox = new TextBoxX();
             detailTextBox = new TextBoxX();
-            bHAswXUprg = new ButtonX();
+            actionButton = new ButtonX();
             directValueNoticeLabel = new Label();
             fuzzyScaleCtrl = new CompareScaleFuzzyCtrl();
             itemList = new GlacialList();
@@ -34,23 +34,23 @@ namespace MatrixInputCtrls
             absoluteItem = new ComboItem();
             compareLabel = new CompareLabel();
             SuspendControlLayout(mainPanel);
-            SuspendControlLayout(Ergss0QOep);
+            SuspendControlLayout(tableLayoutPanel);
             SuspendHostLayout(this);
 
             ApplyLocalizedResources(componentResourceManager, mainPanel, GetRowByIndex(4020));
             SetPanelColorScheme(mainPanel, eDotNetBarStyle.StyleManagerControlled);
             AddChildControl(GetControlChildren(mainPanel), comboBox);
-            AddChildControl(GetControlChildren(mainPanel), Ergss0QOep);
-            AddChildControl(GetControlChildren(mainPanel), bHAswXUprg);
+            AddChildControl(GetControlChildren(mainPanel), tableLayoutPanel);
+            AddChildControl(GetControlChildren(mainPanel), actionButton);
             AddChildControl(GetControlChildren(mainPanel), directValueNoticeLabel);
             SetPanelDisabledBackColor(mainPanel, Color.Empty);
             SetControlName(mainPanel, GetRowByIndex(4020));
 
-            ApplyLocalizedResources(componentResourceManager, Ergss0QOep, GetRowByIndex(4048));
-            AddTableLayoutControl(GetTableLayoutControls(Ergss0QOep), valueTextBox, 2, 0);
-            AddTableLayoutControl(GetTableLayoutControls(Ergss0QOep), detailTextBox, 0, 0);
-            AddTableLayoutControl(GetTableLayoutControls(Ergss0QOep), compareLabel, 1, 0);
-            SetControlName(Ergss0QOep, GetRowByIndex(4048));
+            ApplyLocalizedResources(componentResourceManager, tableLayoutPanel, GetRowByIndex(4048));
+            AddTableLayoutControl(GetTableLayoutControls(tableLayoutPanel), valueTextBox, 2, 0);
+            AddTableLayoutControl(GetTableLayoutControls(tableLayoutPanel), detailTextBox, 0, 0);
+            AddTableLayoutControl(GetTableLayoutControls(tableLayoutPanel), compareLabel, 1, 0);
+            SetControlName(tableLayoutPanel, GetRowByIndex(4048));
 
             ApplyLocalizedResources(componentResourceManager, valueTextBox, GetRowByIndex(4086));
             SetControlBackColor(valueTextBox, WhiteColor());
@@ -80,12 +80,12 @@ namespace MatrixInputCtrls
             SetControlName(detailTextBox, GetRowByIndex(4140));
             SetTextBoxReadOnly(detailTextBox, true);
 
-            SetAccessibleRole(bHAswXUprg, AccessibleRole.PushButton);
-            ApplyLocalizedResources(componentResourceManager, bHAswXUprg, GetRowByIndex(4172));
-            SetButtonColorTable(bHAswXUprg, eButtonColor.OrangeWithBackground);
-            SetControlName(bHAswXUprg, GetRowByIndex(4172));
-            SetPopupItemStyle(bHAswXUprg, eDotNetBarStyle.StyleManagerControlled);
-            AddControlClickHandler(bHAswXUprg, new EventHandler(OnInputChanged));
+            SetAccessibleRole(actionButton, AccessibleRole.PushButton);
+            ApplyLocalizedResources(componentResourceManager, actionButton, GetRowByIndex(4172));
+            SetButtonColorTable(actionButton, eButtonColor.OrangeWithBackground);
+            SetControlName(actionButton, GetRowByIndex(4172));
+            SetPopupItemStyle(actionButton, eDotNetBarStyle.StyleManagerControlled);
+            AddControlClickHandler(actionButton, new EventHandler(OnInputChanged));
 
             ApplyLocalizedResources(componentResourceManager, directValueNoticeLabel, GetRowByIndex(4210));
             SetControlForeColor(directValueNoticeLabel, RedColor());
@@ -162,7 +162,7 @@ namespace MatrixInputCtrls
             });
             SetControlName(comboBox, GetRowByIndex(4338));
             SetComboBoxStyle(comboBox, eDotNetBarStyle.StyleManagerControlled);
-            AddComboSelectionChangedHandler(comboBox, new EventHandler(OnComboSelectionChanged));
+            AddComboSelectionChangedHandler(comboBox, new EventHandler(OnRepaintRequested));
 
             ApplyLocalizedResources(componentResourceManager, extremeItem, GetRowByIndex(4380));
             ApplyLocalizedResources(componentResourceManager, secondItem, GetRowByIndex(4406));
@@ -184,7 +184,7 @@ namespace MatrixInputCtrls
             SetControlDisplayName(this, GetRowByIndex(4522));
             ResumeControlLayout(mainPanel, false);
             ApplyControlLayout(mainPanel);
-            ResumeControlLayout(Ergss0QOep, false);
+            ResumeControlLayout(tableLayoutPanel, false);
             ResumeHostLayout(this, false);
         }
     }

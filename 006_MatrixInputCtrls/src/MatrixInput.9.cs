@@ -17,11 +17,6 @@ namespace MatrixInputCtrls
 {
     public partial class MatrixInput : UserControl
     {
-        static MatrixInput()
-        {
-            InvokeStartupTasks();
-        }
-
         private static bool AlwaysTrue()
         {
             return true;
@@ -39,11 +34,6 @@ namespace MatrixInputCtrls
         private static void SetListFuzzy(Object e, bool o)
         {
             ((GlacialList)e).IsFuzzy = o;
-        }
-
-        private static void InitializeSharedState()
-        {
-            InitHelpers.StartupSequence.c1nKgbPz9prLN();
         }
 
         private static Color YellowColor()
@@ -566,11 +556,6 @@ namespace MatrixInputCtrls
         private static bool AreStringsIdentical(Object e, Object o)
         {
             return (String)e == (String)o;
-        }
-
-        private static UInt32 ComputeTextHash(Object e)
-        {
-            return StringHasher.ComputeStringHash((String)e);
         }
     }
 }
