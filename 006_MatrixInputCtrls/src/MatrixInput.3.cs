@@ -340,6 +340,7 @@ namespace MatrixInputCtrls
         /// <param name="e">The <see cref="GlacialComponents.Controls.GlacialList.InplaceEditBeginEventArgs"/> instance containing the event data.</param>
         private bool OnInplaceEditBegin(object sender, GlacialList.InplaceEditBeginEventArgs e)
         {
+            m_saveString = e.Value;
             SetControlEnabled(compareScale, false);
             return false;
         }

@@ -7,6 +7,8 @@ namespace MatrixInputCtrls
 {
     public partial class MatrixInput : UserControl
     {
+        private string m_saveString;    // 就地编辑前单元格的值
+
         private bool ValidateInplaceEdit(object sender, GlacialList.InplaceEditEndEventArgs e)
         {
             // 更改 Matrix 值:

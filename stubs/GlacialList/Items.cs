@@ -1,5 +1,5 @@
 // Stand-in for GlacialComponents.Controls: columns, items and sub-items of the GlacialList and their collections.
-using System.Collections.ObjectModel;
+using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -74,9 +74,19 @@ namespace GlacialComponents.Controls
         public object Tag { get; set; }
     }
 
-    public class GLColumnCollection : Collection<GLColumn>
+    public class GLColumnCollection : CollectionBase
     {
         internal GlacialList Owner { get; set; }
+
+        public GLColumn this[int index]
+        {
+            get { return (GLColumn)this.List[index]; }
+        }
+
+        public void Add(GLColumn column)
+        {
+            this.List.Add(column);
+        }
 
         public GLColumn Add(string text, int width, HorizontalAlignment alignment)
         {
@@ -95,22 +105,30 @@ namespace GlacialComponents.Controls
                 this.Add(c);
         }
 
-        protected override void InsertItem(int index, GLColumn item)
+        protected override void OnInsertComplete(int index, object value)
         {
-            base.InsertItem(index, item);
             this.Owner?.ContentChanged();
         }
 
-        protected override void ClearItems()
+        protected override void OnClearComplete()
         {
-            base.ClearItems();
             this.Owner?.ContentChanged();
         }
     }
 
-    public class GLItemCollection : Collection<GLItem>
+    public class GLItemCollection : CollectionBase
     {
         internal GlacialList Owner { get; set; }
+
+        public GLItem this[int index]
+        {
+            get { return (GLItem)this.List[index]; }
+        }
+
+        public void Add(GLItem item)
+        {
+            this.List.Add(item);
+        }
 
         /// <summary>Adds a row whose first sub-item holds the text.</summary>
         public GLItem Add(string text)
@@ -121,21 +139,29 @@ namespace GlacialComponents.Controls
             return item;
         }
 
-        protected override void InsertItem(int index, GLItem item)
+        protected override void OnInsertComplete(int index, object value)
         {
-            base.InsertItem(index, item);
             this.Owner?.ContentChanged();
         }
 
-        protected override void ClearItems()
+        protected override void OnClearComplete()
         {
-            base.ClearItems();
             this.Owner?.ContentChanged();
         }
     }
 
-    public class GLSubItemCollection : Collection<GLSubItem>
+    public class GLSubItemCollection : CollectionBase
     {
+        public GLSubItem this[int index]
+        {
+            get { return (GLSubItem)this.List[index]; }
+        }
+
+        public void Add(GLSubItem sub)
+        {
+            this.List.Add(sub);
+        }
+
         public GLSubItem Add(string text)
         {
             GLSubItem sub = new GLSubItem();
