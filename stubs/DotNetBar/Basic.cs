@@ -1,0 +1,377 @@
+// Stand-in for DevComponents' basic controls (LabelX, ButtonX, PanelEx, ExpandableSplitter, MessageBoxEx, tooltips, style manager …)
+// mapped to the nearest Windows Forms controls, written from the project's calls.
+namespace DevComponents.DotNetBar
+{
+    using System;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class LabelX : Label
+    {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        /// <summary>The horizontal alignment of the text, kept on the label's TextAlign.</summary>
+        public StringAlignment TextAlignment
+        {
+            get
+            {
+                string name = this.TextAlign.ToString();
+                return name.EndsWith("Center") ? StringAlignment.Center : name.EndsWith("Right") ? StringAlignment.Far : StringAlignment.Near;
+            }
+            set
+            {
+                this.TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter
+                    : value == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
+            }
+        }
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+    }
+
+    public class ButtonX : Button
+    {
+        public eButtonColor ColorTable { get; set; }
+
+        public eDotNetBarStyle Style { get; set; }
+    }
+
+    public class Office2007Form : Form
+    {
+    }
+
+    public class PanelControl : Panel
+    {
+        private readonly ItemStyle style = new ItemStyle();
+        private readonly ItemStyle styleMouseDown = new ItemStyle();
+        private readonly ItemStyle styleMouseOver = new ItemStyle();
+
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
+
+        public ItemStyle Style
+        {
+            get { return this.style; }
+        }
+
+        public ItemStyle StyleMouseDown
+        {
+            get { return this.styleMouseDown; }
+        }
+
+        public ItemStyle StyleMouseOver
+        {
+            get { return this.styleMouseOver; }
+        }
+
+        public Color CanvasColor { get; set; }
+
+        public Color DisabledBackColor { get; set; }
+    }
+
+    public class PanelEx : PanelControl
+    {
+    }
+
+    public class ExpandableSplitter : Splitter
+    {
+        public Color BackColor2 { get; set; }
+
+        public eColorSchemePart BackColor2SchemePart { get; set; }
+
+        public eColorSchemePart BackColorSchemePart { get; set; }
+
+        public Color ExpandFillColor { get; set; }
+
+        public eColorSchemePart ExpandFillColorSchemePart { get; set; }
+
+        public Color ExpandLineColor { get; set; }
+
+        public eColorSchemePart ExpandLineColorSchemePart { get; set; }
+
+        public Color GripDarkColor { get; set; }
+
+        public eColorSchemePart GripDarkColorSchemePart { get; set; }
+
+        public Color GripLightColor { get; set; }
+
+        public eColorSchemePart GripLightColorSchemePart { get; set; }
+
+        public Color HotBackColor { get; set; }
+
+        public Color HotBackColor2 { get; set; }
+
+        public eColorSchemePart HotBackColor2SchemePart { get; set; }
+
+        public eColorSchemePart HotBackColorSchemePart { get; set; }
+
+        public Color HotExpandFillColor { get; set; }
+
+        public eColorSchemePart HotExpandFillColorSchemePart { get; set; }
+
+        public Color HotExpandLineColor { get; set; }
+
+        public eColorSchemePart HotExpandLineColorSchemePart { get; set; }
+
+        public Color HotGripDarkColor { get; set; }
+
+        public eColorSchemePart HotGripDarkColorSchemePart { get; set; }
+
+        public Color HotGripLightColor { get; set; }
+
+        public eColorSchemePart HotGripLightColorSchemePart { get; set; }
+
+        public eSplitterStyle Style { get; set; }
+
+        public Control ExpandableControl { get; set; }
+    }
+
+    /// <summary>Message boxes shown through the Windows Forms message box.</summary>
+    public static class MessageBoxEx
+    {
+        public static bool UseSystemLocalizedString { get; set; }
+
+        public static DialogResult Show(string text)
+        {
+            return MessageBox.Show(text);
+        }
+
+        public static DialogResult Show(string text, string caption)
+        {
+            return MessageBox.Show(text, caption);
+        }
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(text, caption, buttons);
+        }
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(text, caption, buttons, icon);
+        }
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            return MessageBox.Show(text, caption, buttons, icon, defaultButton);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text)
+        {
+            return MessageBox.Show(owner, text);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string caption)
+        {
+            return MessageBox.Show(owner, text, caption);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons)
+        {
+            return MessageBox.Show(owner, text, caption, buttons);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(owner, text, caption, buttons, icon);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            return MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
+        }
+    }
+
+    /// <summary>A short note shown over a control for a while: a borderless label on top that a timer removes.</summary>
+    public static class ToastNotification
+    {
+        public static void Show(Control parent, string message, int timeoutInterval, eToastPosition toastPosition)
+        {
+            Label toast = new Label
+            {
+                AutoSize = true,
+                Text = message,
+                BackColor = Color.FromArgb(64, 64, 64),
+                ForeColor = Color.White,
+                Padding = new Padding(8)
+            };
+            parent.Controls.Add(toast);
+            toast.BringToFront();
+            int top = toastPosition == eToastPosition.TopCenter ? 8
+                : toastPosition == eToastPosition.BottomCenter ? parent.ClientSize.Height - toast.Height - 8
+                : (parent.ClientSize.Height - toast.Height) / 2;
+            toast.Location = new Point((parent.ClientSize.Width - toast.Width) / 2, top);
+            Timer timer = new Timer { Interval = Math.Max(1, timeoutInterval) };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                timer.Dispose();
+                parent.Controls.Remove(toast);
+                toast.Dispose();
+            };
+            timer.Start();
+        }
+    }
+
+    public class SuperTooltipInfo
+    {
+        public SuperTooltipInfo()
+        {
+        }
+
+        public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color)
+        {
+            this.HeaderText = headerText;
+            this.FooterText = footerText;
+            this.BodyText = bodyText;
+            this.BodyImage = bodyImage;
+            this.FooterImage = footerImage;
+            this.Color = color;
+        }
+
+        public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color, bool headerVisible, bool footerVisible, Size customSize)
+            : this(headerText, footerText, bodyText, bodyImage, footerImage, color)
+        {
+            this.HeaderVisible = headerVisible;
+            this.FooterVisible = footerVisible;
+            this.CustomSize = customSize;
+        }
+
+        public string HeaderText { get; set; }
+
+        public string FooterText { get; set; }
+
+        public string BodyText { get; set; }
+
+        public Image BodyImage { get; set; }
+
+        public Image FooterImage { get; set; }
+
+        public eTooltipColor Color { get; set; }
+
+        public bool HeaderVisible { get; set; }
+
+        public bool FooterVisible { get; set; }
+
+        public Size CustomSize { get; set; }
+    }
+
+    /// <summary>Tooltips shown through a Windows Forms ToolTip: the header as title, the body as text.</summary>
+    public class SuperTooltip : Component
+    {
+        private readonly ToolTip toolTip = new ToolTip();
+
+        public SuperTooltip()
+        {
+        }
+
+        public SuperTooltip(IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
+        public SuperTooltipInfo DefaultTooltipSettings { get; set; }
+
+        public string LicenseKey { get; set; }
+
+        public void SetSuperTooltip(Control control, SuperTooltipInfo info)
+        {
+            if (info == null)
+            {
+                this.toolTip.SetToolTip(control, null);
+                return;
+            }
+            this.toolTip.ToolTipTitle = info.HeaderText ?? "";
+            this.toolTip.SetToolTip(control, string.IsNullOrEmpty(info.BodyText) ? info.HeaderText : info.BodyText);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                this.toolTip.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+
+    public class StyleManager : Component
+    {
+        public StyleManager()
+        {
+        }
+
+        public StyleManager(IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
+        public eStyle ManagerStyle { get; set; }
+
+        public Color ManagerColorTint { get; set; }
+
+        public Metro.ColorTables.MetroColorGeneratorParameters MetroColorParameters { get; set; }
+    }
+
+    public class RibbonLocalization
+    {
+        public string MaximizeRibbonText { get; set; }
+
+        public string MinimizeRibbonText { get; set; }
+
+        public string QatAddItemText { get; set; }
+
+        public string QatCustomizeMenuLabel { get; set; }
+
+        public string QatCustomizeText { get; set; }
+
+        public string QatDialogAddButton { get; set; }
+
+        public string QatDialogCancelButton { get; set; }
+
+        public string QatDialogCaption { get; set; }
+
+        public string QatDialogCategoriesLabel { get; set; }
+
+        public string QatDialogOkButton { get; set; }
+
+        public string QatDialogPlacementCheckbox { get; set; }
+
+        public string QatDialogRemoveButton { get; set; }
+
+        public string QatPlaceAboveRibbonText { get; set; }
+
+        public string QatPlaceBelowRibbonText { get; set; }
+
+        public string QatRemoveItemText { get; set; }
+    }
+
+    public class Command : Component
+    {
+        public Command()
+        {
+        }
+
+        public Command(IContainer container)
+            : this()
+        {
+            container.Add(this);
+        }
+
+        public event EventHandler Executed;
+
+        public string Name { get; set; }
+
+        public void Execute()
+        {
+            if (this.Executed != null)
+            {
+                this.Executed(this, EventArgs.Empty);
+            }
+        }
+    }
+}

@@ -1,0 +1,286 @@
+// Stand-in for DevComponents' DotNetBar.Controls (CheckBoxX, TextBoxX, ComboBoxEx, SlidePanel, Slider, DataGridViewX and its
+// columns, ProgressBarX, CircularProgress, ListViewEx, RichTextBoxEx) mapped to Windows Forms controls, written from the project's calls.
+namespace DevComponents.DotNetBar.Controls
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class CheckBoxX : CheckBox
+    {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+
+        public eDotNetBarStyle Style { get; set; }
+
+        public object CheckValue { get; set; }
+    }
+
+    public class TextBoxX : TextBox
+    {
+        private readonly ElementStyle border = new ElementStyle();
+
+        public ElementStyle Border
+        {
+            get { return this.border; }
+        }
+
+        public string WatermarkText { get; set; }
+
+        public Color DisabledBackColor { get; set; }
+    }
+
+    public class RichTextBoxEx : RichTextBox
+    {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+    }
+
+    public class ComboBoxEx : ComboBox
+    {
+        public eDotNetBarStyle Style { get; set; }
+
+        public string WatermarkText { get; set; }
+    }
+
+    public class ListViewEx : ListView
+    {
+        private readonly ElementStyle border = new ElementStyle();
+
+        public ElementStyle Border
+        {
+            get { return this.border; }
+        }
+
+        public Color DisabledBackColor { get; set; }
+    }
+
+    /// <summary>A panel that slides: here a plain panel whose SlideOutside hides it.</summary>
+    public class SlidePanel : Panel
+    {
+        private bool isOpen = true;
+
+        public bool IsOpen
+        {
+            get { return this.isOpen; }
+            set
+            {
+                this.isOpen = value;
+                this.Visible = value;
+            }
+        }
+
+        public bool SlideOutside { get; set; }
+
+        public eSlideSide SlideSide { get; set; }
+
+        public bool UsesBlockingAnimation { get; set; }
+
+        public int AnimationTime { get; set; }
+    }
+
+    public enum eSlideSide
+    {
+        Left,
+        Right,
+        Top,
+        Bottom
+    }
+
+    public class Slider : TrackBar
+    {
+        public eSliderLabelPosition LabelPosition { get; set; }
+
+        public bool LabelVisible { get; set; }
+
+        public int LabelWidth { get; set; }
+
+        public string LicenseKey { get; set; }
+    }
+
+    public class ProgressBarX : ProgressBar
+    {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+
+        public eProgressItemType ProgressType
+        {
+            get { return this.Style == ProgressBarStyle.Marquee ? eProgressItemType.Marquee : eProgressItemType.Standard; }
+            set { this.Style = value == eProgressItemType.Marquee ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks; }
+        }
+
+        public bool TextVisible { get; set; }
+
+        public Color ColorTable { get; set; }
+    }
+
+    /// <summary>A busy indicator: a ring of dots that turns while it runs.</summary>
+    public class CircularProgress : Control
+    {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+        private readonly Timer timer = new Timer { Interval = 100 };
+        private int step;
+
+        public CircularProgress()
+        {
+            this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.SupportsTransparentBackColor, true);
+            this.ProgressColor = Color.DarkSlateGray;
+            this.timer.Tick += (s, e) =>
+            {
+                this.step = (this.step + 1) % 8;
+                this.Invalidate();
+            };
+        }
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+
+        public bool FocusCuesEnabled { get; set; }
+
+        public eCircularProgressType ProgressBarType { get; set; }
+
+        public eDotNetBarStyle Style { get; set; }
+
+        public Color ProgressColor { get; set; }
+
+        public bool IsRunning
+        {
+            get { return this.timer.Enabled; }
+            set
+            {
+                this.timer.Enabled = value;
+                this.Invalidate();
+            }
+        }
+
+        public void Start()
+        {
+            this.IsRunning = true;
+        }
+
+        public void Stop()
+        {
+            this.IsRunning = false;
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!this.IsRunning)
+            {
+                return;
+            }
+            float size = Math.Min(this.ClientSize.Width, this.ClientSize.Height);
+            float radius = size / 2 - 4;
+            PointF center = new PointF(this.ClientSize.Width / 2f, this.ClientSize.Height / 2f);
+            for (int i = 0; i < 8; i++)
+            {
+                double angle = Math.PI * 2 * i / 8;
+                int alpha = 40 + 215 * ((i - this.step + 8) % 8) / 7;
+                using (SolidBrush brush = new SolidBrush(Color.FromArgb(alpha, this.ProgressColor)))
+                {
+                    float x = center.X + (float)(Math.Cos(angle) * radius);
+                    float y = center.Y + (float)(Math.Sin(angle) * radius);
+                    e.Graphics.FillEllipse(brush, x - 2.5f, y - 2.5f, 5, 5);
+                }
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                this.timer.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+
+    public class DataGridViewX : DataGridView
+    {
+        public bool PaintEnhancedSelection { get; set; }
+
+        public bool SelectAllSignVisible { get; set; }
+    }
+
+    public class DataGridViewLabelXColumn : DataGridViewTextBoxColumn
+    {
+        public DataGridViewLabelXColumn()
+        {
+            this.ReadOnly = true;
+        }
+
+        public StringAlignment TextAlignment
+        {
+            get
+            {
+                DataGridViewContentAlignment a = this.DefaultCellStyle.Alignment;
+                return a == DataGridViewContentAlignment.MiddleCenter ? StringAlignment.Center : a == DataGridViewContentAlignment.MiddleRight ? StringAlignment.Far : StringAlignment.Near;
+            }
+            set
+            {
+                this.DefaultCellStyle.Alignment = value == StringAlignment.Center ? DataGridViewContentAlignment.MiddleCenter
+                    : value == StringAlignment.Far ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
+            }
+        }
+    }
+
+    /// <summary>A column of numbers: text cells that parse and show doubles in the given format.</summary>
+    public class DataGridViewDoubleInputColumn : DataGridViewTextBoxColumn
+    {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        public DataGridViewDoubleInputColumn()
+        {
+            this.ValueType = typeof(double);
+        }
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+
+        public DevComponents.Editors.eHorizontalAlignment InputHorizontalAlignment
+        {
+            get
+            {
+                DataGridViewContentAlignment a = this.DefaultCellStyle.Alignment;
+                return a == DataGridViewContentAlignment.MiddleCenter ? DevComponents.Editors.eHorizontalAlignment.Center
+                    : a == DataGridViewContentAlignment.MiddleRight ? DevComponents.Editors.eHorizontalAlignment.Right : DevComponents.Editors.eHorizontalAlignment.Left;
+            }
+            set
+            {
+                this.DefaultCellStyle.Alignment = value == DevComponents.Editors.eHorizontalAlignment.Center ? DataGridViewContentAlignment.MiddleCenter
+                    : value == DevComponents.Editors.eHorizontalAlignment.Right ? DataGridViewContentAlignment.MiddleRight : DataGridViewContentAlignment.MiddleLeft;
+            }
+        }
+
+        public string DisplayFormat
+        {
+            get { return this.DefaultCellStyle.Format; }
+            set { this.DefaultCellStyle.Format = value; }
+        }
+
+        public double MinValue { get; set; }
+
+        public double MaxValue { get; set; }
+
+        public double Increment { get; set; }
+
+        public bool ShowUpDown { get; set; }
+    }
+}

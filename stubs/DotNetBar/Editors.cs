@@ -1,0 +1,145 @@
+// Stand-in for DevComponents.Editors (DoubleInput, NumericInputBase, InputButtonSettings) and Editors.DateTimeAdv (DateTimeInput):
+// a number box on a Windows Forms NumericUpDown and a date box on a DateTimePicker, written from the project's calls.
+namespace DevComponents.Editors
+{
+    using System;
+    using System.Drawing;
+    using System.Windows.Forms;
+    using DevComponents.DotNetBar;
+
+    public enum eHorizontalAlignment
+    {
+        Left,
+        Center,
+        Right
+    }
+
+    public class InputButtonSettings
+    {
+        public eShortcut Shortcut { get; set; }
+
+        public bool Visible { get; set; }
+
+        public string Text { get; set; }
+    }
+
+    public class VisualControlBase : UserControl
+    {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+
+        public eHorizontalAlignment InputHorizontalAlignment { get; set; }
+    }
+
+    /// <summary>A number box: a NumericUpDown inside, showing as many decimals as the display format asks.</summary>
+    public class NumericInputBase : VisualControlBase
+    {
+        private readonly InputButtonSettings buttonFreeText = new InputButtonSettings();
+        private string displayFormat;
+
+        public NumericInputBase()
+        {
+            this.UpDown = new NumericUpDown { Dock = DockStyle.Fill, Minimum = decimal.MinValue, Maximum = decimal.MaxValue, DecimalPlaces = 2 };
+            this.UpDown.ValueChanged += (s, e) => this.OnValueChanged(e);
+            this.Controls.Add(this.UpDown);
+            this.Height = this.UpDown.PreferredHeight;
+        }
+
+        public event EventHandler ValueChanged;
+
+        public InputButtonSettings ButtonFreeText
+        {
+            get { return this.buttonFreeText; }
+        }
+
+        public bool ShowUpDown { get; set; }
+
+        public bool IsInputReadOnly
+        {
+            get { return this.UpDown.ReadOnly; }
+            set
+            {
+                this.UpDown.ReadOnly = value;
+                this.UpDown.Increment = value ? 0 : this.UpDown.Increment;
+            }
+        }
+
+        public string DisplayFormat
+        {
+            get { return this.displayFormat; }
+            set
+            {
+                this.displayFormat = value;
+                int dot = value == null ? -1 : value.IndexOf('.');
+                this.UpDown.DecimalPlaces = dot < 0 ? 0 : Math.Min(10, value.Length - dot - 1);
+            }
+        }
+
+        protected NumericUpDown UpDown { get; private set; }
+
+        protected virtual void OnValueChanged(EventArgs e)
+        {
+            if (this.ValueChanged != null)
+            {
+                this.ValueChanged(this, e);
+            }
+        }
+    }
+
+    public class DoubleInput : NumericInputBase
+    {
+        public double Value
+        {
+            get { return (double)this.UpDown.Value; }
+            set { this.UpDown.Value = Clamp((decimal)value, this.UpDown.Minimum, this.UpDown.Maximum); }
+        }
+
+        public double MinValue
+        {
+            get { return (double)this.UpDown.Minimum; }
+            set { this.UpDown.Minimum = (decimal)value; }
+        }
+
+        public double MaxValue
+        {
+            get { return (double)this.UpDown.Maximum; }
+            set { this.UpDown.Maximum = (decimal)value; }
+        }
+
+        public double Increment
+        {
+            get { return (double)this.UpDown.Increment; }
+            set { this.UpDown.Increment = (decimal)value; }
+        }
+
+        private static decimal Clamp(decimal value, decimal min, decimal max)
+        {
+            return value < min ? min : value > max ? max : value;
+        }
+    }
+}
+
+namespace DevComponents.Editors.DateTimeAdv
+{
+    using System;
+    using System.Windows.Forms;
+    using DevComponents.DotNetBar;
+
+    public class DateTimeInput : DateTimePicker
+    {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+
+        public bool ButtonDropDownVisible { get; set; }
+
+        public bool IsPopupCalendarOpen { get; set; }
+    }
+}
