@@ -30,6 +30,8 @@ namespace DevComponents.DotNetBar
         {
             get { return this.backgroundStyle; }
         }
+
+        public bool WordWrap { get; set; }
     }
 
     public class ButtonX : Button
@@ -187,6 +189,13 @@ namespace DevComponents.DotNetBar
     /// <summary>A short note shown over a control for a while: a borderless label on top that a timer removes.</summary>
     public static class ToastNotification
     {
+        /// <summary>The same note; the image and glow colour are not drawn.</summary>
+        public static IntPtr Show(Control parent, string message, Image image, int timeoutInterval, eToastGlowColor glowColor, eToastPosition toastPosition)
+        {
+            Show(parent, message, timeoutInterval, toastPosition);
+            return IntPtr.Zero;
+        }
+
         public static void Show(Control parent, string message, int timeoutInterval, eToastPosition toastPosition)
         {
             Label toast = new Label
