@@ -30,6 +30,8 @@ namespace DevComponents.DotNetBar
         {
             get { return this.backgroundStyle; }
         }
+
+        public eDotNetBarStyle Style { get; set; }
     }
 
     public class ButtonX : Button

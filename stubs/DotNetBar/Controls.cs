@@ -97,6 +97,17 @@ namespace DevComponents.DotNetBar.Controls
 
     public class Slider : TrackBar
     {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+
+        public eDotNetBarStyle Style { get; set; }
+
+        public Color TextColor { get; set; }
+
         public eSliderLabelPosition LabelPosition { get; set; }
 
         public bool LabelVisible { get; set; }
