@@ -99,6 +99,11 @@ namespace DevComponents.DotNetBar.Controls
     {
         private readonly ElementStyle backgroundStyle = new ElementStyle();
 
+        public Slider()
+        {
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public ElementStyle BackgroundStyle
         {
             get { return this.backgroundStyle; }
