@@ -32,6 +32,7 @@ namespace DevComponents.DotNetBar
         }
 
         public bool WordWrap { get; set; }
+        public eDotNetBarStyle Style { get; set; }
     }
 
     public class ButtonX : Button

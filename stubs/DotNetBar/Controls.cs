@@ -107,6 +107,22 @@ namespace DevComponents.DotNetBar.Controls
 
     public class Slider : TrackBar
     {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        public Slider()
+        {
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+
+        public eDotNetBarStyle Style { get; set; }
+
+        public Color TextColor { get; set; }
+
         public eSliderLabelPosition LabelPosition { get; set; }
 
         public bool LabelVisible { get; set; }
