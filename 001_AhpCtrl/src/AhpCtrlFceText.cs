@@ -178,7 +178,6 @@ namespace AhpCtrl
 
 		public AhpCtrlFceText()
 		{
-			vo1rWnPNcQnvCKPy4ye(this);
 		}
 
 		private static string Localized(int defaultTextId, int otherTextId)

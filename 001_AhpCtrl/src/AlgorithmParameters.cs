@@ -1,6 +1,4 @@
 using System;
-using NetronGraphLib;
-using Syncfusion.Windows.Forms.Spreadsheet;
 
 namespace AhpCtrl
 {

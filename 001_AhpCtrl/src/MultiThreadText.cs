@@ -10,14 +10,11 @@ namespace AhpCtrl
         [MethodImpl(MethodImplOptions.NoInlining)]
         public MultiThreadText()
         {
-            MS2DMXW11laWNg0rvN.TH718SvugAgKWK60lt.an4I79xztcyVs();
-            qQOUp4P0I5FnUheQ7ZC(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         static MultiThreadText()
         {
-            hggyA95wKvYJnCQidN.OxvcDH0ZJHwueQIlGW.kLjw4iIsCLsZtxc4lksN0j();
         }
 
         public static string AdjustOrFillMatrix

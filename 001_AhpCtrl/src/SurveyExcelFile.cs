@@ -1,12 +1,8 @@
 using System;
 using OblaNex;
 using System.Windows.Forms;
-using Syncfusion.XlsIO;
-using Syncfusion.Windows.Forms.Spreadsheet;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
-using AssistantLib;
-using UtilLib;
 using Common;
 
 namespace AhpCtrl

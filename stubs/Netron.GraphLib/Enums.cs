@@ -15,7 +15,8 @@ namespace Netron.GraphLib
         Diamond,
         CrossMark,
         TextLabel,
-        CurveTextShape
+        CurveTextShape,
+        Hexagon
     }
 
     public enum ConnectionEnd
@@ -26,7 +27,10 @@ namespace Netron.GraphLib
         BothOpenArrow,
         LeftFilledArrow,
         RightFilledArrow,
-        BothFilledArrow
+        BothFilledArrow,
+        ArrayNone,
+        ArrayShapeTo,
+        ArrayShapeFrom
     }
 
     public enum CanvasBackgroundType

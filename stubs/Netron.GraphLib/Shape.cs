@@ -140,6 +140,14 @@ namespace Netron.GraphLib
                         new PointF(r.X + r.Width / 2, r.Bottom), new PointF(r.X, r.Y + r.Height / 2)
                     });
                     break;
+                case BasicShapeType.Hexagon:
+                    float q = r.Width / 4;
+                    path.AddPolygon(new[]
+                    {
+                        new PointF(r.X + q, r.Y), new PointF(r.Right - q, r.Y), new PointF(r.Right, r.Y + r.Height / 2),
+                        new PointF(r.Right - q, r.Bottom), new PointF(r.X + q, r.Bottom), new PointF(r.X, r.Y + r.Height / 2)
+                    });
+                    break;
                 case BasicShapeType.CrossMark:
                     path.AddLine(r.X, r.Y, r.Right, r.Bottom);
                     path.StartFigure();

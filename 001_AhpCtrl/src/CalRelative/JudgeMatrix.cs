@@ -6,7 +6,6 @@ using AhpCtrl.Document;
 using Common;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Common.ResString;
 using AhpCtrl.Pso;
 
 namespace AhpCtrl.CalRelative
@@ -668,14 +667,14 @@ namespace AhpCtrl.CalRelative
                 matrix[i] = new double[dimense];
             for (int i = 0; i < dimense; i++)
                 for (int j = 0; j < dimense; j++)
-                    matrix[i][j] = _curMatrix[i][j];
+                    matrix[i][j] = backup[i * dimense + j];
 
             PsoAhp.MatrixPsoFill(dimense, matrix, val_max, val_min, res, precision,
                                  paras.C1, paras.C2, paras.MaxConsistenceScale, this._RI);
 
             for (int i = 0; i < dimense; i++)
                 for (int j = 0; j < dimense; j++)
-                    _curMatrix[i][j] = backup[i * dimense + j];
+                    _curMatrix[i][j] = matrix[i][j];
 
             return true;
         }

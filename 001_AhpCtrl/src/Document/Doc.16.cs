@@ -18,6 +18,41 @@ namespace AhpCtrl.Document
 {
     public partial class Doc
     {
+        internal static XmlNode GetElement(XmlNode node, string name)
+        {
+            return node[name];
+        }
+
+        internal static string GetInnerText(XmlNode node)
+        {
+            return node.InnerText;
+        }
+
+        internal static XmlAttributeCollection GetAttributes(XmlNode node)
+        {
+            return node.Attributes;
+        }
+
+        internal static XmlAttribute GetAttribute(XmlAttributeCollection attributes, string name)
+        {
+            return attributes[name];
+        }
+
+        internal static string TrimText(string text)
+        {
+            return text.Trim();
+        }
+
+        internal static bool ToBoolean(string text)
+        {
+            return Convert.ToBoolean(text);
+        }
+
+        internal static void NewDiagram(Netron.GraphLib.UI.GraphControl control, bool askSave)
+        {
+            control.NewDiagram(askSave);
+        }
+
         internal static string GetNodeValue(XmlNode node)
         {
             return node.Value;
@@ -58,7 +93,7 @@ namespace AhpCtrl.Document
             return ItemsText.TopText;
         }
 
-        internal static object AddBasicShape(Netron.GraphLib.UI.GraphControl control, Netron.GraphLib.BasicShapeType shapeType, string text, PointF location)
+        internal static Netron.GraphLib.Shape AddBasicShape(Netron.GraphLib.UI.GraphControl control, Netron.GraphLib.BasicShapeType shapeType, string text, PointF location)
         {
             return control.AddBasicShape(shapeType, text, location);
         }
@@ -128,7 +163,7 @@ namespace AhpCtrl.Document
             return control.Shapes;
         }
 
-        internal static object GetShapeAt(Netron.GraphLib.ShapeCollection shapes, int index)
+        internal static Netron.GraphLib.Shape GetShapeAt(Netron.GraphLib.ShapeCollection shapes, int index)
         {
             return shapes[index];
         }
@@ -138,12 +173,12 @@ namespace AhpCtrl.Document
             return shape.Connectors;
         }
 
-        internal static object GetConnectorByName(Netron.GraphLib.ConnectorCollection connectors, string name)
+        internal static Netron.GraphLib.Connector GetConnectorByName(Netron.GraphLib.ConnectorCollection connectors, string name)
         {
             return connectors[name];
         }
 
-        internal static object AddConnection(Netron.GraphLib.UI.GraphControl control, Netron.GraphLib.Connector from, Netron.GraphLib.Connector to, bool flag)
+        internal static Netron.GraphLib.Connection AddConnection(Netron.GraphLib.UI.GraphControl control, Netron.GraphLib.Connector from, Netron.GraphLib.Connector to, bool flag)
         {
             return control.AddConnection(from, to, flag);
         }

@@ -20,55 +20,55 @@ namespace AhpCtrl.Document {
         /// <param name="n">xml文档</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void PSvRFwpn6j(string e, GraphControl l, bool m, XmlDocument n) {
-            klK7A4JEmcJFTRxFoZsm(l, false);
-            VZ7R0CLcg5 = false;
-            S97Ryn6CWK = e;
-            iOHRku4rvb = false;
-            PVqRqYHgXG = false;
-            fCqmaF6H4e = null;
-            V7Bmw2St8w = null;
-            if (gCEmNeMIqx != null) {
-                gCEmNeMIqx.Clear();
+            NewDiagram(l, false);
+            dirty = false;
+            filePath = e;
+            modelChangedMatrixHasnot = false;
+            emeModelChangedMatrixHasnot = false;
+            emeMatrixs = null;
+            matrixs = null;
+            if (expertsArr != null) {
+                expertsArr.Clear();
             }
-            if (TKQmZSCcxR != null) {
-                TKQmZSCcxR.Clear();
+            if (emeExperts != null) {
+                emeExperts.Clear();
             }
-            B7xmUauAuk = -1;
-            QbrRuil3KU = false;
-            Sy6RlyCvaG = "";
+            expertIndex = -1;
+            encrypted = false;
+            encryptedPwd = "";
             try {
-                string o = (string)J0y2mfJIOvyXU8JieR1Z(MoyTTeJEz2Mws4FMneBs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(96390))));
-                if (!hdlaM0JEKrHjiD2cInq4(o, bxQEOyJEFPK23KG9GwOm(122382)) && !hdlaM0JEKrHjiD2cInq4(o, bxQEOyJEFPK23KG9GwOm(122394)) && !hdlaM0JEKrHjiD2cInq4(o, bxQEOyJEFPK23KG9GwOm(122406))) {
-                    throw new System.Exception((string)bxQEOyJEFPK23KG9GwOm(122314));
+                string o = (string)TrimText(GetInnerText(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(96390))));
+                if (!StringEquals(o, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122382)) && !StringEquals(o, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122394)) && !StringEquals(o, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122406))) {
+                    throw new System.Exception((string)(string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122314));
                 }
                 try {
-                    Hikm5ec6Xy = (string)J0y2mfJIOvyXU8JieR1Z(MoyTTeJEz2Mws4FMneBs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(122608))));
+                    guid = (string)TrimText(GetInnerText(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122608))));
                 } catch (System.Exception) {
-                    Hikm5ec6Xy = null;
+                    guid = null;
                 }
                 try {
-                    QbrRuil3KU = qZGTxOJIbCXLGK2GrWyf(J0y2mfJIOvyXU8JieR1Z(MoyTTeJEz2Mws4FMneBs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(122620)))));
+                    encrypted = ToBoolean(TrimText(GetInnerText(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122620)))));
                 } catch (System.Exception) {
-                    QbrRuil3KU = false;
+                    encrypted = false;
                 }
                 try {
-                    Sy6RlyCvaG = (string)J0y2mfJIOvyXU8JieR1Z(MoyTTeJEz2Mws4FMneBs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(122642))));
+                    encryptedPwd = (string)TrimText(GetInnerText(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122642))));
                 } catch (System.Exception) {
-                    Sy6RlyCvaG = null;
+                    encryptedPwd = null;
                 }
                 try {
-                    O7VRsvDDq3 = qZGTxOJIbCXLGK2GrWyf(J0y2mfJIOvyXU8JieR1Z(MoyTTeJEz2Mws4FMneBs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(122652)))));
+                    readonlyFlag = ToBoolean(TrimText(GetInnerText(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122652)))));
                 } catch (System.Exception) {
-                    O7VRsvDDq3 = false;
+                    readonlyFlag = false;
                 }
                 try {
-                    cCFmBKIXHL = qZGTxOJIbCXLGK2GrWyf(J0y2mfJIOvyXU8JieR1Z(MoyTTeJEz2Mws4FMneBs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(122676)))));
+                    isFuzzy = ToBoolean(TrimText(GetInnerText(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122676)))));
                 } catch (System.Exception) {
-                    cCFmBKIXHL = false;
+                    isFuzzy = false;
                 }
                 int r = 0;
                 XmlNode u = null;
-                int x = rReBRtJInZyaYgVI5dKe(J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(86216))), bxQEOyJEFPK23KG9GwOm(86232)))));//分析节点树 
+                int x = ToInt32(TrimText(GetNodeValue(GetAttribute(GetAttributes(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86216))), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86232)))));//分析节点树 
                 PointF y = new PointF(0, 0);
                 float ad = 0;
                 float ae = 0;
@@ -77,82 +77,82 @@ namespace AhpCtrl.Document {
                 String ah = "";
                 long ai = -1;
                 for (r = 0; r < x; r++) {
-                    u = (XmlNode)Q78at7JIjfab5yP0IEQt(Ha85FDJI1dXcHPQH3PxS(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(86216))), r);
+                    u = (XmlNode)GetNodeAt(GetChildNodes(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86216))), r);
                     try {
-                        y.X = ckPt5SJIxX0nxGJ0AhaP(J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(u), bxQEOyJEFPK23KG9GwOm(86256)))));
+                        y.X = ToSingle(TrimText(GetNodeValue(GetAttribute(GetAttributes(u), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86256)))));
                     } catch (System.Exception) {
                         y.X = 100;
                     }
                     try {
-                        y.Y = ckPt5SJIxX0nxGJ0AhaP(J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(u), bxQEOyJEFPK23KG9GwOm(86278)))));
+                        y.Y = ToSingle(TrimText(GetNodeValue(GetAttribute(GetAttributes(u), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86278)))));
                     } catch (System.Exception) {
                         y.Y = 100;
                     }
                     try {
-                        ad = ckPt5SJIxX0nxGJ0AhaP(J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(u), bxQEOyJEFPK23KG9GwOm(86300)))));
+                        ad = ToSingle(TrimText(GetNodeValue(GetAttribute(GetAttributes(u), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86300)))));
                     } catch (System.Exception) {
                         ad = 133;
                     }
                     try {
-                        ae = ckPt5SJIxX0nxGJ0AhaP(J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(u), bxQEOyJEFPK23KG9GwOm(86314)))));
+                        ae = ToSingle(TrimText(GetNodeValue(GetAttribute(GetAttributes(u), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86314)))));
                     } catch (System.Exception) {
                         ae = 26;
                     }
                     try {
-                        af = ((string)J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(u), bxQEOyJEFPK23KG9GwOm(86330)))));
+                        af = ((string)TrimText(GetNodeValue(GetAttribute(GetAttributes(u), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86330)))));
                     } catch {
                         af = "";
                     }
                     try {
-                        ag = ((string)J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(u), bxQEOyJEFPK23KG9GwOm(37698)))));
+                        ag = ((string)TrimText(GetNodeValue(GetAttribute(GetAttributes(u), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(37698)))));
                     } catch {
                         ag = "";
                     }
-                    ah = ((string)J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(u), bxQEOyJEFPK23KG9GwOm(86342)))));
-                    ai = DQGHhRJI2wr44SZ0yCUk(J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(u), bxQEOyJEFPK23KG9GwOm(86352)))));
-                    if (nbX2qJJIW1yXSr1e5Y3B(ah, bxQEOyJEFPK23KG9GwOm(86360))) {
-                        object bh = sKSAiXJIGR7wPe3JSLQ3(l, BasicShapeType.Rectangle, Wha3NbJIl2Mpt4PBO9KB(), y);
-                        mahU58JIqgXooHY3eYXy(bh, uXVmOfYte9);
-                        rj1H1rJIgVvyXOQYNEuC(bh, zV1mHSkvCG);
-                        RTSwf3JIfoEdYmtPoefV(bh, Cd8mcqPvjX);
-                        L2TMwQJI7HwflWtoddvH(bh, af);
-                        RpLp39JIZ5PSQ9urwj6y(bh, ag);
-                        YGyrOTJIhlwCOreofREK(bh, ad);
-                        rXLbRHJIaL58X4nxW6wY(bh, ae);
-                        cQEluJJIYF2P2Y4yVrqI(bh, ai);
-                        fR0N1RJIEooEToGQkLbw(bh, bxQEOyJEFPK23KG9GwOm(86360));
-                    } else if (nbX2qJJIW1yXSr1e5Y3B(ah, bxQEOyJEFPK23KG9GwOm(86370))) {
-                        object bi = sKSAiXJIGR7wPe3JSLQ3(l, BasicShapeType.Ellipse, PeNYYVJIIMgF7O0YYygg(), y);
-                        mahU58JIqgXooHY3eYXy(bi, RnumIhF23N);
-                        rj1H1rJIgVvyXOQYNEuC(bi, HpVm6bvRCf);
-                        RTSwf3JIfoEdYmtPoefV(bi, Cd8mcqPvjX);
-                        L2TMwQJI7HwflWtoddvH(bi, af);
-                        RpLp39JIZ5PSQ9urwj6y(bi, ag);
-                        YGyrOTJIhlwCOreofREK(bi, ad);
-                        rXLbRHJIaL58X4nxW6wY(bi, ae);
-                        cQEluJJIYF2P2Y4yVrqI(bi, ai);
-                        fR0N1RJIEooEToGQkLbw(bi, bxQEOyJEFPK23KG9GwOm(86370));
-                    } else if (nbX2qJJIW1yXSr1e5Y3B(ah, bxQEOyJEFPK23KG9GwOm(86380))) {
-                        object bj = sKSAiXJIGR7wPe3JSLQ3(l, BasicShapeType.Diamond, JUdQLBJILQ7G70jBbvBH(), y);
-                        mahU58JIqgXooHY3eYXy(bj, hr4mdC6XR6);
-                        rj1H1rJIgVvyXOQYNEuC(bj, GZsmGtKpk6);
-                        RTSwf3JIfoEdYmtPoefV(bj, Cd8mcqPvjX);
-                        L2TMwQJI7HwflWtoddvH(bj, af);
-                        RpLp39JIZ5PSQ9urwj6y(bj, ag);
-                        YGyrOTJIhlwCOreofREK(bj, ad);
-                        rXLbRHJIaL58X4nxW6wY(bj, ae);
-                        cQEluJJIYF2P2Y4yVrqI(bj, ai);
-                        fR0N1RJIEooEToGQkLbw(bj, bxQEOyJEFPK23KG9GwOm(86380));
-                    } else if (nbX2qJJIW1yXSr1e5Y3B(ah, bxQEOyJEFPK23KG9GwOm(86396))) {
-                        object bk = sKSAiXJIGR7wPe3JSLQ3(l, BasicShapeType.Hexagon, GkSTxUJIs2GMMotLFbvN(), y);
-                        mahU58JIqgXooHY3eYXy(bk, IxRm1P6ZXT);
-                        RTSwf3JIfoEdYmtPoefV(bk, Cd8mcqPvjX);
-                        L2TMwQJI7HwflWtoddvH(bk, af);
-                        RpLp39JIZ5PSQ9urwj6y(bk, ag);
-                        YGyrOTJIhlwCOreofREK(bk, ad);
-                        rXLbRHJIaL58X4nxW6wY(bk, ae);
-                        cQEluJJIYF2P2Y4yVrqI(bk, ai);
-                        fR0N1RJIEooEToGQkLbw(bk, bxQEOyJEFPK23KG9GwOm(86396));
+                    ah = ((string)TrimText(GetNodeValue(GetAttribute(GetAttributes(u), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86342)))));
+                    ai = ToInt64(TrimText(GetNodeValue(GetAttribute(GetAttributes(u), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86352)))));
+                    if (StringEquals(ah, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86360))) {
+                        Netron.GraphLib.Shape bh = AddBasicShape(l, BasicShapeType.Rectangle, GetTopText(), y);
+                        SetShapeColor(bh, topColor);
+                        SetTextColor(bh, topTextColor);
+                        SetShapeFont(bh, fontText);
+                        SetEntityText(bh, af);
+                        SetShapeComment(bh, ag);
+                        SetShapeWidth(bh, ad);
+                        SetShapeHeight(bh, ae);
+                        SetShapeId(bh, ai);
+                        SetEntityTag(bh, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86360));
+                    } else if (StringEquals(ah, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86370))) {
+                        Netron.GraphLib.Shape bi = AddBasicShape(l, BasicShapeType.Ellipse, GetMiddleText(), y);
+                        SetShapeColor(bi, midColor);
+                        SetTextColor(bi, midTextColor);
+                        SetShapeFont(bi, fontText);
+                        SetEntityText(bi, af);
+                        SetShapeComment(bi, ag);
+                        SetShapeWidth(bi, ad);
+                        SetShapeHeight(bi, ae);
+                        SetShapeId(bi, ai);
+                        SetEntityTag(bi, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86370));
+                    } else if (StringEquals(ah, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86380))) {
+                        Netron.GraphLib.Shape bj = AddBasicShape(l, BasicShapeType.Diamond, GetBottomText(), y);
+                        SetShapeColor(bj, bottomColor);
+                        SetTextColor(bj, bottomTextColor);
+                        SetShapeFont(bj, fontText);
+                        SetEntityText(bj, af);
+                        SetShapeComment(bj, ag);
+                        SetShapeWidth(bj, ad);
+                        SetShapeHeight(bj, ae);
+                        SetShapeId(bj, ai);
+                        SetEntityTag(bj, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86380));
+                    } else if (StringEquals(ah, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86396))) {
+                        Netron.GraphLib.Shape bk = AddBasicShape(l, BasicShapeType.Hexagon, GetLabelText(), y);
+                        SetShapeColor(bk, textColor);
+                        SetShapeFont(bk, fontText);
+                        SetEntityText(bk, af);
+                        SetShapeComment(bk, ag);
+                        SetShapeWidth(bk, ad);
+                        SetShapeHeight(bk, ae);
+                        SetShapeId(bk, ai);
+                        SetEntityTag(bk, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86396));
                     }
                 }
                 int aj = 0;//分析连接 
@@ -160,63 +160,75 @@ namespace AhpCtrl.Document {
                 string al = "";
                 int am = 0;
                 string an = "";
-                aj = rReBRtJInZyaYgVI5dKe(J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(86410))), bxQEOyJEFPK23KG9GwOm(86436)))));
+                aj = ToInt32(TrimText(GetNodeValue(GetAttribute(GetAttributes(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86410))), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86436)))));
                 for (r = 0; r < aj; r++) {
-                    u = (XmlNode)Q78at7JIjfab5yP0IEQt(Ha85FDJI1dXcHPQH3PxS(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(86410))), r);
-                    ak = rReBRtJInZyaYgVI5dKe(J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(u), bxQEOyJEFPK23KG9GwOm(86472)))));
-                    al = ((string)J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(u), bxQEOyJEFPK23KG9GwOm(86522)))));
-                    am = rReBRtJInZyaYgVI5dKe(J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(u), bxQEOyJEFPK23KG9GwOm(86542)))));
-                    an = ((string)J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(u), bxQEOyJEFPK23KG9GwOm(86588)))));
-                    oWNOHyJIcQ72K9lNE9r4(oJsckPJI9mEeX3TApPHC(l, BsqdKJJI8oPYh7AQt4F1(bdXMWiJISjwkrspMS8iI(wGnSa1JITM0NGkxB5XSv(cZ0KwrJIR9o3LUf0MeOR(l), ak)), al)
-                        , BsqdKJJI8oPYh7AQt4F1(bdXMWiJISjwkrspMS8iI(wGnSa1JITM0NGkxB5XSv(cZ0KwrJIR9o3LUf0MeOR(l), am)), an), false)
-                        , SFYm7qoynB);
+                    u = (XmlNode)GetNodeAt(GetChildNodes(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86410))), r);
+                    ak = ToInt32(TrimText(GetNodeValue(GetAttribute(GetAttributes(u), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86472)))));
+                    al = ((string)TrimText(GetNodeValue(GetAttribute(GetAttributes(u), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86522)))));
+                    am = ToInt32(TrimText(GetNodeValue(GetAttribute(GetAttributes(u), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86542)))));
+                    an = ((string)TrimText(GetNodeValue(GetAttribute(GetAttributes(u), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86588)))));
+                    SetLineEnd(AddConnection(l, GetConnectorByName(GetConnectors(GetShapeAt(GetShapes(l), ak)), al)
+                        , GetConnectorByName(GetConnectors(GetShapeAt(GetShapes(l), am)), an), false)
+                        , connEnd);
                 }
-                XPnyGvJIusx9qHUvmU5V(l);
-                JDVhRLJIoqwOMRhWjGSc(l);
+                UpdateControl(l);
+                InvalidateControl(l);
                 if (m) {
-                    V8jmf54CXj = (string)J0y2mfJIOvyXU8JieR1Z(MoyTTeJEz2Mws4FMneBs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(122694))));
-                    WTbmnAJcQc = (string)J0y2mfJIOvyXU8JieR1Z(MoyTTeJEz2Mws4FMneBs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(122720))));
-                    HSvmDhvicf = (string)J0y2mfJIOvyXU8JieR1Z(MoyTTeJEz2Mws4FMneBs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(122740))));
+                    sendToEmail = (string)TrimText(GetInnerText(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122694))));
+                    bkgndTxt = (string)TrimText(GetInnerText(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122720))));
+                    emeGUID = (string)TrimText(GetInnerText(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122740))));
                 }
                 try {
-                    D7tmhbxdpA = qZGTxOJIbCXLGK2GrWyf(J0y2mfJIOvyXU8JieR1Z(MoyTTeJEz2Mws4FMneBs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(122758)))));
+                    isGroupDecision = ToBoolean(TrimText(GetInnerText(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122758)))));
                 } catch (System.Exception) {
                     IsGroupDecision = false;
                 }
-                if (!D7tmhbxdpA) {
+                if (!isGroupDecision) {
                     bool ao = false;
                     try {
-                        ao = qZGTxOJIbCXLGK2GrWyf(J0y2mfJIOvyXU8JieR1Z(MoyTTeJEz2Mws4FMneBs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(122792)))));
+                        ao = ToBoolean(TrimText(GetInnerText(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122792)))));
                     } catch (System.Exception) {
                         ao = false;
                     }
                     if (ao) {
-                        V7Bmw2St8w = new JudgementMatrixs();
-                        BGDp11JI5bCfMK5Kp4mW(V7Bmw2St8w, n);
+                        matrixs = new JudgementMatrixs();
+                        ReadMatricesXml(matrixs, n);
                     } else {
-                        V7Bmw2St8w = null;
+                        matrixs = null;
                     }
                 } else {
-                    int ap = rReBRtJInZyaYgVI5dKe(J0y2mfJIOvyXU8JieR1Z(UlE8VVJI05X4hOKvT7sq(I1fFaDJIPbdqaSGc9aZj(DGCDNCJIXW7m3QOWhojs(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(96372))), bxQEOyJEFPK23KG9GwOm(122826)))));
+                    int ap = ToInt32(TrimText(GetNodeValue(GetAttribute(GetAttributes(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(96372))), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122826)))));
 
-                    if (ap > MhWmQBXCHE) {
-                        String ar = (string)xxQ7L1JIeKQGQmBN4tdp(new string[] {
-                            (string)MjaYyTJIBAwbjotr7eru(), MhWmQBXCHE.ToString(), (string)O6v8Z8JIdlUZAAF2H7Hn(), ap.ToString(), (string)EuNOUKJIAapuPwWn6YFe() });
-                        shRkXtJINE7j3XUvvqHa(null, -1, -1, -1, ar, bLEgWUJIVWqPQHKBk6nL(), true);
-                        ap = MhWmQBXCHE;
+                    if (ap > maxExpertNumber) {
+                        String ar = (string)ConcatStrings(new string[] {
+                            (string)GetMoreExpertInAhpFile1(), maxExpertNumber.ToString(), (string)GetMoreExpertInAhpFile2(), ap.ToString(), (string)GetMoreExpertInAhpFile3() });
+                        ShowTrialEndMessageBox(null, -1, -1, -1, ar, GetBuySoftwareUrl(), true);
+                        ap = maxExpertNumber;
                     }
-                    gCEmNeMIqx.Clear();
+                    expertsArr.Clear();
                     Expert aq = null;
                     for (r = 0; r < ap; r++) {
                         aq = new Expert();
-                        pC0Kt7JIk2KCWG6hMMgU(aq, Q78at7JIjfab5yP0IEQt(Ha85FDJI1dXcHPQH3PxS(DqwGTtJEC87XeaTTCQfG(DqwGTtJEC87XeaTTCQfG(n, bxQEOyJEFPK23KG9GwOm(86192)), bxQEOyJEFPK23KG9GwOm(96372))), r));
-                        gCEmNeMIqx.Add(aq);
+                        ReadExpertXml(aq, GetNodeAt(GetChildNodes(GetElement(GetElement(n, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(86192)), (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(96372))), r));
+                        expertsArr.Add(aq);
                     }
-                    V7Bmw2St8w = null;
+                    matrixs = null;
                 }
             } catch (System.Exception @as) {
-                throw new Exception((string)vMIEQ7JIvuAjAqx3Y094(bxQEOyJEFPK23KG9GwOm(122840), J0lbufJI4lQVGfe73cuN(@as)));
+                throw new Exception((string)ConcatTwo((string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(122840), GetExceptionMessage(@as)));
             }
+        }
+
+        /// <summary>
+        /// 打开xml格式的决策文件
+        /// </summary>
+        /// <param name="filepathname">文件路径名</param>
+        /// <param name="graph">图形组件</param>
+        /// <param name="isEMEOpen">是否为EME导入操作</param>
+        private void OpenFileXml(string filepathname, GraphControl graph, bool isEMEOpen) {
+            XmlDocument e = new XmlDocument();
+            e.Load(filepathname);
+            this.PSvRFwpn6j(filepathname, graph, isEMEOpen, e);
         }
 
         /// <summary>

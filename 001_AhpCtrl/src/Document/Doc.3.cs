@@ -1,8 +1,6 @@
 using System;
 using System.IO;
-using UDFComponent;
 using Netron.GraphLib;
-using FuzzyComprehensiveEvaluation.Lib;
 using System.Windows.Forms;
 using System.Drawing;
 using Netron.GraphLib.UI;
@@ -27,40 +25,40 @@ namespace AhpCtrl.Document
             string bkgndTxt = "", bool isSaveModelImg = true)
         {
             string tmpExtension;
-            if (S97Ryn6CWK == null)
+            if (filePath == null)
             {
                 throw new Exception("文件名错误!");
             }
 
-            tmpExtension = S97Ryn6CWK.Substring(S97Ryn6CWK.LastIndexOf(".")).ToLower();
+            tmpExtension = filePath.Substring(filePath.LastIndexOf(".")).ToLower();
 
             if (tmpExtension == ".ahpml")
             {
-                zG1RbWsFqx = 2;
+                saveFormat = 2;
             }
             else if (tmpExtension == ".xml" || tmpExtension == ".ahpxml")
             {
-                zG1RbWsFqx = 3;
+                saveFormat = 3;
             }
             else
             {
                 throw new Exception("格式选项错误!");
             }
 
-            if (zG1RbWsFqx == 2)
+            if (saveFormat == 2)
             {
-                SaveFileV2(S97Ryn6CWK, graph);
+                SaveFileV2(filePath, graph);
             }
             else
             {
-                SaveFileXml(S97Ryn6CWK, graph, expertName, sendToEmail, bkgndTxt, isSaveModelImg);
+                throw new Exception("格式选项错误!");
             }
         }
         #endregion
 
         #region 打开
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void OpenFile(string filePath, GraphControl gc)
+        private void OpenFileTxt(string filePath, GraphControl gc)
         {
             if (filePath == null)
             {
@@ -68,23 +66,23 @@ namespace AhpCtrl.Document
             }
 
             gc.NewDiagram(false);
-            VZ7R0CLcg5 = false;
-            S97Ryn6CWK = filePath;
-            iOHRku4rvb = false;
-            PVqRqYHgXG = false;
-            fCqmaF6H4e = null;
-            V7Bmw2St8w = null;
-            if (gCEmNeMIqx != null)
+            dirty = false;
+            filePath = filePath;
+            modelChangedMatrixHasnot = false;
+            emeModelChangedMatrixHasnot = false;
+            emeMatrixs = null;
+            matrixs = null;
+            if (expertsArr != null)
             {
-                gCEmNeMIqx.Clear();
+                expertsArr.Clear();
             }
-            if (TKQmZSCcxR != null)
+            if (emeExperts != null)
             {
-                TKQmZSCcxR.Clear();
+                emeExperts.Clear();
             }
-            B7xmUauAuk = -1;
-            QbrRuil3KU = false;
-            Sy6RlyCvaG = "";
+            expertIndex = -1;
+            encrypted = false;
+            encryptedPwd = "";
 
             FileStream fs = null;
             BinaryReader br = null;
@@ -108,16 +106,16 @@ namespace AhpCtrl.Document
                     throw new Exception("格式选项错误!");
                 }
 
-                QbrRuil3KU = br.ReadBoolean();
-                Sy6RlyCvaG = br.ReadString();
-                O7VRsvDDq3 = br.ReadBoolean();
+                encrypted = br.ReadBoolean();
+                encryptedPwd = br.ReadString();
+                readonlyFlag = br.ReadBoolean();
                 for (int i = 0; i < 12; i++)
                 {
-                    br.ReadDouble();
+                    br.ReadByte();
                 }
                 br.ReadString();
                 br.ReadSingle();
-                cCFmBKIXHL = br.ReadBoolean();
+                isFuzzy = br.ReadBoolean();
 
                 #region shape
 
@@ -133,8 +131,8 @@ namespace AhpCtrl.Document
                 {
                     location.X = br.ReadSingle();
                     location.Y = br.ReadSingle();
-                    tmpLineHeight = br.ReadSingle();
                     tmpWidth = br.ReadSingle();
+                    tmpLineHeight = br.ReadSingle();
                     tmpText = br.ReadString();
 
                     //判断元素类型
@@ -142,61 +140,61 @@ namespace AhpCtrl.Document
                     tmpTag = br.ReadInt64();
 
                     //Starter's shape
-                    if (tmpShapeType == "start")
+                    if (tmpShapeType == NodeTag.Top)
                     {
-                        var _shape = gc.AddNode(Netron.GraphLib.BasicShapeType.Ellipse, "File.Shape", location);
-                        _shape.FillColor = uXVmOfYte9;
-                        _shape.BorderColor = zV1mHSkvCG;
-                        _shape.Font = Cd8mcqPvjX;
+                        var _shape = gc.AddBasicShape(Netron.GraphLib.BasicShapeType.Rectangle, GetTopText(), location);
+                        _shape.ShapeColor = topColor;
+                        _shape.TextColor = topTextColor;
+                        _shape.Font = fontText;
                         _shape.Text = tmpText;
                         _shape.Height = tmpLineHeight;
                         _shape.Width = tmpWidth;
-                        _shape.Tag = tmpTag;
-                        _shape.Type = "start";
+                        _shape.ShapeID = tmpTag;
+                        _shape.Tag = NodeTag.Top;
                         continue;
                     }
 
                     //Finisher's shape
-                    if (tmpShapeType == "end")
+                    if (tmpShapeType == NodeTag.Middle)
                     {
-                        var _shape = gc.AddNode(Netron.GraphLib.BasicShapeType.Circle, "File.Shape1", location);
-                        _shape.FillColor = RnumIhF23N;
-                        _shape.BorderColor = HpVm6bvRCf;
-                        _shape.Font = Cd8mcqPvjX;
+                        var _shape = gc.AddBasicShape(Netron.GraphLib.BasicShapeType.Ellipse, GetMiddleText(), location);
+                        _shape.ShapeColor = midColor;
+                        _shape.TextColor = midTextColor;
+                        _shape.Font = fontText;
                         _shape.Text = tmpText;
                         _shape.Height = tmpLineHeight;
                         _shape.Width = tmpWidth;
-                        _shape.Tag = tmpTag;
-                        _shape.Type = "end";
+                        _shape.ShapeID = tmpTag;
+                        _shape.Tag = NodeTag.Middle;
                         continue;
                     }
 
                     //Module's shape
-                    if (tmpShapeType == "module")
+                    if (tmpShapeType == NodeTag.Bottom)
                     {
-                        var _shape = gc.AddNode(Netron.GraphLib.BasicShapeType.RoundRectangle, "ModuleContainer.Shape", location);
-                        _shape.FillColor = hr4mdC6XR6;
-                        _shape.BorderColor = GZsmGtKpk6;
-                        _shape.Font = Cd8mcqPvjX;
+                        var _shape = gc.AddBasicShape(Netron.GraphLib.BasicShapeType.Diamond, GetBottomText(), location);
+                        _shape.ShapeColor = bottomColor;
+                        _shape.TextColor = bottomTextColor;
+                        _shape.Font = fontText;
                         _shape.Text = tmpText;
                         _shape.Height = tmpLineHeight;
                         _shape.Width = tmpWidth;
-                        _shape.Tag = tmpTag;
-                        _shape.Type = "module";
+                        _shape.ShapeID = tmpTag;
+                        _shape.Tag = NodeTag.Bottom;
                         continue;
                     }
 
                     //Control's shape
-                    if (tmpShapeType == "Rectangle")
+                    if (tmpShapeType == NodeTag.Label)
                     {
-                        var _shape = gc.AddNode(Netron.GraphLib.BasicShapeType.Rectangle, "Control.Shape", location);
-                        _shape.FillColor = IxRm1P6ZXT;
-                        _shape.Font = Cd8mcqPvjX;
+                        var _shape = gc.AddBasicShape(Netron.GraphLib.BasicShapeType.Hexagon, GetLabelText(), location);
+                        _shape.ShapeColor = textColor;
+                        _shape.Font = fontText;
                         _shape.Text = tmpText;
                         _shape.Height = tmpLineHeight;
                         _shape.Width = tmpWidth;
-                        _shape.Tag = tmpTag;
-                        _shape.Type = "Rectangle";
+                        _shape.ShapeID = tmpTag;
+                        _shape.Tag = NodeTag.Label;
                     }
                 }
 
@@ -216,7 +214,7 @@ namespace AhpCtrl.Document
                     gc.AddConnection(
                         gc.Shapes[fromShapeIndex].Connectors[fromConnector],
                         gc.Shapes[toShapeIndex].Connectors[toConnector],
-                        false).LineEnd = SFYm7qoynB;
+                        false).LineEnd = connEnd;
                 }
 
                 #endregion
@@ -228,48 +226,48 @@ namespace AhpCtrl.Document
                 {
                     if (br.ReadBoolean())
                     {
-                        V7Bmw2St8w = new JudgementMatrixs();
-                        V7Bmw2St8w.Load(br, 1);
+                        matrixs = new JudgementMatrixs();
+                        matrixs.Read(br, 1);
                     }
                     else
                     {
-                        V7Bmw2St8w = null;
+                        matrixs = null;
                     }
                 }
                 else if (str == UserConfig.HeaderText2)
                 {
-                    D7tmhbxdpA = br.ReadBoolean();
-                    if (D7tmhbxdpA)
+                    isGroupDecision = br.ReadBoolean();
+                    if (isGroupDecision)
                     {
                         int expertCount = br.ReadInt32();
-                        if (expertCount > MhWmQBXCHE)
+                        if (expertCount > maxExpertNumber)
                         {
-                            string message = UserConfig.ExpertLimitText + MhWmQBXCHE.ToString()
+                            string message = UserConfig.ExpertLimitText + maxExpertNumber.ToString()
                                              + UserConfig.ExpertFileCountText + expertCount.ToString()
                                              + UserConfig.ExpertTruncateText;
-                            MatrixTableCell.gcInsertLink(null, -1, -1, -1, message, UserConfig.MessageTitle, true);
-                            expertCount = MhWmQBXCHE;
+                            ShowTrialEndMessageBox(null, -1, -1, -1, message, UserConfig.MessageTitle, true);
+                            expertCount = maxExpertNumber;
                         }
 
-                        gCEmNeMIqx.Clear();
+                        expertsArr.Clear();
                         Expert tmpExpert = null;
                         for (int m = 0; m < expertCount; m++)
                         {
                             tmpExpert = new Expert();
-                            tmpExpert.Load(br);
-                            gCEmNeMIqx.Add(tmpExpert);
+                            tmpExpert.Read(br);
+                            expertsArr.Add(tmpExpert);
                         }
 
-                        V7Bmw2St8w = null;
+                        matrixs = null;
                     }
                     else if (br.ReadBoolean())
                     {
-                        V7Bmw2St8w = new JudgementMatrixs();
-                        V7Bmw2St8w.Load(br, 2);
+                        matrixs = new JudgementMatrixs();
+                        matrixs.Read(br, 2);
                     }
                     else
                     {
-                        V7Bmw2St8w = null;
+                        matrixs = null;
                     }
                 }
             }

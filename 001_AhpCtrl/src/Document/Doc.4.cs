@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
-using Zalverex.FunctionTools;
 
 namespace AhpCtrl.Document
 {
@@ -14,8 +13,8 @@ namespace AhpCtrl.Document
             {
                 throw new Exception("文件路径为空");
             }
-            this.S97Ryn6CWK = filepathname;
-            this.zG1RbWsFqx = 2;
+            this.filePath = filepathname;
+            this.saveFormat = 2;
             FileStream fileStream = null;
             BinaryWriter binaryWriter = null;
             try
@@ -29,26 +28,26 @@ namespace AhpCtrl.Document
             }
             try
             {
-                string version = "Version " + "1.0";
+                string version = UserConfig.HeaderText2;
                 binaryWriter.Write(version);
-                binaryWriter.Write(this.QbrRuil3KU);
-                binaryWriter.Write(this.Sy6RlyCvaG);
-                binaryWriter.Write(this.O7VRsvDDq3);
-                binaryWriter.Write(uXVmOfYte9.R);
-                binaryWriter.Write(uXVmOfYte9.G);
-                binaryWriter.Write(uXVmOfYte9.B);
-                binaryWriter.Write(RnumIhF23N.R);
-                binaryWriter.Write(RnumIhF23N.G);
-                binaryWriter.Write(RnumIhF23N.B);
-                binaryWriter.Write(hr4mdC6XR6.R);
-                binaryWriter.Write(hr4mdC6XR6.G);
-                binaryWriter.Write(hr4mdC6XR6.B);
-                binaryWriter.Write(IxRm1P6ZXT.R);
-                binaryWriter.Write(IxRm1P6ZXT.G);
-                binaryWriter.Write(IxRm1P6ZXT.B);
-                binaryWriter.Write(this.Cd8mcqPvjX.Name);
-                binaryWriter.Write(this.Cd8mcqPvjX.Size);
-                binaryWriter.Write(this.cCFmBKIXHL);
+                binaryWriter.Write(this.encrypted);
+                binaryWriter.Write(this.encryptedPwd);
+                binaryWriter.Write(this.readonlyFlag);
+                binaryWriter.Write(topColor.R);
+                binaryWriter.Write(topColor.G);
+                binaryWriter.Write(topColor.B);
+                binaryWriter.Write(midColor.R);
+                binaryWriter.Write(midColor.G);
+                binaryWriter.Write(midColor.B);
+                binaryWriter.Write(bottomColor.R);
+                binaryWriter.Write(bottomColor.G);
+                binaryWriter.Write(bottomColor.B);
+                binaryWriter.Write(textColor.R);
+                binaryWriter.Write(textColor.G);
+                binaryWriter.Write(textColor.B);
+                binaryWriter.Write(this.fontText.Name);
+                binaryWriter.Write(this.fontText.Size);
+                binaryWriter.Write(this.isFuzzy);
                 binaryWriter.Write(graph.Shapes.Count);
                 for (int i = 0; i < graph.Shapes.Count; i++)
                 {
@@ -56,9 +55,9 @@ namespace AhpCtrl.Document
                     binaryWriter.Write(graph.Shapes[i].Location.Y);
                     binaryWriter.Write(graph.Shapes[i].Width);
                     binaryWriter.Write(graph.Shapes[i].Height);
-                    binaryWriter.Write(graph.Shapes[i].UID.ToString());
                     binaryWriter.Write(graph.Shapes[i].Text);
-                    binaryWriter.Write(graph.Shapes[i].ZOrder);
+                    binaryWriter.Write((string)graph.Shapes[i].Tag);
+                    binaryWriter.Write(graph.Shapes[i].ShapeID);
                 }
                 binaryWriter.Write(graph.Connections.Count);
                 for (int j = 0; j < graph.Connections.Count; j++)
@@ -93,23 +92,23 @@ namespace AhpCtrl.Document
                     binaryWriter.Write(m);
                     binaryWriter.Write(graph.Connections[j].To.Name);
                 }
-                binaryWriter.Write(this.D7tmhbxdpA);
-                if (this.D7tmhbxdpA == true)
+                binaryWriter.Write(this.isGroupDecision);
+                if (this.isGroupDecision == true)
                 {
                     binaryWriter.Write(this.ExpertNumber);
-                    for (int n = 0; n < this.gCEmNeMIqx.Count; n++)
+                    for (int n = 0; n < this.expertsArr.Count; n++)
                     {
-                        if (this.gCEmNeMIqx[n] == null)
+                        if (this.expertsArr[n] == null)
                         {
                             throw new Exception("评价专家数据为空");
                         }
-                        ((Expert)this.gCEmNeMIqx[n]).Write(binaryWriter);
+                        ((Expert)this.expertsArr[n]).WriteV2(binaryWriter);
                     }
                 }
-                else if (this.V7Bmw2St8w != null)
+                else if (this.matrixs != null)
                 {
                     binaryWriter.Write(true);
-                    this.V7Bmw2St8w.Write(binaryWriter);
+                    this.matrixs.WriteV2(binaryWriter);
                 }
                 else
                 {

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Netron.GraphLib;
 using Netron.GraphLib.UI;
+using Common;
 namespace AhpCtrl.Document
 {
 	public partial class Doc
@@ -14,6 +15,7 @@ namespace AhpCtrl.Document
 		private bool encrypted = false;
 		private string encryptedPwd = "";
 		private string filePath = null;
+		private int saveFormat = 2;
 		private int defMaxExpertNumber = 3;
 
 		private bool dirty = false;

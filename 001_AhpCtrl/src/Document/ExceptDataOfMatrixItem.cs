@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Common.Resources;
 using System.Drawing;
 
 namespace AhpCtrl.Document

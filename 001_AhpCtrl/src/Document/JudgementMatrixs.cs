@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using System.Collections;
-using AhpCtrl.Smart;
+using Common;
 
 namespace AhpCtrl.Document
 {

@@ -1,4 +1,3 @@
-using Common.Resources;
 using System.Drawing;
 
 namespace AhpCtrl.Document

@@ -27,6 +27,11 @@ namespace Common
             DataDir = dataDir;
         }
 
+        /// <summary>
+        /// The folder the program runs from.
+        /// </summary>
+        public static string AppPath = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('\\', '/');
+
         public static  string DbFileName = DataDir + "\\QLHDDB.s3db";
         public static string DbTYFileName = DataDir + "\\TheToiDb.s3db";
         public static string DbFileName1080 = DataDir + "\\dulieu1080.s3db";

@@ -1,0 +1,13 @@
+namespace AhpCtrl
+{
+    /// <summary>
+    /// 按键取语言资源文本 (its table is not in the repository: the key is returned)
+    /// </summary>
+    public class Tr
+    {
+        public static string Get(string key)
+        {
+            return key;
+        }
+    }
+}
