@@ -22,9 +22,9 @@ namespace AhpCtrl.DA
             }
             else {
 
-                List<common.TextValuePair> existAlters = ahpctrl.CalcResults;
+                List<TextValuePair> existAlters = ahpctrl.CalcResults;
 
-                List<List<common.TextValuePair>> existMidLayAlters = ahpctrl.MiddleLayWeightsResult;
+                List<List<TextValuePair>> existMidLayAlters = ahpctrl.MiddleLayWeightsResult;
 
                 XmlDocument xmldoc = new XmlDocument();
                 xmldoc.LoadXml(SaveFileXmlRelate.FCEFactorFileHead);
@@ -45,7 +45,7 @@ namespace AhpCtrl.DA
 
                     currNode = rootNode;
 
-                    foreach (common.TextValuePair alter in existAlters)
+                    foreach (TextValuePair alter in existAlters)
                     {
                         XmlElement node = xmldoc.CreateElement("Alter");
                         XmlAttribute shapeId = xmldoc.CreateAttribute("ShapeID");
@@ -85,7 +85,7 @@ namespace AhpCtrl.DA
 
                     XmlNode fatherNode = currNode;
 
-                    foreach (List<common.TextValuePair> alters in existMidLayAlters)
+                    foreach (List<TextValuePair> alters in existMidLayAlters)
                     {
                         XmlElement node = xmldoc.CreateElement("RowInfo");
                         XmlAttribute count = xmldoc.CreateAttribute("Count");
@@ -138,7 +138,7 @@ namespace AhpCtrl.DA
 
                     GraphControl backgraphic = ahpctrl.ModelGraphic as GraphControl;
 
-                    foreach (List<common.TextValuePair> alters in existMidLayAlters)
+                    foreach (List<TextValuePair> alters in existMidLayAlters)
                     {
                         foreach (TextValuePair item in alters)
                         {
@@ -152,7 +152,7 @@ namespace AhpCtrl.DA
                         }
                     }
 
-                    foreach (common.TextValuePair alter in existAlters)
+                    foreach (TextValuePair alter in existAlters)
                     {                    
 
                         foreach (Shape s in backgraphic.Shapes)
@@ -240,11 +240,11 @@ namespace AhpCtrl.DA
             {
                 (e as global::AhpCtrl.AhpCtrl).MainDoc.CopyGraphicShapesAndConns((e as global::AhpCtrl.AhpCtrl).ModelGraphic as GraphControl, backgraphic, false);
 
-                List<common.TextValuePair> existAlters = (e as global::AhpCtrl.AhpCtrl).CalcResults;
+                List<TextValuePair> existAlters = (e as global::AhpCtrl.AhpCtrl).CalcResults;
              
 
-                List<List<common.TextValuePair>> existMidLayAlters = (e as global::AhpCtrl.AhpCtrl).MiddleLayWeightsResult;
-                foreach (List<common.TextValuePair> alters in existMidLayAlters)
+                List<List<TextValuePair>> existMidLayAlters = (e as global::AhpCtrl.AhpCtrl).MiddleLayWeightsResult;
+                foreach (List<TextValuePair> alters in existMidLayAlters)
                 {
 
 
@@ -261,7 +261,7 @@ namespace AhpCtrl.DA
 
                 }
 
-                foreach (common.TextValuePair e1 in existAlters)
+                foreach (TextValuePair e1 in existAlters)
                 {
 
                     foreach (Shape s in backgraphic.Shapes)
