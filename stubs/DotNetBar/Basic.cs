@@ -11,6 +11,11 @@ namespace DevComponents.DotNetBar
     {
         private readonly ElementStyle backgroundStyle = new ElementStyle();
 
+        public eDotNetBarStyle Style { get; set; }
+
+        /// <summary>Whether long text wraps; a label that is not auto-sized wraps its text.</summary>
+        public bool WordWrap { get; set; }
+
         /// <summary>The horizontal alignment of the text, kept on the label's TextAlign.</summary>
         public StringAlignment TextAlignment
         {
@@ -187,15 +192,22 @@ namespace DevComponents.DotNetBar
     /// <summary>A short note shown over a control for a while: a borderless label on top that a timer removes.</summary>
     public static class ToastNotification
     {
-        public static void Show(Control parent, string message, int timeoutInterval, eToastPosition toastPosition)
+        public static IntPtr Show(Control parent, string message, int timeoutInterval, eToastPosition toastPosition)
+        {
+            return Show(parent, message, null, timeoutInterval, eToastGlowColor.None, toastPosition);
+        }
+
+        public static IntPtr Show(Control parent, string message, Image image, int timeoutInterval, eToastGlowColor glowColor, eToastPosition toastPosition)
         {
             Label toast = new Label
             {
                 AutoSize = true,
                 Text = message,
                 BackColor = Color.FromArgb(64, 64, 64),
-                ForeColor = Color.White,
-                Padding = new Padding(8)
+                ForeColor = glowColor == eToastGlowColor.Red ? Color.MistyRose : Color.White,
+                Image = image,
+                ImageAlign = ContentAlignment.MiddleLeft,
+                Padding = new Padding(image == null ? 8 : image.Width + 8, 8, 8, 8)
             };
             parent.Controls.Add(toast);
             toast.BringToFront();
@@ -212,6 +224,7 @@ namespace DevComponents.DotNetBar
                 toast.Dispose();
             };
             timer.Start();
+            return toast.Handle;
         }
     }
 

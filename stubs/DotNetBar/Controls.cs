@@ -44,11 +44,23 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
+    /// <summary>A combo box that draws its items' text itself when set to owner draw.</summary>
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
 
         public string WatermarkText { get; set; }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0 && e.Index < this.Items.Count)
+            {
+                TextRenderer.DrawText(e.Graphics, this.GetItemText(this.Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
     }
 
     public class ListViewEx : ListView
@@ -95,15 +107,92 @@ namespace DevComponents.DotNetBar.Controls
         Bottom
     }
 
-    public class Slider : TrackBar
+    /// <summary>A slider: a track bar with its Text shown as a caption beside it (on top for LabelPosition Top).</summary>
+    public class Slider : Control
     {
-        public eSliderLabelPosition LabelPosition { get; set; }
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+        private readonly Label caption = new Label { AutoSize = false, Height = 18, TextAlign = ContentAlignment.MiddleLeft };
+        private readonly TrackBar trackBar = new TrackBar { Dock = DockStyle.Fill, TickStyle = TickStyle.None };
+        private eSliderLabelPosition labelPosition = eSliderLabelPosition.Left;
 
-        public bool LabelVisible { get; set; }
+        public Slider()
+        {
+            this.Controls.Add(this.trackBar);
+            this.Controls.Add(this.caption);
+            this.LabelPosition = eSliderLabelPosition.Left;
+            this.trackBar.ValueChanged += (s, e) =>
+            {
+                if (this.ValueChanged != null)
+                {
+                    this.ValueChanged(this, e);
+                }
+            };
+        }
 
-        public int LabelWidth { get; set; }
+        public event EventHandler ValueChanged;
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+
+        public eDotNetBarStyle Style { get; set; }
 
         public string LicenseKey { get; set; }
+
+        public int Value
+        {
+            get { return this.trackBar.Value; }
+            set { this.trackBar.Value = Math.Max(this.trackBar.Minimum, Math.Min(this.trackBar.Maximum, value)); }
+        }
+
+        public int Minimum
+        {
+            get { return this.trackBar.Minimum; }
+            set { this.trackBar.Minimum = value; }
+        }
+
+        public int Maximum
+        {
+            get { return this.trackBar.Maximum; }
+            set { this.trackBar.Maximum = value; }
+        }
+
+        public Color TextColor
+        {
+            get { return this.caption.ForeColor; }
+            set { this.caption.ForeColor = value; }
+        }
+
+        public bool LabelVisible
+        {
+            get { return this.caption.Visible; }
+            set { this.caption.Visible = value; }
+        }
+
+        public int LabelWidth
+        {
+            get { return this.caption.Width; }
+            set { this.caption.Width = value; }
+        }
+
+        public eSliderLabelPosition LabelPosition
+        {
+            get { return this.labelPosition; }
+            set
+            {
+                this.labelPosition = value;
+                this.caption.Dock = value == eSliderLabelPosition.Top ? DockStyle.Top
+                    : value == eSliderLabelPosition.Bottom ? DockStyle.Bottom
+                    : value == eSliderLabelPosition.Right ? DockStyle.Right : DockStyle.Left;
+            }
+        }
+
+        public override string Text
+        {
+            get { return this.caption.Text; }
+            set { this.caption.Text = value; }
+        }
     }
 
     public class ProgressBarX : ProgressBar

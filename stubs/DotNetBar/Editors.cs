@@ -14,6 +14,19 @@ namespace DevComponents.Editors
         Right
     }
 
+    /// <summary>An item of a combo box; the box shows its Text.</summary>
+    public class ComboItem
+    {
+        public string Text { get; set; }
+
+        public object Tag { get; set; }
+
+        public override string ToString()
+        {
+            return this.Text ?? "";
+        }
+    }
+
     public class InputButtonSettings
     {
         public eShortcut Shortcut { get; set; }

@@ -148,6 +148,8 @@ namespace DevComponents.DotNetBar
 
         public bool CanReorderTabs { get; set; }
 
+        public bool CloseButtonOnTabsAlwaysDisplayed { get; set; }
+
         public Font SelectedTabFont { get; set; }
 
         public eTabStripStyle Style { get; set; }
