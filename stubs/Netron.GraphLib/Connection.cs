@@ -33,11 +33,14 @@ namespace Netron.GraphLib
             {
                 g.DrawLine(pen, a, b);
                 bool atFrom = this.LineEnd == ConnectionEnd.LeftOpenArrow || this.LineEnd == ConnectionEnd.LeftFilledArrow
-                    || this.LineEnd == ConnectionEnd.BothOpenArrow || this.LineEnd == ConnectionEnd.BothFilledArrow;
+                    || this.LineEnd == ConnectionEnd.BothOpenArrow || this.LineEnd == ConnectionEnd.BothFilledArrow
+                    || this.LineEnd == ConnectionEnd.ArrayShapeFrom;
                 bool atTo = this.LineEnd == ConnectionEnd.RightOpenArrow || this.LineEnd == ConnectionEnd.RightFilledArrow
-                    || this.LineEnd == ConnectionEnd.BothOpenArrow || this.LineEnd == ConnectionEnd.BothFilledArrow;
+                    || this.LineEnd == ConnectionEnd.BothOpenArrow || this.LineEnd == ConnectionEnd.BothFilledArrow
+                    || this.LineEnd == ConnectionEnd.ArrayShapeTo;
                 bool filled = this.LineEnd == ConnectionEnd.LeftFilledArrow || this.LineEnd == ConnectionEnd.RightFilledArrow
-                    || this.LineEnd == ConnectionEnd.BothFilledArrow;
+                    || this.LineEnd == ConnectionEnd.BothFilledArrow || this.LineEnd == ConnectionEnd.ArrayShapeTo
+                    || this.LineEnd == ConnectionEnd.ArrayShapeFrom;
                 if (atFrom)
                     DrawArrow(g, pen, b, a, filled);
                 if (atTo)

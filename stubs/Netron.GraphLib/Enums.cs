@@ -14,6 +14,7 @@ namespace Netron.GraphLib
         Triangle,
         Diamond,
         CrossMark,
+        Hexagon,
         TextLabel,
         CurveTextShape
     }
@@ -26,7 +27,10 @@ namespace Netron.GraphLib
         BothOpenArrow,
         LeftFilledArrow,
         RightFilledArrow,
-        BothFilledArrow
+        BothFilledArrow,
+        ArrayNone,
+        ArrayShapeTo,
+        ArrayShapeFrom
     }
 
     public enum CanvasBackgroundType

@@ -1,4 +1,4 @@
-// Stand-in for Netron.GraphLib: the sub-namespaces the callers import (they use no type from them).
+// Stand-in for Netron.GraphLib: the sub-namespaces (and the NetronGraphLib name) the callers import without using a type from them.
 namespace Netron.GraphLib.Attributes
 {
     internal static class NamespaceMarker
@@ -15,6 +15,14 @@ namespace Netron.GraphLib.Events
 
 namespace Netron.GraphLib.Interfaces
 {
+    internal static class NamespaceMarker
+    {
+    }
+}
+
+namespace NetronGraphLib
+{
+    // Some callers import this namespace name as well; they use no type from it.
     internal static class NamespaceMarker
     {
     }

@@ -25,16 +25,114 @@ namespace Netron.GraphLib
 
         public BasicShapeType ShapeType { get; set; }
 
+        /// <summary>A kind name the caller gives the shape (e.g. "start", "module").</summary>
+        public string Type { get; set; } = "";
+
         /// <summary>The key the shape was added with.</summary>
         public string ShapeKey { get; set; } = "";
 
         public long ShapeID { get; set; } = -1;
 
+        /// <summary>The same id as ShapeID (callers use several names).</summary>
+        public long Id
+        {
+            get { return this.ShapeID; }
+            set { this.ShapeID = value; }
+        }
+
+        public long ID
+        {
+            get { return this.ShapeID; }
+            set { this.ShapeID = value; }
+        }
+
+        public long UID
+        {
+            get { return this.ShapeID; }
+            set { this.ShapeID = value; }
+        }
+
+        public long NodeID
+        {
+            get { return this.ShapeID; }
+            set { this.ShapeID = value; }
+        }
+
+        /// <summary>The key the shape was added with (same as ShapeKey).</summary>
+        public string Path
+        {
+            get { return this.ShapeKey; }
+            set { this.ShapeKey = value ?? ""; }
+        }
+
+        /// <summary>The shape's comment (same as ShapeComment).</summary>
+        public string Description
+        {
+            get { return this.ShapeComment; }
+            set { this.ShapeComment = value; }
+        }
+
+        /// <summary>The shape's text (same as Text).</summary>
+        public string ConnectorText
+        {
+            get { return this.Text; }
+            set { this.Text = value; }
+        }
+
+        /// <summary>Running number given when the shape is added to a diagram.</summary>
+        public int SerialNumber { get; set; }
+
+        public int Num
+        {
+            get { return this.SerialNumber; }
+            set { this.SerialNumber = value; }
+        }
+
+        /// <summary>Position in the diagram's drawing order, or -1.</summary>
+        public int ZOrder
+        {
+            get { return this.Site == null ? -1 : this.Site.Shapes.IndexOf(this); }
+        }
+
         public string WeightText { get; set; } = "";
 
         public bool IsShowWeight { get; set; }
 
+        /// <summary>Shows the weight/score text (same as IsShowWeight).</summary>
+        public bool ShowTopScore
+        {
+            get { return this.IsShowWeight; }
+            set { this.IsShowWeight = value; }
+        }
+
         public Color ShapeColor { get; set; } = Color.SteelBlue;
+
+        public Color FillColor
+        {
+            get { return this.ShapeColor; }
+            set { this.ShapeColor = value; }
+        }
+
+        public Color BackgroundBrushColor
+        {
+            get { return this.ShapeColor; }
+            set { this.ShapeColor = value; }
+        }
+
+        /// <summary>The outline colour.</summary>
+        public Color LineColor { get; set; } = Color.Black;
+
+        public Color BorderColor
+        {
+            get { return this.LineColor; }
+            set { this.LineColor = value; }
+        }
+
+        public Color BorderBrushColor
+        {
+            get { return this.LineColor; }
+            set { this.LineColor = value; }
+        }
 
         public Font Font { get; set; } = SystemFonts.DefaultFont;
 
@@ -91,7 +189,7 @@ namespace Netron.GraphLib
                     using (Brush fill = new SolidBrush(this.ShapeColor))
                         g.FillPath(fill, path);
                 }
-                using (Pen pen = new Pen(this.IsSelected ? Color.Red : Color.Black, this.IsSelected ? 2f : 1f))
+                using (Pen pen = new Pen(this.IsSelected ? Color.Red : this.LineColor, this.IsSelected ? 2f : 1f))
                     g.DrawPath(pen, path);
             }
             using (StringFormat sf = new StringFormat())
@@ -138,6 +236,14 @@ namespace Netron.GraphLib
                     {
                         new PointF(r.X + r.Width / 2, r.Y), new PointF(r.Right, r.Y + r.Height / 2),
                         new PointF(r.X + r.Width / 2, r.Bottom), new PointF(r.X, r.Y + r.Height / 2)
+                    });
+                    break;
+                case BasicShapeType.Hexagon:
+                    float q = r.Width / 4;
+                    path.AddPolygon(new[]
+                    {
+                        new PointF(r.X + q, r.Y), new PointF(r.Right - q, r.Y), new PointF(r.Right, r.Y + r.Height / 2),
+                        new PointF(r.Right - q, r.Bottom), new PointF(r.X + q, r.Bottom), new PointF(r.X, r.Y + r.Height / 2)
                     });
                     break;
                 case BasicShapeType.CrossMark:

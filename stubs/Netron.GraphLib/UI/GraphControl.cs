@@ -28,6 +28,36 @@ namespace Netron.GraphLib.UI
 
         public ConnectionCollection Connections { get; private set; }
 
+        /// <summary>The diagram's data; setting it shows another diagram's shapes and connections here.</summary>
+        public GraphAbstract Abstract
+        {
+            get { return new GraphAbstract(this.Shapes, this.Connections); }
+            set
+            {
+                this.Shapes = value == null ? new ShapeCollection() : value.Shapes;
+                this.Connections = value == null ? new ConnectionCollection() : value.Connections;
+                this.UpdateScrollSize();
+                this.Invalidate();
+            }
+        }
+
+        /// <summary>The shapes (callers also call them nodes).</summary>
+        public ShapeCollection Nodes
+        {
+            get { return this.Shapes; }
+        }
+
+        public ShapeCollection TopLevelNodes
+        {
+            get { return this.Shapes; }
+        }
+
+        /// <summary>The connections (callers also call them links).</summary>
+        public ConnectionCollection LinksOut
+        {
+            get { return this.Connections; }
+        }
+
         public float Zoom
         {
             get { return this.zoom; }
@@ -39,6 +69,12 @@ namespace Netron.GraphLib.UI
         public int GridSize { get; set; } = 20;
 
         public bool Snap { get; set; }
+
+        public bool SnapToGrid
+        {
+            get { return this.Snap; }
+            set { this.Snap = value; }
+        }
 
         public bool RestrictToCanvas { get; set; }
 
@@ -106,9 +142,22 @@ namespace Netron.GraphLib.UI
             return this.AddShape(shape);
         }
 
+        public Shape AddNode(BasicShapeType shapeType, string key, PointF location)
+        {
+            return this.AddBasicShape(shapeType, key, location);
+        }
+
+        /// <summary>Adds a shape object (e.g. one of Netron.GraphLib.Shapes) at the location.</summary>
+        public Shape AddNode(BasicShapeType shapeType, Shape shape, PointF location)
+        {
+            shape.Location = location;
+            return this.AddShape(shape);
+        }
+
         public Shape AddShape(Shape shape)
         {
             shape.Site = this;
+            shape.SerialNumber = this.Shapes.Count + 1;
             this.Shapes.Add(shape);
             this.UpdateScrollSize();
             this.Invalidate();
@@ -146,6 +195,11 @@ namespace Netron.GraphLib.UI
         /// </summary>
         public void SaveImage(string fileName, bool cropToShapes, bool canvasBackground, int quality)
         {
+            this.SaveImage(fileName, cropToShapes, canvasBackground, quality, null);
+        }
+
+        private void SaveImage(string fileName, bool cropToShapes, bool canvasBackground, int quality, ImageFormat format)
+        {
             RectangleF area = cropToShapes ? this.ShapesBounds() : RectangleF.Empty;
             const float border = 20f;
             if (area.IsEmpty)
@@ -165,7 +219,9 @@ namespace Netron.GraphLib.UI
                     this.PaintEntities(g);
                 }
                 string ext = Path.GetExtension(fileName).ToLowerInvariant();
-                if (ext == ".png")
+                if (format != null)
+                    bmp.Save(fileName, format);
+                else if (ext == ".png")
                     bmp.Save(fileName, ImageFormat.Png);
                 else if (ext == ".bmp")
                     bmp.Save(fileName, ImageFormat.Bmp);
@@ -174,6 +230,12 @@ namespace Netron.GraphLib.UI
                 else
                     SaveJpeg(bmp, fileName, quality);
             }
+        }
+
+        /// <summary>Saves the picture as PNG (arguments as for SaveImage; quality is not used by PNG).</summary>
+        public void ExportGraphToPng(string fileName, bool cropToShapes, bool canvasBackground, int quality)
+        {
+            this.SaveImage(fileName, cropToShapes, canvasBackground, quality, ImageFormat.Png);
         }
 
         private static void SaveJpeg(Bitmap bmp, string fileName, int quality)
