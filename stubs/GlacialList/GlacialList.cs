@@ -246,7 +246,7 @@ namespace GlacialComponents.Controls
         }
 
         /// <summary>The cell's rectangle in client coordinates.</summary>
-        public Rectangle GetCellBounds(int row, int column)
+        private Rectangle GetCellBounds(int row, int column)
         {
             int x = 0;
             for (int i = 0; i < column && i < this.Columns.Count; i++)

@@ -19,17 +19,13 @@ namespace Netron.GraphLib
 
         public ConnectionEnd LineEnd { get; set; } = ConnectionEnd.NoEnds;
 
-        public Color LineColor { get; set; } = Color.Black;
-
-        public float LineWeight { get; set; } = 1f;
-
-        public override void Paint(Graphics g)
+        internal override void Paint(Graphics g)
         {
             if (this.From == null || this.To == null)
                 return;
             PointF a = this.From.Point;
             PointF b = this.To.Point;
-            using (Pen pen = new Pen(this.IsSelected ? Color.Red : this.LineColor, this.LineWeight))
+            using (Pen pen = new Pen(this.IsSelected ? Color.Red : Color.Black))
             {
                 g.DrawLine(pen, a, b);
                 bool atFrom = this.LineEnd == ConnectionEnd.LeftOpenArrow || this.LineEnd == ConnectionEnd.LeftFilledArrow
@@ -73,7 +69,7 @@ namespace Netron.GraphLib
         }
 
         /// <summary>Distance test used for clicking on a line.</summary>
-        public bool Hit(PointF p)
+        internal bool Hit(PointF p)
         {
             PointF a = this.From.Point;
             PointF b = this.To.Point;

@@ -8,7 +8,7 @@ namespace Netron.GraphLib
         private readonly float relX;
         private readonly float relY;
 
-        public Connector(Shape belongsTo, string name, float relX, float relY)
+        internal Connector(Shape belongsTo, string name, float relX, float relY)
         {
             this.BelongsTo = belongsTo;
             this.Name = name;
@@ -24,7 +24,7 @@ namespace Netron.GraphLib
         public ConnectionCollection Connections { get; }
 
         /// <summary>The point on the owning shape's outline, in canvas coordinates.</summary>
-        public PointF Point
+        internal PointF Point
         {
             get
             {
@@ -33,7 +33,7 @@ namespace Netron.GraphLib
             }
         }
 
-        public override void Paint(Graphics g)
+        internal override void Paint(Graphics g)
         {
             PointF p = this.Point;
             g.FillRectangle(Brushes.SteelBlue, p.X - 2, p.Y - 2, 4, 4);

@@ -19,9 +19,9 @@ namespace Netron.GraphLib
 
         public object Tag { get; set; }
 
-        public bool IsSelected { get; set; }
+        internal bool IsSelected { get; set; }
 
-        public UI.GraphControl Site { get; internal set; }
+        internal UI.GraphControl Site { get; set; }
 
         public void Invalidate()
         {
@@ -29,6 +29,6 @@ namespace Netron.GraphLib
                 this.Site.Invalidate();
         }
 
-        public abstract void Paint(Graphics g);
+        internal abstract void Paint(Graphics g);
     }
 }

@@ -23,13 +23,13 @@ namespace Netron.GraphLib
             this.Connectors.Add(new Connector(this, "Right", 1f, 0.5f));
         }
 
-        public BasicShapeType ShapeType { get; set; }
+        internal BasicShapeType ShapeType { get; set; }
 
         /// <summary>A kind name the caller gives the shape (e.g. "start", "module").</summary>
         public string Type { get; set; } = "";
 
         /// <summary>The key the shape was added with.</summary>
-        public string ShapeKey { get; set; } = "";
+        internal string ShapeKey { get; set; } = "";
 
         public long ShapeID { get; set; } = -1;
 
@@ -138,7 +138,7 @@ namespace Netron.GraphLib
 
         public ConnectorCollection Connectors { get; }
 
-        public RectangleF Rectangle
+        internal RectangleF Rectangle
         {
             get { return this.rectangle; }
             set { this.rectangle = value; this.Invalidate(); }
@@ -174,12 +174,12 @@ namespace Netron.GraphLib
             set { this.rectangle.Location = value; this.Invalidate(); }
         }
 
-        public bool Hit(PointF p)
+        internal bool Hit(PointF p)
         {
             return this.rectangle.Contains(p);
         }
 
-        public override void Paint(Graphics g)
+        internal override void Paint(Graphics g)
         {
             RectangleF r = this.rectangle;
             using (GraphicsPath path = this.Outline(r))

@@ -154,7 +154,7 @@ namespace Netron.GraphLib.UI
             return this.AddShape(shape);
         }
 
-        public Shape AddShape(Shape shape)
+        private Shape AddShape(Shape shape)
         {
             shape.Site = this;
             shape.SerialNumber = this.Shapes.Count + 1;
