@@ -40,6 +40,27 @@ namespace OblaNex
         public CompareScaleFuzzyCtrl()
         {
             InitializeComponent();
+
+            // 布局（其资源文件不在）：要素一在左、要素二在右，17级标度的标签与色块按水平排在滑动条上方，
+            // 未知按钮在右下；位置不明的装饰面板不显示，缺少的按钮文本取其名称
+            Control[] marks = { lbl5, backgroundPl9, label4, backgroundPl8, label6, backgroundPl7, lbl6, BackgroundPl6, lbl4,
+                BackgroundPl5, Scale1, BackgroundPl4, label20, BackgroundPl3, label15, BackgroundPl2, Scale9 };
+            Control[] others = { backgroundPl1, backgroundPl10, scaleLabel9, scaleLabel7, scaleLabel8, scaleLabel6, scaleLabel4,
+                scalePanel3, scalePanel2, label2 };
+            this.Size = new Size(700, 90);
+            label3.SetBounds(4, 4, 92, 56);
+            label5.SetBounds(604, 4, 92, 56);
+            swCtrl.SetBounds(100, 36, 500, 24);
+            btnUnknow.SetBounds(604, 62, 92, 24);
+            btnUnknow.Text = btnUnknow.Name;
+            for (int i = 0; i < marks.Length; i++)
+            {
+                marks[i].SetBounds(100 + 6 + i * (500 - 12) / 16 - 7, 8, 14, 24);
+            }
+            foreach (Control c in others)
+            {
+                c.Visible = false;
+            }
         }
 
         /// <summary>

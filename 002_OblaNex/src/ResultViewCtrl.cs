@@ -148,6 +148,12 @@ namespace OblaNex {
             this.partHeight = 50;
             this.partWidth = 65;
             InitializeComponent();
+            // 布局（其资源文件不在）：面板占满，提示与目标文本在上，图表页占满其余，饼图占满其页
+            this.panelEx1.Dock = DockStyle.Fill;
+            this.labelTitle.Dock = DockStyle.Top;
+            this.labelGoal.Dock = DockStyle.Top;
+            this.tabControl1.Dock = DockStyle.Fill;
+            this.chartCtrl3.Dock = DockStyle.Fill;
             this.Internationalize();
             this.chartCtrl1.ShowToolTips = false;
             this.chartCtrl2.ShowToolTips = false;
