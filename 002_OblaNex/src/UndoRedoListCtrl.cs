@@ -32,6 +32,12 @@ namespace OblaNex
         public UndoRedoListCtrl()
         {
             InitializeComponent();
+            // 布局（其资源文件不在）：标题在上，列表占满，步数在下
+            this.undoOrRedoLabel.Dock = DockStyle.Top;
+            this.rcdLabel.Dock = DockStyle.Bottom;
+            this.label2.Dock = DockStyle.Bottom;
+            this.myListBox.Dock = DockStyle.Fill;
+            this.myListBox.BringToFront();
         }
 
         /// <summary>
