@@ -42,6 +42,18 @@ namespace DevComponents.DotNetBar
         public eButtonColor ColorTable { get; set; }
 
         public eDotNetBarStyle Style { get; set; }
+
+        /// <summary>The command run when the button is clicked.</summary>
+        public Command Command { get; set; }
+
+        protected override void OnClick(EventArgs e)
+        {
+            base.OnClick(e);
+            if (this.Command != null)
+            {
+                this.Command.Execute(this);
+            }
+        }
     }
 
     public class Office2007Form : Form
@@ -377,13 +389,11 @@ namespace DevComponents.DotNetBar
 
         public event EventHandler Executed;
 
-        public string Name { get; set; }
-
-        public void Execute()
+        internal void Execute(object sender)
         {
             if (this.Executed != null)
             {
-                this.Executed(this, EventArgs.Empty);
+                this.Executed(sender, EventArgs.Empty);
             }
         }
     }

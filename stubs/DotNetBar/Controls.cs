@@ -20,9 +20,32 @@ namespace DevComponents.DotNetBar.Controls
         public object CheckValue { get; set; }
     }
 
+    /// <summary>A text box; its custom button is a small button at its right that raises ButtonCustomClick.</summary>
     public class TextBoxX : TextBox
     {
         private readonly ElementStyle border = new ElementStyle();
+        private readonly DevComponents.Editors.InputButtonSettings buttonCustom = new DevComponents.Editors.InputButtonSettings();
+        private readonly Button customButton = new Button { Text = "...", Dock = DockStyle.Right, Width = 22, Visible = false, Cursor = Cursors.Default };
+
+        public TextBoxX()
+        {
+            this.Controls.Add(this.customButton);
+            this.buttonCustom.Changed += (s, e) => this.customButton.Visible = this.buttonCustom.Visible;
+            this.customButton.Click += (s, e) =>
+            {
+                if (this.ButtonCustomClick != null)
+                {
+                    this.ButtonCustomClick(this, e);
+                }
+            };
+        }
+
+        public event EventHandler ButtonCustomClick;
+
+        public DevComponents.Editors.InputButtonSettings ButtonCustom
+        {
+            get { return this.buttonCustom; }
+        }
 
         public ElementStyle Border
         {
@@ -76,7 +99,7 @@ namespace DevComponents.DotNetBar.Controls
     }
 
     /// <summary>A panel that slides: here a plain panel whose SlideOutside hides it.</summary>
-    public class SlidePanel : Panel
+    public class SlidePanel : UserControl
     {
         private bool isOpen = true;
 
@@ -206,13 +229,15 @@ namespace DevComponents.DotNetBar.Controls
 
         public eProgressItemType ProgressType
         {
-            get { return this.Style == ProgressBarStyle.Marquee ? eProgressItemType.Marquee : eProgressItemType.Standard; }
-            set { this.Style = value == eProgressItemType.Marquee ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks; }
+            get { return base.Style == ProgressBarStyle.Marquee ? eProgressItemType.Marquee : eProgressItemType.Standard; }
+            set { base.Style = value == eProgressItemType.Marquee ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks; }
         }
 
         public bool TextVisible { get; set; }
 
         public Color ColorTable { get; set; }
+
+        public new eDotNetBarStyle Style { get; set; }
     }
 
     /// <summary>A busy indicator: a ring of dots that turns while it runs.</summary>

@@ -29,11 +29,26 @@ namespace DevComponents.Editors
 
     public class InputButtonSettings
     {
+        private bool visible;
+
+        internal event EventHandler Changed;
+
         public eShortcut Shortcut { get; set; }
 
-        public bool Visible { get; set; }
-
         public string Text { get; set; }
+
+        public bool Visible
+        {
+            get { return this.visible; }
+            set
+            {
+                this.visible = value;
+                if (this.Changed != null)
+                {
+                    this.Changed(this, EventArgs.Empty);
+                }
+            }
+        }
     }
 
     public class VisualControlBase : UserControl
@@ -139,16 +154,88 @@ namespace DevComponents.Editors
 namespace DevComponents.Editors.DateTimeAdv
 {
     using System;
+    using System.Drawing;
     using System.Windows.Forms;
     using DevComponents.DotNetBar;
 
-    public class DateTimeInput : DateTimePicker
+    public class MonthCalendarItem
     {
         private readonly ElementStyle backgroundStyle = new ElementStyle();
+        private readonly ElementStyle commandsBackgroundStyle = new ElementStyle();
+        private readonly ElementStyle navigationBackgroundStyle = new ElementStyle();
 
         public ElementStyle BackgroundStyle
         {
             get { return this.backgroundStyle; }
+        }
+
+        public ElementStyle CommandsBackgroundStyle
+        {
+            get { return this.commandsBackgroundStyle; }
+        }
+
+        public ElementStyle NavigationBackgroundStyle
+        {
+            get { return this.navigationBackgroundStyle; }
+        }
+
+        public Size CalendarDimensions { get; set; }
+
+        public bool ClearButtonVisible { get; set; }
+
+        public bool TodayButtonVisible { get; set; }
+
+        public DateTime DisplayMonth { get; set; }
+    }
+
+    /// <summary>A date box on a DateTimePicker; its check box is the lock-update check.</summary>
+    public class DateTimeInput : DateTimePicker
+    {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+        private readonly InputButtonSettings buttonDropDown = new InputButtonSettings();
+        private readonly MonthCalendarItem monthCalendar = new MonthCalendarItem();
+        private bool lastChecked;
+
+        public event EventHandler LockUpdateChanged;
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+
+        public InputButtonSettings ButtonDropDown
+        {
+            get { return this.buttonDropDown; }
+        }
+
+        public MonthCalendarItem MonthCalendar
+        {
+            get { return this.monthCalendar; }
+        }
+
+        public eDotNetBarStyle Style { get; set; }
+
+        public bool LockUpdateChecked
+        {
+            get { return this.Checked; }
+            set
+            {
+                this.Checked = value;
+                this.lastChecked = value;
+            }
+        }
+
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            base.OnValueChanged(eventargs);
+            if (this.Checked != this.lastChecked)
+            {
+                this.lastChecked = this.Checked;
+                if (this.LockUpdateChanged != null)
+                {
+                    this.LockUpdateChanged(this, eventargs);
+                }
+            }
         }
 
         public bool ButtonDropDownVisible { get; set; }

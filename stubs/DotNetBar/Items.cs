@@ -36,6 +36,12 @@ namespace DevComponents.DotNetBar
 
         public bool Stretch { get; set; }
 
+        public bool GlobalItem { get; set; }
+
+        public string Category { get; set; }
+
+        public string Description { get; set; }
+
         public eItemAlignment ItemAlignment { get; set; }
 
         public SubItemsCollection SubItems { get; private set; }
@@ -91,6 +97,11 @@ namespace DevComponents.DotNetBar
                 }
                 return this.view;
             }
+        }
+
+        public void Refresh()
+        {
+            this.UpdateView();
         }
 
         public void RaiseClick()
@@ -297,13 +308,36 @@ namespace DevComponents.DotNetBar
 
         public Color ForeColor { get; set; }
 
+        public Color BackColor { get; set; }
+
+        public Font Font { get; set; }
+
+        public bool FontBold { get; set; }
+
+        public string Symbol { get; set; }
+
         public Color SymbolColor { get; set; }
 
         public int PaddingTop { get; set; }
 
+        public int PaddingLeft { get; set; }
+
         public StringAlignment TextAlignment { get; set; }
 
         public int Width { get; set; }
+
+        protected internal override void UpdateView()
+        {
+            base.UpdateView();
+            Control view = this.ExistingView;
+            if (view != null)
+            {
+                view.ForeColor = this.ForeColor.IsEmpty ? Control.DefaultForeColor : this.ForeColor;
+                view.BackColor = this.BackColor.IsEmpty ? Color.Transparent : this.BackColor;
+                Font font = this.Font ?? Control.DefaultFont;
+                view.Font = this.FontBold ? new Font(font, FontStyle.Bold) : font;
+            }
+        }
     }
 
     public class CheckBoxChangeEventArgs : EventArgs
@@ -405,6 +439,24 @@ namespace DevComponents.DotNetBar
         {
             get { return this.combo.DropDownStyle; }
             set { this.combo.DropDownStyle = value; }
+        }
+
+        public int ItemHeight
+        {
+            get { return this.combo.ItemHeight; }
+            set { this.combo.ItemHeight = value; }
+        }
+
+        public int DropDownWidth
+        {
+            get { return this.combo.DropDownWidth; }
+            set { this.combo.DropDownWidth = value; }
+        }
+
+        public int DropDownHeight
+        {
+            get { return this.combo.DropDownHeight; }
+            set { this.combo.DropDownHeight = value; }
         }
 
         public int ComboWidth
@@ -578,6 +630,58 @@ namespace DevComponents.DotNetBar
     }
 
     public class ItemPanel : ItemPanelBase
+    {
+    }
+}
+
+namespace DevComponents.DotNetBar
+{
+    using System.Windows.Forms;
+
+    /// <summary>A menu of items: a button that opens and closes a row of its item buttons.</summary>
+    public class RadialMenu : ItemControl
+    {
+        private readonly Button opener = new Button { AutoSize = true, Text = "\u2630", FlatStyle = FlatStyle.Flat };
+        private bool isOpen;
+
+        public RadialMenu()
+        {
+            this.Controls.Add(this.opener);
+            this.opener.Click += (s, e) => this.IsOpen = !this.IsOpen;
+            this.opener.MouseEnter += (s, e) => this.OnMouseEnter(e);
+            this.opener.MouseLeave += (s, e) => this.OnMouseLeave(e);
+        }
+
+        public string Symbol { get; set; }
+
+        public bool IsOpen
+        {
+            get { return this.isOpen; }
+            set
+            {
+                this.isOpen = value;
+                foreach (BaseItem item in this.Items)
+                {
+                    if (item.View != null)
+                    {
+                        item.View.Visible = value && item.Visible;
+                    }
+                }
+            }
+        }
+
+        internal override void ItemAdded(BaseItem item)
+        {
+            base.ItemAdded(item);
+            this.Controls.SetChildIndex(this.opener, 0);
+            if (item.View != null)
+            {
+                item.View.Visible = this.isOpen && item.Visible;
+            }
+        }
+    }
+
+    public class RadialMenuItem : ButtonItem
     {
     }
 }

@@ -32,6 +32,22 @@ namespace DevComponents.DotNetBar
         public string Class { get; set; }
 
         public Color TextColor { get; set; }
+
+        public eColorSchemePart BackColorSchemePart { get; set; }
+
+        public eColorSchemePart BackColor2SchemePart { get; set; }
+
+        public eColorSchemePart BorderColorSchemePart { get; set; }
+
+        public eColorSchemePart BorderTopColorSchemePart { get; set; }
+
+        public int BorderTopWidth { get; set; }
+
+        public int BorderBottomWidth { get; set; }
+
+        public int BorderLeftWidth { get; set; }
+
+        public int BorderRightWidth { get; set; }
     }
 
     public class ColorEx

@@ -104,6 +104,19 @@ namespace DevComponents.DotNetBar.SuperGrid
         public bool Cancel { get; set; }
     }
 
+    public class GridColumnHeaderClickEventArgs : GridColumnEventArgs
+    {
+        public GridColumnHeaderClickEventArgs(GridPanel gridPanel, GridColumn gridColumn, MouseEventArgs mouseEventArgs)
+            : base(gridPanel, gridColumn)
+        {
+            this.MouseEventArgs = mouseEventArgs;
+        }
+
+        public MouseEventArgs MouseEventArgs { get; private set; }
+
+        public bool Cancel { get; set; }
+    }
+
     public class GridAfterExpandEventArgs : GridEventArgs
     {
         public GridAfterExpandEventArgs(GridPanel gridPanel, GridContainer gridContainer)
@@ -163,6 +176,19 @@ namespace DevComponents.DotNetBar.SuperGrid
             get { return this.Parent == null ? null : this.Parent.SuperGrid; }
         }
 
+        /// <summary>Expands the containers above this element so that it is shown.</summary>
+        public void EnsureVisible()
+        {
+            for (GridElement e = this.Parent; e != null; e = e.Parent)
+            {
+                GridContainer container = e as GridContainer;
+                if (container != null && !(container is GridPanel && container.Parent == null))
+                {
+                    container.Expanded = true;
+                }
+            }
+        }
+
         public void InvalidateRender()
         {
             SuperGridControl grid = this.SuperGrid;
@@ -184,7 +210,7 @@ namespace DevComponents.DotNetBar.SuperGrid
 
     public abstract class GridContainer : GridElement
     {
-        private readonly VisualStyles<CellVisualStyle> cellStyles = new VisualStyles<CellVisualStyle>();
+        private readonly CellVisualStyles cellStyles = new CellVisualStyles();
         private bool expanded;
         private bool isSelected;
 
@@ -195,7 +221,7 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         public GridItemsCollection Rows { get; private set; }
 
-        public VisualStyles<CellVisualStyle> CellStyles
+        public CellVisualStyles CellStyles
         {
             get { return this.cellStyles; }
         }
@@ -309,6 +335,8 @@ namespace DevComponents.DotNetBar.SuperGrid
 
     public class GridRow : GridContainer
     {
+        private bool isDeleted;
+
         public GridRow()
         {
             this.Cells = new GridCellCollection(this);
@@ -337,6 +365,19 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         public int RowHeight { get; set; }
 
+        public object DataItem { get; set; }
+
+        /// <summary>Whether the row was deleted by the user; deleted rows are not drawn.</summary>
+        public bool IsDeleted
+        {
+            get { return this.isDeleted; }
+            set
+            {
+                this.isDeleted = value;
+                this.InvalidateRender();
+            }
+        }
+
         public GridCell this[int index]
         {
             get { return this.GetCell(index); }
@@ -353,9 +394,17 @@ namespace DevComponents.DotNetBar.SuperGrid
         }
     }
 
+    public class GridGroupRow : GridRow
+    {
+    }
+
+    public class GridAddNewRow : GridRow
+    {
+    }
+
     public class GridCell : GridElement
     {
-        private readonly VisualStyles<CellVisualStyle> cellStyles = new VisualStyles<CellVisualStyle>();
+        private readonly CellVisualStyles cellStyles = new CellVisualStyles();
         private object value;
         private bool selected;
 
@@ -368,6 +417,12 @@ namespace DevComponents.DotNetBar.SuperGrid
             this.value = value;
         }
 
+        public GridCell(object value, Color textColor)
+            : this(value)
+        {
+            this.cellStyles.Default.TextColor = textColor;
+        }
+
         public object Value
         {
             get { return this.value; }
@@ -378,7 +433,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
         }
 
-        public VisualStyles<CellVisualStyle> CellStyles
+        public CellVisualStyles CellStyles
         {
             get { return this.cellStyles; }
         }
@@ -460,6 +515,12 @@ namespace DevComponents.DotNetBar.SuperGrid
 
     public class GridCaption : GridTextRow
     {
+        private readonly VisualStyles<TextRowVisualStyle> rowStyles = new VisualStyles<TextRowVisualStyle>();
+
+        public VisualStyles<TextRowVisualStyle> RowStyles
+        {
+            get { return this.rowStyles; }
+        }
     }
 
     public class GridFooter : GridTextRow
@@ -480,7 +541,7 @@ namespace DevComponents.DotNetBar.SuperGrid
 
     public class GridColumn : GridElement
     {
-        private readonly VisualStyles<CellVisualStyle> cellStyles = new VisualStyles<CellVisualStyle>();
+        private readonly CellVisualStyles cellStyles = new CellVisualStyles();
         private readonly VisualStyles<ColumnHeaderVisualStyle> headerStyles = new VisualStyles<ColumnHeaderVisualStyle>();
 
         public GridColumn()
@@ -517,9 +578,15 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         public CellHighlightMode CellHighlightMode { get; set; }
 
+        public CellHighlightMode CellHighlightingMode
+        {
+            get { return this.CellHighlightMode; }
+            set { this.CellHighlightMode = value; }
+        }
+
         public ColumnAutoSizeMode AutoSizeMode { get; set; }
 
-        public VisualStyles<CellVisualStyle> CellStyles
+        public CellVisualStyles CellStyles
         {
             get { return this.cellStyles; }
         }
@@ -646,6 +713,16 @@ namespace DevComponents.DotNetBar.SuperGrid
         public bool ShowGroupUnderline { get; set; }
 
         public bool ShowInsertRow { get; set; }
+
+        public bool ShowRowGridIndex { get; set; }
+
+        public bool AllowRowResize { get; set; }
+
+        public bool ShowColumnHeader
+        {
+            get { return this.ColumnHeader.Visible; }
+            set { this.ColumnHeader.Visible = value; }
+        }
 
         public bool ShowRowHeaders { get; set; }
 
@@ -871,6 +948,8 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         public event EventHandler<GridAfterExpandEventArgs> AfterExpand;
 
+        public event EventHandler<GridColumnHeaderClickEventArgs> ColumnHeaderClick;
+
         public GridPanel PrimaryGrid
         {
             get { return this.primaryGrid; }
@@ -1006,6 +1085,10 @@ namespace DevComponents.DotNetBar.SuperGrid
                 else if (element is GridRow)
                 {
                     GridRow row = (GridRow)element;
+                    if (row.IsDeleted)
+                    {
+                        continue;
+                    }
                     this.AddLine(LineKind.Row, row, panel, indent, row.RowHeight > 0 ? row.RowHeight : panel.DefaultRowHeight, ref top);
                     if (row.Expanded && row.Rows.Count > 0)
                     {
@@ -1283,6 +1366,14 @@ namespace DevComponents.DotNetBar.SuperGrid
             {
                 return;
             }
+            if (line.Kind == LineKind.Header)
+            {
+                if (columnIndex >= 0 && this.ColumnHeaderClick != null)
+                {
+                    this.ColumnHeaderClick(this, new GridColumnHeaderClickEventArgs(line.Panel, line.Panel.Columns[columnIndex], e));
+                }
+                return;
+            }
             if (line.Kind == LineKind.Group)
             {
                 GridGroup group = (GridGroup)line.Element;
@@ -1335,6 +1426,24 @@ namespace DevComponents.DotNetBar.SuperGrid
                     {
                         cell.IsSelected = false;
                     }
+                }
+            }
+        }
+
+        /// <summary>Delete marks the selected rows of a panel that allows row deletion as deleted.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.KeyCode != Keys.Delete)
+            {
+                return;
+            }
+            foreach (Line line in this.lines.ToArray())
+            {
+                GridRow row = line.Element as GridRow;
+                if (row != null && line.Kind == LineKind.Row && row.IsSelected && line.Panel.AllowRowDelete)
+                {
+                    row.IsDeleted = true;
                 }
             }
         }

@@ -67,6 +67,8 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
         public bool AllowWrap { get; set; }
 
         public Type EditorType { get; set; }
+
+        public object[] EditorParams { get; set; }
     }
 
     public class GroupHeaderVisualStyle : CellVisualStyle
@@ -125,15 +127,23 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
         }
     }
 
+    public class CellVisualStyles : VisualStyles<CellVisualStyle>
+    {
+    }
+
+    public class GroupHeaderVisualStyles : VisualStyles<GroupHeaderVisualStyle>
+    {
+    }
+
     public class DefaultVisualStyles
     {
-        private readonly VisualStyles<CellVisualStyle> cellStyles = new VisualStyles<CellVisualStyle>();
+        private readonly CellVisualStyles cellStyles = new CellVisualStyles();
         private readonly VisualStyles<TextRowVisualStyle> captionStyles = new VisualStyles<TextRowVisualStyle>();
-        private readonly VisualStyles<GroupHeaderVisualStyle> groupHeaderStyles = new VisualStyles<GroupHeaderVisualStyle>();
+        private readonly GroupHeaderVisualStyles groupHeaderStyles = new GroupHeaderVisualStyles();
         private readonly VisualStyles<ColumnHeaderVisualStyle> columnHeaderStyles = new VisualStyles<ColumnHeaderVisualStyle>();
-        private readonly VisualStyles<CellVisualStyle> alternateRowCellStyles = new VisualStyles<CellVisualStyle>();
+        private readonly CellVisualStyles alternateRowCellStyles = new CellVisualStyles();
 
-        public VisualStyles<CellVisualStyle> CellStyles
+        public CellVisualStyles CellStyles
         {
             get { return this.cellStyles; }
         }
@@ -143,7 +153,7 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
             get { return this.captionStyles; }
         }
 
-        public VisualStyles<GroupHeaderVisualStyle> GroupHeaderStyles
+        public GroupHeaderVisualStyles GroupHeaderStyles
         {
             get { return this.groupHeaderStyles; }
         }
@@ -153,7 +163,7 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
             get { return this.columnHeaderStyles; }
         }
 
-        public VisualStyles<CellVisualStyle> AlternateRowCellStyles
+        public CellVisualStyles AlternateRowCellStyles
         {
             get { return this.alternateRowCellStyles; }
         }
