@@ -20,9 +20,32 @@ namespace DevComponents.DotNetBar.Controls
         public object CheckValue { get; set; }
     }
 
+    /// <summary>A text box; its custom button is a small button at its right that raises ButtonCustomClick.</summary>
     public class TextBoxX : TextBox
     {
         private readonly ElementStyle border = new ElementStyle();
+        private readonly DevComponents.Editors.InputButtonSettings buttonCustom = new DevComponents.Editors.InputButtonSettings();
+        private readonly Button customButton = new Button { Text = "...", Dock = DockStyle.Right, Width = 22, Visible = false, Cursor = Cursors.Default };
+
+        public TextBoxX()
+        {
+            this.Controls.Add(this.customButton);
+            this.buttonCustom.Changed += (s, e) => this.customButton.Visible = this.buttonCustom.Visible;
+            this.customButton.Click += (s, e) =>
+            {
+                if (this.ButtonCustomClick != null)
+                {
+                    this.ButtonCustomClick(this, e);
+                }
+            };
+        }
+
+        public event EventHandler ButtonCustomClick;
+
+        public DevComponents.Editors.InputButtonSettings ButtonCustom
+        {
+            get { return this.buttonCustom; }
+        }
 
         public ElementStyle Border
         {
@@ -44,18 +67,20 @@ namespace DevComponents.DotNetBar.Controls
         }
     }
 
+    /// <summary>A combo box that draws its items' text itself when set to owner draw.</summary>
     public class ComboBoxEx : ComboBox
     {
         public eDotNetBarStyle Style { get; set; }
 
         public string WatermarkText { get; set; }
 
-        /// <summary>Owner-drawn boxes draw each item's text themselves.</summary>
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             e.DrawBackground();
-            if (e.Index >= 0)
+            if (e.Index >= 0 && e.Index < this.Items.Count)
+            {
                 TextRenderer.DrawText(e.Graphics, this.GetItemText(this.Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            }
             e.DrawFocusRectangle();
             base.OnDrawItem(e);
         }
@@ -74,7 +99,7 @@ namespace DevComponents.DotNetBar.Controls
     }
 
     /// <summary>A panel that slides: here a plain panel whose SlideOutside hides it.</summary>
-    public class SlidePanel : Panel
+    public class SlidePanel : UserControl
     {
         private bool isOpen = true;
 
@@ -105,14 +130,30 @@ namespace DevComponents.DotNetBar.Controls
         Bottom
     }
 
-    public class Slider : TrackBar
+    /// <summary>A slider: a track bar with its Text shown as a caption beside it (on top for LabelPosition Top).</summary>
+    public class Slider : Control
     {
         private readonly ElementStyle backgroundStyle = new ElementStyle();
+        private readonly Label caption = new Label { AutoSize = false, Height = 18, TextAlign = ContentAlignment.MiddleLeft };
+        private readonly TrackBar trackBar = new TrackBar { Dock = DockStyle.Fill, TickStyle = TickStyle.None };
+        private eSliderLabelPosition labelPosition = eSliderLabelPosition.Left;
 
         public Slider()
         {
             this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            this.Controls.Add(this.trackBar);
+            this.Controls.Add(this.caption);
+            this.LabelPosition = eSliderLabelPosition.Left;
+            this.trackBar.ValueChanged += (s, e) =>
+            {
+                if (this.ValueChanged != null)
+                {
+                    this.ValueChanged(this, e);
+                }
+            };
         }
+
+        public event EventHandler ValueChanged;
 
         public ElementStyle BackgroundStyle
         {
@@ -121,15 +162,61 @@ namespace DevComponents.DotNetBar.Controls
 
         public eDotNetBarStyle Style { get; set; }
 
-        public Color TextColor { get; set; }
-
-        public eSliderLabelPosition LabelPosition { get; set; }
-
-        public bool LabelVisible { get; set; }
-
-        public int LabelWidth { get; set; }
-
         public string LicenseKey { get; set; }
+
+        public int Value
+        {
+            get { return this.trackBar.Value; }
+            set { this.trackBar.Value = Math.Max(this.trackBar.Minimum, Math.Min(this.trackBar.Maximum, value)); }
+        }
+
+        public int Minimum
+        {
+            get { return this.trackBar.Minimum; }
+            set { this.trackBar.Minimum = value; }
+        }
+
+        public int Maximum
+        {
+            get { return this.trackBar.Maximum; }
+            set { this.trackBar.Maximum = value; }
+        }
+
+        public Color TextColor
+        {
+            get { return this.caption.ForeColor; }
+            set { this.caption.ForeColor = value; }
+        }
+
+        public bool LabelVisible
+        {
+            get { return this.caption.Visible; }
+            set { this.caption.Visible = value; }
+        }
+
+        public int LabelWidth
+        {
+            get { return this.caption.Width; }
+            set { this.caption.Width = value; }
+        }
+
+        public eSliderLabelPosition LabelPosition
+        {
+            get { return this.labelPosition; }
+            set
+            {
+                this.labelPosition = value;
+                this.caption.Dock = value == eSliderLabelPosition.Top ? DockStyle.Top
+                    : value == eSliderLabelPosition.Bottom ? DockStyle.Bottom
+                    : value == eSliderLabelPosition.Right ? DockStyle.Right : DockStyle.Left;
+            }
+        }
+
+        public override string Text
+        {
+            get { return this.caption.Text; }
+            set { this.caption.Text = value; }
+        }
     }
 
     public class ProgressBarX : ProgressBar
@@ -143,13 +230,15 @@ namespace DevComponents.DotNetBar.Controls
 
         public eProgressItemType ProgressType
         {
-            get { return this.Style == ProgressBarStyle.Marquee ? eProgressItemType.Marquee : eProgressItemType.Standard; }
-            set { this.Style = value == eProgressItemType.Marquee ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks; }
+            get { return base.Style == ProgressBarStyle.Marquee ? eProgressItemType.Marquee : eProgressItemType.Standard; }
+            set { base.Style = value == eProgressItemType.Marquee ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks; }
         }
 
         public bool TextVisible { get; set; }
 
         public Color ColorTable { get; set; }
+
+        public new eDotNetBarStyle Style { get; set; }
     }
 
     /// <summary>A busy indicator: a ring of dots that turns while it runs.</summary>

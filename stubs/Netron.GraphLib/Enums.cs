@@ -14,9 +14,9 @@ namespace Netron.GraphLib
         Triangle,
         Diamond,
         CrossMark,
+        Hexagon,
         TextLabel,
-        CurveTextShape,
-        Hexagon
+        CurveTextShape
     }
 
     public enum ConnectionEnd
