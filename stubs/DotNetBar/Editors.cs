@@ -149,17 +149,6 @@ namespace DevComponents.Editors
             return value < min ? min : value > max ? max : value;
         }
     }
-
-    /// <summary>An item of a ComboBoxEx: its text is what the box shows.</summary>
-    public class ComboItem : System.ComponentModel.Component
-    {
-        public string Text { get; set; } = "";
-
-        public override string ToString()
-        {
-            return this.Text;
-        }
-    }
 }
 
 namespace DevComponents.Editors.DateTimeAdv
