@@ -7,7 +7,6 @@ namespace Licensing {
     using System.Windows.Forms;
     using Resources;
     using Bootstrap;
-    using Licensing2;
     using Cryptography2;
 
     internal partial class LicenseManager2 {
@@ -205,7 +204,7 @@ namespace Licensing {
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void ProcessData(object e) { ProcessLicenseData(e); }
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object CreateActivationCode(bool e, bool o, bool t, bool u) => ColorText.ComposeStringFromByteParts(e, o, t, u);
+        internal static object CreateActivationCode(bool e, bool o, bool t, bool u) => Adapters.ComposeTextFromByteDigestsC(e, o, t, u);
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeSecurity() { Initializer.Initialize(); }
 

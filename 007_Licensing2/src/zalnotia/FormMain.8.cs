@@ -103,7 +103,7 @@ namespace zalnotia
 
         internal static object GetResource()
         {
-            return Licensing.LicenseManager2.GetResource();
+            return Licensing.LicenseManager2.LicenseProperties;
         }
 
         internal static object GetSortedListValue(object list, object key)
