@@ -43,17 +43,7 @@ namespace DevComponents.DotNetBar
 
         public eDotNetBarStyle Style { get; set; }
 
-        /// <summary>The command run when the button is clicked.</summary>
         public Command Command { get; set; }
-
-        protected override void OnClick(EventArgs e)
-        {
-            base.OnClick(e);
-            if (this.Command != null)
-            {
-                this.Command.Execute(this);
-            }
-        }
     }
 
     public class Office2007Form : Form
@@ -141,15 +131,11 @@ namespace DevComponents.DotNetBar
         public eColorSchemePart HotGripLightColorSchemePart { get; set; }
 
         public eSplitterStyle Style { get; set; }
-
-        public Control ExpandableControl { get; set; }
     }
 
     /// <summary>Message boxes shown through the Windows Forms message box.</summary>
     public static class MessageBoxEx
     {
-        public static bool UseSystemLocalizedString { get; set; }
-
         public static DialogResult Show(string text)
         {
             return MessageBox.Show(text);
@@ -242,45 +228,20 @@ namespace DevComponents.DotNetBar
 
     public class SuperTooltipInfo
     {
-        public SuperTooltipInfo()
-        {
-        }
-
         public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color)
         {
             this.HeaderText = headerText;
-            this.FooterText = footerText;
             this.BodyText = bodyText;
-            this.BodyImage = bodyImage;
-            this.FooterImage = footerImage;
-            this.Color = color;
         }
 
         public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color, bool headerVisible, bool footerVisible, Size customSize)
             : this(headerText, footerText, bodyText, bodyImage, footerImage, color)
         {
-            this.HeaderVisible = headerVisible;
-            this.FooterVisible = footerVisible;
-            this.CustomSize = customSize;
         }
 
         public string HeaderText { get; set; }
 
-        public string FooterText { get; set; }
-
         public string BodyText { get; set; }
-
-        public Image BodyImage { get; set; }
-
-        public Image FooterImage { get; set; }
-
-        public eTooltipColor Color { get; set; }
-
-        public bool HeaderVisible { get; set; }
-
-        public bool FooterVisible { get; set; }
-
-        public Size CustomSize { get; set; }
     }
 
     /// <summary>Tooltips shown through a Windows Forms ToolTip: the header as title, the body as text.</summary>
@@ -337,8 +298,6 @@ namespace DevComponents.DotNetBar
 
         public eStyle ManagerStyle { get; set; }
 
-        public Color ManagerColorTint { get; set; }
-
         public Metro.ColorTables.MetroColorGeneratorParameters MetroColorParameters { get; set; }
     }
 
@@ -377,24 +336,5 @@ namespace DevComponents.DotNetBar
 
     public class Command : Component
     {
-        public Command()
-        {
-        }
-
-        public Command(IContainer container)
-            : this()
-        {
-            container.Add(this);
-        }
-
-        public event EventHandler Executed;
-
-        internal void Execute(object sender)
-        {
-            if (this.Executed != null)
-            {
-                this.Executed(sender, EventArgs.Empty);
-            }
-        }
     }
 }

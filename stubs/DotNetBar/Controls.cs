@@ -112,22 +112,6 @@ namespace DevComponents.DotNetBar.Controls
                 this.Visible = value;
             }
         }
-
-        public bool SlideOutside { get; set; }
-
-        public eSlideSide SlideSide { get; set; }
-
-        public bool UsesBlockingAnimation { get; set; }
-
-        public int AnimationTime { get; set; }
-    }
-
-    public enum eSlideSide
-    {
-        Left,
-        Right,
-        Top,
-        Bottom
     }
 
     /// <summary>A slider: a track bar with its Text shown as a caption beside it (on top for LabelPosition Top).</summary>
@@ -187,12 +171,6 @@ namespace DevComponents.DotNetBar.Controls
             set { this.caption.ForeColor = value; }
         }
 
-        public bool LabelVisible
-        {
-            get { return this.caption.Visible; }
-            set { this.caption.Visible = value; }
-        }
-
         public int LabelWidth
         {
             get { return this.caption.Width; }
@@ -232,8 +210,6 @@ namespace DevComponents.DotNetBar.Controls
             get { return base.Style == ProgressBarStyle.Marquee ? eProgressItemType.Marquee : eProgressItemType.Standard; }
             set { base.Style = value == eProgressItemType.Marquee ? ProgressBarStyle.Marquee : ProgressBarStyle.Blocks; }
         }
-
-        public bool TextVisible { get; set; }
 
         public Color ColorTable { get; set; }
 
@@ -326,9 +302,6 @@ namespace DevComponents.DotNetBar.Controls
 
     public class DataGridViewX : DataGridView
     {
-        public bool PaintEnhancedSelection { get; set; }
-
-        public bool SelectAllSignVisible { get; set; }
     }
 
     public class DataGridViewLabelXColumn : DataGridViewTextBoxColumn

@@ -74,35 +74,18 @@ namespace DevComponents.DotNetBar
     {
         public DocumentBarContainer(Bar bar, int layoutWidth, int layoutHeight)
         {
-            this.Bar = bar;
-            this.LayoutBounds = new Size(layoutWidth, layoutHeight);
         }
-
-        public Bar Bar { get; private set; }
-
-        public Size LayoutBounds { get; private set; }
     }
 
     public class DocumentDockContainer : DocumentBaseContainer
     {
         public DocumentDockContainer()
         {
-            this.Documents = new Collection<DocumentBaseContainer>();
         }
 
         public DocumentDockContainer(DocumentBaseContainer[] documents, eOrientation orientation)
-            : this()
         {
-            foreach (DocumentBaseContainer document in documents)
-            {
-                this.Documents.Add(document);
-            }
-            this.Orientation = orientation;
         }
-
-        public Collection<DocumentBaseContainer> Documents { get; private set; }
-
-        public eOrientation Orientation { get; set; }
     }
 
     /// <summary>A bar: its Text is shown as a caption on top, its docked controls fill the rest.</summary>

@@ -238,8 +238,6 @@ namespace DevComponents.Editors.DateTimeAdv
             }
         }
 
-        public bool ButtonDropDownVisible { get; set; }
-
         public bool IsPopupCalendarOpen { get; set; }
     }
 }

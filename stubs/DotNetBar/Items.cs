@@ -104,7 +104,7 @@ namespace DevComponents.DotNetBar
             this.UpdateView();
         }
 
-        public void RaiseClick()
+        internal void RaiseClick()
         {
             this.OnClick(EventArgs.Empty);
         }

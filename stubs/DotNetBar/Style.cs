@@ -88,15 +88,11 @@ namespace DevComponents.DotNetBar
 
         public StringAlignment Alignment { get; set; }
 
-        public StringAlignment LineAlignment { get; set; }
-
         public eBorderType Border { get; set; }
 
         public eBorderSide BorderSide { get; set; }
 
         public int BorderWidth { get; set; }
-
-        public int CornerDiameter { get; set; }
 
         public eCornerType CornerType { get; set; }
 

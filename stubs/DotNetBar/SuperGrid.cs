@@ -189,7 +189,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
         }
 
-        public void InvalidateRender()
+        internal void InvalidateRender()
         {
             SuperGridControl grid = this.SuperGrid;
             if (grid != null)
@@ -492,8 +492,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public string Text { get; set; }
 
         public GridColumn Column { get; internal set; }
-
-        public object GroupValue { get; internal set; }
     }
 
     public class GridTextRow : GridElement
@@ -542,7 +540,6 @@ namespace DevComponents.DotNetBar.SuperGrid
     public class GridColumn : GridElement
     {
         private readonly CellVisualStyles cellStyles = new CellVisualStyles();
-        private readonly VisualStyles<ColumnHeaderVisualStyle> headerStyles = new VisualStyles<ColumnHeaderVisualStyle>();
 
         public GridColumn()
         {
@@ -584,16 +581,9 @@ namespace DevComponents.DotNetBar.SuperGrid
             set { this.CellHighlightMode = value; }
         }
 
-        public ColumnAutoSizeMode AutoSizeMode { get; set; }
-
         public CellVisualStyles CellStyles
         {
             get { return this.cellStyles; }
-        }
-
-        public VisualStyles<ColumnHeaderVisualStyle> HeaderStyles
-        {
-            get { return this.headerStyles; }
         }
 
         public int ColumnIndex
@@ -604,14 +594,6 @@ namespace DevComponents.DotNetBar.SuperGrid
                 return panel == null ? -1 : panel.Columns.IndexOf(this);
             }
         }
-    }
-
-    public enum ColumnAutoSizeMode
-    {
-        NotSet,
-        None,
-        Fill,
-        AllCells
     }
 
     public class GridColumnCollection : CustomCollection<GridColumn>
@@ -728,13 +710,9 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         public bool ShowTreeLines { get; set; }
 
-        public bool ShowTreeButtons { get; set; }
-
         public bool UseAlternateRowStyle { get; set; }
 
         public GridContainer ActiveRow { get; private set; }
-
-        public GridCell ActiveCell { get; private set; }
 
         public override SuperGridControl SuperGrid
         {
@@ -774,7 +752,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
         }
 
-        public List<GridElement> GetSelectedRows()
+        internal List<GridElement> GetSelectedRows()
         {
             List<GridElement> selected = new List<GridElement>();
             foreach (GridContainer row in this.FlatRows())
@@ -805,10 +783,9 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
         }
 
-        internal void SetActiveRowOnly(GridContainer row, GridCell cell)
+        internal void SetActiveRowOnly(GridContainer row)
         {
             this.ActiveRow = row;
-            this.ActiveCell = cell;
         }
 
         public void ClearSelectedRows()
@@ -839,7 +816,6 @@ namespace DevComponents.DotNetBar.SuperGrid
             this.ClearSelectedRows();
             this.ClearSelectedCells();
             this.ActiveRow = null;
-            this.ActiveCell = null;
         }
 
         /// <summary>
@@ -875,7 +851,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                 GridGroup group;
                 if (!groups.TryGetValue(key, out group))
                 {
-                    group = new GridGroup { Column = column, GroupValue = value, Text = key, Tag = key, Expanded = this.AutoExpandSetGroup };
+                    group = new GridGroup { Column = column, Text = key, Tag = key, Expanded = this.AutoExpandSetGroup };
                     groups.Add(key, group);
                     this.Rows.Add(group);
                 }
@@ -930,6 +906,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         private GridCell editCell;
         private GridPanel editPanel;
         private bool layoutDirty = true;
+        private int panelIndent;
 
         public SuperGridControl()
         {
@@ -1017,6 +994,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             public GridElement Element;
             public GridPanel Panel;
             public int Indent;
+            public int PanelIndent;
             public int Top;
             public int Height;
         }
@@ -1040,12 +1018,14 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         private void AddLine(LineKind kind, GridElement element, GridPanel panel, int indent, int height, ref int top)
         {
-            this.lines.Add(new Line { Kind = kind, Element = element, Panel = panel, Indent = indent, Top = top, Height = height });
+            this.lines.Add(new Line { Kind = kind, Element = element, Panel = panel, Indent = indent, PanelIndent = this.panelIndent, Top = top, Height = height });
             top += height;
         }
 
         private void AddPanelLines(GridPanel panel, int indent, ref int top)
         {
+            int outerIndent = this.panelIndent;
+            this.panelIndent = indent;
             if (panel.Caption != null && panel.Caption.Visible && !string.IsNullOrEmpty(panel.Caption.Text))
             {
                 this.AddLine(LineKind.Caption, panel.Caption, panel, indent, Math.Max(panel.Caption.RowHeight, 22), ref top);
@@ -1059,6 +1039,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             {
                 this.AddLine(LineKind.Insert, null, panel, indent, panel.DefaultRowHeight, ref top);
             }
+            this.panelIndent = outerIndent;
         }
 
         private void AddRowLines(GridPanel panel, GridItemsCollection rows, int indent, ref int top)
@@ -1104,7 +1085,7 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         private int ColumnLeft(Line line, int columnIndex)
         {
-            int x = line.Indent + (line.Panel.ShowRowHeaders ? line.Panel.RowHeaderWidth : 0);
+            int x = line.PanelIndent + (line.Panel.ShowRowHeaders ? line.Panel.RowHeaderWidth : 0);
             for (int i = 0; i < columnIndex && i < line.Panel.Columns.Count; i++)
             {
                 if (line.Panel.Columns[i].Visible)
@@ -1193,7 +1174,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                         GridRow row = (GridRow)line.Element;
                         if (panel.ShowRowHeaders)
                         {
-                            Rectangle header = new Rectangle(bounds.Left, bounds.Top, panel.RowHeaderWidth, bounds.Height);
+                            Rectangle header = new Rectangle(line.PanelIndent, bounds.Top, panel.RowHeaderWidth, bounds.Height);
                             g.FillRectangle(SystemBrushes.Control, header);
                             if (row.Rows.Count > 0)
                             {
@@ -1230,7 +1211,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                     {
                         if (panel.ShowRowHeaders)
                         {
-                            Rectangle header = new Rectangle(bounds.Left, bounds.Top, panel.RowHeaderWidth, bounds.Height);
+                            Rectangle header = new Rectangle(line.PanelIndent, bounds.Top, panel.RowHeaderWidth, bounds.Height);
                             g.FillRectangle(SystemBrushes.Control, header);
                             DrawText(g, "*", null, Color.Empty, header, Alignment.MiddleCenter);
                         }
@@ -1386,7 +1367,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
             GridRow row = (GridRow)line.Element;
             GridPanel panel = line.Panel;
-            if (panel.ShowRowHeaders && row.Rows.Count > 0 && e.X < line.Indent + panel.RowHeaderWidth)
+            if (panel.ShowRowHeaders && row.Rows.Count > 0 && e.X < line.PanelIndent + panel.RowHeaderWidth)
             {
                 row.Expanded = !row.Expanded;
                 return;
@@ -1405,12 +1386,12 @@ namespace DevComponents.DotNetBar.SuperGrid
             if (panel.SelectionGranularity == SelectionGranularity.Cell && columnIndex >= 0)
             {
                 row.GetCell(columnIndex).IsSelected = true;
-                panel.SetActiveRowOnly(row, row.GetCell(columnIndex));
+                panel.SetActiveRowOnly(row);
             }
             else
             {
                 row.IsSelected = true;
-                panel.SetActiveRowOnly(row, columnIndex >= 0 ? row.GetCell(columnIndex) : null);
+                panel.SetActiveRowOnly(row);
             }
             this.RaiseSelectionChanged(panel);
         }

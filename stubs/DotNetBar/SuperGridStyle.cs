@@ -64,8 +64,6 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
     {
         public Alignment Alignment { get; set; }
 
-        public bool AllowWrap { get; set; }
-
         public Type EditorType { get; set; }
 
         public object[] EditorParams { get; set; }
@@ -79,17 +77,12 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
     {
     }
 
-    public class ColumnHeaderVisualStyle : CellVisualStyle
-    {
-    }
-
     /// <summary>The styles of an element for its states; the grid paints with Default, and Selected when selected.</summary>
     public class VisualStyles<T>
         where T : VisualStyle, new()
     {
         private T defaultStyle;
         private T selected;
-        private T mouseOver;
         private T selectedMouseOver;
 
         public T Default
@@ -102,12 +95,6 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
         {
             get { return this.selected ?? (this.selected = new T()); }
             set { this.selected = value; }
-        }
-
-        public T MouseOver
-        {
-            get { return this.mouseOver ?? (this.mouseOver = new T()); }
-            set { this.mouseOver = value; }
         }
 
         public T SelectedMouseOver
@@ -140,8 +127,6 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
         private readonly CellVisualStyles cellStyles = new CellVisualStyles();
         private readonly VisualStyles<TextRowVisualStyle> captionStyles = new VisualStyles<TextRowVisualStyle>();
         private readonly GroupHeaderVisualStyles groupHeaderStyles = new GroupHeaderVisualStyles();
-        private readonly VisualStyles<ColumnHeaderVisualStyle> columnHeaderStyles = new VisualStyles<ColumnHeaderVisualStyle>();
-        private readonly CellVisualStyles alternateRowCellStyles = new CellVisualStyles();
 
         public CellVisualStyles CellStyles
         {
@@ -156,16 +141,6 @@ namespace DevComponents.DotNetBar.SuperGrid.Style
         public GroupHeaderVisualStyles GroupHeaderStyles
         {
             get { return this.groupHeaderStyles; }
-        }
-
-        public VisualStyles<ColumnHeaderVisualStyle> ColumnHeaderStyles
-        {
-            get { return this.columnHeaderStyles; }
-        }
-
-        public CellVisualStyles AlternateRowCellStyles
-        {
-            get { return this.alternateRowCellStyles; }
         }
     }
 }

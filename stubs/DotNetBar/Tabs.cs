@@ -93,8 +93,6 @@ namespace DevComponents.DotNetBar
 
         public TabControl Parent { get; internal set; }
 
-        public Color PredefinedColor { get; set; }
-
         public string Tooltip { get; set; }
 
         public string Text
@@ -155,8 +153,6 @@ namespace DevComponents.DotNetBar
         public eTabStripStyle Style { get; set; }
 
         public eTabLayoutType TabLayoutType { get; set; }
-
-        public Color ColorScheme { get; set; }
 
         public bool TabsVisible
         {
@@ -337,15 +333,7 @@ namespace DevComponents.DotNetBar
 
         public Font SelectedTabFont { get; set; }
 
-        public Font TabFont { get; set; }
-
-        public eTabStripStyle TabStyle { get; set; }
-
         public eTabStripAlignment TabAlignment { get; set; }
-
-        public bool CloseButtonOnTabsVisible { get; set; }
-
-        public bool ReorderTabsEnabled { get; set; }
 
         public SuperTabItem SelectedTab
         {
