@@ -275,7 +275,7 @@ namespace DevComponents.DotNetBar
 
         protected override Control CreateView()
         {
-            return new Button { AutoSize = true, FlatStyle = FlatStyle.Flat };
+            return new ItemButton { AutoSize = true, FlatStyle = FlatStyle.Flat };
         }
 
         protected internal override void UpdateView()
@@ -289,6 +289,15 @@ namespace DevComponents.DotNetBar
                 button.BackColor = this.isChecked ? SystemColors.Highlight : SystemColors.Control;
                 button.ForeColor = this.isChecked ? SystemColors.HighlightText : SystemColors.ControlText;
             }
+        }
+    }
+
+    /// <summary>The button that shows a button item; it also reports double clicks.</summary>
+    internal class ItemButton : Button
+    {
+        public ItemButton()
+        {
+            this.SetStyle(ControlStyles.StandardClick | ControlStyles.StandardDoubleClick, true);
         }
     }
 

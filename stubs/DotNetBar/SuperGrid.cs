@@ -206,6 +206,12 @@ namespace DevComponents.DotNetBar.SuperGrid
             : base(owner)
         {
         }
+
+        internal override bool Redirect(GridElement item)
+        {
+            GridPanel panel = this.Owner as GridPanel;
+            return panel != null && panel.AddToGroup(item as GridRow);
+        }
     }
 
     public abstract class GridContainer : GridElement
@@ -630,6 +636,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         private readonly DefaultVisualStyles defaultVisualStyles = new DefaultVisualStyles();
         private SuperGridControl ownerGrid;
         private GridCaption caption;
+        private GridColumn groupColumn;
 
         public GridPanel()
         {
@@ -819,8 +826,9 @@ namespace DevComponents.DotNetBar.SuperGrid
         }
 
         /// <summary>
-        /// Groups the panel's rows by the values of the column: one group per value, in the order values first appear;
-        /// the control raises ColumnGrouped for each group. A null column removes the grouping.
+        /// Groups the panel's rows by the values of the column, now and for rows added later: one group per value,
+        /// in the order values first appear; the control raises ColumnGrouped for each new group. A null column
+        /// removes the grouping.
         /// </summary>
         public void SetGroup(GridColumn column)
         {
@@ -834,37 +842,43 @@ namespace DevComponents.DotNetBar.SuperGrid
                 }
             }
             this.Rows.Clear();
-            if (column == null || column.ColumnIndex < 0)
-            {
-                foreach (GridRow row in rows)
-                {
-                    this.Rows.Add(row);
-                }
-                return;
-            }
-            int index = column.ColumnIndex;
-            Dictionary<string, GridGroup> groups = new Dictionary<string, GridGroup>();
+            this.groupColumn = column != null && column.ColumnIndex >= 0 ? column : null;
             foreach (GridRow row in rows)
             {
-                object value = row.GetCell(index).Value;
-                string key = Convert.ToString(value);
-                GridGroup group;
-                if (!groups.TryGetValue(key, out group))
-                {
-                    group = new GridGroup { Column = column, Text = key, Tag = key, Expanded = this.AutoExpandSetGroup };
-                    groups.Add(key, group);
-                    this.Rows.Add(group);
-                }
-                group.Rows.Add(row);
+                this.Rows.Add(row);
             }
-            SuperGridControl grid = this.SuperGrid;
-            if (grid != null)
+        }
+
+        /// <summary>Puts a row added to a grouped panel into the group of its value; false when the panel is not grouped.</summary>
+        internal bool AddToGroup(GridRow row)
+        {
+            if (this.groupColumn == null || row == null)
             {
-                foreach (GridElement element in this.Rows)
+                return false;
+            }
+            string key = Convert.ToString(row.GetCell(this.groupColumn.ColumnIndex).Value);
+            GridGroup group = null;
+            foreach (GridElement element in this.Rows)
+            {
+                GridGroup candidate = element as GridGroup;
+                if (candidate != null && candidate.Column == this.groupColumn && (string)candidate.Tag == key)
                 {
-                    grid.RaiseColumnGrouped(this, column, (GridGroup)element);
+                    group = candidate;
+                    break;
                 }
             }
+            if (group == null)
+            {
+                group = new GridGroup { Column = this.groupColumn, Text = key, Tag = key, Expanded = this.AutoExpandSetGroup };
+                this.Rows.Add(group);
+                SuperGridControl grid = this.SuperGrid;
+                if (grid != null)
+                {
+                    grid.RaiseColumnGrouped(this, this.groupColumn, group);
+                }
+            }
+            group.Rows.Add(row);
+            return true;
         }
 
         /// <summary>The rows (and groups) of this panel in display order, groups' rows included.</summary>
@@ -1542,8 +1556,18 @@ namespace DevComponents.DotNetBar.SuperGrid.Primitives
             }
         }
 
+        /// <summary>Whether the item went elsewhere instead (a row added to a grouped panel goes into its group).</summary>
+        internal virtual bool Redirect(T item)
+        {
+            return false;
+        }
+
         protected override void InsertItem(int index, T item)
         {
+            if (this.Redirect(item))
+            {
+                return;
+            }
             base.InsertItem(index, item);
             item.Parent = this.Owner;
             this.Owner.InvalidateRender();
