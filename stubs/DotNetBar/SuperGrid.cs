@@ -1425,7 +1425,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
         }
 
-        /// <summary>Delete marks the selected rows of a panel that allows row deletion as deleted.</summary>
+        /// <summary>Delete marks the selected (or active) rows of a panel that allows row deletion as deleted.</summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
@@ -1436,7 +1436,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             foreach (Line line in this.lines.ToArray())
             {
                 GridRow row = line.Element as GridRow;
-                if (row != null && line.Kind == LineKind.Row && row.IsSelected && line.Panel.AllowRowDelete)
+                if (row != null && line.Kind == LineKind.Row && (row.IsSelected || row == line.Panel.ActiveRow) && line.Panel.AllowRowDelete)
                 {
                     row.IsDeleted = true;
                 }
