@@ -1,25 +1,23 @@
 /*
- * The licence check the program calls at start-up. A licence file is read through
- * TrialLicensing.LicenseState; only a payload that its processor accepts registers the program.
+ * The licence check the program calls at start-up with the serial read from its licence file.
+ * Only a licence payload accepted by TrialLicensing.LicenseState's processor registers the
+ * program (with that key); the payload decryption is not rebuilt and accepts none.
  */
-using System.IO;
-
 namespace Common
 {
     public partial class CommonUtils
     {
         /// <summary>
-        /// True only when the licence file exists and its payload registered the program
-        /// and the licence has not expired.
+        /// True only when the licence state is registered, not expired, and holds this key.
         /// </summary>
-        public static bool IsLicenseOk(string licenseFile)
+        public static bool IsLicenseOk(string licenseKey)
         {
-            if (string.IsNullOrEmpty(licenseFile) || !File.Exists(licenseFile))
+            if (string.IsNullOrEmpty(licenseKey))
             {
                 return false;
             }
-            TrialLicensing.LicenseState.LoadLicenseFile(licenseFile);
-            return TrialLicensing.LicenseState.Registered && !TrialLicensing.LicenseState.Expired;
+            return TrialLicensing.LicenseState.Registered && !TrialLicensing.LicenseState.Expired
+                && TrialLicensing.LicenseState.CompareValues(licenseKey, TrialLicensing.LicenseState.LicenseKey);
         }
     }
 }
