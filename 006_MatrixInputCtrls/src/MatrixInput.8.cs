@@ -182,6 +182,19 @@ namespace MatrixInputCtrls
             AddChildControl(GetContainerControls(this), mainPanel);
             AddChildControl(GetContainerControls(this), compareScale);
             SetControlDisplayName(this, GetRowByIndex(4522));
+
+            // 布局（其资源文件不在）：矩阵列表占满，比例标度控制器与面板在下方
+            itemList.Dock = DockStyle.Fill;
+            itemList.BringToFront();
+            mainPanel.Dock = DockStyle.Bottom;
+            mainPanel.Height = 60;
+            compareScale.Dock = DockStyle.Bottom;
+            fuzzyScaleCtrl.Dock = DockStyle.Bottom;
+            tableLayoutPanel.Dock = DockStyle.Fill;
+            tableLayoutPanel.ColumnCount = 3;
+            comboBox.Dock = DockStyle.Left;
+            actionButton.Dock = DockStyle.Right;
+            directValueNoticeLabel.Dock = DockStyle.Top;
             ResumeControlLayout(mainPanel, false);
             ApplyControlLayout(mainPanel);
             ResumeControlLayout(tableLayoutPanel, false);
