@@ -14,6 +14,19 @@ namespace DevComponents.Editors
         Right
     }
 
+    /// <summary>An item of a combo box; the box shows its Text.</summary>
+    public class ComboItem
+    {
+        public string Text { get; set; }
+
+        public object Tag { get; set; }
+
+        public override string ToString()
+        {
+            return this.Text ?? "";
+        }
+    }
+
     public class InputButtonSettings
     {
         public eShortcut Shortcut { get; set; }
@@ -119,17 +132,6 @@ namespace DevComponents.Editors
         private static decimal Clamp(decimal value, decimal min, decimal max)
         {
             return value < min ? min : value > max ? max : value;
-        }
-    }
-
-    /// <summary>An item of a ComboBoxEx: its text is what the box shows.</summary>
-    public class ComboItem : System.ComponentModel.Component
-    {
-        public string Text { get; set; } = "";
-
-        public override string ToString()
-        {
-            return this.Text;
         }
     }
 }
