@@ -131,6 +131,11 @@ namespace DevComponents.DotNetBar.Controls
 
         public event EventHandler ValueChanged;
 
+        public Slider()
+        {
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public ElementStyle BackgroundStyle
         {
             get { return this.backgroundStyle; }
