@@ -117,6 +117,7 @@ namespace DevComponents.DotNetBar.Controls
 
         public Slider()
         {
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             this.Controls.Add(this.trackBar);
             this.Controls.Add(this.caption);
             this.LabelPosition = eSliderLabelPosition.Left;
@@ -130,11 +131,6 @@ namespace DevComponents.DotNetBar.Controls
         }
 
         public event EventHandler ValueChanged;
-
-        public Slider()
-        {
-            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-        }
 
         public ElementStyle BackgroundStyle
         {
