@@ -43,9 +43,9 @@ namespace AhpCtrl.Document
                 if (shapeKey == "ExportData.RoundedRectangleCaption")
                 {
                     Shape shape = target.AddNode(BasicShapeType.RoundedRectangle, new RoundedRectangle(), location);
-                    shape.BackgroundBrushColor = topColor;
-                    shape.BorderBrushColor = topTextColor;
-                    shape.Font = fontText;
+                    shape.BackgroundBrushColor = uXVmOfYte9;
+                    shape.BorderBrushColor = zV1mHSkvCG;
+                    shape.Font = Cd8mcqPvjX;
                     shape.Text = text;
                     shape.Width = width;
                     shape.Height = height;
@@ -56,9 +56,9 @@ namespace AhpCtrl.Document
                 else if (shapeKey == "ExportData.CrossMarkCaption")
                 {
                     Shape shape = target.AddNode(BasicShapeType.CrossMark, new CrossMark(), location);
-                    shape.BackgroundBrushColor = midColor;
-                    shape.BorderBrushColor = midTextColor;
-                    shape.Font = fontText;
+                    shape.BackgroundBrushColor = RnumIhF23N;
+                    shape.BorderBrushColor = HpVm6bvRCf;
+                    shape.Font = Cd8mcqPvjX;
                     shape.Text = text;
                     shape.Width = width;
                     shape.Height = height;
@@ -69,9 +69,9 @@ namespace AhpCtrl.Document
                 else if (shapeKey == "ExportData.RectangleCaption")
                 {
                     Shape shape = target.AddNode(BasicShapeType.Rectangle, new Netron.GraphLib.Shapes.Rectangle(), location);
-                    shape.BackgroundBrushColor = bottomColor;
-                    shape.BorderBrushColor = bottomTextColor;
-                    shape.Font = fontText;
+                    shape.BackgroundBrushColor = hr4mdC6XR6;
+                    shape.BorderBrushColor = GZsmGtKpk6;
+                    shape.Font = Cd8mcqPvjX;
                     shape.Text = text;
                     shape.Width = width;
                     shape.Height = height;
@@ -82,8 +82,8 @@ namespace AhpCtrl.Document
                 else if (shapeKey == "ExportData.EllipseCaption")
                 {
                     Shape shape = target.AddNode(BasicShapeType.Ellipse, new Ellipse(), location);
-                    shape.BackgroundBrushColor = textColor;
-                    shape.Font = fontText;
+                    shape.BackgroundBrushColor = IxRm1P6ZXT;
+                    shape.Font = Cd8mcqPvjX;
                     shape.Text = text;
                     shape.Width = width;
                     shape.Height = height;
@@ -121,7 +121,7 @@ namespace AhpCtrl.Document
                 string toName = source.Connections[i].To.Name;
 
                 Connection connection = target.AddConnection(target.Nodes[fromIndex].Connectors[fromName], target.Nodes[toIndex].Connectors[toName], false);
-                connection.LineEnd = connEnd;
+                connection.LineEnd = SFYm7qoynB;
             }
 
             target.Invalidate();

@@ -26,15 +26,15 @@ namespace AhpCtrl.Document
             IEnumerator it;
 
             //恢复所有判断矩阵
-            if (matrixs != null && emeMatrixs != null)
+            if (V7Bmw2St8w != null && fCqmaF6H4e != null)
             {
                 //所有判断矩阵
-                for (i = 0; i < matrixs.Count; i++)
+                for (i = 0; i < V7Bmw2St8w.Count; i++)
                 {
-                    id = ((JudgementMatrix)matrixs[i]).ShapeID;
-                    jm = (JudgementMatrix)emeMatrixs[id];
+                    id = ((JudgementMatrix)V7Bmw2St8w[i]).ShapeID;
+                    jm = (JudgementMatrix)fCqmaF6H4e[id];
                     if (jm != null)
-                        foreach (RelativeImportance ri1 in (ArrayList)matrixs[i])
+                        foreach (RelativeImportance ri1 in (ArrayList)V7Bmw2St8w[i])
                         {
                             foreach (RelativeImportance ri2 in (ArrayList)jm)
                                 if (ri1.ShapeID1 == ri2.ShapeID1 && ri1.ShapeID2 == ri2.ShapeID2)
@@ -48,17 +48,17 @@ namespace AhpCtrl.Document
             }
 
             //恢复所有的专家
-            if (isGroupDecision && expertsArr != null && emeExperts != null)
+            if (D7tmhbxdpA && gCEmNeMIqx != null && TKQmZSCcxR != null)
             {
                 //遍历所有专家
-                it = expertsArr.GetEnumerator();
+                it = gCEmNeMIqx.GetEnumerator();
                 while (it.MoveNext())
                 {
                     Expert ot1 = (Expert)it.Current;
                     Expert foundedExpert = null;
 
                     //查找是否有相同的专家
-                    IEnumerator it2 = this.emeExperts.GetEnumerator();
+                    IEnumerator it2 = this.TKQmZSCcxR.GetEnumerator();
                     while (it2.MoveNext())
                     {
                         Expert ot2 = (Expert)it2.Current;
@@ -100,8 +100,8 @@ namespace AhpCtrl.Document
             }
 
             //最后的判断矩阵和专家置为空
-            emeMatrixs = null;
-            emeExperts = null;
+            fCqmaF6H4e = null;
+            TKQmZSCcxR = null;
         }
 
         /// <summary>
@@ -127,18 +127,18 @@ namespace AhpCtrl.Document
             graph.NewDiagram(false);
 
             //存储数据员的数据信息初始化
-            this.dirty = false;
-            this.filePath = null;
-            this.modelChangedMatrixHasnot = false;
-            this.matrixs = null;
-            this.emeMatrixs = null;
-            if (this.expertsArr != null)
-                this.expertsArr.Clear();
-            if (this.emeExperts != null)
-                this.emeExperts.Clear();
-            this.expertIndex = -1;
-            this.encrypted = false;
-            this.encryptedPwd = "";
+            this.VZ7R0CLcg5 = false;
+            this.S97Ryn6CWK = null;
+            this.iOHRku4rvb = false;
+            this.V7Bmw2St8w = null;
+            this.fCqmaF6H4e = null;
+            if (this.gCEmNeMIqx != null)
+                this.gCEmNeMIqx.Clear();
+            if (this.TKQmZSCcxR != null)
+                this.TKQmZSCcxR.Clear();
+            this.B7xmUauAuk = -1;
+            this.QbrRuil3KU = false;
+            this.Sy6RlyCvaG = "";
 
             try
             {
@@ -151,15 +151,15 @@ namespace AhpCtrl.Document
                 try
                 {
                     //由何决策
-                    this.guid = emeDoc["LANVONEX_IOA"]["DecidedByWho"].InnerText.Trim();
+                    this.Hikm5ec6Xy = emeDoc["LANVONEX_IOA"]["DecidedByWho"].InnerText.Trim();
                 }
-                catch (Exception) { this.guid = null; }
+                catch (Exception) { this.Hikm5ec6Xy = null; }
                 //是否最后结论
-                this.encrypted = Convert.ToBoolean(emeDoc["LANVONEX_IOA"]["IsIncludeLastConclusion"].InnerText.Trim());
+                this.QbrRuil3KU = Convert.ToBoolean(emeDoc["LANVONEX_IOA"]["IsIncludeLastConclusion"].InnerText.Trim());
                 //名次决策方法
-                this.encryptedPwd = emeDoc["LANVONEX_IOA"]["RankDecideMethod"].InnerText.Trim();
+                this.Sy6RlyCvaG = emeDoc["LANVONEX_IOA"]["RankDecideMethod"].InnerText.Trim();
                 //是否混合结果
-                this.readonlyFlag = Convert.ToBoolean(emeDoc["LANVONEX_IOA"]["IsIncludeMixedPlan"].InnerText.Trim());
+                this.O7VRsvDDq3 = Convert.ToBoolean(emeDoc["LANVONEX_IOA"]["IsIncludeMixedPlan"].InnerText.Trim());
                 //层次图形
                 int shapeCount = 0;
                 XmlNode item = null;
@@ -191,9 +191,9 @@ namespace AhpCtrl.Document
                     {
                         case IOAResource.Statements.STR_ELL:
                             Shape s1s = graph.AddBasicShape(BasicShapeType.Ellipse, ItemsText.TopText, size);
-                            s1s.ShapeColor = this.topColor;
-                            s1s.TextColor = this.topTextColor;
-                            s1s.Font = this.fontText;
+                            s1s.ShapeColor = this.uXVmOfYte9;
+                            s1s.TextColor = this.zV1mHSkvCG;
+                            s1s.Font = this.Cd8mcqPvjX;
                             s1s.Text = bodyType;
                             s1s.ShapeComment = comment;
                             s1s.Width = w;
@@ -203,9 +203,9 @@ namespace AhpCtrl.Document
                             break;
                         case IOAResource.Statements.STR_RECT:
                             Shape r1s = graph.AddBasicShape(BasicShapeType.Rectangle, ItemsText.MiddleText, size);
-                            r1s.ShapeColor = this.midColor;
-                            r1s.TextColor = this.midTextColor;
-                            r1s.Font = this.fontText;
+                            r1s.ShapeColor = this.RnumIhF23N;
+                            r1s.TextColor = this.HpVm6bvRCf;
+                            r1s.Font = this.Cd8mcqPvjX;
                             r1s.Text = bodyType;
                             r1s.ShapeComment = comment;
                             r1s.Width = w;
@@ -215,9 +215,9 @@ namespace AhpCtrl.Document
                             break;
                         case IOAResource.Statements.STR_TRI:
                             Shape t1s = graph.AddBasicShape(BasicShapeType.Triangle, ItemsText.BottomText, size);
-                            t1s.ShapeColor = this.bottomColor;
-                            t1s.TextColor = this.bottomTextColor;
-                            t1s.Font = this.fontText;
+                            t1s.ShapeColor = this.hr4mdC6XR6;
+                            t1s.TextColor = this.GZsmGtKpk6;
+                            t1s.Font = this.Cd8mcqPvjX;
                             t1s.Text = bodyType;
                             t1s.ShapeComment = comment;
                             t1s.Width = w;
@@ -227,8 +227,8 @@ namespace AhpCtrl.Document
                             break;
                         case IOAResource.Statements.STR_MULTI:
                             Shape m1s = graph.AddBasicShape(BasicShapeType.CurveTextShape, ItemsText.LabelText, size);
-                            m1s.ShapeColor = this.textColor;
-                            m1s.Font = this.fontText;
+                            m1s.ShapeColor = this.IxRm1P6ZXT;
+                            m1s.Font = this.Cd8mcqPvjX;
                             m1s.Text = bodyType;
                             m1s.ShapeComment = comment;
                             m1s.Width = w;
@@ -256,13 +256,13 @@ namespace AhpCtrl.Document
                     //参数为：源，目标，是否移动位置
                     Connection c = graph.AddConnection(graph.Shapes[shapeID1].Connectors[node1UID], graph.Shapes[shapeID2].Connectors[node2UID], false);
                     //设置线的端点
-                    c.LineEnd = this.connEnd;
+                    c.LineEnd = this.SFYm7qoynB;
                 }
                 graph.Update();
                 graph.Invalidate();
                 //判断矩阵
-                this.expertsArr.Clear();
-                this.isGroupDecision = true;
+                this.gCEmNeMIqx.Clear();
+                this.D7tmhbxdpA = true;
                 //专家组
                 Expert addExpert = null;
                 foreach (string fileNameItem in fileNames)
@@ -280,9 +280,9 @@ namespace AhpCtrl.Document
                     }
                     addExpert = new Expert();
                     addExpert.ReadEME(expertDoc["LANVONEX_IOA"]);
-                    this.expertsArr.Add(addExpert);
+                    this.gCEmNeMIqx.Add(addExpert);
                 }
-                this.matrixs = null;
+                this.V7Bmw2St8w = null;
                 return;
             }
             catch (Exception e)
@@ -298,9 +298,9 @@ namespace AhpCtrl.Document
         /// </summary>
         public void SetMatricesLastMatricesAndExpertsNull()
         {
-            this.emeMatrixs = null;
-            this.emeExperts = null;
-            this.matrixs = null;
+            this.fCqmaF6H4e = null;
+            this.TKQmZSCcxR = null;
+            this.V7Bmw2St8w = null;
         }
         #endregion
     }
