@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using App.Licensing;
 using Common;
 using Licensing;
@@ -88,6 +90,29 @@ namespace Tests
             Assert.False(LicenseState.Registered);
             Assert.False(CommonUtils.IsLicenseOk(LicenseState.LicenseKey));
             Assert.False(CommonUtils.IsLicenseOk("12345-ABCDE-67890-FEDCB-13579"));
+        }
+
+        [Fact]
+        public void TrailEndMessageBox_ShowsLinkAndStopsCaller()
+        {
+            Assert.True(CommonUtils.ShowTrailEndMessageBox(null, -1, -1, -1, "Tips", "http://shop.example/", false));
+            Form box = Application.OpenForms.Cast<Form>().OfType<UrlMessageBox2Button>().Single();
+            Assert.Equal("Tips", box.Text);
+            Assert.Contains(Descendants(box).OfType<LinkLabel>(), l => l.Text == "http://shop.example/" && l.Visible);
+            box.Close();
+            box.Dispose();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Descendants(c))
+                {
+                    yield return d;
+                }
+            }
         }
     }
 }
