@@ -16,7 +16,7 @@ using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 
-namespace FuzzyEvaluationUi
+namespace zalnotia
 {
     public partial class FormMain : DevComponents.DotNetBar.Metro.MetroAppForm
     {

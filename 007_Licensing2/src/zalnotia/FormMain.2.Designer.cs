@@ -50,7 +50,14 @@ namespace zalnotia
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object LookupResource(object target, object value)
         {
-            return ((global::System.Resources.ResourceManager)target).GetObject((string)value);
+            try
+            {
+                return ((global::System.Resources.ResourceManager)target).GetObject((string)value);
+            }
+            catch (global::System.Resources.MissingManifestResourceException)
+            {
+                return null; // the form's .resx is not in the repository: no icon
+            }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static void SetFormIcon(object target, object value)

@@ -139,7 +139,7 @@ namespace zalnotia
             bool isInt;
             List<FCEResult> results;
             if (e.RowIndex < 0) return;
-            beVuckUEBb.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = membershipGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            weightGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = membershipGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
             total = 0;
             for (int i = 0; i < membershipGrid.Rows.Count; i++)
             {
@@ -155,7 +155,7 @@ namespace zalnotia
             }
             if (englishMode) statusLabel.Text = (string)LookupText(2712);
             else statusLabel.Text = (string)LookupText(1178);
-            beVuckUEBb.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = membershipGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            weightGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = membershipGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
             isInt = false;
             for (int i = 0; i < membershipGrid.Rows.Count; i++)
             {

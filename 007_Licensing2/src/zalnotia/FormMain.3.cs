@@ -1009,7 +1009,6 @@ namespace zalnotia
             ResumeControlsLayout(this, false);
         }
 
-        private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.Metro.MetroTabPanel mainTabPanel;
         private DevComponents.DotNetBar.Metro.MetroTabPanel extraTabPanel;
         private DevComponents.DotNetBar.Metro.MetroTabItem extraTab;
@@ -1062,5 +1061,24 @@ namespace zalnotia
         private DevComponents.DotNetBar.Controls.DataGridViewLabelXColumn examinerNameColumn;
         private DevComponents.DotNetBar.Controls.DataGridViewLabelXColumn examinerValueColumn;
         private DevComponents.DotNetBar.TabItem examinerTab;
+        private DevComponents.DotNetBar.Metro.MetroShell metroShell;
+        private DevComponents.DotNetBar.Metro.MetroTabItem mainTab;
+        private DevComponents.DotNetBar.ButtonItem startButton;
+        private DevComponents.DotNetBar.ButtonItem runButton;
+        private DevComponents.DotNetBar.Bar inputBar;
+        private DevComponents.DotNetBar.Controls.DataGridViewX criteriaGrid;
+        private DevComponents.DotNetBar.ItemPanel inputPanel;
+        private DevComponents.DotNetBar.DockContainerItem inputDock;
+        private DevComponents.DotNetBar.Bar resultBar;
+        private DevComponents.DotNetBar.Controls.DataGridViewX membershipGrid;
+        private DevComponents.DotNetBar.LabelX statusLabel;
+        private DevComponents.DotNetBar.Controls.DataGridViewX levelGrid;
+        private DevComponents.DotNetBar.LabelX criteriaLabel;
+        private DevComponents.DotNetBar.ItemPanel resultPanel;
+        private DevComponents.DotNetBar.TabControl inputTabs;
+        private DevComponents.DotNetBar.TabControl resultTabs;
+        private DevComponents.DotNetBar.TabItem resultTab;
+        private DevComponents.DotNetBar.LabelX statusLabel2;
+        private DevComponents.DotNetBar.Controls.DataGridViewX examinerGrid;
     }
 }

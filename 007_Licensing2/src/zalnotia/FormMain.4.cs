@@ -24,7 +24,7 @@ namespace zalnotia
             Testee testee = null;
             foreach (Testee item in testees)
             {
-                if (item.Id != testeeId)
+                if (item.ID != testeeId)
                     continue;
 
                 testee = item;
@@ -43,7 +43,7 @@ namespace zalnotia
             ExaminerScore eScore = null;
             foreach (ExaminerScore item in testee.ExaminerScores)
             {
-                if (item.Id != examinerId)
+                if (item.ID != examinerId)
                     continue;
 
                 eScore = item;
@@ -66,7 +66,7 @@ namespace zalnotia
                 string result = null;
                 foreach (WeightVector weightVector in evaluationModel.WeightVectors)
                 {
-                    if (weightVector.Id != score.Id)
+                    if (weightVector.ID != score.ID)
                         continue;
 
                     levelName = weightVector.Text;
@@ -93,7 +93,7 @@ namespace zalnotia
 
                 for (int j = 0; j < score.Term.Length; j++)
                 {
-                    if (score.Term[j] == 0)
+                    if (!score.Term[j])
                         continue;
 
                     result = evaluationModel.LevelValues[j].Text;
@@ -113,7 +113,7 @@ namespace zalnotia
                 else
                     statusLabel2.Text = string.Concat(LookupText(7908), eScore.Name, LookupText(7972), testee.Name, LookupText(2602));
 
-                AddScoreRow(i, score.Id, levelName, result);
+                AddScoreRow(i, score.ID, levelName, result);
                 i++;
             }
         }
@@ -181,22 +181,22 @@ namespace zalnotia
                 return;
             }
 
-            beVuckUEBb.Rows.Clear();
+            weightGrid.Rows.Clear();
             membershipGrid.Rows.Clear();
             foreach (WeightVector weightVector in weightVectors)
             {
                 DataGridViewRow newRow = new DataGridViewRow();
-                newRow.CreateCells(beVuckUEBb);
+                newRow.CreateCells(weightGrid);
                 newRow.Cells[0].Value = weightVector.Text;
                 newRow.Cells[1].Value = weightVector.Value.ToString("0.####");
-                newRow.Tag = weightVector.Id;
-                beVuckUEBb.Rows.Add(newRow);
+                newRow.Tag = weightVector.ID;
+                weightGrid.Rows.Add(newRow);
 
                 DataGridViewRow membershipRow = new DataGridViewRow();
                 membershipRow.CreateCells(membershipGrid);
                 membershipRow.Cells[0].Value = weightVector.Text;
                 membershipRow.Cells[1].Value = weightVector.Value.ToString("0.####");
-                membershipRow.Tag = weightVector.Id;
+                membershipRow.Tag = weightVector.ID;
                 membershipGrid.Rows.Add(membershipRow);
             }
         }
@@ -219,7 +219,7 @@ namespace zalnotia
                 newRow.CreateCells(levelGrid);
                 newRow.Cells[0].Value = levelValue.Text;
                 newRow.Cells[1].Value = levelValue.Value.ToString("0.####");
-                newRow.Tag = levelValue.Id;
+                newRow.Tag = levelValue.ID;
                 levelGrid.Rows.Add(newRow);
             }
         }
@@ -234,11 +234,11 @@ namespace zalnotia
                 return;
             }
 
-            long resultId = ((FCEResult)criteriaGrid.SelectedRows[0].Tag).Id;
+            long resultId = ((FCEResult)criteriaGrid.SelectedRows[0].Tag).ID;
             Testee found = null;
             foreach (Testee testee in evaluationModel.Testees)
             {
-                if (testee.Id != resultId)
+                if (testee.ID != resultId)
                     continue;
 
                 found = testee;

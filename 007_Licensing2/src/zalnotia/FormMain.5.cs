@@ -41,7 +41,7 @@ namespace zalnotia
 
             string scoreFormat = (string)LookupText(2594);
 
-            GridPanel scorePanel = (GridPanel)GetSuperGridPrimaryGrid(scoreGrid);
+            GridPanel scorePanel = (GridPanel)GetSuperGridPrimaryGrid(gradeGrid);
             SetGridPanelSelectionGranularity(scorePanel, SelectionGranularity.Row);
             SetGridPanelAutoExpandSetGroup(scorePanel, true);
             ClearGridElements(GetGridContainerRows(scorePanel));
@@ -72,11 +72,11 @@ namespace zalnotia
             {
                 summaryText = JoinStrings(new string[] { (string)LookupText(8430), testeeName, (string)LookupText(8450), maxLevelText, (string)LookupText(8456), testeeScore.ToString(scoreFormat), (string)LookupText(1090) });
             }
-            SetControlText(mainResultLabel, summaryText);
-            SetControlText(detailResultLabel, summaryText);
-            SetControlText(statusResultLabel, summaryText);
+            SetControlText(scoreLabel, summaryText);
+            SetControlText(gradeLabel, summaryText);
+            SetControlText(graphLabel, summaryText);
 
-            GridPanel membershipPanel = (GridPanel)GetSuperGridPrimaryGrid(membershipGrid);
+            GridPanel membershipPanel = (GridPanel)GetSuperGridPrimaryGrid(scoreGrid);
             SetGridPanelSelectionGranularity(membershipPanel, SelectionGranularity.Row);
             ClearGridElements(GetGridContainerRows(membershipPanel));
             CustomCollection<GridElement> membershipRows = (CustomCollection<GridElement>)GetGridContainerRows(membershipPanel);

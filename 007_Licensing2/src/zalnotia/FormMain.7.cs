@@ -387,21 +387,21 @@ namespace zalnotia
             this.InitTesteeList(this.evaluationModel.Testees);
             if (!flag)
             {
-                this.LoadGraphFromXml(this.evaluationModel.ModelXml, this.xIfasSk4sR);
+                this.LoadGraphFromXml(this.evaluationModel.ModelXml, this.graphControl);
             }
             if (!englishMode)
             {
                 inputBar.Text = "模型" + inputPanel.Items.Count + "个指标";
                 resultBar.Text = "评价人员" + resultPanel.Items.Count + "个指标";
                 inputDock.Text = "模型" + inputPanel.Items.Count + "个指标";
-                lmJudug92N.Text = "评价人员" + resultPanel.Items.Count + "个指标";
+                resultDock.Text = "评价人员" + resultPanel.Items.Count + "个指标";
             }
             else
             {
                 inputBar.Text = "master Model " + inputPanel.Items.Count + "个指标";
                 resultBar.Text = "scorers " + resultPanel.Items.Count + "个指标";
                 inputDock.Text = "master Model " + inputPanel.Items.Count + "个指标";
-                lmJudug92N.Text = "scorers " + resultPanel.Items.Count + "个指标";
+                resultDock.Text = "scorers " + resultPanel.Items.Count + "个指标";
             }
         }
     }

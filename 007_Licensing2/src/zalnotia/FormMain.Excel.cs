@@ -258,7 +258,7 @@ namespace zalnotia
                 cell.CellStyle = cell4;
                 rowIndex++;
 
-                foreach (DataGridViewRow summaryRow in summaryGrid.Rows)
+                foreach (DataGridViewRow summaryRow in membershipGrid.Rows)
                 {
                     string summaryName = summaryRow.Cells[0].Value.ToString().Trim();
                     double summaryValue = Convert.ToDouble(summaryRow.Cells[1].Value.ToString().Trim());

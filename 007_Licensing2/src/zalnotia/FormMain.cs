@@ -23,7 +23,7 @@ namespace zalnotia
                 criteriaLabel.Visible = false;
                 statusLabel.Visible = false;
                 levelGrid.Visible = false;
-                beVuckUEBb.Visible = false;
+                weightGrid.Visible = false;
                 membershipGrid.Visible = false;
                 startButton.Visible = true;
                 runButton.Visible = false;
@@ -32,14 +32,14 @@ namespace zalnotia
                     inputBar.Text = LookupText(1108) + inputPanel.Items.Count.ToString() + LookupText(1090);
                     resultBar.Text = LookupText(1154) + resultPanel.Items.Count.ToString() + LookupText(1090);
                     inputDock.Text = LookupText(1108) + inputPanel.Items.Count.ToString() + LookupText(1090);
-                    lmJudug92N.Text = LookupText(1128) + resultPanel.Items.Count.ToString() + LookupText(1090);
+                    resultDock.Text = LookupText(1128) + resultPanel.Items.Count.ToString() + LookupText(1090);
                 }
                 else
                 {
                     inputBar.Text = LookupText(1076) + inputPanel.Items.Count.ToString() + LookupText(1090);
                     resultBar.Text = LookupText(1096) + resultPanel.Items.Count.ToString() + LookupText(1090);
                     inputDock.Text = LookupText(1076) + inputPanel.Items.Count.ToString() + LookupText(1090);
-                    lmJudug92N.Text = LookupText(1096) + resultPanel.Items.Count.ToString() + LookupText(1090);
+                    resultDock.Text = LookupText(1096) + resultPanel.Items.Count.ToString() + LookupText(1090);
                 }
                 inputTabs.SelectedTabIndex = 0;
                 evaluationResults = null;
@@ -60,7 +60,7 @@ namespace zalnotia
             if (GetStringLength(GetModelXml(evaluationModel)) > 0)
             {
                 membershipGrid.Visible = false;
-                beVuckUEBb.Visible = true;
+                weightGrid.Visible = true;
                 if (englishMode)
                     statusLabel.Text = LookupText(1432);
                 else
@@ -69,7 +69,7 @@ namespace zalnotia
             else
             {
                 membershipGrid.Visible = true;
-                beVuckUEBb.Visible = false;
+                weightGrid.Visible = false;
                 if (englishMode)
                     statusLabel.Text = LookupText(1256);
                 else
@@ -83,14 +83,14 @@ namespace zalnotia
                 inputBar.Text = LookupText(1548);
                 resultBar.Text = LookupText(1576);
                 inputDock.Text = LookupText(1548);
-                lmJudug92N.Text = LookupText(1576);
+                resultDock.Text = LookupText(1576);
             }
             else
             {
                 inputBar.Text = LookupText(1520);
                 resultBar.Text = LookupText(1536);
                 inputDock.Text = LookupText(1520);
-                lmJudug92N.Text = LookupText(1536);
+                resultDock.Text = LookupText(1536);
             }
             inputTabs.SelectedTabIndex = 1;
 
