@@ -8,3 +8,11 @@ namespace AhpCtrl
         public static string Get(AhpCtrlLangResource r) { return r.ToString(); }
     }
 }
+
+namespace AhpCtrl.MultiThreadCalc
+{
+    // prog: temporary — FormGroupProgress.cs does not compile against the DotNetBar stand-in yet
+    public class ProgTempNamespaceHolder
+    {
+    }
+}

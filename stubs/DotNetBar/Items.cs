@@ -522,8 +522,17 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class BaseItemControl : ItemControl
+    /// <summary>Base of the single-item controls (LabelX …): a label with a background style.</summary>
+    public class BaseItemControl : Label
     {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+
+        public eDotNetBarStyle Style { get; set; }
     }
 
     public class ItemPanelBase : ItemControl

@@ -154,6 +154,11 @@ namespace zalnotia
             return ((string)text).Trim();
         }
 
+        internal static object ConcatStrings(object first, object second)
+        {
+            return string.Concat((string)first, (string)second);
+        }
+
         internal static object GetTopText()
         {
             return GetTopItemText();
