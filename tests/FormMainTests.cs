@@ -74,7 +74,8 @@ namespace Tests
                     if (f.Modal && f.GetType().Name.Contains("MessageBox"))
                     {
                         timer.Stop();
-                        texts.Add(f.Text);
+                        FieldInfo message = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        texts.Add(message == null ? f.Text : (string)message.GetValue(f));
                         f.DialogResult = answer;
                         return;
                     }
@@ -297,13 +298,14 @@ namespace Tests
             ImportTwoExperts();
             Compute();
             string path = Path.Combine(dir, "report.xls");
-            AnswerMessageBox(DialogResult.OK);
+            List<string> shown = AnswerMessageBox(DialogResult.OK);
             Call("ExportEvaluationReport", path);
+            Assert.Equal(path, Assert.Single(shown));     // the success message names the file
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 HSSFWorkbook book = new HSSFWorkbook(fs);
                 Assert.Equal(4, book.NumberOfSheets);
-                Assert.Equal(68, book.GetSheetAt(0).GetRow(4).GetCell(2).NumericCellValue, 4);
+                Assert.Equal(68, book.GetSheetAt(0).GetRow(5).GetCell(2).NumericCellValue, 4);   // Beta, under the header row
             }
         }
 

@@ -581,6 +581,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         private readonly DefaultVisualStyles defaultVisualStyles = new DefaultVisualStyles();
         private SuperGridControl ownerGrid;
         private GridCaption caption;
+        private GridColumn groupColumn;
 
         public GridPanel()
         {
@@ -771,6 +772,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         /// </summary>
         public void SetGroup(GridColumn column)
         {
+            this.groupColumn = null;
             List<GridRow> rows = new List<GridRow>();
             foreach (GridContainer row in this.FlatRows())
             {
@@ -812,6 +814,39 @@ namespace DevComponents.DotNetBar.SuperGrid
                     grid.RaiseColumnGrouped(this, column, (GridGroup)element);
                 }
             }
+            this.groupColumn = column;
+        }
+
+        /// <summary>The column the panel is grouped by; rows added later go into their value's group.</summary>
+        internal GridColumn GroupColumn
+        {
+            get { return this.groupColumn; }
+        }
+
+        internal void AddToGroup(GridRow row)
+        {
+            object value = row.GetCell(this.groupColumn.ColumnIndex).Value;
+            string key = Convert.ToString(value);
+            GridGroup group = null;
+            foreach (GridElement element in this.Rows)
+            {
+                GridGroup existing = element as GridGroup;
+                if (existing != null && Convert.ToString(existing.GroupValue) == key)
+                {
+                    group = existing;
+                }
+            }
+            if (group == null)
+            {
+                group = new GridGroup { Column = this.groupColumn, GroupValue = value, Text = key, Tag = key, Expanded = this.AutoExpandSetGroup };
+                this.Rows.Add(group);
+                SuperGridControl grid = this.SuperGrid;
+                if (grid != null)
+                {
+                    grid.RaiseColumnGrouped(this, this.groupColumn, group);
+                }
+            }
+            group.Rows.Add(row);
         }
 
         /// <summary>The rows (and groups) of this panel in display order, groups' rows included.</summary>
@@ -1457,6 +1492,13 @@ namespace DevComponents.DotNetBar.SuperGrid.Primitives
             base.InsertItem(index, item);
             item.Parent = this.Owner;
             this.Owner.InvalidateRender();
+            GridPanel panel = this.Owner as GridPanel;
+            GridRow row = item as GridRow;
+            if (panel != null && row != null && panel.GroupColumn != null)
+            {
+                this.RemoveAt(index);
+                panel.AddToGroup(row);
+            }
         }
 
         protected override void SetItem(int index, T item)

@@ -3,8 +3,33 @@ using System.Collections.ObjectModel;
 
 namespace Netron.GraphLib
 {
-    public class ShapeCollection : Collection<Shape>
+    /// <summary>The shapes of a diagram, kept in a CollectionBase like the library's own.</summary>
+    public class ShapeCollection : System.Collections.CollectionBase
     {
+        public Shape this[int index]
+        {
+            get { return (Shape)this.List[index]; }
+        }
+
+        public int Add(Shape shape)
+        {
+            return this.List.Add(shape);
+        }
+
+        public void Remove(Shape shape)
+        {
+            this.List.Remove(shape);
+        }
+
+        public bool Contains(Shape shape)
+        {
+            return this.List.Contains(shape);
+        }
+
+        public int IndexOf(Shape shape)
+        {
+            return this.List.IndexOf(shape);
+        }
     }
 
     public class ConnectionCollection : Collection<Connection>

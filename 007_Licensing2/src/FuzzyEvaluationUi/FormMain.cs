@@ -183,6 +183,8 @@ namespace zalnotia
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object CreateSheet2(object workbook, object sheetName)
         {
+            if (((string)sheetName).Length == 0)
+                return ((HSSFWorkbook)workbook).CreateSheet(); // hidden sheet names are empty: the workbook names the sheet
             return ((HSSFWorkbook)workbook).CreateSheet((string)sheetName);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]

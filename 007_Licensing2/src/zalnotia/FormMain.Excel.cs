@@ -85,7 +85,7 @@ namespace zalnotia
             cell7.FillBackgroundColor = 41;
             #endregion
 
-            ISheet sheet = book.CreateSheet(reportSheetName);
+            ISheet sheet = (ISheet)CreateSheet2(book, reportSheetName);
             sheet.SetColumnWidth(0, 9999);
             sheet.SetColumnWidth(1, 3999);
 
@@ -295,9 +295,9 @@ namespace zalnotia
                 diffM = Math.Sqrt(diffM);
 
                 if (englishMode)
-                    sheet = book.CreateSheet((string)LookupText(9852));
+                    sheet = (ISheet)CreateSheet2(book, LookupText(9852));
                 else
-                    sheet = book.CreateSheet((string)LookupText(9840));
+                    sheet = (ISheet)CreateSheet2(book, LookupText(9840));
                 sheet.SetColumnWidth(0, 9999);
                 sheet.SetColumnWidth(1, 3999);
                 sheet.SetColumnWidth(2, 3999);
