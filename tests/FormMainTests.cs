@@ -261,7 +261,9 @@ namespace Tests
             Call("ResetCalculation", grid, new DataGridViewCellEventArgs(0, 0));
             DevComponents.DotNetBar.SuperGrid.GridPanel grades = Ctl<DevComponents.DotNetBar.SuperGrid.SuperGridControl>("gradeGrid").PrimaryGrid;
             Assert.Single(grades.Rows);
-            Assert.IsType<DevComponents.DotNetBar.SuperGrid.GridGroup>(grades.Rows[0]);
+            DevComponents.DotNetBar.SuperGrid.GridGroup group = Assert.IsType<DevComponents.DotNetBar.SuperGrid.GridGroup>(grades.Rows[0]);
+            Assert.Equal(2, group.Rows.Count);
+            Assert.Equal("", group.Text);     // HandleColumnGrouped named the bottom layer (a hidden string)
         }
 
         [Fact]
