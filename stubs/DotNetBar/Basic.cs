@@ -9,9 +9,6 @@ namespace DevComponents.DotNetBar
 
     public class LabelX : BaseItemControl
     {
-
-        public eDotNetBarStyle Style { get; set; }
-
         /// <summary>Whether long text wraps; a label that is not auto-sized wraps its text.</summary>
         public bool WordWrap { get; set; }
 
