@@ -4,6 +4,8 @@ namespace Common
     public class CommonUtils
     {
         public static bool IsLicenseOk(string license) { return false; }
+
+        public static bool ShowTrailEndMessageBox(object owner, int value1, int value2, int value3, string text1, string text2, bool option) { return true; }
     }
 
     public class Crypter
