@@ -203,6 +203,23 @@ namespace Tests
         }
 
         [Fact]
+        public void ImportOfAnotherModelsWorkbookIsReported()
+        {
+            string first = MakeWorkbook("Expert1", "m-1", new[] { 1, 1 });
+            string other = MakeWorkbook("Expert2", "m-2", new[] { 1, 1 });
+            List<string> shown = AnswerMessageBox(DialogResult.OK);
+            Call("StartXlsImport", new List<string> { first, other });
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (shown.Count == 0 && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            Assert.Contains("Expert2.xls", Assert.Single(shown));
+            Assert.Null(Model);
+        }
+
+        [Fact]
         public void ComputeShowsScoresLevelsAndWeights()
         {
             ImportTwoExperts();
