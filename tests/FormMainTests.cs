@@ -85,6 +85,13 @@ namespace Tests
             return texts;
         }
 
+        // a click on the control that shows the item in its panel
+        private static void ClickItem(DevComponents.DotNetBar.BaseItem item)
+        {
+            Control view = (Control)typeof(DevComponents.DotNetBar.BaseItem).GetProperty("View", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(item);
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(view, new object[] { EventArgs.Empty });
+        }
+
         private static void HiddenRow(ISheet sheet, int index, params string[] values)
         {
             IRow row = sheet.CreateRow(index);
@@ -289,9 +296,9 @@ namespace Tests
             ImportTwoExperts();
             DevComponents.DotNetBar.ItemPanel testees = Ctl<DevComponents.DotNetBar.ItemPanel>("inputPanel");
             DevComponents.DotNetBar.ItemPanel experts = Ctl<DevComponents.DotNetBar.ItemPanel>("resultPanel");
-            ((DevComponents.DotNetBar.ButtonItem)testees.Items[1]).RaiseClick();
+            ClickItem(testees.Items[1]);
             Assert.Equal(2, experts.Items.Count);
-            ((DevComponents.DotNetBar.ButtonItem)experts.Items[1]).RaiseClick();
+            ClickItem(experts.Items[1]);
             DataGridView grid = Ctl<DataGridView>("examinerGrid");
             Assert.Equal(2, grid.Rows.Count);
             Assert.Equal("Poor", grid.Rows[0].Cells[2].Value);

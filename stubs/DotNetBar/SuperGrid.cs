@@ -189,7 +189,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
         }
 
-        public void InvalidateRender()
+        internal void InvalidateRender()
         {
             SuperGridControl grid = this.SuperGrid;
             if (grid != null)
@@ -205,6 +205,12 @@ namespace DevComponents.DotNetBar.SuperGrid
         internal GridItemsCollection(GridElement owner)
             : base(owner)
         {
+        }
+
+        internal override bool Redirect(GridElement item)
+        {
+            GridPanel panel = this.Owner as GridPanel;
+            return panel != null && panel.AddToGroup(item as GridRow);
         }
     }
 
@@ -492,8 +498,6 @@ namespace DevComponents.DotNetBar.SuperGrid
         public string Text { get; set; }
 
         public GridColumn Column { get; internal set; }
-
-        public object GroupValue { get; internal set; }
     }
 
     public class GridTextRow : GridElement
@@ -542,7 +546,6 @@ namespace DevComponents.DotNetBar.SuperGrid
     public class GridColumn : GridElement
     {
         private readonly CellVisualStyles cellStyles = new CellVisualStyles();
-        private readonly VisualStyles<ColumnHeaderVisualStyle> headerStyles = new VisualStyles<ColumnHeaderVisualStyle>();
 
         public GridColumn()
         {
@@ -584,16 +587,9 @@ namespace DevComponents.DotNetBar.SuperGrid
             set { this.CellHighlightMode = value; }
         }
 
-        public ColumnAutoSizeMode AutoSizeMode { get; set; }
-
         public CellVisualStyles CellStyles
         {
             get { return this.cellStyles; }
-        }
-
-        public VisualStyles<ColumnHeaderVisualStyle> HeaderStyles
-        {
-            get { return this.headerStyles; }
         }
 
         public int ColumnIndex
@@ -604,14 +600,6 @@ namespace DevComponents.DotNetBar.SuperGrid
                 return panel == null ? -1 : panel.Columns.IndexOf(this);
             }
         }
-    }
-
-    public enum ColumnAutoSizeMode
-    {
-        NotSet,
-        None,
-        Fill,
-        AllCells
     }
 
     public class GridColumnCollection : CustomCollection<GridColumn>
@@ -729,13 +717,9 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         public bool ShowTreeLines { get; set; }
 
-        public bool ShowTreeButtons { get; set; }
-
         public bool UseAlternateRowStyle { get; set; }
 
         public GridContainer ActiveRow { get; private set; }
-
-        public GridCell ActiveCell { get; private set; }
 
         public override SuperGridControl SuperGrid
         {
@@ -775,7 +759,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
         }
 
-        public List<GridElement> GetSelectedRows()
+        internal List<GridElement> GetSelectedRows()
         {
             List<GridElement> selected = new List<GridElement>();
             foreach (GridContainer row in this.FlatRows())
@@ -806,10 +790,9 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
         }
 
-        internal void SetActiveRowOnly(GridContainer row, GridCell cell)
+        internal void SetActiveRowOnly(GridContainer row)
         {
             this.ActiveRow = row;
-            this.ActiveCell = cell;
         }
 
         public void ClearSelectedRows()
@@ -840,16 +823,15 @@ namespace DevComponents.DotNetBar.SuperGrid
             this.ClearSelectedRows();
             this.ClearSelectedCells();
             this.ActiveRow = null;
-            this.ActiveCell = null;
         }
 
         /// <summary>
-        /// Groups the panel's rows by the values of the column: one group per value, in the order values first appear;
-        /// the control raises ColumnGrouped for each group. A null column removes the grouping.
+        /// Groups the panel's rows by the values of the column, now and for rows added later: one group per value,
+        /// in the order values first appear; the control raises ColumnGrouped for each new group. A null column
+        /// removes the grouping.
         /// </summary>
         public void SetGroup(GridColumn column)
         {
-            this.groupColumn = null;
             List<GridRow> rows = new List<GridRow>();
             foreach (GridContainer row in this.FlatRows())
             {
@@ -860,62 +842,34 @@ namespace DevComponents.DotNetBar.SuperGrid
                 }
             }
             this.Rows.Clear();
-            if (column == null || column.ColumnIndex < 0)
-            {
-                foreach (GridRow row in rows)
-                {
-                    this.Rows.Add(row);
-                }
-                return;
-            }
-            int index = column.ColumnIndex;
-            Dictionary<string, GridGroup> groups = new Dictionary<string, GridGroup>();
+            this.groupColumn = column != null && column.ColumnIndex >= 0 ? column : null;
             foreach (GridRow row in rows)
             {
-                object value = row.GetCell(index).Value;
-                string key = Convert.ToString(value);
-                GridGroup group;
-                if (!groups.TryGetValue(key, out group))
-                {
-                    group = new GridGroup { Column = column, GroupValue = value, Text = key, Tag = key, Expanded = this.AutoExpandSetGroup };
-                    groups.Add(key, group);
-                    this.Rows.Add(group);
-                }
-                group.Rows.Add(row);
+                this.Rows.Add(row);
             }
-            SuperGridControl grid = this.SuperGrid;
-            if (grid != null)
+        }
+
+        /// <summary>Puts a row added to a grouped panel into the group of its value; false when the panel is not grouped.</summary>
+        internal bool AddToGroup(GridRow row)
+        {
+            if (this.groupColumn == null || row == null)
             {
-                foreach (GridElement element in this.Rows)
-                {
-                    grid.RaiseColumnGrouped(this, column, (GridGroup)element);
-                }
+                return false;
             }
-            this.groupColumn = column;
-        }
-
-        /// <summary>The column the panel is grouped by; rows added later go into their value's group.</summary>
-        internal GridColumn GroupColumn
-        {
-            get { return this.groupColumn; }
-        }
-
-        internal void AddToGroup(GridRow row)
-        {
-            object value = row.GetCell(this.groupColumn.ColumnIndex).Value;
-            string key = Convert.ToString(value);
+            string key = Convert.ToString(row.GetCell(this.groupColumn.ColumnIndex).Value);
             GridGroup group = null;
             foreach (GridElement element in this.Rows)
             {
-                GridGroup existing = element as GridGroup;
-                if (existing != null && Convert.ToString(existing.GroupValue) == key)
+                GridGroup candidate = element as GridGroup;
+                if (candidate != null && candidate.Column == this.groupColumn && (string)candidate.Tag == key)
                 {
-                    group = existing;
+                    group = candidate;
+                    break;
                 }
             }
             if (group == null)
             {
-                group = new GridGroup { Column = this.groupColumn, GroupValue = value, Text = key, Tag = key, Expanded = this.AutoExpandSetGroup };
+                group = new GridGroup { Column = this.groupColumn, Text = key, Tag = key, Expanded = this.AutoExpandSetGroup };
                 this.Rows.Add(group);
                 SuperGridControl grid = this.SuperGrid;
                 if (grid != null)
@@ -924,6 +878,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                 }
             }
             group.Rows.Add(row);
+            return true;
         }
 
         /// <summary>The rows (and groups) of this panel in display order, groups' rows included.</summary>
@@ -965,6 +920,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         private GridCell editCell;
         private GridPanel editPanel;
         private bool layoutDirty = true;
+        private int panelIndent;
 
         public SuperGridControl()
         {
@@ -1052,6 +1008,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             public GridElement Element;
             public GridPanel Panel;
             public int Indent;
+            public int PanelIndent;
             public int Top;
             public int Height;
         }
@@ -1075,12 +1032,14 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         private void AddLine(LineKind kind, GridElement element, GridPanel panel, int indent, int height, ref int top)
         {
-            this.lines.Add(new Line { Kind = kind, Element = element, Panel = panel, Indent = indent, Top = top, Height = height });
+            this.lines.Add(new Line { Kind = kind, Element = element, Panel = panel, Indent = indent, PanelIndent = this.panelIndent, Top = top, Height = height });
             top += height;
         }
 
         private void AddPanelLines(GridPanel panel, int indent, ref int top)
         {
+            int outerIndent = this.panelIndent;
+            this.panelIndent = indent;
             if (panel.Caption != null && panel.Caption.Visible && !string.IsNullOrEmpty(panel.Caption.Text))
             {
                 this.AddLine(LineKind.Caption, panel.Caption, panel, indent, Math.Max(panel.Caption.RowHeight, 22), ref top);
@@ -1094,6 +1053,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             {
                 this.AddLine(LineKind.Insert, null, panel, indent, panel.DefaultRowHeight, ref top);
             }
+            this.panelIndent = outerIndent;
         }
 
         private void AddRowLines(GridPanel panel, GridItemsCollection rows, int indent, ref int top)
@@ -1139,7 +1099,7 @@ namespace DevComponents.DotNetBar.SuperGrid
 
         private int ColumnLeft(Line line, int columnIndex)
         {
-            int x = line.Indent + (line.Panel.ShowRowHeaders ? line.Panel.RowHeaderWidth : 0);
+            int x = line.PanelIndent + (line.Panel.ShowRowHeaders ? line.Panel.RowHeaderWidth : 0);
             for (int i = 0; i < columnIndex && i < line.Panel.Columns.Count; i++)
             {
                 if (line.Panel.Columns[i].Visible)
@@ -1228,7 +1188,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                         GridRow row = (GridRow)line.Element;
                         if (panel.ShowRowHeaders)
                         {
-                            Rectangle header = new Rectangle(bounds.Left, bounds.Top, panel.RowHeaderWidth, bounds.Height);
+                            Rectangle header = new Rectangle(line.PanelIndent, bounds.Top, panel.RowHeaderWidth, bounds.Height);
                             g.FillRectangle(SystemBrushes.Control, header);
                             if (row.Rows.Count > 0)
                             {
@@ -1265,7 +1225,7 @@ namespace DevComponents.DotNetBar.SuperGrid
                     {
                         if (panel.ShowRowHeaders)
                         {
-                            Rectangle header = new Rectangle(bounds.Left, bounds.Top, panel.RowHeaderWidth, bounds.Height);
+                            Rectangle header = new Rectangle(line.PanelIndent, bounds.Top, panel.RowHeaderWidth, bounds.Height);
                             g.FillRectangle(SystemBrushes.Control, header);
                             DrawText(g, "*", null, Color.Empty, header, Alignment.MiddleCenter);
                         }
@@ -1421,7 +1381,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
             GridRow row = (GridRow)line.Element;
             GridPanel panel = line.Panel;
-            if (panel.ShowRowHeaders && row.Rows.Count > 0 && e.X < line.Indent + panel.RowHeaderWidth)
+            if (panel.ShowRowHeaders && row.Rows.Count > 0 && e.X < line.PanelIndent + panel.RowHeaderWidth)
             {
                 row.Expanded = !row.Expanded;
                 return;
@@ -1440,12 +1400,12 @@ namespace DevComponents.DotNetBar.SuperGrid
             if (panel.SelectionGranularity == SelectionGranularity.Cell && columnIndex >= 0)
             {
                 row.GetCell(columnIndex).IsSelected = true;
-                panel.SetActiveRowOnly(row, row.GetCell(columnIndex));
+                panel.SetActiveRowOnly(row);
             }
             else
             {
                 row.IsSelected = true;
-                panel.SetActiveRowOnly(row, columnIndex >= 0 ? row.GetCell(columnIndex) : null);
+                panel.SetActiveRowOnly(row);
             }
             this.RaiseSelectionChanged(panel);
         }
@@ -1465,7 +1425,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             }
         }
 
-        /// <summary>Delete marks the selected rows of a panel that allows row deletion as deleted.</summary>
+        /// <summary>Delete marks the selected (or active) rows of a panel that allows row deletion as deleted.</summary>
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
@@ -1476,7 +1436,7 @@ namespace DevComponents.DotNetBar.SuperGrid
             foreach (Line line in this.lines.ToArray())
             {
                 GridRow row = line.Element as GridRow;
-                if (row != null && line.Kind == LineKind.Row && row.IsSelected && line.Panel.AllowRowDelete)
+                if (row != null && line.Kind == LineKind.Row && (row.IsSelected || row == line.Panel.ActiveRow) && line.Panel.AllowRowDelete)
                 {
                     row.IsDeleted = true;
                 }
@@ -1596,18 +1556,21 @@ namespace DevComponents.DotNetBar.SuperGrid.Primitives
             }
         }
 
+        /// <summary>Whether the item went elsewhere instead (a row added to a grouped panel goes into its group).</summary>
+        internal virtual bool Redirect(T item)
+        {
+            return false;
+        }
+
         protected override void InsertItem(int index, T item)
         {
+            if (this.Redirect(item))
+            {
+                return;
+            }
             base.InsertItem(index, item);
             item.Parent = this.Owner;
             this.Owner.InvalidateRender();
-            GridPanel panel = this.Owner as GridPanel;
-            GridRow row = item as GridRow;
-            if (panel != null && row != null && panel.GroupColumn != null)
-            {
-                this.RemoveAt(index);
-                panel.AddToGroup(row);
-            }
         }
 
         protected override void SetItem(int index, T item)
