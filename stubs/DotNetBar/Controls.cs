@@ -124,6 +124,7 @@ namespace DevComponents.DotNetBar.Controls
 
         public Slider()
         {
+            this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             this.Controls.Add(this.trackBar);
             this.Controls.Add(this.caption);
             this.LabelPosition = eSliderLabelPosition.Left;

@@ -925,7 +925,7 @@ namespace DevComponents.DotNetBar.SuperGrid
         public SuperGridControl()
         {
             this.primaryGrid.OwnerGrid = this;
-            this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw, true);
+            this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.UserPaint | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
             this.BackColor = Color.White;
             this.scrollBar.ValueChanged += (s, e) => this.Invalidate();
             this.Controls.Add(this.scrollBar);
