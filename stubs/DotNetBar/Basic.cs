@@ -7,12 +7,8 @@ namespace DevComponents.DotNetBar
     using System.Drawing;
     using System.Windows.Forms;
 
-    public class LabelX : Label
+    public class LabelX : BaseItemControl
     {
-        private readonly ElementStyle backgroundStyle = new ElementStyle();
-
-        public eDotNetBarStyle Style { get; set; }
-
         /// <summary>Whether long text wraps; a label that is not auto-sized wraps its text.</summary>
         public bool WordWrap { get; set; }
 
@@ -29,11 +25,6 @@ namespace DevComponents.DotNetBar
                 this.TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter
                     : value == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft;
             }
-        }
-
-        public ElementStyle BackgroundStyle
-        {
-            get { return this.backgroundStyle; }
         }
     }
 
@@ -52,23 +43,23 @@ namespace DevComponents.DotNetBar
 
     public class PanelControl : Panel
     {
-        private readonly ItemStyle style = new ItemStyle();
-        private readonly ItemStyle styleMouseDown = new ItemStyle();
-        private readonly ItemStyle styleMouseOver = new ItemStyle();
+        private readonly ElementStyle style = new ElementStyle();
+        private readonly ElementStyle styleMouseDown = new ElementStyle();
+        private readonly ElementStyle styleMouseOver = new ElementStyle();
 
         public eDotNetBarStyle ColorSchemeStyle { get; set; }
 
-        public ItemStyle Style
+        public ElementStyle Style
         {
             get { return this.style; }
         }
 
-        public ItemStyle StyleMouseDown
+        public ElementStyle StyleMouseDown
         {
             get { return this.styleMouseDown; }
         }
 
-        public ItemStyle StyleMouseOver
+        public ElementStyle StyleMouseOver
         {
             get { return this.styleMouseOver; }
         }
@@ -80,6 +71,12 @@ namespace DevComponents.DotNetBar
 
     public class PanelEx : PanelControl
     {
+        private readonly ItemStyle style = new ItemStyle();
+
+        public new ItemStyle Style
+        {
+            get { return this.style; }
+        }
     }
 
     public class ExpandableSplitter : Splitter

@@ -303,6 +303,23 @@ namespace DevComponents.DotNetBar.Controls
 
     public class DataGridViewX : DataGridView
     {
+        /// <summary>A click on a cell makes it current (and selects its row) before CellClick, as on Windows; Mono raises it first.</summary>
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                if (this.CurrentCell != this[e.ColumnIndex, e.RowIndex])
+                {
+                    this.CurrentCell = this[e.ColumnIndex, e.RowIndex];
+                }
+                if (this.SelectionMode == DataGridViewSelectionMode.FullRowSelect && !this.Rows[e.RowIndex].Selected)
+                {
+                    this.ClearSelection();
+                    this.Rows[e.RowIndex].Selected = true;
+                }
+            }
+            base.OnCellClick(e);
+        }
     }
 
     public class DataGridViewLabelXColumn : DataGridViewTextBoxColumn

@@ -89,7 +89,7 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>A bar: its Text is shown as a caption on top, its docked controls fill the rest.</summary>
-    public class Bar : Panel
+    public class Bar : Panel, ISupportInitialize
     {
         private readonly Label caption = new Label { Dock = DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleLeft };
         private eGrabHandleStyle grabHandleStyle;
@@ -151,6 +151,14 @@ namespace DevComponents.DotNetBar
                 base.Text = value;
                 this.caption.Text = value;
             }
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
         }
 
         protected override void OnControlAdded(ControlEventArgs e)

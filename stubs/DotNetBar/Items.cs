@@ -146,8 +146,8 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    /// <summary>Items of a host control or of another item; items added to a host get their control shown in it.</summary>
-    public class SubItemsCollection : Collection<BaseItem>
+    /// <summary>The items of a container, kept in a CollectionBase like the library's own; the host shows each added item.</summary>
+    public class SubItemsCollection : System.Collections.CollectionBase
     {
         private readonly object owner;
 
@@ -156,10 +156,14 @@ namespace DevComponents.DotNetBar
             this.owner = owner;
         }
 
-        public new int Add(BaseItem item)
+        public BaseItem this[int index]
         {
-            base.Add(item);
-            return this.Count - 1;
+            get { return (BaseItem)this.List[index]; }
+        }
+
+        public int Add(BaseItem item)
+        {
+            return this.List.Add(item);
         }
 
         public void AddRange(BaseItem[] items)
@@ -170,32 +174,56 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        protected override void InsertItem(int index, BaseItem item)
+        public void Insert(int index, BaseItem item)
         {
-            base.InsertItem(index, item);
+            this.List.Insert(index, item);
+        }
+
+        public void Remove(BaseItem item)
+        {
+            this.List.Remove(item);
+        }
+
+        public bool Contains(BaseItem item)
+        {
+            return this.List.Contains(item);
+        }
+
+        public int IndexOf(BaseItem item)
+        {
+            return this.List.IndexOf(item);
+        }
+
+        protected override void OnInsertComplete(int index, object value)
+        {
+            base.OnInsertComplete(index, value);
             ItemControl host = this.owner as ItemControl;
             if (host != null)
             {
-                host.ItemAdded(item);
+                host.ItemAdded((BaseItem)value);
             }
         }
 
-        protected override void RemoveItem(int index)
+        protected override void OnRemoveComplete(int index, object value)
         {
-            BaseItem item = this[index];
-            base.RemoveItem(index);
+            base.OnRemoveComplete(index, value);
             ItemControl host = this.owner as ItemControl;
             if (host != null)
             {
-                host.ItemRemoved(item);
+                host.ItemRemoved((BaseItem)value);
             }
         }
 
-        protected override void ClearItems()
+        protected override void OnClear()
         {
-            while (this.Count > 0)
+            base.OnClear();
+            ItemControl host = this.owner as ItemControl;
+            if (host != null)
             {
-                this.RemoveItem(this.Count - 1);
+                foreach (BaseItem item in this.InnerList)
+                {
+                    host.ItemRemoved(item);
+                }
             }
         }
     }
@@ -583,8 +611,17 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class BaseItemControl : ItemControl
+    /// <summary>Base of the single-item controls (LabelX …): a label with a background style.</summary>
+    public class BaseItemControl : Label
     {
+        private readonly ElementStyle backgroundStyle = new ElementStyle();
+
+        public ElementStyle BackgroundStyle
+        {
+            get { return this.backgroundStyle; }
+        }
+
+        public eDotNetBarStyle Style { get; set; }
     }
 
     public class ItemPanelBase : ItemControl

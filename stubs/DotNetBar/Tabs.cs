@@ -133,6 +133,8 @@ namespace DevComponents.DotNetBar
         private readonly FlowLayoutPanel strip = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 26, WrapContents = false };
         private TabItem selectedTab;
         private eTabStripAlignment tabAlignment;
+        private bool initializing;
+        private int pendingSelectedIndex = -1;
 
         public TabControl()
         {
@@ -171,6 +173,10 @@ namespace DevComponents.DotNetBar
                     : value == eTabStripAlignment.Right ? DockStyle.Right : DockStyle.Top;
                 this.strip.FlowDirection = value == eTabStripAlignment.Left || value == eTabStripAlignment.Right
                     ? FlowDirection.TopDown : FlowDirection.LeftToRight;
+                if (value == eTabStripAlignment.Left || value == eTabStripAlignment.Right)
+                {
+                    this.strip.Width = 90;
+                }
             }
         }
 
@@ -193,18 +199,34 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        /// <summary>Between BeginInit and EndInit (designer code sets it before adding the tabs) the index is applied at EndInit.</summary>
         public int SelectedTabIndex
         {
             get { return this.selectedTab == null ? -1 : this.Tabs.IndexOf(this.selectedTab); }
-            set { this.SelectedTab = value >= 0 && value < this.Tabs.Count ? this.Tabs[value] : null; }
+            set
+            {
+                if (this.initializing)
+                {
+                    this.pendingSelectedIndex = value;
+                    return;
+                }
+                this.SelectedTab = value >= 0 && value < this.Tabs.Count ? this.Tabs[value] : null;
+            }
         }
 
         public void BeginInit()
         {
+            this.initializing = true;
         }
 
         public void EndInit()
         {
+            this.initializing = false;
+            if (this.pendingSelectedIndex >= 0)
+            {
+                this.SelectedTabIndex = this.pendingSelectedIndex;
+                this.pendingSelectedIndex = -1;
+            }
         }
 
         public void RecalcLayout()
