@@ -148,6 +148,12 @@ namespace OblaNex {
             this.partHeight = 50;
             this.partWidth = 65;
             InitializeComponent();
+            // 布局（其资源文件不在）：面板占满，提示与目标文本在上，图表页占满其余，饼图占满其页
+            this.panelEx1.Dock = DockStyle.Fill;
+            this.labelTitle.Dock = DockStyle.Top;
+            this.labelGoal.Dock = DockStyle.Top;
+            this.tabControl1.Dock = DockStyle.Fill;
+            this.chartCtrl3.Dock = DockStyle.Fill;
             this.Internationalize();
             this.chartCtrl1.ShowToolTips = false;
             this.chartCtrl2.ShowToolTips = false;
@@ -747,7 +753,6 @@ namespace OblaNex {
             this.chartCtrl1.DataSourceName = "";
             resources.ApplyResources(this.chartCtrl1, "chartCtrl1");
             this.chartCtrl1.IsWindowLess = false;
-            this.chartCtrl1.Legend.Location = ((System.Drawing.Point)(resources.GetObject("chartCtrl1.Legend.Location")));
             this.chartCtrl1.Localize = null;
             this.chartCtrl1.Name = "chartCtrl1";
             this.chartCtrl1.PrimaryXAxis.LogLabelsDisplayMode = Syncfusion.Windows.Forms.Chart.LogLabelsDisplayMode.Default;
@@ -823,7 +828,6 @@ namespace OblaNex {
             this.chartCtrl2.DataSourceName = "";
             resources.ApplyResources(this.chartCtrl2, "chartCtrl2");
             this.chartCtrl2.IsWindowLess = false;
-            this.chartCtrl2.Legend.Location = ((System.Drawing.Point)(resources.GetObject("chartCtrl2.Legend.Location")));
             this.chartCtrl2.Localize = null;
             this.chartCtrl2.Name = "chartCtrl2";
             this.chartCtrl2.PrimaryXAxis.LogLabelsDisplayMode = Syncfusion.Windows.Forms.Chart.LogLabelsDisplayMode.Default;
@@ -860,7 +864,6 @@ namespace OblaNex {
             this.chartCtrl3.DataSourceName = "";
             resources.ApplyResources(this.chartCtrl3, "chartCtrl3");
             this.chartCtrl3.IsWindowLess = false;
-            this.chartCtrl3.Legend.Location = ((System.Drawing.Point)(resources.GetObject("chartCtrl3.Legend.Location")));
             this.chartCtrl3.Localize = null;
             this.chartCtrl3.Name = "chartCtrl3";
             this.chartCtrl3.PrimaryXAxis.LogLabelsDisplayMode = Syncfusion.Windows.Forms.Chart.LogLabelsDisplayMode.Default;

@@ -32,6 +32,12 @@ namespace OblaNex
         public UndoRedoListCtrl()
         {
             InitializeComponent();
+            // 布局（其资源文件不在）：标题在上，列表占满，步数在下
+            this.undoOrRedoLabel.Dock = DockStyle.Top;
+            this.rcdLabel.Dock = DockStyle.Bottom;
+            this.label2.Dock = DockStyle.Bottom;
+            this.myListBox.Dock = DockStyle.Fill;
+            this.myListBox.BringToFront();
         }
 
         /// <summary>
@@ -53,6 +59,11 @@ namespace OblaNex
         #endregion
 
         #region Item selected event
+        /// <summary>
+        /// Handler of the item selected event.
+        /// </summary>
+        public delegate void UndoRedoListSelected(object sender, UndoRedoListSelectedEventArgs e);
+
         /// <summary>
         /// The event fired while selected a item.
         /// </summary>

@@ -104,7 +104,7 @@ namespace DevComponents.DotNetBar
             this.UpdateView();
         }
 
-        internal void RaiseClick()
+        public void RaiseClick()
         {
             this.OnClick(EventArgs.Empty);
         }
