@@ -104,7 +104,7 @@ namespace DevComponents.DotNetBar
             this.UpdateView();
         }
 
-        internal void RaiseClick()
+        public void RaiseClick()
         {
             this.OnClick(EventArgs.Empty);
         }
@@ -146,7 +146,6 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    /// <summary>Items of a host control or of another item; items added to a host get their control shown in it.</summary>
     /// <summary>The items of a container, kept in a CollectionBase like the library's own; the host shows each added item.</summary>
     public class SubItemsCollection : System.Collections.CollectionBase
     {
