@@ -85,7 +85,7 @@ namespace zalnotia
             cell7.FillBackgroundColor = 41;
             #endregion
 
-            ISheet sheet = book.CreateSheet(reportSheetName);
+            ISheet sheet = (ISheet)CreateSheet2(book, reportSheetName);
             sheet.SetColumnWidth(0, 9999);
             sheet.SetColumnWidth(1, 3999);
 
@@ -258,7 +258,7 @@ namespace zalnotia
                 cell.CellStyle = cell4;
                 rowIndex++;
 
-                foreach (DataGridViewRow summaryRow in summaryGrid.Rows)
+                foreach (DataGridViewRow summaryRow in membershipGrid.Rows)
                 {
                     string summaryName = summaryRow.Cells[0].Value.ToString().Trim();
                     double summaryValue = Convert.ToDouble(summaryRow.Cells[1].Value.ToString().Trim());
@@ -295,9 +295,9 @@ namespace zalnotia
                 diffM = Math.Sqrt(diffM);
 
                 if (englishMode)
-                    sheet = book.CreateSheet((string)LookupText(9852));
+                    sheet = (ISheet)CreateSheet2(book, LookupText(9852));
                 else
-                    sheet = book.CreateSheet((string)LookupText(9840));
+                    sheet = (ISheet)CreateSheet2(book, LookupText(9840));
                 sheet.SetColumnWidth(0, 9999);
                 sheet.SetColumnWidth(1, 3999);
                 sheet.SetColumnWidth(2, 3999);
