@@ -1,5 +1,5 @@
 // Stand-in for DevComponents' item model (BaseItem, ButtonItem, LabelItem, CheckBoxItem …) and the controls that host items
-// (ItemControl, ItemPanel, Bar, MetroStatusBar …) as Windows Forms controls in a flow panel, written from the project's calls.
+// (ItemControl, ItemPanel, RadialMenu …) as Windows Forms controls in a flow panel, written from the project's calls.
 namespace DevComponents.DotNetBar
 {
     using System;
