@@ -112,34 +112,9 @@ namespace DevComponents.Instrumentation
 
     public class GaugeFrame
     {
-        private readonly GradientFillColor backColor = new GradientFillColor();
-        private readonly GradientFillColor frameColor = new GradientFillColor();
+        public GradientFillColor BackColor { get; set; } = new GradientFillColor();
 
-        public GradientFillColor BackColor
-        {
-            get { return this.backColor; }
-            set { this.CopyFrom(this.backColor, value); }
-        }
-
-        public GradientFillColor FrameColor
-        {
-            get { return this.frameColor; }
-            set { this.CopyFrom(this.frameColor, value); }
-        }
-
-        private void CopyFrom(GradientFillColor target, GradientFillColor source)
-        {
-            if (source == null)
-            {
-                return;
-            }
-            target.Color1 = source.Color1;
-            target.Color2 = source.Color2;
-            target.BorderColor = source.BorderColor;
-            target.BorderWidth = source.BorderWidth;
-            target.GradientAngle = source.GradientAngle;
-            target.GradientFillType = source.GradientFillType;
-        }
+        public GradientFillColor FrameColor { get; set; } = new GradientFillColor();
     }
 
     public class GaugeItem
