@@ -688,11 +688,12 @@ namespace DevComponents.DotNetBar
     public class RadialMenu : ItemControl
     {
         private readonly Button opener = new Button { AutoSize = true, Text = "\u2630", FlatStyle = FlatStyle.Flat };
-        private bool isOpen;
+        private readonly FlowLayoutPanel itemsPanel = new FlowLayoutPanel { AutoSize = true, WrapContents = false, Visible = false };
 
         public RadialMenu()
         {
             this.Controls.Add(this.opener);
+            this.Controls.Add(this.itemsPanel);
             this.opener.Click += (s, e) => this.IsOpen = !this.IsOpen;
             this.opener.MouseEnter += (s, e) => this.OnMouseEnter(e);
             this.opener.MouseLeave += (s, e) => this.OnMouseLeave(e);
@@ -702,27 +703,25 @@ namespace DevComponents.DotNetBar
 
         public bool IsOpen
         {
-            get { return this.isOpen; }
-            set
-            {
-                this.isOpen = value;
-                foreach (BaseItem item in this.Items)
-                {
-                    if (item.View != null)
-                    {
-                        item.View.Visible = value && item.Visible;
-                    }
-                }
-            }
+            get { return this.itemsPanel.Visible; }
+            set { this.itemsPanel.Visible = value; }
         }
 
         internal override void ItemAdded(BaseItem item)
         {
-            base.ItemAdded(item);
-            this.Controls.SetChildIndex(this.opener, 0);
+            item.ContainerControl = this;
             if (item.View != null)
             {
-                item.View.Visible = this.isOpen && item.Visible;
+                this.itemsPanel.Controls.Add(item.View);
+            }
+        }
+
+        internal override void ItemRemoved(BaseItem item)
+        {
+            item.ContainerControl = null;
+            if (item.View != null)
+            {
+                this.itemsPanel.Controls.Remove(item.View);
             }
         }
     }
