@@ -81,6 +81,28 @@ namespace Tests
         }
 
         [Fact]
+        public void FuzzyScaleControl_SetsThePairWithItsBoundsAndRaisesValueChanged()
+        {
+            MatrixInput input = new MatrixInput(true);
+            using (Form form = ShowMatrix(input))
+            {
+                MatrixInput.MatrixInputValueChangedEventArgs raised = null;
+                input.OnValueChanged += (s, e) => { raised = e; return false; };
+                GlacialList list = Find<GlacialList>(input);
+
+                list.ClickCell(0, 2);
+                Find<CompareScaleFuzzyCtrl>(input).Value = 3;
+
+                Assert.Equal("-2;3;2", list.Items[0].SubItems[2].Text);
+                Assert.Equal(1, raised.shape1ID);
+                Assert.Equal(2, raised.shape2ID);
+                Assert.Equal(3, raised.relative);
+                Assert.Equal(-2, raised.lowerValue);
+                Assert.Equal(2, raised.upperValue);
+            }
+        }
+
+        [Fact]
         public void InplaceEdit_SetsThePairAndRaisesInplaceEditValueChanged()
         {
             MatrixInput input = new MatrixInput();
