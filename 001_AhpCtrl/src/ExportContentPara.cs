@@ -1,6 +1,6 @@
 namespace AhpCtrl
 {
-    using AhpCtrl.Survey;
+    using global::AhpCtrl.Survey;
     using System.Collections.Generic;
 
     public class ExportContentPara

@@ -1,7 +1,7 @@
 namespace AhpCtrl
 {
-    using AhpCtrl.CalRelative;
-    using AhpCtrl.Document;
+    using global::AhpCtrl.CalRelative;
+    using global::AhpCtrl.Document;
     using OblaNex;
     using Common;
     using DevComponents.DotNetBar.Metro;

@@ -1,6 +1,6 @@
 namespace AhpCtrl
 {
-    using AhpCtrl.CalRelative;
+    using global::AhpCtrl.CalRelative;
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using ZedGraph;

@@ -64,7 +64,7 @@ namespace AhpCtrl.CalRelative
             double[][] adjusted = this.Adjust(new double[positions.Length]);
             if (positions.Length > 0)
             {
-                AhpCtrl.Pso.Pso pso = new AhpCtrl.Pso.Pso(input, null);
+                global::AhpCtrl.Pso.Pso pso = new global::AhpCtrl.Pso.Pso(input, null);
                 pso.Start();
                 adjusted = this.Adjust(pso.Result.BestParticle);
             }

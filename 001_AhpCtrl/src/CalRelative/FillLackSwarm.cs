@@ -62,7 +62,7 @@ namespace AhpCtrl.CalRelative
             double[] best = new double[0];
             if (positions.Count > 0)
             {
-                AhpCtrl.Pso.Pso pso = new AhpCtrl.Pso.Pso(input, null);
+                global::AhpCtrl.Pso.Pso pso = new global::AhpCtrl.Pso.Pso(input, null);
                 pso.Start();
                 best = pso.Result.BestParticle;
             }

@@ -67,7 +67,7 @@ namespace AhpCtrl.Document
 
             gc.NewDiagram(false);
             dirty = false;
-            filePath = filePath;
+            this.filePath = filePath;
             modelChangedMatrixHasnot = false;
             emeModelChangedMatrixHasnot = false;
             emeMatrixs = null;
