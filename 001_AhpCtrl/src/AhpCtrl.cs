@@ -80,10 +80,13 @@ namespace AhpCtrl
             }
         }
 
-        /// <summary>打开文件</summary>
+        /// <summary>打开文件，各层元素记入文档(TopLay、MiddleLay、BottomLay)</summary>
         public void Open(string filepathname)
         {
             this.mainDoc.OpenFile(filepathname, this.modelGraphic);
+            this.mainDoc.TopLay = this.diagram.LayItems(NodeTag.Top);
+            this.mainDoc.MiddleLay = this.diagram.LayItems(NodeTag.Middle);
+            this.mainDoc.BottomLay = this.diagram.LayItems(NodeTag.Bottom);
         }
 
         /// <summary>

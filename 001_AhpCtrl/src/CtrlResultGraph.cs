@@ -59,7 +59,7 @@ namespace AhpCtrl
             }
             foreach (Shape shape in GraphControl.Shapes)
             {
-                if (shape.ShapeID == _mainDoc.TopLay[0].ShapeID)
+                if (shape.ShapeID == ((LayItem)_mainDoc.TopLay[0]).ShapeID)
                 {
                     if (showGoalValue)
                     {
@@ -103,7 +103,7 @@ namespace AhpCtrl
             
             foreach (Shape shape in GraphControl.Shapes)
             {
-                if (shape.ShapeID == _mainDoc.TopLay[0].ShapeID)
+                if (shape.ShapeID == ((LayItem)_mainDoc.TopLay[0]).ShapeID)
                 {
                     if (showGoalValue)
                     {
@@ -170,6 +170,18 @@ namespace AhpCtrl
             base.Dispose(disposing);
         }
 
+        private static System.Drawing.Image GetImage(System.ComponentModel.ComponentResourceManager resources, string name)
+        {
+            try
+            {
+                return (System.Drawing.Image)resources.GetObject(name);
+            }
+            catch (System.Resources.MissingManifestResourceException)
+            {
+                return null; // the control's .resx is not in the repository: no icon
+            }
+        }
+
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -208,7 +220,7 @@ namespace AhpCtrl
             // 
             // _inZoomin
             // 
-            this._inZoomin.Image = ((System.Drawing.Image)(resources.GetObject("_inZoomin.Image")));
+            this._inZoomin.Image = GetImage(resources, "_inZoomin.Image");
             this._inZoomin.Name = "_inZoomin";
             this._inZoomin.Text = "放大";
             this._inZoomin.Tooltip = "放大";
@@ -216,7 +228,7 @@ namespace AhpCtrl
             // 
             // _inZoomout
             // 
-            this._inZoomout.Image = ((System.Drawing.Image)(resources.GetObject("_inZoomout.Image")));
+            this._inZoomout.Image = GetImage(resources, "_inZoomout.Image");
             this._inZoomout.Name = "_inZoomout";
             this._inZoomout.Text = "缩小";
             this._inZoomout.Tooltip = "缩小";
@@ -224,7 +236,7 @@ namespace AhpCtrl
             // 
             // _inZoomdefault
             // 
-            this._inZoomdefault.Image = ((System.Drawing.Image)(resources.GetObject("_inZoomdefault.Image")));
+            this._inZoomdefault.Image = GetImage(resources, "_inZoomdefault.Image");
             this._inZoomdefault.Name = "_inZoomdefault";
             this._inZoomdefault.Text = "原始大小";
             this._inZoomdefault.Tooltip = "原始大小";
@@ -234,7 +246,7 @@ namespace AhpCtrl
             // 
             this._inView.AutoCheckOnClick = true;
             this._inView.Checked = true;
-            this._inView.Image = ((System.Drawing.Image)(resources.GetObject("_inView.Image")));
+            this._inView.Image = GetImage(resources, "_inView.Image");
             this._inView.Name = "_inView";
             this._inView.Text = "网格";
             this._inView.Tooltip = "显示网格";

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Netron.GraphLib;
@@ -31,7 +32,7 @@ namespace AhpCtrl
             {
                 foreach (Shape s in this.graph.Shapes)
                 {
-                    if ("top".Equals(s.Tag))
+                    if (NodeTag.Top.Equals(s.Tag))
                         return s;
                 }
                 return null;
@@ -48,11 +49,23 @@ namespace AhpCtrl
             return null;
         }
 
+        /// <summary>某层的元素(LayItem)</summary>
+        internal ArrayList LayItems(string nodeTag)
+        {
+            ArrayList items = new ArrayList();
+            foreach (Shape s in this.graph.Shapes)
+            {
+                if (nodeTag.Equals(s.Tag))
+                    items.Add(new LayItem { ShapeID = s.ShapeID });
+            }
+            return items;
+        }
+
         private static int Lay(Shape s)
         {
-            if ("top".Equals(s.Tag))
+            if (NodeTag.Top.Equals(s.Tag))
                 return 0;
-            if ("bottom".Equals(s.Tag))
+            if (NodeTag.Bottom.Equals(s.Tag))
                 return 2;
             return 1;
         }
