@@ -27,7 +27,7 @@ namespace AhpCtrl.DA
                 List<List<TextValuePair>> existMidLayAlters = ahpctrl.MiddleLayWeightsResult;
 
                 XmlDocument xmldoc = new XmlDocument();
-                xmldoc.LoadXml(SaveFileXmlRelate.FCEFactorFileHead);
+                xmldoc.AppendChild(xmldoc.CreateElement("FuzzyComprehensiveEvaluation")); // FCEFactorFileHead ("FCE_Factor_") is a file name prefix, not XML
 
                 XmlNode currNode = xmldoc["FuzzyComprehensiveEvaluation"];
 
