@@ -312,17 +312,17 @@ namespace AhpCtrl
 			this.groupHeaderPos.Controls.Add(this.radioHeaderCenter);
 			this.groupHeaderPos.Controls.Add(this.radioHeaderLeft);
 			this.groupHeaderPos.ForeColor = Color.Black;
+			resources.ApplyResources(this.groupHeaderPos, "groupHeaderPos");
 			this.groupHeaderPos.Location = new Point(200, 10);
 			this.groupHeaderPos.Size = new Size(164, 48);
-			this.groupHeaderPos.Text = "位置";
 			this.groupHeaderPos.Name = "groupHeaderPos";
 			this.groupHeaderPos.TabStop = false;
 			// 
 			// radioHeaderRight
 			// 
+			resources.ApplyResources(this.radioHeaderRight, "radioHeaderRight");
 			this.radioHeaderRight.Location = new Point(110, 20);
 			this.radioHeaderRight.Size = new Size(46, 20);
-			this.radioHeaderRight.Text = "右";
 			this.radioHeaderRight.BackColor = Color.Transparent;
 			this.radioHeaderRight.ForeColor = Color.Black;
 			this.radioHeaderRight.Name = "radioHeaderRight";
@@ -331,9 +331,9 @@ namespace AhpCtrl
 			// 
 			// radioHeaderCenter
 			// 
+			resources.ApplyResources(this.radioHeaderCenter, "radioHeaderCenter");
 			this.radioHeaderCenter.Location = new Point(58, 20);
 			this.radioHeaderCenter.Size = new Size(46, 20);
-			this.radioHeaderCenter.Text = "中";
 			this.radioHeaderCenter.BackColor = Color.Transparent;
 			this.radioHeaderCenter.Checked = true;
 			this.radioHeaderCenter.ForeColor = Color.Black;
@@ -343,9 +343,9 @@ namespace AhpCtrl
 			// 
 			// radioHeaderLeft
 			// 
+			resources.ApplyResources(this.radioHeaderLeft, "radioHeaderLeft");
 			this.radioHeaderLeft.Location = new Point(6, 20);
 			this.radioHeaderLeft.Size = new Size(46, 20);
-			this.radioHeaderLeft.Text = "左";
 			this.radioHeaderLeft.BackColor = Color.Transparent;
 			this.radioHeaderLeft.ForeColor = Color.Black;
 			this.radioHeaderLeft.Name = "radioHeaderLeft";
@@ -354,27 +354,27 @@ namespace AhpCtrl
 			// 
 			// label1
 			// 
+			resources.ApplyResources(this.label1, "label1");
 			this.label1.Location = new Point(12, 24);
 			this.label1.AutoSize = true;
-			this.label1.Text = "标题";
 			this.label1.BackColor = Color.Transparent;
 			this.label1.ForeColor = Color.Black;
 			this.label1.Name = "label1";
 			// 
 			// label2
 			// 
+			resources.ApplyResources(this.label2, "label2");
 			this.label2.Location = new Point(12, 52);
 			this.label2.AutoSize = true;
-			this.label2.Text = "作者";
 			this.label2.BackColor = Color.Transparent;
 			this.label2.ForeColor = Color.Black;
 			this.label2.Name = "label2";
 			// 
 			// label3
 			// 
+			resources.ApplyResources(this.label3, "label3");
 			this.label3.Location = new Point(12, 80);
 			this.label3.AutoSize = true;
-			this.label3.Text = "主题";
 			this.label3.BackColor = Color.Transparent;
 			this.label3.ForeColor = Color.Black;
 			this.label3.Name = "label3";
@@ -383,6 +383,7 @@ namespace AhpCtrl
 			// 
 			this.textTitle.BackColor = Color.White;
 			this.textTitle.ForeColor = Color.Black;
+			resources.ApplyResources(this.textTitle, "textTitle");
 			this.textTitle.Location = new Point(70, 20);
 			this.textTitle.Size = new Size(294, 21);
 			this.textTitle.Name = "textTitle";
@@ -391,6 +392,7 @@ namespace AhpCtrl
 			// 
 			this.textAuthor.BackColor = Color.White;
 			this.textAuthor.ForeColor = Color.Black;
+			resources.ApplyResources(this.textAuthor, "textAuthor");
 			this.textAuthor.Location = new Point(70, 48);
 			this.textAuthor.Size = new Size(294, 21);
 			this.textAuthor.Name = "textAuthor";
@@ -399,6 +401,7 @@ namespace AhpCtrl
 			// 
 			this.textSubject.BackColor = Color.White;
 			this.textSubject.ForeColor = Color.Black;
+			resources.ApplyResources(this.textSubject, "textSubject");
 			this.textSubject.Location = new Point(70, 76);
 			this.textSubject.Size = new Size(294, 21);
 			this.textSubject.Name = "textSubject";
@@ -407,24 +410,25 @@ namespace AhpCtrl
 			// 
 			this.textHeader.BackColor = Color.White;
 			this.textHeader.ForeColor = Color.Black;
+			resources.ApplyResources(this.textHeader, "textHeader");
 			this.textHeader.Location = new Point(70, 64);
 			this.textHeader.Size = new Size(294, 21);
 			this.textHeader.Name = "textHeader";
 			// 
 			// label4
 			// 
+			resources.ApplyResources(this.label4, "label4");
 			this.label4.Location = new Point(12, 68);
 			this.label4.AutoSize = true;
-			this.label4.Text = "页眉文字";
 			this.label4.BackColor = Color.Transparent;
 			this.label4.ForeColor = Color.Black;
 			this.label4.Name = "label4";
 			// 
 			// checkPrintHeader
 			// 
+			resources.ApplyResources(this.checkPrintHeader, "checkPrintHeader");
 			this.checkPrintHeader.Location = new Point(12, 28);
 			this.checkPrintHeader.AutoSize = true;
-			this.checkPrintHeader.Text = "打印页眉";
 			this.checkPrintHeader.BackColor = Color.Transparent;
 			this.checkPrintHeader.Checked = true;
 			this.checkPrintHeader.CheckState = CheckState.Checked;
@@ -435,9 +439,9 @@ namespace AhpCtrl
 			// 
 			// checkPrintFooter
 			// 
+			resources.ApplyResources(this.checkPrintFooter, "checkPrintFooter");
 			this.checkPrintFooter.Location = new Point(12, 28);
 			this.checkPrintFooter.AutoSize = true;
-			this.checkPrintFooter.Text = "打印页脚";
 			this.checkPrintFooter.BackColor = Color.Transparent;
 			this.checkPrintFooter.Checked = true;
 			this.checkPrintFooter.CheckState = CheckState.Checked;
@@ -453,17 +457,17 @@ namespace AhpCtrl
 			this.groupFooterPos.Controls.Add(this.radioFooterCenter);
 			this.groupFooterPos.Controls.Add(this.radioFooterLeft);
 			this.groupFooterPos.ForeColor = Color.Black;
+			resources.ApplyResources(this.groupFooterPos, "groupFooterPos");
 			this.groupFooterPos.Location = new Point(200, 10);
 			this.groupFooterPos.Size = new Size(164, 48);
-			this.groupFooterPos.Text = "位置";
 			this.groupFooterPos.Name = "groupFooterPos";
 			this.groupFooterPos.TabStop = false;
 			// 
 			// radioFooterRight
 			// 
+			resources.ApplyResources(this.radioFooterRight, "radioFooterRight");
 			this.radioFooterRight.Location = new Point(110, 20);
 			this.radioFooterRight.Size = new Size(46, 20);
-			this.radioFooterRight.Text = "右";
 			this.radioFooterRight.BackColor = Color.Transparent;
 			this.radioFooterRight.ForeColor = Color.Black;
 			this.radioFooterRight.Name = "radioFooterRight";
@@ -472,9 +476,9 @@ namespace AhpCtrl
 			// 
 			// radioFooterCenter
 			// 
+			resources.ApplyResources(this.radioFooterCenter, "radioFooterCenter");
 			this.radioFooterCenter.Location = new Point(58, 20);
 			this.radioFooterCenter.Size = new Size(46, 20);
-			this.radioFooterCenter.Text = "中";
 			this.radioFooterCenter.BackColor = Color.Transparent;
 			this.radioFooterCenter.Checked = true;
 			this.radioFooterCenter.ForeColor = Color.Black;
@@ -484,9 +488,9 @@ namespace AhpCtrl
 			// 
 			// radioFooterLeft
 			// 
+			resources.ApplyResources(this.radioFooterLeft, "radioFooterLeft");
 			this.radioFooterLeft.Location = new Point(6, 20);
 			this.radioFooterLeft.Size = new Size(46, 20);
-			this.radioFooterLeft.Text = "左";
 			this.radioFooterLeft.BackColor = Color.Transparent;
 			this.radioFooterLeft.ForeColor = Color.Black;
 			this.radioFooterLeft.Name = "radioFooterLeft";
@@ -498,9 +502,9 @@ namespace AhpCtrl
 			this.buttonCancel.BackColor = Color.White;
 			this.buttonCancel.DialogResult = DialogResult.Cancel;
 			this.buttonCancel.ForeColor = Color.Black;
+			resources.ApplyResources(this.buttonCancel, "buttonCancel");
 			this.buttonCancel.Location = new Point(313, 298);
 			this.buttonCancel.Size = new Size(75, 23);
-			this.buttonCancel.Text = "取消";
 			this.buttonCancel.Name = "buttonCancel";
 			this.buttonCancel.UseVisualStyleBackColor = false;
 			// 
@@ -509,9 +513,9 @@ namespace AhpCtrl
 			this.buttonOK.BackColor = Color.White;
 			this.buttonOK.DialogResult = DialogResult.OK;
 			this.buttonOK.ForeColor = Color.Black;
+			resources.ApplyResources(this.buttonOK, "buttonOK");
 			this.buttonOK.Location = new Point(232, 298);
 			this.buttonOK.Size = new Size(75, 23);
-			this.buttonOK.Text = "确定";
 			this.buttonOK.Name = "buttonOK";
 			this.buttonOK.UseVisualStyleBackColor = false;
 			this.buttonOK.Click += new EventHandler(this.buttonOK_Click);
@@ -522,9 +526,9 @@ namespace AhpCtrl
 			this.groupFooter.Controls.Add(this.groupFooterPos);
 			this.groupFooter.Controls.Add(this.checkPrintFooter);
 			this.groupFooter.ForeColor = Color.Black;
+			resources.ApplyResources(this.groupFooter, "groupFooter");
 			this.groupFooter.Location = new Point(12, 226);
 			this.groupFooter.Size = new Size(376, 64);
-			this.groupFooter.Text = "页脚";
 			this.groupFooter.Name = "groupFooter";
 			this.groupFooter.TabStop = false;
 			// 
@@ -536,9 +540,9 @@ namespace AhpCtrl
 			this.groupHeader.Controls.Add(this.checkPrintHeader);
 			this.groupHeader.Controls.Add(this.label4);
 			this.groupHeader.ForeColor = Color.Black;
+			resources.ApplyResources(this.groupHeader, "groupHeader");
 			this.groupHeader.Location = new Point(12, 124);
 			this.groupHeader.Size = new Size(376, 96);
-			this.groupHeader.Text = "页眉";
 			this.groupHeader.Name = "groupHeader";
 			this.groupHeader.TabStop = false;
 			// 
@@ -552,18 +556,18 @@ namespace AhpCtrl
 			this.groupDocument.Controls.Add(this.label3);
 			this.groupDocument.Controls.Add(this.textAuthor);
 			this.groupDocument.ForeColor = Color.Black;
+			resources.ApplyResources(this.groupDocument, "groupDocument");
 			this.groupDocument.Location = new Point(12, 8);
 			this.groupDocument.Size = new Size(376, 110);
-			this.groupDocument.Text = "文档属性";
 			this.groupDocument.Name = "groupDocument";
 			this.groupDocument.TabStop = false;
 			// 
 			// FormExportParameters
 			// 
 			this.AcceptButton = this.buttonOK;
+			resources.ApplyResources(this, "$this");
 			this.ClientSize = new Size(400, 330);
 			this.StartPosition = FormStartPosition.CenterParent;
-			this.Text = "导出参数";
 			this.AutoScaleMode = AutoScaleMode.Font;
 			this.ControlBox = false;
 			this.Controls.Add(this.buttonCancel);

@@ -206,6 +206,7 @@ namespace AhpCtrl
             // 
             // nameLabelValue
             // 
+            resources.ApplyResources(this.nameLabelValue, "nameLabelValue");
             this.nameLabelValue.Location = new System.Drawing.Point(16, 22);
             this.nameLabelValue.AutoSize = true;
             this.nameLabelValue.Text = "0.000";
@@ -215,10 +216,10 @@ namespace AhpCtrl
             // 
             // groupBoxProgress
             // 
+            resources.ApplyResources(this.groupBoxProgress, "groupBoxProgress");
             this.groupBoxProgress.Location = new System.Drawing.Point(12, 318);
             this.groupBoxProgress.Size = new System.Drawing.Size(380, 50);
             this.groupBoxProgress.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.groupBoxProgress.Text = "综合值";
             this.groupBoxProgress.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(254)))), ((int)(((byte)(254)))), ((int)(((byte)(254)))));
             this.groupBoxProgress.Controls.Add(this.nameLabelValue);
             this.groupBoxProgress.ForeColor = System.Drawing.Color.Black;
@@ -229,6 +230,7 @@ namespace AhpCtrl
             // 
             this.dataGridInput.AllowUserToAddRows = false;
             this.dataGridInput.AllowUserToDeleteRows = false;
+            resources.ApplyResources(this.dataGridInput, "dataGridInput");
             this.dataGridInput.Location = new System.Drawing.Point(12, 12);
             this.dataGridInput.Size = new System.Drawing.Size(380, 300);
             this.dataGridInput.Visible = false;
@@ -245,19 +247,19 @@ namespace AhpCtrl
             // 
             // ColOption
             // 
-            this.ColOption.HeaderText = "方案";
+            resources.ApplyResources(this.ColOption, "ColOption");
             this.ColOption.Name = "ColOption";
             this.ColOption.ReadOnly = true;
             // 
             // ColDegree
             // 
-            this.ColDegree.HeaderText = "权重";
+            resources.ApplyResources(this.ColDegree, "ColDegree");
             this.ColDegree.Name = "ColDegree";
             this.ColDegree.ReadOnly = true;
             // 
             // ColWeight
             // 
-            this.ColWeight.HeaderText = "分值";
+            resources.ApplyResources(this.ColWeight, "ColWeight");
             this.ColWeight.Name = "ColWeight";
             this.ColWeight.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
@@ -267,6 +269,7 @@ namespace AhpCtrl
             this.resultListBox.AllowMultiselect = false;
             this.resultListBox.AlternateBackground = System.Drawing.Color.DarkGreen;
             this.resultListBox.AlternatingColors = false;
+            resources.ApplyResources(this.resultListBox, "resultListBox");
             this.resultListBox.Location = new System.Drawing.Point(12, 12);
             this.resultListBox.Size = new System.Drawing.Size(380, 300);
             this.resultListBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -342,6 +345,7 @@ namespace AhpCtrl
             // 
             // GradeAndCalCtrl
             // 
+            resources.ApplyResources(this, "$this");
             this.Size = new System.Drawing.Size(404, 380);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.dataGridInput);
