@@ -2,7 +2,7 @@ using System;
 
 namespace AhpCtrl
 {
-    public class FceEvaForm
+    public partial class FceEvaForm
     {
         public static string NumberMustLargeThan2 => System.Threading.Thread.CurrentThread.CurrentUICulture.Name.ToLower() == "en-us" ? "Number must large than 2." : "数量必须大于2。";
         public static string DupGradeName => System.Threading.Thread.CurrentThread.CurrentUICulture.Name.ToLower() == "en-us" ? "There are duplicate grading names, and adjustments will not take effect. Please confirm." : "存在重复的评分等级名称，调整将不生效，请确认。";

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using AHPCommon;
 using System.Resources;
 
 namespace AhpCtrl
