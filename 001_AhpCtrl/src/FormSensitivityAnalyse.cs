@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 using DevComponents.DotNetBar;
-using NetronGraphLib;
 using DevComponents.DotNetBar.Metro;
 using OblaNex;
 using Common;
@@ -419,7 +418,7 @@ namespace AhpCtrl
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFormIcon(object e, object l)
         {
-            ((OfficeForm)e).Icon = (Icon)l;
+            ((Form)e).Icon = (Icon)l;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

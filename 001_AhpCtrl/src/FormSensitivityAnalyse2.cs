@@ -113,11 +113,10 @@ namespace AhpCtrl
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private bool multiSliderWeights_ValueChanged(object sender, MultiSlider2.ValueChangedEventArgs e)
+		private void multiSliderWeights_ValueChanged(object sender, MultiSlider2.ValueChangedEventArgs e)
 		{
 			long iD = (long)this.listViewElements.SelectedItems[0].Tag;
 			this.RecalculateWeights(iD, e.Value);
-			return false;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -131,10 +130,10 @@ namespace AhpCtrl
 			{
 				return;
 			}
-			this.changeGraphic.Checked = false;
-			this.DrawChangeGraphic(null, null);
-			this.changeGraphic.Checked = true;
-			this.changeGraphic.MoveChangedLine(this.changeGraphic.ChangedValue);
+			this.changeGraphic.IsRestoreMovedLine = false;
+			this.btnCalSensitivity_Click(null, null);
+			this.changeGraphic.IsRestoreMovedLine = true;
+			this.changeGraphic.MoveChangedLine(this.changeGraphic.MovedValue);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -191,13 +190,13 @@ namespace AhpCtrl
 			{
 				throw new Exception(DecryptString(119626));
 			}
-			JudgeMatrix judgeMatrix = judgeMatrixs.GetJudgeMatrix(ElementID);
-			List<ZSliderItem2> list = new List<ZSliderItem2>(judgeMatrix.ElementCount);
+			JudgeMatrix judgeMatrix = judgeMatrixs.GetMatrixByShapeID(ElementID);
+			List<ZSliderItem2> list = new List<ZSliderItem2>(judgeMatrix.LowerShapeCount);
 			ZSliderItem2 zSliderItem = null;
-			for (int i = 0; i < judgeMatrix.ElementCount; i++)
+			for (int i = 0; i < judgeMatrix.LowerShapeCount; i++)
 			{
-				elementID = judgeMatrix.GetElementID(i);
-				zSliderItem = new ZSliderItem2(elementID, judgeMatrix.GetWeight(elementID), (string)this.ahpControl.GetElementText(elementID));
+				elementID = judgeMatrix.GetLowerShapeIDByIndex(i);
+				zSliderItem = new ZSliderItem2(elementID, judgeMatrix.GetWeightinessScaleByShapeID(elementID), (string)this.ahpControl.GetElementText(elementID));
 				list.Add(zSliderItem);
 			}
 			List<Color> colors = new List<Color>(1);
@@ -214,10 +213,10 @@ namespace AhpCtrl
 			}
 			this.multiSliderResult.ReInitCtrl(list, null, false);
 			list.Clear();
-			for (int k = 0; k < judgeMatrix.ElementCount; k++)
+			for (int k = 0; k < judgeMatrix.LowerShapeCount; k++)
 			{
-				elementID = judgeMatrix.GetElementID(k);
-				zSliderItem = new ZSliderItem2(elementID, judgeMatrix.GetWeight(elementID), (string)this.ahpControl.GetElementText(elementID));
+				elementID = judgeMatrix.GetLowerShapeIDByIndex(k);
+				zSliderItem = new ZSliderItem2(elementID, judgeMatrix.GetWeightinessScaleByShapeID(elementID), (string)this.ahpControl.GetElementText(elementID));
 				list.Add(zSliderItem);
 			}
 			list.Sort();
@@ -227,20 +226,20 @@ namespace AhpCtrl
 			for (int l = list.Count - 1; l >= 0; l--)
 			{
 				comboItem = new ComboItem();
-				comboItem.Text = list[l].Text;
+				comboItem.Text = list[l].LabelText;
 				comboItem.Tag = list[l].ID;
 				this.comboElement.Items.Add(comboItem);
 			}
 			this.comboElement.SelectedIndex = 0;
-			List<string> list2 = new List<string>(judgeMatrix.ElementCount);
-			List<List<ResultItem>> list3 = new List<List<ResultItem>>(judgeMatrix.ElementCount);
+			List<string> list2 = new List<string>(judgeMatrix.LowerShapeCount);
+			List<List<ResultItem>> list3 = new List<List<ResultItem>>(judgeMatrix.LowerShapeCount);
 			List<ResultItem> list4 = new List<ResultItem>(judgeMatrixs.FinalResults.Count);
 			List<ResultItem> list5 = null;
 			string text = null;
 			JudgeMatrixs subMatrixs = null;
-			for (int m = 0; m < judgeMatrix.ElementCount; m++)
+			for (int m = 0; m < judgeMatrix.LowerShapeCount; m++)
 			{
-				elementID = judgeMatrix.GetElementID(m);
+				elementID = judgeMatrix.GetLowerShapeIDByIndex(m);
 				text = (string)this.ahpControl.Diagram.GetShapeText(elementID);
 				list2.Add(text);
 				subMatrixs = this.ahpControl.CalWeighingForSubTree(elementID, false, false, false, -1L, null, false);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ZedGraph;
 using OblaNex;
 using DevComponents.Editors;
-using AhpCtrl.Calculation.SensitivityAnalyse;
 using AhpCtrl.CalRelative;
 using System.Threading;
 
@@ -24,14 +23,14 @@ namespace AhpCtrl
         private void btnCalSensitivity_Click(object sender, EventArgs e)
         {
             //若上一次计算仍在进行则终止
-            if (klmFJ4PRdd != null && klmFJ4PRdd.ThreadState != ThreadState.Aborted)
-                klmFJ4PRdd.Abort();
+            if (workerThread != null && workerThread.ThreadState != ThreadState.Aborted)
+                workerThread.Abort();
 
             //得到被分析的元素ID和比较矩阵号
-            long elementID = (long)x8ip4KBYBt.Tag;
-            long judgeMatrixID = (long)((ComboItem)x8ip4KBYBt.SelectedItem).Value;
+            long elementID = (long)comboElement.Tag;
+            long judgeMatrixID = (long)((ComboItem)comboElement.SelectedItem).Tag;
             //得到当前总体AHP结果
-            JudgeMatrixs oldTotalResult = okGFWN59PL.CalWeighingForSubTree(elementID, false, false, false, -1L, null, false);
+            JudgeMatrixs oldTotalResult = ahpControl.CalWeighingForSubTree(elementID, false, false, false, -1L, null, false);
             if (oldTotalResult == null)
                 throw new Exception("应该得到总体结果！");
 
@@ -40,13 +39,13 @@ namespace AhpCtrl
 
             //得到z滑竿信息
             long propertyID = -1;
-            JudgeMatrix matrix = oldTotalResult.GetJudgeMatrix(elementID);
-            List<ZSliderItem2> sliders = new List<ZSliderItem2>(matrix.ProperyNum);
+            JudgeMatrix matrix = oldTotalResult.GetMatrixByShapeID(elementID);
+            List<ZSliderItem2> sliders = new List<ZSliderItem2>(matrix.LowerShapeCount);
             ZSliderItem2 slider = null;
-            for (int i = 0; i < matrix.ProperyNum; i++)
+            for (int i = 0; i < matrix.LowerShapeCount; i++)
             {
-                propertyID = matrix.GetPropertyID(i);
-                slider = new ZSliderItem2(propertyID, matrix.GetWeight(propertyID), okGFWN59PL.GetElementName(propertyID));
+                propertyID = matrix.GetLowerShapeIDByIndex(i);
+                slider = new ZSliderItem2(propertyID, matrix.GetWeightinessScaleByShapeID(propertyID), ahpControl.GetElementName(propertyID));
                 sliders.Add(slider);
             }
             List<ShapeIDWeightPair> basePairs = new List<ShapeIDWeightPair>(sliders.Count);
@@ -67,7 +66,7 @@ namespace AhpCtrl
                 if (item.ID == judgeMatrixID)
                     currentValue = item.Value;
 
-            oldTotalResult = okGFWN59PL.CalWeighingForSubTree(elementID, false, false, true, elementID, basePairs, false);
+            oldTotalResult = ahpControl.CalWeighingForSubTree(elementID, false, false, true, elementID, basePairs, false);
 
             //根据元素个数(线数) oldTotalResult.FinalResults.Count创建曲线
             int curveCount = oldTotalResult.FinalResults.Count;
@@ -78,29 +77,29 @@ namespace AhpCtrl
             {
                 points = new List<PointD>(steps + 1);
                 curves.Add(points);
-                labels.Add(((ResultItem)oldTotalResult.FinalResults[i]).Name);
+                labels.Add(((ResultItem)oldTotalResult.FinalResults[i]).Text);
             }
 
-            TV5pwZumZc.Visible = false;
-            JA7pBKATIR.Value = 0;
-            KSQpfRPKTX.Visible = true;
+            changeGraphic.Visible = false;
+            progressBar1.Value = 0;
+            panelProgress.Visible = true;
 
             //创建计算线程
-            klmFJ4PRdd = new Thread(new ParameterizedThreadStart(StartCalThread));
+            workerThread = new Thread(new ParameterizedThreadStart(StartCalThread));
             SensitivityCalcObject calteObj = new SensitivityCalcObject(steps, elementID, SIWList, curves);
-            klmFJ4PRdd.Start(calteObj);
+            workerThread.Start(calteObj);
 
-            MK5FiVvEZm = okGFWN59PL.GetElementTitle(judgeMatrixID);
-            b53FSmwfCN = labels;
-            bdwF237O13 = currentValue;
+            currentElementName = ahpControl.GetElementTitle(judgeMatrixID);
+            curveNames = labels;
+            currentValue = currentValue;
             this.Cursor = oldCursor;
         }
         //实质开始计算
         private void StartCalThread(object calObj)
         {
             SensitivityCalcObject sc = (SensitivityCalcObject)calObj;
-            SensitivityCaluate(sc.Steps, sc.ElemntID, sc.IDWeightPairs, sc.Curves);
-            bwOFVfj2nJ = sc.Curves;
+            SensitivityCaluate(sc.Step, sc.UpperID, sc.IDWeightPairs, sc.Curves);
+            curvePoints = sc.Curves;
             //显示图形
             this.Invoke(new System.Windows.Forms.MethodInvoker(() => this.DrawCoordDiagram()));
         }
@@ -118,7 +117,7 @@ namespace AhpCtrl
                 {
                     this.RefreshProgressBar();
                 }));
-                JudgeMatrixs result = okGFWN59PL.CalWeighingForSubTree(elementID, false, false, true, elementID, SIWList[i], false);
+                JudgeMatrixs result = ahpControl.CalWeighingForSubTree(elementID, false, false, true, elementID, SIWList[i], false);
 
                 for (int j = 0; j < result.FinalResults.Count; j++)
                 {
@@ -132,7 +131,7 @@ namespace AhpCtrl
         /// </summary>
         private void calCountUpdate(int i, int steps)
         {
-            iasFoNu8kg = (int)(((double)i / steps) * 100.0);
+            currentIndex = (int)(((double)i / steps) * 100.0);
         }
 
         /// <summary>
@@ -206,7 +205,7 @@ namespace AhpCtrl
         {
             string selected = null;
             int result = -1;
-            selected = ((ComboItem)YINpPDS2AH.SelectedItem).Text.Trim();
+            selected = ((ComboItem)comboChartType.SelectedItem).Text.Trim();
             try
             {
                 result = Int32.Parse(selected);
@@ -223,26 +222,26 @@ namespace AhpCtrl
         /// </summary>
         private void DrawCoordDiagram()
         {
-            TV5pwZumZc.ReDraw(MK5FiVvEZm, b53FSmwfCN, bwOFVfj2nJ, bdwF237O13, null, null);
-            this.KSQpfRPKTX.Visible = false;
-            TV5pwZumZc.Visible = true;
+            changeGraphic.ReDraw(currentElementName, curveNames, curvePoints, currentValue, null, null);
+            this.panelProgress.Visible = false;
+            changeGraphic.Visible = true;
         }
         /// <summary>
         /// 刷新进度
         /// </summary>
         private void RefreshProgressBar()
         {
-            this.JA7pBKATIR.Value = iasFoNu8kg;
+            this.progressBar1.Value = currentIndex;
         }
         /// <summary>
         /// 关闭窗体时终止计算线程
         /// </summary>
         private void FormSensitivityAnalyse_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (klmFJ4PRdd != null && klmFJ4PRdd.ThreadState != ThreadState.Aborted)
+            if (workerThread != null && workerThread.ThreadState != ThreadState.Aborted)
             {
-                klmFJ4PRdd.Abort();
-                klmFJ4PRdd.Join();
+                workerThread.Abort();
+                workerThread.Join();
             }
         }
         /// <summary>
@@ -251,9 +250,9 @@ namespace AhpCtrl
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (cSUFFP2xmy != null))
+            if (disposing && (components != null))
             {
-                cSUFFP2xmy.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
