@@ -126,6 +126,11 @@ namespace AhpCtrl
             resources.ApplyResources(this.radialMenuItem26, "radialMenuItem26");
             this.radialMenuItem26.Image = ((Image)(resources.GetObject("radialMenuItem26.Image")));
             this.radialMenuItem26.Name = "radialMenuItem26";
+            // 菜单项的单击(设计器代码中缺失)：连接、删除、复制、剪切
+            this.radialMenuItem24.Click += new EventHandler(this.OnMenuItemClick);
+            this.radialMenuItem25.Click += new EventHandler(this.OnDeleteMenuItemClick);
+            this.radialMenuItem23.Click += new EventHandler(this.OnMenuItemCopyClick);
+            this.radialMenuItem26.Click += new EventHandler(this.OnMenuItemCutClick);
             // 
             // FormToolsPanel2
             // 

@@ -33,7 +33,9 @@ namespace ExpertSurveyTool
 
         public static string ModelFileTemp = System.IO.Path.GetTempPath() + "model.emedata";
 
-        public static string SMTPServer = "smtp.ym.163.com";
+        // SMTP server and port: the setting "SMTPServer"/"SMTPPort" (appSettings), this machine when not set
+        public static string SMTPServer = System.Configuration.ConfigurationManager.AppSettings["SMTPServer"] ?? "localhost";
+        public static int SMTPPort = int.Parse(System.Configuration.ConfigurationManager.AppSettings["SMTPPort"] ?? "25");
         public static string EWEmailAddress = "expert_agent@survey-mail.example";
         public static string EWLogin = "expert_agent@survey-mail.example";
         public static string EWPwd = "YOUR_SMTP_PASSWORD";

@@ -155,6 +155,7 @@ namespace ExpertSurveyTool
             System.Net.Mail.SmtpClient smtpclient = new System.Net.Mail.SmtpClient();
 
             smtpclient.Host = Consts.SMTPServer;
+            smtpclient.Port = Consts.SMTPPort;
             smtpclient.Credentials = new System.Net.NetworkCredential(loginname.Trim(), pwd.Trim());
             smtpclient.Send(mail);
         }
