@@ -2,9 +2,11 @@
  * Plain data holder for one slider entry, where the value and its starting copy are kept in
  * separate fields.
  */
+using System;
+
 namespace OblaNex
 {
-    public class ZSliderItem2
+    public class ZSliderItem2 : IComparable<ZSliderItem2>
     {
         long _id;
         public long ID
@@ -44,6 +46,14 @@ namespace OblaNex
             _value = val;
             _oriValue = val;
             _labelText = labelText;
+        }
+
+        /// <summary>
+        /// 按值比较(FormSensitivityAnalyse 将滑竿按权重排序)
+        /// </summary>
+        public int CompareTo(ZSliderItem2 other)
+        {
+            return _value.CompareTo(other._value);
         }
     }
 }

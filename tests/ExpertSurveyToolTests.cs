@@ -1,0 +1,147 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using ExpertSurveyTool;
+using Xunit;
+
+namespace Tests
+{
+    public class ExpertSurveyToolTests
+    {
+        private static object Field(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        // a local SMTP server on 127.0.0.1 that takes one mail and keeps its DATA
+        private sealed class LocalSmtp
+        {
+            private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            private readonly Thread thread;
+            public string Data;
+            public string Recipient;
+
+            public LocalSmtp()
+            {
+                this.listener.Start();
+                this.thread = new Thread(this.Serve) { IsBackground = true };
+                this.thread.Start();
+            }
+
+            public int Port
+            {
+                get { return ((IPEndPoint)this.listener.LocalEndpoint).Port; }
+            }
+
+            private void Serve()
+            {
+                using (TcpClient client = this.listener.AcceptTcpClient())
+                using (NetworkStream stream = client.GetStream())
+                using (StreamReader reader = new StreamReader(stream, Encoding.ASCII))
+                using (StreamWriter writer = new StreamWriter(stream, Encoding.ASCII) { NewLine = "\r\n", AutoFlush = true })
+                {
+                    writer.WriteLine("220 localhost");
+                    StringBuilder data = new StringBuilder();
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
+                    {
+                        string cmd = line.ToUpperInvariant();
+                        if (cmd.StartsWith("EHLO") || cmd.StartsWith("HELO"))
+                            writer.WriteLine("250 localhost");
+                        else if (cmd.StartsWith("RCPT TO:"))
+                        {
+                            this.Recipient = line.Substring(8).Trim(' ', '<', '>');
+                            writer.WriteLine("250 OK");
+                        }
+                        else if (cmd.StartsWith("DATA"))
+                        {
+                            writer.WriteLine("354 go ahead");
+                            while ((line = reader.ReadLine()) != null && line != ".")
+                                data.AppendLine(line);
+                            this.Data = data.ToString();
+                            writer.WriteLine("250 OK");
+                        }
+                        else if (cmd.StartsWith("QUIT"))
+                        {
+                            writer.WriteLine("221 bye");
+                            break;
+                        }
+                        else
+                            writer.WriteLine("250 OK");
+                    }
+                }
+                this.listener.Stop();
+            }
+        }
+
+        [Fact]
+        public void CommitSavesZipsAndMailsTheModel()
+        {
+            string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ahpml");
+            string zip = Path.Combine(Path.GetTempPath(), "ES_expert A.es");
+            LocalSmtp smtp = new LocalSmtp();
+            string server = Consts.SMTPServer;
+            int port = Consts.SMTPPort;
+            Consts.SMTPServer = "localhost";
+            Consts.SMTPPort = smtp.Port;
+            try
+            {
+                using (global::AhpCtrl.AhpCtrl ctrl = AhpScreensTests.Model())
+                {
+                    ctrl.MainDoc.SaveFileV2(model, ctrl.ModelGraphic);
+                    ctrl.Open(model);
+                    // the recipient comes with the survey model (an EME model); the built Doc reads none, so set it
+                    typeof(AhpCtrl.Document.Doc).GetField("sendToEmail", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .SetValue(ctrl.MainDoc, "publisher@survey.example");
+                    File.Delete(model);
+
+                    using (Form host = new Form())
+                    {
+                        EMECommitControl commit = new EMECommitControl(ctrl, model);
+                        commit.Commands = new EMECommand();
+                        host.Controls.Add(commit);
+                        host.Show();
+                        Assert.Equal("publisher@survey.example", ((Control)Field(commit, "lbSendtoEmail")).Text);
+                        Assert.Equal("yaahp专家数据 —— goal", ((Control)Field(commit, "lbSubject")).Text);
+                        ((Control)Field(commit, "tbName")).Text = "expert A";
+                        using (AhpScreensTests.MessageBoxes boxes = new AhpScreensTests.MessageBoxes())
+                        {
+                            ((Button)Field(commit, "bnOK")).PerformClick();
+                            Assert.Equal(new[] { "数据已发送！" }, boxes.Texts);
+                        }
+                        Assert.True(commit.IsOK);
+                        Assert.True(File.Exists(model));     // saved again through the host control
+                        Assert.Equal("publisher@survey.example", smtp.Recipient);
+                        Assert.Contains("UEsDB", smtp.Data);    // the zip (PK\x03\x04) attached in base64
+                        using (ZipArchive archive = new ZipArchive(File.OpenRead(zip)))
+                            Assert.Equal(Path.GetFileName(model), archive.Entries[0].Name);
+                    }
+                }
+            }
+            finally
+            {
+                Consts.SMTPServer = server;
+                Consts.SMTPPort = port;
+                File.Delete(model);
+                File.Delete(zip);
+            }
+        }
+
+        [Fact]
+        public void AboutShowsTheModel()
+        {
+            using (FormAbout about = new FormAbout("goal"))
+            {
+                about.Show();
+                Assert.Equal("模型：goal", ((Control)Field(about, "lbGoalText")).Text);
+            }
+        }
+    }
+}
