@@ -31,7 +31,7 @@ namespace Tests
             throw new MissingFieldException(o.GetType().Name, name);
         }
 
-        private static JudgementMatrix Matrix(long upper, long[] lowers, double r01, double r02, double r12)
+        private static JudgementMatrix Matrix(long upper, long[] lowers, int r01, int r02, int r12)
         {
             JudgementMatrix jm = new JudgementMatrix(upper, new ArrayList(lowers));
             jm.SetRelative(lowers[0], lowers[1], r01);
@@ -252,7 +252,7 @@ namespace Tests
                         if (item is ToolStripButton)
                             item.PerformClick();
                     panel.HidePositionButton();
-                    ((ToolStripButton)Field(panel, "HideAlignTop")).PerformClick();   // disabled: sends nothing
+                    Assert.False(((ToolStripButton)Field(panel, "HideAlignTop")).Enabled);
                 }
                 Assert.Equal(new[]
                 {
@@ -260,7 +260,7 @@ namespace Tests
                     ToolPanelMessage.CutSelectedItems, ToolPanelMessage.CopySelectedItems, ToolPanelMessage.SameWidth,
                     ToolPanelMessage.SameHeight, ToolPanelMessage.AlignTop, ToolPanelMessage.AlignBottom,
                     ToolPanelMessage.AlighLeft, ToolPanelMessage.AlighRight
-                }, received);
+                }, received.ToArray());
 
                 received.Clear();
                 using (FormToolsPanel2 panel = new FormToolsPanel2())
@@ -274,7 +274,7 @@ namespace Tests
                 {
                     ToolPanelMessage.ConnectionAllSelectedItemToAItems, ToolPanelMessage.DeleteAllSelectedItems,
                     ToolPanelMessage.CopySelectedItems, ToolPanelMessage.CutSelectedItems
-                }, received);
+                }, received.ToArray());
             }
             finally
             {

@@ -91,7 +91,7 @@ namespace AhpCtrl
 
             currentElementName = ahpControl.GetElementTitle(judgeMatrixID);
             curveNames = labels;
-            currentValue = currentValue;
+            this.currentValue = currentValue;
             this.Cursor = oldCursor;
         }
         //实质开始计算

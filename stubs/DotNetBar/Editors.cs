@@ -189,7 +189,7 @@ namespace DevComponents.Editors.DateTimeAdv
     }
 
     /// <summary>A date box on a DateTimePicker; its check box is the lock-update check.</summary>
-    public class DateTimeInput : DateTimePicker
+    public class DateTimeInput : DateTimePicker, System.ComponentModel.ISupportInitialize
     {
         private readonly ElementStyle backgroundStyle = new ElementStyle();
         private readonly InputButtonSettings buttonDropDown = new InputButtonSettings();
@@ -214,6 +214,15 @@ namespace DevComponents.Editors.DateTimeAdv
         }
 
         public eDotNetBarStyle Style { get; set; }
+
+        // the designer's BeginInit/EndInit around the settings: nothing is deferred
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         public bool LockUpdateChecked
         {
