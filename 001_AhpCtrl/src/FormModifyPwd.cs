@@ -48,6 +48,20 @@ namespace AhpCtrl
 		public FormModifyPwd(bool newPwd)
 		{
 			InitializeComponent();
+			// 布局（其资源文件不在）：旧密码、新密码、确认密码，取消密码，确定/取消
+			panelEx1.Dock = System.Windows.Forms.DockStyle.Fill;
+			groupBox1.SetBounds(12, 8, 306, 112);
+			label1.SetBounds(10, 22, 90, 20);
+			textBoxOldPwd.SetBounds(105, 20, 185, 21);
+			label2.SetBounds(10, 50, 90, 20);
+			textBoxNewPwd.SetBounds(105, 48, 185, 21);
+			label3.SetBounds(10, 78, 90, 20);
+			textBoxConfirmPwd.SetBounds(105, 76, 185, 21);
+			checkBoxCancelPwd.SetBounds(14, 126, 300, 22);
+			buttononOk.SetBounds(156, 156, 75, 25);
+			buttonCancel.SetBounds(243, 156, 75, 25);
+			ClientSize = new System.Drawing.Size(330, 192);
+			MissingResourceTexts.ShowNames(this);
 			if (newPwd)
 			{
 				string text = Thread.CurrentThread.CurrentUICulture.Name.ToLower();

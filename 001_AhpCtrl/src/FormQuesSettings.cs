@@ -64,6 +64,32 @@ namespace AhpCtrl
         public FormQuesSettings()
         {
             this.InitializeComponent();
+            // 布局（其资源文件不在）：各页的标题与正文，导出格式，按钮
+            this.tabControl1.SetBounds(12, 12, 460, 250);
+            foreach (Label label in new Label[] { this.labelTitleAll, this.labelTitleAna, this.labelTitleNote, this.labelTitleCon })
+            {
+                label.SetBounds(8, 10, 80, 20);
+            }
+            foreach (TextBox title in new TextBox[] { this.textBoxTitleAll, this.textBoxTitleAnalysis, this.textBoxTitleNote, this.textBoxTitleContent })
+            {
+                title.SetBounds(92, 8, 350, 21);
+            }
+            foreach (TextBox text in new TextBox[] { this.textBoxAnalysis, this.textBoxNote })
+            {
+                text.Multiline = true;
+                text.SetBounds(8, 38, 434, 175);
+            }
+            this.textBoxThanks.Multiline = true;
+            this.textBoxThanks.SetBounds(8, 8, 434, 205);
+            this.groupBoxExportType.SetBounds(12, 268, 200, 50);
+            this.radioButtonExportPDF.SetBounds(12, 20, 80, 22);
+            this.radioButtonExportRTF.SetBounds(100, 20, 80, 22);
+            this.buttonSetDefault.SetBounds(12, 328, 85, 25);
+            this.buttonNomal.SetBounds(221, 328, 80, 25);
+            this.buttonOK.SetBounds(307, 328, 80, 25);
+            this.buttonCancel.SetBounds(393, 328, 80, 25);
+            this.ClientSize = new System.Drawing.Size(484, 364);
+            MissingResourceTexts.ShowNames(this);
 
             this.TitleAll__ = (string)QuesDefaultText.TitleAll;
             this.TitleSummary__ = (string)QuesDefaultText.TitleSummary;

@@ -45,6 +45,10 @@ public class FormToolsPanel : Form
     public FormToolsPanel()
 	{
 		InitializeComponent();
+		// 布局（其资源文件不在）：工具条占满面板，窗体与工具条同大
+		panelEx1.Dock = DockStyle.Fill;
+		MissingResourceTexts.ShowNames(this);
+		ClientSize = toolStrip1.PreferredSize;
 		TopMost = true;
 	}
 

@@ -14,6 +14,7 @@ namespace AhpCtrl
             : base()
         {
             InitializeComponent();
+            MissingResourceTexts.ShowNames(this);   // 其资源文件不在
         }        
         private void OnMenuItemClick(object sender, EventArgs e)
         {
