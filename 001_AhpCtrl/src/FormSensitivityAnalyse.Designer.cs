@@ -160,8 +160,9 @@ namespace AhpCtrl
             this.panelProgress.Controls.Add(this.labelX6);
             this.panelProgress.Controls.Add(this.progressBar1);
             this.panelProgress.Controls.Add(this.labelX5);
-            this.panelProgress.Dock = DockStyle.Fill;
+            this.panelProgress.Dock = DockStyle.Top;
             this.panelProgress.Name = "panelProgress";
+            this.panelProgress.Size = new Size(400, 100);
             this.panelEx6.Controls.Add(this.changeGraphic);
             this.panelEx6.Controls.Add(this.panelProgress);
             this.panelEx6.Controls.Add(this.comboChartType);
