@@ -82,7 +82,7 @@ namespace Tests
         }
 
         [Fact]
-        public void CommitSavesZipsAndMailsTheModel()
+        public void CommitSavesZipsAndMailsTheModelAndSaveAsWritesTheZip()
         {
             string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ahpml");
             string zip = Path.Combine(Path.GetTempPath(), "ES_expert A.es");
@@ -122,6 +122,37 @@ namespace Tests
                         Assert.Contains("UEsDB", smtp.Data);    // the zip (PK\x03\x04) attached in base64
                         using (ZipArchive archive = new ZipArchive(File.OpenRead(zip)))
                             Assert.Equal(Path.GetFileName(model), archive.Entries[0].Name);
+
+                        // "save as": the zip goes where the save dialog points
+                        string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".es");
+                        System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer { Interval = 100 };
+                        answer.Tick += delegate
+                        {
+                            foreach (Form f in Application.OpenForms)
+                            {
+                                if (f.Modal && f.GetType().Name == "DialogForm")   // the save dialog's window (Mono)
+                                {
+                                    // type the path into the file name box and press Save
+                                    foreach (Control c in f.Controls)
+                                        if (c is ComboBox && c.Text == "ES_expert A")
+                                            c.Text = saved;
+                                    foreach (Control c in f.Controls)
+                                        if (c is Button && c.Text == "Save")
+                                            ((Button)c).PerformClick();
+                                    return;
+                                }
+                            }
+                        };
+                        answer.Start();
+                        using (AhpScreensTests.MessageBoxes boxes = new AhpScreensTests.MessageBoxes())
+                        {
+                            ((Button)Field(commit, "bnSave")).PerformClick();
+                            answer.Dispose();
+                            Assert.Single(boxes.Texts);
+                        }
+                        using (ZipArchive archive = new ZipArchive(File.OpenRead(saved)))
+                            Assert.Equal(Path.GetFileName(model), archive.Entries[0].Name);
+                        File.Delete(saved);
                     }
                 }
             }
