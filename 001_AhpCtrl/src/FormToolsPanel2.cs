@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using AHPCommon;
 using System.Resources;
 
 namespace AhpCtrl
@@ -15,6 +14,7 @@ namespace AhpCtrl
             : base()
         {
             InitializeComponent();
+            MissingResourceTexts.ShowNames(this);   // 其资源文件不在
         }        
         private void OnMenuItemClick(object sender, EventArgs e)
         {
@@ -127,6 +127,11 @@ namespace AhpCtrl
             resources.ApplyResources(this.radialMenuItem26, "radialMenuItem26");
             this.radialMenuItem26.Image = ((Image)(resources.GetObject("radialMenuItem26.Image")));
             this.radialMenuItem26.Name = "radialMenuItem26";
+            // 菜单项的单击(设计器代码中缺失)：连接、删除、复制、剪切
+            this.radialMenuItem24.Click += new EventHandler(this.OnMenuItemClick);
+            this.radialMenuItem25.Click += new EventHandler(this.OnDeleteMenuItemClick);
+            this.radialMenuItem23.Click += new EventHandler(this.OnMenuItemCopyClick);
+            this.radialMenuItem26.Click += new EventHandler(this.OnMenuItemCutClick);
             // 
             // FormToolsPanel2
             // 
