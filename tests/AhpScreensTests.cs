@@ -281,5 +281,33 @@ namespace Tests
                 EventAgency.sendEvent -= receiver;
             }
         }
-    }
+    
+        [Fact]
+        public void HostActsOnTheToolPanelMessagesForTheSelectedShapes()
+        {
+            using (global::AhpCtrl.AhpCtrl host = Model())
+            using (FormToolsPanel panel = new FormToolsPanel())
+            {
+                Netron.GraphLib.UI.GraphControl graph = host.ModelGraphic;
+                Shape a1 = graph.Shapes[4], a2 = graph.Shapes[5], c1 = graph.Shapes[1];
+                a1.Y = 260;
+                foreach (Shape s in new[] { a1, c1 })
+                {
+                    s.IsSelected = true;
+                    graph.SelectedShapes.Add(s);
+                }
+                panel.Show();
+                ((ToolStripButton)Field(panel, "HideAlignTop")).PerformClick();
+                Assert.Equal(c1.Y, a1.Y);
+
+                graph.Deselect();
+                a2.IsSelected = true;
+                graph.SelectedShapes.Add(a2);
+                int connections = graph.Connections.Count;
+                ((ToolStripButton)Field(panel, "ShowDelBtn")).PerformClick();
+                Assert.False(graph.Shapes.Contains(a2));
+                Assert.Equal(connections - 3, graph.Connections.Count);
+            }
+        }
+}
 }

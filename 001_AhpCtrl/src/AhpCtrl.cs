@@ -30,6 +30,7 @@ namespace AhpCtrl
             this.modelGraphic.Dock = DockStyle.Fill;
             this.Controls.Add(this.modelGraphic);
             this.diagram = new ModelDiagram(this.modelGraphic);
+            this.ReceiveToolPanelMessages();
         }
 
         /// <summary>文档</summary>

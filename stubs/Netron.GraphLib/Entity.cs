@@ -19,7 +19,7 @@ namespace Netron.GraphLib
 
         public object Tag { get; set; }
 
-        internal bool IsSelected { get; set; }
+        public bool IsSelected { get; set; }
 
         internal UI.GraphControl Site { get; set; }
 

@@ -23,7 +23,7 @@ namespace Netron.GraphLib
             this.Connectors.Add(new Connector(this, "Right", 1f, 0.5f));
         }
 
-        internal BasicShapeType ShapeType { get; set; }
+        public BasicShapeType ShapeType { get; set; }
 
         /// <summary>A kind name the caller gives the shape (e.g. "start", "module").</summary>
         public string Type { get; set; } = "";

@@ -1,6 +1,7 @@
 // Stand-in for Netron.GraphLib.UI.GraphControl: a diagram canvas that holds, draws, selects and moves shapes
 // and their connections, and saves the picture to a file.
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
@@ -179,8 +180,12 @@ namespace Netron.GraphLib.UI
             return connection;
         }
 
+        /// <summary>The selected shapes in the order they were clicked (Ctrl+click adds or removes one).</summary>
+        public List<Shape> SelectedShapes { get; } = new List<Shape>();
+
         public void Deselect()
         {
+            this.SelectedShapes.Clear();
             foreach (Shape s in this.Shapes)
                 s.IsSelected = false;
             foreach (Connection c in this.Connections)
@@ -330,13 +335,22 @@ namespace Netron.GraphLib.UI
             if (!this.IsFree)
                 return;
             PointF p = this.ToCanvas(e.Location);
-            this.Deselect();
+            bool add = (Control.ModifierKeys & Keys.Control) != 0;
+            if (!add)
+                this.Deselect();
             for (int i = this.Shapes.Count - 1; i >= 0; i--)
             {
                 Shape s = this.Shapes[i];
                 if (s.Hit(p))
                 {
-                    s.IsSelected = true;
+                    this.SelectedShapes.Remove(s);
+                    s.IsSelected = !(add && s.IsSelected);
+                    if (!s.IsSelected)
+                    {
+                        this.Invalidate();
+                        return;
+                    }
+                    this.SelectedShapes.Add(s);
                     if (this.AllowMoveShape && e.Button == MouseButtons.Left)
                     {
                         this.dragged = s;
