@@ -41,6 +41,7 @@ namespace zalnotia
             {
                 try
                 {
+                    ReleaseResource(licFile);               //授权管理导入授权文件
                     EnLicense license = new EnLicense(licFile);
                     string sn = (string)OpenLicense(license);
                     int expertNum, fceNum;
