@@ -57,23 +57,23 @@ namespace AhpCtrl
 
 		private void zoomInButton_Click(object sender, EventArgs e)
 		{
-			if (lZrSX7X4VL.ZoomLevel < 3)
+			if (lZrSX7X4VL.Zoom < 3)
 			{
-				lZrSX7X4VL.ZoomLevel += (float)0.2;
+				lZrSX7X4VL.Zoom += (float)0.2;
 			}
 		}
 
 		private void zoomOutButton_Click(object sender, EventArgs e)
 		{
-			if (lZrSX7X4VL.ZoomLevel > 0.3f)
+			if (lZrSX7X4VL.Zoom > 0.3f)
 			{
-				lZrSX7X4VL.ZoomLevel -= (float)0.1;
+				lZrSX7X4VL.Zoom -= (float)0.1;
 			}
 		}
 
 		private void zoom100_Click(object sender, EventArgs e)
 		{
-			lZrSX7X4VL.ZoomLevel = (float)1.0;
+			lZrSX7X4VL.Zoom = (float)1.0;
 		}
 
 		private void showGridButton_Click(object sender, EventArgs e)
@@ -176,18 +176,18 @@ namespace AhpCtrl
 			ListViewGroup group;
 
 			tempMat = null;
-			tempEx = (Expert)LC5v2nGwQ7.ListExpert[factor];
+			tempEx = (Expert)LC5v2nGwQ7.Experts[factor];
 
-			for (j = 0; j < tempEx.judgeMatrices.Count; j++)
+			for (j = 0; j < tempEx.MatrixCalculate.JudgementMatrixs.Count; j++)
 			{
-				tempMat = (global::AhpCtrl.CalRelative.JudgeMatrix)tempEx.judgeMatrices[j];
+				tempMat = (global::AhpCtrl.CalRelative.JudgeMatrix)tempEx.MatrixCalculate.JudgementMatrixs[j];
 
-				if (tempEx.weight == -1.0 || Vu4vyBtLly)
+				if (tempEx.Weight == -1.0 || Vu4vyBtLly)
 				{
 					validCount = 0;
-					for (i = 0; i < LC5v2nGwQ7.count; i++)
+					for (i = 0; i < LC5v2nGwQ7.ExpertNumber; i++)
 					{
-						if (TestExpertFactor((Expert)LC5v2nGwQ7.ListExpert[i]))
+						if (TestExpertFactor((Expert)LC5v2nGwQ7.Experts[i]))
 						{
 							validCount++;
 						}
@@ -196,7 +196,7 @@ namespace AhpCtrl
 				}
 				else
 				{
-					temp = tempEx.weight;
+					temp = tempEx.Weight;
 				}
 
 				if (tgDvRAxSs3)
@@ -205,13 +205,13 @@ namespace AhpCtrl
 				}
 				else
 				{
-					strCR = "::" + Res.StrCR + tempMat.ConsistencyRatio.ToString("F4");
+					strCR = "::" + Res.StrCR + tempMat.CR.ToString("F4");
 				}
 
 				group = uP1vcS3tKl("Expert" + factor.ToString() + " " + j.ToString(),
-					factorOrder.ToString() + " " + (j + 1).ToString() + "::" + Res.StrExpert + tempEx.name
+					factorOrder.ToString() + " " + (j + 1).ToString() + "::" + Res.StrExpert + tempEx.ID
 					+ "::" + Res.StrWeight + temp.ToString("F4")
-					+ "::" + LC5v2nGwQ7.getObject(tempMat.ParentId).name
+					+ "::" + frYi3XfFjL.GetElementName(tempMat.UpperShapeID)
 					+ "<<" + Res.StrCalWeight + tempMat.CalWeightiness(tgDvRAxSs3, kcxvmeK4Ic, vtcvjKrfDo, bPxvXiH346).ToString("F4")
 					+ "::" + Res.StrMethod + kK7iM6at4F
 					+ Res.StrCI + tempMat.CI.ToString("F4") + strCR,
@@ -228,31 +228,31 @@ namespace AhpCtrl
 
 			temp = new System.Collections.ArrayList(16);
 
-			temp.Add(LC5v2nGwQ7.getObject(refMat.ParentId).name);
-			for (i = 0; i < refMat.ObjectCount; i++)
+			temp.Add(frYi3XfFjL.GetElementName(refMat.UpperShapeID));
+			for (i = 0; i < refMat.DimenseOfMatrix; i++)
 			{
-				temp.Add(LC5v2nGwQ7.getObject(refMat.getRelation(i)).name);
+				temp.Add(frYi3XfFjL.GetElementName(refMat.GetLowerShapeIDByIndex(i)));
 			}
 			temp.Add("Weight");
 			InsertListRow(temp, tempGroup, true, ListRowDataType.Matrix);
 
-			for (i = 0; i < refMat.ObjectCount; i++)
+			for (i = 0; i < refMat.DimenseOfMatrix; i++)
 			{
 				temp.Clear();
-				temp.Add(LC5v2nGwQ7.getObject(refMat.getRelation(i)).name);
+				temp.Add(frYi3XfFjL.GetElementName(refMat.GetLowerShapeIDByIndex(i)));
 
-				for (j = 0; j < refMat.ObjectCount; j++)
+				for (j = 0; j < refMat.DimenseOfMatrix; j++)
 				{
-					if (Math.Abs(refMat.GetValue(i, j) + 1) < 0.00001)
+					if (Math.Abs(refMat.GetMatrixValueByIndex(i, j) + 1) < 0.00001)
 					{
 						temp.Add("-");
 						continue;
 					}
 
-					temp.Add(refMat.GetValue(i, j).ToString("F4"));
+					temp.Add(refMat.GetMatrixValueByIndex(i, j).ToString("F4"));
 				}
 
-				temp.Add(refMat.getLocWeignt(i).ToString("F4"));
+				temp.Add(refMat.Weights[i].ToString("F4"));
 				InsertListRow(temp, tempGroup, false, ListRowDataType.Matrix);
 			}
 		}

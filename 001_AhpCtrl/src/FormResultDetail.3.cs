@@ -27,7 +27,7 @@ namespace AhpCtrl
                 objArray1[2] = "个矩阵；类型：";
                 objArray1[3] = "判断矩阵";
                 objArray1[4] = ";父节点：";
-                objArray1[5] = this.LC5v2nGwQ7.Item(matrix.GetGroupIndex()).ItemName;
+                objArray1[5] = this.frYi3XfFjL.GetElementName(matrix.UpperShapeID);
                 objArray1[6] = "；";
                 objArray1[7] = "权重：";
                 objArray1[8] = matrix.CalWeightiness(this.tgDvRAxSs3, this.kcxvmeK4Ic, this.vtcvjKrfDo, this.bPxvXiH346).ToString("0.0000");
@@ -35,23 +35,23 @@ namespace AhpCtrl
                 objArray1[10] = "标度方式：";
                 objArray1[11] = this.kK7iM6at4F;
                 objArray1[12] = ";一致性检验：";
-                double num3 = matrix.GetAlpha();
+                double num3 = matrix.CR;
                 objArray1[13] = num3.ToString("0.0000");
                 ListViewGroup group = this.AddListGroup(key, string.Concat(objArray1), ListRowDataType.Matrix);
-                items.Add(this.LC5v2nGwQ7.Item(matrix.GetGroupIndex()).ItemName);
-                for (int j = 0; j < matrix.Count; j++)
+                items.Add(this.frYi3XfFjL.GetElementName(matrix.UpperShapeID));
+                for (int j = 0; j < matrix.DimenseOfMatrix; j++)
                 {
-                    items.Add(this.LC5v2nGwQ7.Item(matrix.GetItemIndex(j)).ItemName);
+                    items.Add(this.frYi3XfFjL.GetElementName(matrix.GetLowerShapeIDByIndex(j)));
                 }
                 items.Add("节点权重");
                 this.InsertListRow(items, group, true, ListRowDataType.Matrix);
-                for (int i = 0; i < matrix.Count; i++)
+                for (int i = 0; i < matrix.DimenseOfMatrix; i++)
                 {
                     items.Clear();
-                    items.Add(this.LC5v2nGwQ7.Item(matrix.GetItemIndex(i)).ItemName);
-                    for (int k = 0; k < matrix.Count; k++)
+                    items.Add(this.frYi3XfFjL.GetElementName(matrix.GetLowerShapeIDByIndex(i)));
+                    for (int k = 0; k < matrix.DimenseOfMatrix; k++)
                     {
-                        double value = matrix.GetWeightValue(i, k);
+                        double value = matrix.GetMatrixValueByIndex(i, k);
                         if (Math.Abs((double) (value + 1.0)) < 0.00001)
                         {
                             items.Add("注：该条目权重出现异常，放弃本次权重数据提取。");
@@ -61,7 +61,7 @@ namespace AhpCtrl
                             items.Add(value.ToString("0.0000"));
                         }
                     }
-                    items.Add(matrix.Weightiness(i).ToString("0.0000"));
+                    items.Add(matrix.Weights[i].ToString("0.0000"));
                     this.InsertListRow(items, group, false, ListRowDataType.Matrix);
                 }
             }
@@ -73,11 +73,11 @@ namespace AhpCtrl
             items.Add("子节点");
             items.Add("相对优先级权重");
             this.InsertListRow(items, group, true, ListRowDataType.BottomItem);
-            List<TextValuePair> list = new List<TextValuePair>(this.CFUvoxdmpX.ResultItemList.Count);
-            for (int k = 0; k < this.CFUvoxdmpX.ResultItemList.Count; k++)
+            List<TextValuePair> list = new List<TextValuePair>(this.CFUvoxdmpX.FinalResults.Count);
+            for (int k = 0; k < this.CFUvoxdmpX.FinalResults.Count; k++)
             {
-                ResultItem resultItem = (ResultItem) this.CFUvoxdmpX.ResultItemList[k];
-                TextValuePair item = new TextValuePair(resultItem.ItemIndex, resultItem.ItemName, resultItem.ItemValue);
+                ResultItem resultItem = (ResultItem) this.CFUvoxdmpX.FinalResults[k];
+                TextValuePair item = new TextValuePair(resultItem.ShapeID, this.frYi3XfFjL.GetElementName(resultItem.ShapeID), resultItem.Value);
                 list.Add(item);
             }
             Comparison<TextValuePair> comparison = new Comparison<TextValuePair>(this.SortByWeight);
@@ -109,13 +109,13 @@ namespace AhpCtrl
             }
             else
             {
-                reliability = string.Concat("；", "可信度：", matrix.GetReliability().ToString("0.0000"));
+                reliability = string.Concat("；", "可信度：", matrix.CI.ToString("0.0000"));
             }
             string key = "Matrix" + index.ToString();
             string[] titleParts = new string[12];
             titleParts[0] = (index + 1).ToString();
             titleParts[1] = "个矩阵；类型：";
-            titleParts[2] = this.LC5v2nGwQ7.Item(matrix.GetGroupIndex()).ItemName;
+            titleParts[2] = this.frYi3XfFjL.GetElementName(matrix.UpperShapeID);
             titleParts[3] = "；";
             titleParts[4] = "权重：";
             titleParts[5] = matrix.CalWeightiness(this.tgDvRAxSs3, this.kcxvmeK4Ic, this.vtcvjKrfDo, this.bPxvXiH346).ToString("0.0000");
@@ -123,23 +123,23 @@ namespace AhpCtrl
             titleParts[7] = "标度方式：";
             titleParts[8] = this.kK7iM6at4F;
             titleParts[9] = ";一致性检验：";
-            titleParts[10] = matrix.GetAlpha().ToString("0.0000");
+            titleParts[10] = matrix.CR.ToString("0.0000");
             titleParts[11] = reliability;
             ListViewGroup group = this.AddListGroup(key, string.Concat(titleParts), ListRowDataType.Matrix);
-            items.Add(this.LC5v2nGwQ7.Item(matrix.GetGroupIndex()).ItemName);
-            for (int j = 0; j < matrix.Count; j++)
+            items.Add(this.frYi3XfFjL.GetElementName(matrix.UpperShapeID));
+            for (int j = 0; j < matrix.DimenseOfMatrix; j++)
             {
-                items.Add(this.LC5v2nGwQ7.Item(matrix.GetItemIndex(j)).ItemName);
+                items.Add(this.frYi3XfFjL.GetElementName(matrix.GetLowerShapeIDByIndex(j)));
             }
             items.Add("节点权重");
             this.InsertListRow(items, group, true, ListRowDataType.Matrix);
-            for (int i = 0; i < matrix.Count; i++)
+            for (int i = 0; i < matrix.DimenseOfMatrix; i++)
             {
                 items.Clear();
-                items.Add(this.LC5v2nGwQ7.Item(matrix.GetItemIndex(i)).ItemName);
-                for (int k = 0; k < matrix.Count; k++)
+                items.Add(this.frYi3XfFjL.GetElementName(matrix.GetLowerShapeIDByIndex(i)));
+                for (int k = 0; k < matrix.DimenseOfMatrix; k++)
                 {
-                    double value = matrix.GetWeightValue(i, k);
+                    double value = matrix.GetMatrixValueByIndex(i, k);
                     if (Math.Abs((double) (value + 1.0)) < 0.00001)
                     {
                         items.Add("注：该条目权重出现异常，放弃本次权重数据提取。");
@@ -149,7 +149,7 @@ namespace AhpCtrl
                         items.Add(value.ToString("0.0000"));
                     }
                 }
-                items.Add(matrix.Weightiness(i).ToString("0.0000"));
+                items.Add(matrix.Weights[i].ToString("0.0000"));
                 this.InsertListRow(items, group, false, ListRowDataType.Matrix);
             }
         }
@@ -160,15 +160,15 @@ namespace AhpCtrl
             items.Add("子节点");
             items.Add("相对优先级权重");
             this.InsertListRow(items, group, true, ListRowDataType.BottomItem);
-            List<TextValuePair> list = new List<TextValuePair>(this.CFUvoxdmpX.ResultItemList.Count);
-            for (int k = 0; k < this.CFUvoxdmpX.ResultItemList.Count; k++)
+            List<TextValuePair> list = new List<TextValuePair>(this.CFUvoxdmpX.FinalResults.Count);
+            for (int k = 0; k < this.CFUvoxdmpX.FinalResults.Count; k++)
             {
-                ResultItem resultItem = (ResultItem) this.CFUvoxdmpX.ResultItemList[k];
-                if (resultItem.ItemIndex == 0L)
+                ResultItem resultItem = (ResultItem) this.CFUvoxdmpX.FinalResults[k];
+                if (resultItem.ShapeID == 0L)
                 {
                     continue;
                 }
-                TextValuePair item = new TextValuePair(resultItem.ItemIndex, resultItem.ItemName, resultItem.ItemValue);
+                TextValuePair item = new TextValuePair(resultItem.ShapeID, this.frYi3XfFjL.GetElementName(resultItem.ShapeID), resultItem.Value);
                 list.Add(item);
             }
             Comparison<TextValuePair> comparison = new Comparison<TextValuePair>(this.SortByWeight);

@@ -32,13 +32,13 @@ namespace AhpCtrl
             list.Add(P31PVdJ0zCIP5XrljpVH());
             InsertListRow(list, insertInto, true, ListRowDataType.MiddleItem);
             TextValuePair tvpair = null;
-            List<TextValuePair> list2 = new List<TextValuePair>(CFUvoxdmpX.Items.Count);
+            List<TextValuePair> list2 = new List<TextValuePair>(CFUvoxdmpX.Count);
             if (QNjvsHr97s && s0ivllqfmM != AggregateType.MatrixAggregateAri && s0ivllqfmM != AggregateType.MatrixAggregateGeo)
             {
                 Expert expert = null;
                 foreach (Expert ex in LC5v2nGwQ7.Experts)
                 {
-                    if (ex.IsActive)
+                    if (ex.Enable)
                     {
                         expert = ex;
                         break;
@@ -50,14 +50,14 @@ namespace AhpCtrl
                     return;
                 }
             }
-            for (int i = 0; i < CFUvoxdmpX.Matrixs.Count; i++)
+            for (int i = 0; i < CFUvoxdmpX.Count; i++)
             {
                 jm = (JudgeMatrix)CFUvoxdmpX[i];
-                foreach (Shape shape in (ArrayList)LC5v2nGwQ7.Layers[itemIndex])
+                foreach (TextValuePair shape in this.frYi3XfFjL.MiddleLayWeightsResult[itemIndex])
                 {
-                    if (shape.Id != jm.ProjectTreeNode)
+                    if (shape.ShapeID != jm.UpperShapeID)
                         continue;
-                    tvpair = new TextValuePair(shape.Id, (string)shape.ConnectorText, jm.Weight);
+                    tvpair = new TextValuePair(shape.ShapeID, shape.Text, shape.Value);
                     list2.Add(tvpair);
                 }
             }
@@ -89,19 +89,19 @@ namespace AhpCtrl
             ArrayList list;
 
             if (Father != null)
-                rm = (JudgeMatrixs)Father.Matrixs;
+                rm = Father.MatrixCalculate;
             else
                 rm = CFUvoxdmpX;
-            om = (JudgeMatrix)rm.FindMatrix(OwnerProjectID);
+            om = rm.GetMatrixByShapeID(OwnerProjectID);
 
             if (tgDvRAxSs3)
                 tmp = "";
             else
-                tmp = string.Concat(JGhg49JPEky8HysFBCwd(110870), GGUpU5J0T29lfVj6wT22(), om.CalConsistencyRatio().ToString((string)JGhg49JPEky8HysFBCwd(46698)));
+                tmp = string.Concat(JGhg49JPEky8HysFBCwd(110870), GGUpU5J0T29lfVj6wT22(), om.CR.ToString((string)JGhg49JPEky8HysFBCwd(46698)));
 
             f7QSKd5N7n.Text = string.Concat(new string[]
             {
-                LC5v2nGwQ7.GetNodeText(om.ProjectTreeNode).ToString(),
+                frYi3XfFjL.GetElementName(om.UpperShapeID),
                 (string)JGhg49JPEky8HysFBCwd(34812),
                 (string)q3nNhcJ0BvkopHxaAjIV(),
                 om.CalWeightiness(tgDvRAxSs3, kcxvmeK4Ic, vtcvjKrfDo, bPxvXiH346).ToString((string)JGhg49JPEky8HysFBCwd(46698)),
@@ -109,7 +109,7 @@ namespace AhpCtrl
                 (string)svwZRIJ0d91QmRh9iL1f(),
                 kK7iM6at4F,
                 (string)KDBGvQJ0ACLUPqE6cCop(),
-                om.Weight.ToString((string)JGhg49JPEky8HysFBCwd(46698)),
+                om.WeightinessToGoal.ToString((string)JGhg49JPEky8HysFBCwd(46698)),
                 tmp,
                 (string)JGhg49JPEky8HysFBCwd(52036)
             });
@@ -117,31 +117,31 @@ namespace AhpCtrl
             h6ZSP0MZWZ.Items.Clear();
 
             list = new ArrayList(16);
-            list.Add(LC5v2nGwQ7.GetNodeText(om.ProjectTreeNode).ToString());
-            for (int j = 0; j < om.CriteriaNumber; j++)
+            list.Add(frYi3XfFjL.GetElementName(om.UpperShapeID));
+            for (int j = 0; j < om.DimenseOfMatrix; j++)
             {
-                list.Add(LC5v2nGwQ7.GetNodeText(om.GetItemTreeNode(j)).ToString());
+                list.Add(frYi3XfFjL.GetElementName(om.GetLowerShapeIDByIndex(j)));
             }
             list.Add(JGhg49JPEky8HysFBCwd(51930));
             InsertAMatrixListRow(list, true, ListRowDataType.Matrix);
 
             List<double> nums = new List<double>();
             List<string> Captions = new List<string>();
-            for (int i = 0; i < om.CriteriaNumber; i++)
+            for (int i = 0; i < om.DimenseOfMatrix; i++)
             {
                 list.Clear();
-                list.Add(LC5v2nGwQ7.GetNodeText(om.GetItemTreeNode(i)).ToString());
-                for (int j = 0; j < om.CriteriaNumber; j++)
+                list.Add(frYi3XfFjL.GetElementName(om.GetLowerShapeIDByIndex(i)));
+                for (int j = 0; j < om.DimenseOfMatrix; j++)
                 {
-                    if (Math.Abs((om.GetElement(i, j) + 1.0)) < 1e-5)
+                    if (Math.Abs((om.GetMatrixValueByIndex(i, j) + 1.0)) < 1e-5)
                         list.Add(JGhg49JPEky8HysFBCwd(51938));
                     else
-                        list.Add(om.GetElement(i, j).ToString((string)JGhg49JPEky8HysFBCwd(46698)));
+                        list.Add(om.GetMatrixValueByIndex(i, j).ToString((string)JGhg49JPEky8HysFBCwd(46698)));
                 }
-                list.Add(om.GetItemWeight(i).ToString((string)JGhg49JPEky8HysFBCwd(46698)));
+                list.Add(om.Weights[i].ToString((string)JGhg49JPEky8HysFBCwd(46698)));
                 InsertAMatrixListRow(list, false, ListRowDataType.Matrix);
-                nums.Add(om.GetItemWeight(i));
-                Captions.Add((string)LC5v2nGwQ7.GetNodeText(om.GetItemTreeNode(i)));
+                nums.Add(om.Weights[i]);
+                Captions.Add(frYi3XfFjL.GetElementName(om.GetLowerShapeIDByIndex(i)));
             }
 
             List<Color> cs = new List<Color>(nums.Count);
@@ -178,9 +178,8 @@ namespace AhpCtrl
             myPane.YAxis.Scale.Max = 1;
             myPane.YAxis.Scale.Min = 0;
             myPane.YAxis.Scale.IsVisible = true;
-            myPane.YAxis.Scale.Is129 = false;
             myPane.YAxis.MajorGrid.IsVisible = true;
-            myPane.Title.Text = UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(119508);
+            myPane.Title.Text = (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(119508);
             myPane.Title.IsVisible = false;
             myPane.XAxis.Title.Text = null;
             myPane.YAxis.Title.Text = null;
@@ -194,7 +193,7 @@ namespace AhpCtrl
             }
             myPane.XAxis.Type = ZedGraph.AxisType.Text;
             this.i6jSR5WS15.AxisChange();
-            BarItem.CreateBarLabels(myPane, false, UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(46698), true);
+            BarItem.CreateBarLabels(myPane, false, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(46698));
             this.i6jSR5WS15.Invalidate();
         }
 

@@ -7,7 +7,6 @@ using DevComponents.DotNetBar.Metro;
 
 using AhpCtrl.CalRelative;
 using AhpCtrl.Document;
-using AhpCtrl.Basic;
 
  
 
@@ -149,7 +148,7 @@ namespace AhpCtrl
                 expert = null;
                 foreach (Expert item in LC5v2nGwQ7.Experts)
                 {
-                    if (item.IsValid)
+                    if (item.Enable)
                     {
                         expert = item;
                         break;
@@ -161,7 +160,7 @@ namespace AhpCtrl
                     AhpMetroMessageBox.Show(this, "没有有效的专家", "提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                matrixs = expert.JudgeMatrixs;
+                matrixs = expert.MatrixCalculate;
             }
             else
             {
@@ -170,11 +169,11 @@ namespace AhpCtrl
 
             for (i = 0; i < matrixs.Count; i++)
             {
-                name = (string)LC5v2nGwQ7.FindIndex(matrixs[i].Id).Name;
+                name = frYi3XfFjL.GetElementName(matrixs[i].UpperShapeID);
 
                 bi = new ButtonItem();
                 bi.ButtonStyle = eButtonStyle.ImageAndText;
-                bi.Name = "btnIndex" + matrixs[i].Id.ToString();
+                bi.Name = "btnIndex" + matrixs[i].UpperShapeID.ToString();
                 bi.Text = name;
                 bi.Click += new EventHandler(IndexButtonClick);
                 bi.Checked = true;
@@ -182,7 +181,7 @@ namespace AhpCtrl
                 bi.OptionGroup = "resultGroup";
                 bi.ColorTable = eButtonColor.Flat;
                 bi.Tooltip = "indexButton";
-                bi.Tag = matrixs[i].Id;
+                bi.Tag = matrixs[i].UpperShapeID;
 
                 gZ1SVSLYXm.Items.Add(bi);
             }
@@ -222,7 +221,7 @@ namespace AhpCtrl
             for (i = 0; i < LC5v2nGwQ7.Experts.Count; i++)
             {
                 expert = (Expert)LC5v2nGwQ7.Experts[i];
-                if (!CheckNames(expert.Id))
+                if (!CheckNames(expert.ID))
                 {
                     continue;
                 }
@@ -233,7 +232,7 @@ namespace AhpCtrl
                     number = 0;
                     for (j = 0; j < LC5v2nGwQ7.Experts.Count; j++)
                     {
-                        if (((Expert)LC5v2nGwQ7.Experts[j]).IsValid != true)
+                        if (((Expert)LC5v2nGwQ7.Experts[j]).Enable != true)
                         {
                             continue;
                         }
@@ -246,11 +245,11 @@ namespace AhpCtrl
                     weight = expert.Weight;
                 }
 
-                name = expert.Id + "(" + weight.ToString("#0.0000") + ")";
+                name = expert.ID + "(" + weight.ToString("#0.0000") + ")";
 
                 bi = new ButtonItem();
                 bi.ButtonStyle = eButtonStyle.ImageAndText;
-                bi.Name = "btnExpert" + expert.Id;
+                bi.Name = "btnExpert" + expert.ID;
                 bi.Text = name;
                 bi.Click += new EventHandler(i7lvrbbCio);
                 bi.Checked = true;

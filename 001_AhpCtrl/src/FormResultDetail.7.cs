@@ -30,35 +30,35 @@ namespace AhpCtrl
 			if (askParameters)
 			{
 				FormExportParameters formExportParameters = new FormExportParameters(nfpSqprwq6.SelectedIndex);
-				formExportParameters.ExportTitle = E4oiwgZn6D;
-				formExportParameters.Remark = "";
-				formExportParameters.TableTitle = kK7iM6at4F;
-				formExportParameters.Caption = kK7iM6at4F;
-				formExportParameters.CaptionAlignment = 1;
-				formExportParameters.FooterAlignment = 1;
-				formExportParameters.ShowCaption = true;
-				formExportParameters.ShowFooter = true;
+				formExportParameters.Author = E4oiwgZn6D;
+				formExportParameters.Subject = "";
+				formExportParameters.Title = kK7iM6at4F;
+				formExportParameters.HeaderText = kK7iM6at4F;
+				formExportParameters.HeaderPos = 1;
+				formExportParameters.FooterPos = 1;
+				formExportParameters.PrintHeader = true;
+				formExportParameters.PrintFooter = true;
 				if (formExportParameters.ShowDialog() != DialogResult.OK)
 				{
 					return;
 				}
-				E4oiwgZn6D = formExportParameters.ExportTitle;
-				ijAiZl5TxJ = formExportParameters.TableTitle;
-				aEYiPn2Y9F = formExportParameters.Remark;
-				if (formExportParameters.ShowCaption)
+				E4oiwgZn6D = formExportParameters.Author;
+				ijAiZl5TxJ = formExportParameters.Title;
+				aEYiPn2Y9F = formExportParameters.Subject;
+				if (formExportParameters.PrintHeader)
 				{
 					eMginrf4vA = true;
-					iuSifHdO8Z = formExportParameters.Caption;
-					rtniUXUD1g = formExportParameters.CaptionAlignment;
+					iuSifHdO8Z = formExportParameters.HeaderText;
+					rtniUXUD1g = formExportParameters.HeaderPos;
 				}
 				else
 				{
 					eMginrf4vA = false;
 				}
-				if (formExportParameters.ShowFooter)
+				if (formExportParameters.PrintFooter)
 				{
 					GnoiDU8YaG = true;
-					rbpiNCR5Jm = formExportParameters.FooterAlignment;
+					rbpiNCR5Jm = formExportParameters.FooterPos;
 				}
 				else
 				{

@@ -9,7 +9,6 @@ using DevComponents.DotNetBar.Metro;
 using FuzzyComprehensiveEvaluation;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using MatrixInputCtrls;
 using Newtonsoft.Json;
 using Font = iTextSharp.text.Font;
 
@@ -20,13 +19,13 @@ namespace AhpCtrl
 		private void OutputPdfFile(string filePath)
 		{
 			string path = null;
-			Document document = null;
+			iTextSharp.text.Document document = null;
 			path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "temp" + DateTime.Now.Ticks.ToString() + ".png");
 			if (!this.prepareExportImg(path))
 			{
 				path = null;
 			}
-			document = new Document(getPageSize(), this.Kk5vqJkmqa, this.vWYvzH4SBW, this.zemv0wxVaR, this.uynvkgBrXr);
+			document = new iTextSharp.text.Document(getPageSize(), this.Kk5vqJkmqa, this.vWYvzH4SBW, this.zemv0wxVaR, this.uynvkgBrXr);
 			PdfWriter.GetInstance(document, new FileStream(filePath, FileMode.Create));
 			this.exportToPdf(document, path, 0);
 			if (path != null)
@@ -92,7 +91,7 @@ namespace AhpCtrl
 			return iTextSharp.text.PageSize.A4;
 		}
 
-		private void exportToPdf(Document doc, string picPath, int pos)
+		private void exportToPdf(iTextSharp.text.Document doc, string picPath, int pos)
 		{
 			try
 			{
@@ -282,7 +281,7 @@ namespace AhpCtrl
 							cell = new Cell(new Phrase(stringBuilder2.ToString(), font2));
 							if (num6 == 0 || num7 == 0)
 							{
-								cell.BackgroundColor = new iTextSharp.text.Color(this.EEgihgJgHN);
+								cell.BackgroundColor = new iTextSharp.text.BaseColor(this.EEgihgJgHN);
 							}
 							table.AddCell(cell);
 						}

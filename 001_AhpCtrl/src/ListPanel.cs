@@ -24,6 +24,7 @@ namespace AhpCtrl
 		Matrix,
 		MiddleItem,
 		BottomItem,
+		TopItem,
 		None
 	}
 	public delegate void RowSelectedEventHandler(object sender, int selectedRow);

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using FuzzyMatrixLib;
 using Netron.GraphLib;
 using OblaNex;
 using DevComponents.DotNetBar.SuperGrid;

@@ -22,8 +22,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using System.Runtime.CompilerServices;
-using MatrixInputCtrls;
-using FuzzyComprehensiveEvaluation.Models;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 

@@ -12,7 +12,6 @@ using DevComponents.DotNetBar.PopupOperator;
 using DevComponents.DotNetBar.SuperGrid.Style;
 
 using FuzzyComprehensiveEvaluation;
-using FuzzyComprehensiveEvaluation.Common;
 using NetronGraphLib;
 
 using ZedGraph;

@@ -11,7 +11,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Design;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
-using Common.PublicClass;
 using DevComponents.DotNetBar.Rendering;
 using DevComponents.DotNetBar.Controls;
 using iTextSharp.text;

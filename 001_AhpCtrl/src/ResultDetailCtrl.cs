@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Netron.GraphLib.UI;
-using FuzzyComprehensiveEvaluationForMADM;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using AhpCtrl.Document;
