@@ -23,7 +23,7 @@ namespace AhpCtrl
         public const string MatrixSaveTitle3 = "MatrixSaveTitle3";
         public const string MatrixSaveTitle4 = "MatrixSaveTitle4";
 
-        public const string PathSeparator = "\\";
+        public static readonly string PathSeparator = System.IO.Path.DirectorySeparatorChar.ToString();
         public const string PicPrefix = "AhpResult";
         public const string PicExtension = ".png";
         public const string HtmlImageFolderSuffix = "_files";

@@ -195,8 +195,11 @@ namespace AhpCtrl
 				imagePath = null;
 			}
 			iTextSharp.text.Document document = new iTextSharp.text.Document();
-			iTextSharp.text.html.HtmlWriter.GetInstance(document, new FileStream(filePath, FileMode.Create));
-			s1WvJukUoA(document, imagePath, 2);
+			using (FileStream htmlStream = new FileStream(filePath, FileMode.Create))	// the package's HtmlWriter leaves its stream open
+			{
+				iTextSharp.text.html.HtmlWriter.GetInstance(document, htmlStream);
+				s1WvJukUoA(document, imagePath, 2);
+			}
 			if (imagePath == null)
 			{
 				return;

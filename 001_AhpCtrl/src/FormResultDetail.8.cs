@@ -103,9 +103,9 @@ namespace AhpCtrl
 				doc.AddAuthor(this.E4oiwgZn6D);
 				doc.AddSubject(this.aEYiPn2Y9F);
 				StringBuilder stringBuilder = new StringBuilder();
-				int num = int.Parse(base.Text.Substring(0, 2));
-				int num2 = int.Parse(base.Text.Substring(2, 2));
-				int num3 = int.Parse(base.Text.Substring(4, 2));
+				int num = int.Parse(DateTime.Now.ToString("yyMMdd").Substring(0, 2));
+				int num2 = int.Parse(DateTime.Now.ToString("yyMMdd").Substring(2, 2));
+				int num3 = int.Parse(DateTime.Now.ToString("yyMMdd").Substring(4, 2));
 				stringBuilder.Append("创建时间：");
 				stringBuilder.Append(num.ToString());
 				stringBuilder.Append("年");

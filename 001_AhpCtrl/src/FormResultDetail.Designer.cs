@@ -197,7 +197,9 @@ namespace AhpCtrl
             this.h6ZSP0MZWZ.Height = 160;
             this.h6ZSP0MZWZ.View = View.Details;
             this.h6ZSP0MZWZ.GridLines = true;
-            this.i6jSR5WS15.Dock = DockStyle.Fill;
+            this.i6jSR5WS15.Location = new Point(0, 200);
+            this.i6jSR5WS15.Size = new Size(600, 300);
+            this.i6jSR5WS15.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.i6jSR5WS15.Name = "zedGraphControl";
             this.lZrSX7X4VL.Dock = DockStyle.Fill;
             this.lZrSX7X4VL.Name = "graphControl";

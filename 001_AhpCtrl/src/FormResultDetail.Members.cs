@@ -288,8 +288,11 @@ namespace AhpCtrl
                 imagePath = null;
             }
             iTextSharp.text.Document document = new iTextSharp.text.Document();
-            iTextSharp.text.rtf.RtfWriter2.GetInstance(document, new FileStream(filePath, FileMode.Create));
-            this.s1WvJukUoA(document, imagePath, 3);
+            using (FileStream stream = new FileStream(filePath, FileMode.Create))
+            {
+                iTextSharp.text.rtf.RtfWriter2.GetInstance(document, stream);
+                this.s1WvJukUoA(document, imagePath, 3);
+            }
             if (imagePath != null)
             {
                 File.Delete(imagePath);

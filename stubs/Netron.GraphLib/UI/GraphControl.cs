@@ -256,6 +256,23 @@ namespace Netron.GraphLib.UI
                 ps.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)Math.Max(0, Math.Min(100, quality)));
                 bmp.Save(fileName, jpeg, ps);
             }
+            SetJfifDensity(fileName, 96);
+        }
+
+        /// <summary>
+        /// Writes the screen resolution (dpi) into the JFIF header: some encoders leave it at 1:1 without units,
+        /// which readers that size pictures by dpi (spreadsheets) take as 1 dpi.
+        /// </summary>
+        private static void SetJfifDensity(string fileName, int dpi)
+        {
+            using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.ReadWrite))
+            {
+                byte[] head = new byte[18];
+                if (fs.Read(head, 0, head.Length) < head.Length || head[6] != (byte)'J' || head[7] != (byte)'F' || head[13] != 0)
+                    return;
+                fs.Seek(13, SeekOrigin.Begin);
+                fs.Write(new byte[] { 1, (byte)(dpi >> 8), (byte)dpi, (byte)(dpi >> 8), (byte)dpi }, 0, 5);
+            }
         }
 
         private RectangleF ShapesBounds()

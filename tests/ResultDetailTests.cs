@@ -1,0 +1,171 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AhpCtrl;
+using AhpCtrl.CalRelative;
+using AhpCtrl.Document;
+using Netron.GraphLib;
+using Netron.GraphLib.UI;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// 001 FormResultDetail (the result view) and its exports, on a hand-made model:
+    /// goal 1; criteria 11, 12; alternatives 21, 22; two experts of equal weight.
+    /// Expert A: 11:12 = 3 -> criteria 0.75/0.25; expert B: 11:12 = 1 -> 0.5/0.5; under 11 21:22 = 2, under 12 21:22 = 1/2.
+    /// Group result (mean of the experts' results): 21 = 13/24, 22 = 11/24; criteria 0.625/0.375.
+    /// </summary>
+    public class ResultDetailTests
+    {
+        private static JudgementMatrix Judgement(long upper, long a, long b, int relative)
+        {
+            JudgementMatrix jm = new JudgementMatrix(upper, new ArrayList { a, b });
+            jm.SetRelative(a, b, relative);
+            return jm;
+        }
+
+        private static JudgementMatrixs Matrices(int goal)
+        {
+            JudgementMatrixs jms = new JudgementMatrixs();
+            jms.AddMatrix(Judgement(1, 11, 12, goal));
+            jms.AddMatrix(Judgement(11, 21, 22, 2));
+            jms.AddMatrix(Judgement(12, 21, 22, -2));
+            return jms;
+        }
+
+        private static Shape AddShape(GraphControl g, BasicShapeType type, string tag, long id, string text, float x, float y)
+        {
+            Shape s = g.AddBasicShape(type, text, new PointF(x, y));
+            s.Tag = tag;
+            s.ShapeID = id;
+            s.Text = text;
+            return s;
+        }
+
+        private static global::AhpCtrl.AhpCtrl OpenModel()
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ahpml");
+            Doc doc = new Doc(5, -1);
+            doc.NewDoc();
+            doc.IsGroupDecision = true;
+            doc.Experts.Add(new Expert("expert A", 1, Matrices(3)));
+            doc.Experts.Add(new Expert("expert B", 1, Matrices(1)));
+            using (GraphControl g = new GraphControl())
+            {
+                Shape goal = AddShape(g, BasicShapeType.Rectangle, NodeTag.Top, 1, "goal", 150, 10);
+                Shape c1 = AddShape(g, BasicShapeType.Ellipse, NodeTag.Middle, 11, "cost", 50, 100);
+                Shape c2 = AddShape(g, BasicShapeType.Ellipse, NodeTag.Middle, 12, "quality", 250, 100);
+                Shape a1 = AddShape(g, BasicShapeType.Diamond, NodeTag.Bottom, 21, "plan A", 50, 200);
+                Shape a2 = AddShape(g, BasicShapeType.Diamond, NodeTag.Bottom, 22, "plan B", 250, 200);
+                foreach (Shape c in new[] { c1, c2 })
+                {
+                    g.AddConnection(goal.Connectors["Bottom"], c.Connectors["Top"], false);
+                    g.AddConnection(c.Connectors["Bottom"], a1.Connectors["Top"], false);
+                    g.AddConnection(c.Connectors["Bottom"], a2.Connectors["Top"], false);
+                }
+                doc.SaveFileV2(path, g);
+            }
+            global::AhpCtrl.AhpCtrl host = new global::AhpCtrl.AhpCtrl(5, -1);
+            host.Open(path);
+            File.Delete(path);
+            return host;
+        }
+
+        /// <summary>The result view as the host opens it: group decision, the experts' results aggregated.</summary>
+        private static FormResultDetail OpenResultView(global::AhpCtrl.AhpCtrl host)
+        {
+            JudgeMatrixs jms = host.CalWeighingForSubTree(1, true, false, false, -1L, null, false);
+            ArrayList eids = new ArrayList { "expert A", "expert B" };
+            FormResultDetail form = new FormResultDetail(host, host.ModelGraphic, host.MainDoc, jms, true, false, eids,
+                AggregateType.ResultAggregateGeo, false, 2, 2, 1e-5, false, -1);
+            form.Show();
+            return form;
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        private static string[] Rows(ListView list)
+        {
+            return list.Items.Cast<ListViewItem>()
+                .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+        }
+
+        [Fact]
+        public void ResultViewShowsTheWeightsTheLayersAndEachExpertsMatricesWithCr()
+        {
+            using (global::AhpCtrl.AhpCtrl host = OpenModel())
+            using (FormResultDetail form = OpenResultView(host))
+            {
+                string[] rows = Rows(Field<ListView>(form, "dLZiIZEYs7"));
+                Assert.Contains("plan A|0.5417", rows);                 // 13/24
+                Assert.Contains("plan B|0.4583", rows);                 // 11/24
+                Assert.Contains("cost|0.625", rows);                    // middle layer (format: hidden string)
+                Assert.Contains("quality|0.375", rows);
+                Assert.Contains("cost|1.0000|3.0000|0.7500", rows);     // expert A's goal matrix with its weights
+                Assert.Contains("cost|1.0000|1.0000|0.5000", rows);     // expert B's
+                ListViewGroup[] groups = Field<ListView>(form, "dLZiIZEYs7").Groups.Cast<ListViewGroup>().ToArray();
+                Assert.Contains(groups, g => g.Header.Contains("expert A") && g.Header.Contains("StrCR0.0000"));
+
+                // the experts and the matrices to choose; the first expert's goal matrix is shown with its chart
+                DevComponents.DotNetBar.ItemPanel experts = Field<DevComponents.DotNetBar.ItemPanel>(form, "AtTSSXe1cA");
+                Assert.Equal(2, experts.Items.Count);
+                string[] matrix = Rows(Field<ListView>(form, "h6ZSP0MZWZ"));
+                Assert.Equal("goal|cost|quality|", matrix[0]);
+                Assert.Equal("cost|1|3|0.75", matrix[1]);          // (format: hidden string)
+                Assert.Equal(2, Field<ZedGraph.ZedGraphControl>(form, "i6jSR5WS15").GraphPane.CurveList.Count);
+                // the diagram copy
+                Assert.Equal(5, Field<GraphControl>(form, "lZrSX7X4VL").Shapes.Count);
+            }
+        }
+
+        private static string Export(FormResultDetail form, string method, string extension)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+            form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { path });
+            return path;
+        }
+
+        [Fact]
+        public void EachExportWritesAFileWithTheResults()
+        {
+            // the PDF/RTF/HTML writer takes the font SIMHEI.TTF from the system folder (here the working folder)
+            File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", "SIMHEI.TTF", true);
+            using (global::AhpCtrl.AhpCtrl host = OpenModel())
+            using (FormResultDetail form = OpenResultView(host))
+            {
+                string xls = Export(form, "EYmvArTSai", ".xls");
+                using (FileStream fs = File.OpenRead(xls))
+                {
+                    NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
+                    string cells = string.Join("|", Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow)
+                        .Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()));
+                    Assert.Contains("plan A|0.5417", cells);
+                }
+
+                string pdf = Export(form, "exportMatrix2Pdf", ".pdf");
+                var reader = new iTextSharp.text.pdf.PdfReader(pdf);
+                Assert.True(reader.NumberOfPages >= 1);
+                reader.Close();
+
+                string html = File.ReadAllText(Export(form, "exportMatrix2Html", ".html"));
+                Assert.Contains("0.5417", html);
+
+                string txt = File.ReadAllText(Export(form, "nghvSUTGIB", ".txt"));
+                Assert.Contains("plan A", txt);
+                Assert.Contains("0.5417", txt);
+
+                string rtf = File.ReadAllText(Export(form, "eFVvvYD4KJ", ".rtf"));
+                Assert.StartsWith("{\\rtf1", rtf);
+                Assert.Contains("0.5417", rtf);
+            }
+        }
+    }
+}
