@@ -136,8 +136,22 @@ namespace Tests
         [Fact]
         public void EachExportWritesAFileWithTheResults()
         {
-            // the PDF/RTF/HTML writer takes the font SIMHEI.TTF from the system folder (here the working folder)
+            // the PDF/RTF/HTML writer takes the font SIMHEI.TTF from the system folder (under Mono: the working folder)
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
             File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", "SIMHEI.TTF", true);
+            try
+            {
+                ExportAll();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
+        private static void ExportAll()
+        {
             using (global::AhpCtrl.AhpCtrl host = OpenModel())
             using (FormResultDetail form = OpenResultView(host))
             {
