@@ -140,7 +140,6 @@ namespace AhpCtrl
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormGroupDetailSetting));
             this.buttonOK = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.checkBoxShowAllExpert = new System.Windows.Forms.CheckBox();
@@ -160,7 +159,9 @@ namespace AhpCtrl
             // 
             this.buttonOK.BackColor = System.Drawing.Color.White;
             this.buttonOK.ForeColor = System.Drawing.Color.Black;
-            resources.ApplyResources(this.buttonOK, "buttonOK");
+            this.buttonOK.Location = new System.Drawing.Point(236, 300);
+            this.buttonOK.Size = new System.Drawing.Size(80, 28);
+            this.buttonOK.Text = "确定";
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.UseVisualStyleBackColor = false;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
@@ -170,14 +171,18 @@ namespace AhpCtrl
             this.buttonCancel.BackColor = System.Drawing.Color.White;
             this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.buttonCancel.ForeColor = System.Drawing.Color.Black;
-            resources.ApplyResources(this.buttonCancel, "buttonCancel");
+            this.buttonCancel.Location = new System.Drawing.Point(326, 300);
+            this.buttonCancel.Size = new System.Drawing.Size(80, 28);
+            this.buttonCancel.Text = "取消";
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.UseVisualStyleBackColor = false;
             this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
             // 
             // checkBoxShowAllExpert
             // 
-            resources.ApplyResources(this.checkBoxShowAllExpert, "checkBoxShowAllExpert");
+            this.checkBoxShowAllExpert.Location = new System.Drawing.Point(12, 12);
+            this.checkBoxShowAllExpert.Size = new System.Drawing.Size(200, 22);
+            this.checkBoxShowAllExpert.Text = "显示全部专家";
             this.checkBoxShowAllExpert.BackColor = System.Drawing.Color.White;
             this.checkBoxShowAllExpert.Checked = true;
             this.checkBoxShowAllExpert.CheckState = System.Windows.Forms.CheckState.Checked;
@@ -191,7 +196,8 @@ namespace AhpCtrl
             this.listBoxAllExpert.BackColor = System.Drawing.Color.White;
             this.listBoxAllExpert.ForeColor = System.Drawing.Color.Black;
             this.listBoxAllExpert.FormattingEnabled = true;
-            resources.ApplyResources(this.listBoxAllExpert, "listBoxAllExpert");
+            this.listBoxAllExpert.Location = new System.Drawing.Point(10, 44);
+            this.listBoxAllExpert.Size = new System.Drawing.Size(150, 196);
             this.listBoxAllExpert.Name = "listBoxAllExpert";
             this.listBoxAllExpert.SelectionMode = System.Windows.Forms.SelectionMode.MultiSimple;
             // 
@@ -200,7 +206,8 @@ namespace AhpCtrl
             this.listBoxSelectedExpert.BackColor = System.Drawing.Color.White;
             this.listBoxSelectedExpert.ForeColor = System.Drawing.Color.Black;
             this.listBoxSelectedExpert.FormattingEnabled = true;
-            resources.ApplyResources(this.listBoxSelectedExpert, "listBoxSelectedExpert");
+            this.listBoxSelectedExpert.Location = new System.Drawing.Point(240, 44);
+            this.listBoxSelectedExpert.Size = new System.Drawing.Size(150, 196);
             this.listBoxSelectedExpert.Name = "listBoxSelectedExpert";
             this.listBoxSelectedExpert.SelectionMode = System.Windows.Forms.SelectionMode.MultiSimple;
             // 
@@ -208,7 +215,9 @@ namespace AhpCtrl
             // 
             this.buttonSelectExpert.BackColor = System.Drawing.Color.White;
             this.buttonSelectExpert.ForeColor = System.Drawing.Color.Black;
-            resources.ApplyResources(this.buttonSelectExpert, "buttonSelectExpert");
+            this.buttonSelectExpert.Location = new System.Drawing.Point(166, 60);
+            this.buttonSelectExpert.Size = new System.Drawing.Size(68, 26);
+            this.buttonSelectExpert.Text = ">";
             this.buttonSelectExpert.Name = "buttonSelectExpert";
             this.buttonSelectExpert.UseVisualStyleBackColor = false;
             this.buttonSelectExpert.Click += new System.EventHandler(this.buttonSelectExpert_Click);
@@ -217,7 +226,9 @@ namespace AhpCtrl
             // 
             this.buttonClearAllSelected.BackColor = System.Drawing.Color.White;
             this.buttonClearAllSelected.ForeColor = System.Drawing.Color.Black;
-            resources.ApplyResources(this.buttonClearAllSelected, "buttonClearAllSelected");
+            this.buttonClearAllSelected.Location = new System.Drawing.Point(166, 168);
+            this.buttonClearAllSelected.Size = new System.Drawing.Size(68, 26);
+            this.buttonClearAllSelected.Text = "<<";
             this.buttonClearAllSelected.Name = "buttonClearAllSelected";
             this.buttonClearAllSelected.UseVisualStyleBackColor = false;
             this.buttonClearAllSelected.Click += new System.EventHandler(this.buttonClearAllSelected_Click);
@@ -226,21 +237,27 @@ namespace AhpCtrl
             // 
             this.buttonRemoveSelected.BackColor = System.Drawing.Color.White;
             this.buttonRemoveSelected.ForeColor = System.Drawing.Color.Black;
-            resources.ApplyResources(this.buttonRemoveSelected, "buttonRemoveSelected");
+            this.buttonRemoveSelected.Location = new System.Drawing.Point(166, 96);
+            this.buttonRemoveSelected.Size = new System.Drawing.Size(68, 26);
+            this.buttonRemoveSelected.Text = "<";
             this.buttonRemoveSelected.Name = "buttonRemoveSelected";
             this.buttonRemoveSelected.UseVisualStyleBackColor = false;
             this.buttonRemoveSelected.Click += new System.EventHandler(this.buttonRemoveSelected_Click);
             // 
             // label1
             // 
-            resources.ApplyResources(this.label1, "label1");
+            this.label1.Location = new System.Drawing.Point(10, 22);
+            this.label1.Size = new System.Drawing.Size(150, 18);
+            this.label1.Text = "全部专家";
             this.label1.BackColor = System.Drawing.Color.White;
             this.label1.ForeColor = System.Drawing.Color.Black;
             this.label1.Name = "label1";
             // 
             // label2
             // 
-            resources.ApplyResources(this.label2, "label2");
+            this.label2.Location = new System.Drawing.Point(240, 22);
+            this.label2.Size = new System.Drawing.Size(150, 18);
+            this.label2.Text = "选中的专家";
             this.label2.BackColor = System.Drawing.Color.White;
             this.label2.ForeColor = System.Drawing.Color.Black;
             this.label2.Name = "label2";
@@ -249,7 +266,9 @@ namespace AhpCtrl
             // 
             this.buttonRemoveAll.BackColor = System.Drawing.Color.White;
             this.buttonRemoveAll.ForeColor = System.Drawing.Color.Black;
-            resources.ApplyResources(this.buttonRemoveAll, "buttonRemoveAll");
+            this.buttonRemoveAll.Location = new System.Drawing.Point(166, 132);
+            this.buttonRemoveAll.Size = new System.Drawing.Size(68, 26);
+            this.buttonRemoveAll.Text = ">>";
             this.buttonRemoveAll.Name = "buttonRemoveAll";
             this.buttonRemoveAll.UseVisualStyleBackColor = false;
             this.buttonRemoveAll.Click += new System.EventHandler(this.buttonRemoveAll_Click);
@@ -265,14 +284,17 @@ namespace AhpCtrl
             this.groupBoxSelectExpert.Controls.Add(this.buttonRemoveSelected);
             this.groupBoxSelectExpert.Controls.Add(this.buttonClearAllSelected);
             this.groupBoxSelectExpert.Controls.Add(this.buttonRemoveAll);
-            resources.ApplyResources(this.groupBoxSelectExpert, "groupBoxSelectExpert");
+            this.groupBoxSelectExpert.Location = new System.Drawing.Point(12, 40);
+            this.groupBoxSelectExpert.Size = new System.Drawing.Size(400, 250);
+            this.groupBoxSelectExpert.Text = "选择专家";
             this.groupBoxSelectExpert.ForeColor = System.Drawing.Color.Black;
             this.groupBoxSelectExpert.Name = "groupBoxSelectExpert";
             this.groupBoxSelectExpert.TabStop = false;
             // 
             // FormGroupDetailSetting
             // 
-            resources.ApplyResources(this, "$this");
+            this.ClientSize = new System.Drawing.Size(424, 340);
+            this.Text = "群组设置";
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ControlBox = false;
             this.Controls.Add(this.groupBoxSelectExpert);
