@@ -23,27 +23,27 @@ namespace AhpCtrl
             this.iBb9n9KkKo = 0;
             this.VGP9DlwBXA = 0;
             this.HwK95Fpfh7 = 0;
-            this.p4G9v6Yyh2.PrimaryGrid.Rows.Clear();
+            this.superGridControl.PrimaryGrid.Rows.Clear();
 
-            if (this.MW59ZpWPym == null || this.MW59ZpWPym.Count <= 0)
+            if (this.mExperts == null || this.mExperts.Count <= 0)
             {
                 MessageBox.Show(this, "专家集合为空！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
-            for (expertIndex = 0; expertIndex < this.MW59ZpWPym.Count; expertIndex++)
+            for (expertIndex = 0; expertIndex < this.mExperts.Count; expertIndex++)
             {
-                item = (Document.JudgementMatrixs)((Document.Expert)this.MW59ZpWPym[expertIndex]).JudgementMatrixs;
-                if (item == null || item.Count == 0)
+                item = (Document.JudgementMatrixs)((Document.Expert)this.mExperts[expertIndex]).Matrixs;
+                if (item == null || item.MatrixsCount == 0)
                 {
                     MessageBox.Show(this, "局部判断矩阵的集合出现Null值！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
                 if (expertIndex == 0)
                 {
-                    num4 = item.Count;
+                    num4 = item.MatrixsCount;
                 }
-                if (num4 != item.Count)
+                if (num4 != item.MatrixsCount)
                 {
                     MessageBox.Show(this, "各专家的局部判断矩阵个数不一致！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
@@ -51,101 +51,101 @@ namespace AhpCtrl
             }
 
             this.Cursor = Cursors.WaitCursor;
-            this.p4G9v6Yyh2.SelectionChanged -= new EventHandler<GridEventArgs>(this.Grid_SelectionChanged);
+            this.superGridControl.SelectionChanged -= new EventHandler<GridEventArgs>(this.SuperGridControl1_SelectionChanged);
 
-            item = (Document.JudgementMatrixs)((Document.Expert)this.MW59ZpWPym[0]).JudgementMatrixs;
-            if (this.hKZ9f1L24D != null)
+            item = (Document.JudgementMatrixs)((Document.Expert)this.mExperts[0]).Matrixs;
+            if (this.mExceptList != null)
             {
-                this.hKZ9f1L24D.Clear();
+                this.mExceptList.Clear();
             }
             else
             {
-                this.hKZ9f1L24D = new List<Document.ExceptDataOfMatrixItem>();
+                this.mExceptList = new List<Document.ExceptDataOfMatrixItem>();
             }
 
-            for (int matrixIndex = 0; matrixIndex < item.Count; matrixIndex++)
+            for (int matrixIndex = 0; matrixIndex < item.MatrixsCount; matrixIndex++)
             {
-                for (int i = 0; i < item[matrixIndex].RelativeImportances.Count; i++)
+                for (int i = 0; i < item[matrixIndex].RelativeMatrix.Count; i++)
                 {
-                    shapeID = item[matrixIndex].UpperID;
-                    importance = (Document.RelativeImportance)item[matrixIndex].RelativeImportances[i];
-                    item2 = this.GetExceptData(shapeID, importance);
+                    shapeID = item[matrixIndex].UpperShpaeid;
+                    importance = (Document.RelativeImportance)item[matrixIndex].RelativeMatrix[i];
+                    item2 = this.getExceptDataOfMatrixItem(shapeID, importance);
                     if (item2 != null)
                     {
-                        this.hKZ9f1L24D.Add(item2);
+                        this.mExceptList.Add(item2);
                     }
                 }
             }
 
-            if (this.WRT9REJ7au.Checked)
+            if (this.checkBoxXSolidFactor.Checked)
             {
-                this.pUM9mWZCoJ.Text = string.Concat("距离一致性过远数量:", this.iBb9n9KkKo.ToString(), " 个");
+                this.superLabel2.Text = string.Concat("距离一致性过远数量:", this.iBb9n9KkKo.ToString(), " 个");
             }
             else
             {
-                this.pUM9mWZCoJ.Text = "";
+                this.superLabel2.Text = "";
             }
 
-            if (this.m8b9j81eo7.Checked)
+            if (this.checkBoxXReset.Checked)
             {
-                this.m8b9j81eo7.Text = string.Concat("一致性", this.HwK95Fpfh7.ToString(), " 个");
+                this.checkBoxXReset.Text = string.Concat("一致性", this.HwK95Fpfh7.ToString(), " 个");
             }
             else
             {
-                this.m8b9j81eo7.Text = "一致性";
+                this.checkBoxXReset.Text = "一致性";
             }
 
-            if (this.Qrs9XQkIIS.Checked)
+            if (this.checkBoxXNotIgnore.Checked)
             {
-                this.Qrs9XQkIIS.Text = string.Concat("完整性", this.VGP9DlwBXA.ToString(), " 个");
+                this.checkBoxXNotIgnore.Text = string.Concat("完整性", this.VGP9DlwBXA.ToString(), " 个");
             }
             else
             {
-                this.Qrs9XQkIIS.Text = "完整性";
+                this.checkBoxXNotIgnore.Text = "完整性";
             }
 
             this.qw29B7dlAY = 0;
             int rowIndex = 0;
-            foreach (Document.ExceptDataOfMatrixItem data in this.hKZ9f1L24D)
+            foreach (Document.ExceptDataOfMatrixItem data in this.mExceptList)
             {
                 if (rowIndex == 0)
                 {
-                    firstRow = this.AddGridRow(data);
+                    firstRow = this.DTGel_LoadParentDates(data);
                     rowIndex++;
                 }
                 else
                 {
-                    this.AddGridRow(data);
+                    this.DTGel_LoadParentDates(data);
                 }
                 this.qw29B7dlAY++;
             }
 
-            this.p4G9v6Yyh2.PrimaryGrid.ClearSelectedRows();
-            this.p4G9v6Yyh2.PrimaryGrid.ClearSelectedCells();
+            this.superGridControl.PrimaryGrid.ClearSelectedRows();
+            this.superGridControl.PrimaryGrid.ClearSelectedCells();
             if (firstRow != null)
             {
-                this.p4G9v6Yyh2.PrimaryGrid.SetActiveRow(firstRow);
+                this.superGridControl.PrimaryGrid.SetActiveRow(firstRow);
             }
-            this.p4G9v6Yyh2.SelectionChanged += new EventHandler<GridEventArgs>(this.Grid_SelectionChanged);
+            this.superGridControl.SelectionChanged += new EventHandler<GridEventArgs>(this.SuperGridControl1_SelectionChanged);
             this.Cursor = Cursors.Default;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void EnsureRowShow(string expertID, long upperID, long shape1ID, long shape2ID)
         {
-            foreach (GridElement element in this.p4G9v6Yyh2.PrimaryGrid.Rows)
+            foreach (GridElement element in this.superGridControl.PrimaryGrid.Rows)
             {
                 GridRow row = (GridRow)element;
                 Document.ExceptDataOfMatrixItem item = row.Tag as Document.ExceptDataOfMatrixItem;
-                if (item.UpperID != upperID)
+                if (item.MatrixUpperID != upperID)
                 {
                     continue;
                 }
-                if (item.ShapeID1 != shape1ID)
+                if (item.Shape1ID != shape1ID)
                 {
                     continue;
                 }
-                if (item.ShapeID2 != shape2ID)
+                if (item.Shape2ID != shape2ID)
                 {
                     continue;
                 }
@@ -159,7 +159,7 @@ namespace AhpCtrl
         public void DrawGraph()
         {
             ButtonItem control = null;
-            foreach (object obj2 in this.RFI9TTc7jQ.SubItems)
+            foreach (object obj2 in this.itemPanel1.Items)
             {
                 ButtonItem item = (ButtonItem) obj2;
                 if (item.Checked)
@@ -169,27 +169,27 @@ namespace AhpCtrl
             }
             if (control != null)
             {
-                this.DrawGraph((long) control.Tag);
+                this.l_SelectedIDChanged((long) control.Tag);
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void DrawGraph(long upperID, long shape1ID, long shape2ID)
         {
-            foreach (object obj2 in this.RFI9TTc7jQ.SubItems)
+            foreach (object obj2 in this.itemPanel1.Items)
             {
                 ButtonItem item = (ButtonItem) obj2;
                 if (((long) item.Tag) == upperID)
                 {
                     item.Checked = true;
-                    this.ButtonItem3_Click(item, new EventArgs());
+                    this.itemShape_Click(item, new EventArgs());
                 }
                 else
                 {
                     item.Checked = false;
                 }
             }
-            foreach (object obj3 in this.fSr9iNwSHy.Tabs)
+            foreach (object obj3 in this.superTabControl.Tabs)
             {
                 SuperTabItem item2 = (SuperTabItem) obj3;
                 if ((item2.Tag as Document.RelativeImportance).ShapeID1 != shape1ID)
@@ -200,7 +200,7 @@ namespace AhpCtrl
                 {
                     continue;
                 }
-                this.fSr9iNwSHy.SelectedTab = item2;
+                this.superTabControl.SelectedTab = item2;
             }
         }
     }

@@ -30,7 +30,7 @@ namespace AhpCtrl
         private ExceptDataOfMatrixItem getExceptDataOfMatrixItem(long matrixID, RelativeImportance r)
         {
             // 取得该比较矩阵的偏差设置数据
-            double maxDeviation = (int)Mxj9tO2U8k.Value;
+            double maxDeviation = (int)doubleInputIngoreRange.Value;
 
             ExceptDataOfMatrixItem ret = null;
 
@@ -46,9 +46,9 @@ namespace AhpCtrl
             ////////////////////////////////////////////////////////////////////////////////
             // 首先找出第一个非零的有效值
             int first = 0;
-            for (; first < MW59ZpWPym.Count; first++)
+            for (; first < mExperts.Count; first++)
             {
-                value = getValue(matrixID, r, (Expert)MW59ZpWPym[first]);
+                value = GetCompareValue(matrixID, r, (Expert)mExperts[first]);
                 if (Math.Abs(value - GroupMatrixItemValue.InvalidateDoubleValue) < GroupMatrixItemValue.DoubleMinToIgnore)
                 {
                     hasInvalid = true;
@@ -61,7 +61,7 @@ namespace AhpCtrl
                 }
             }
 
-            if (first != MW59ZpWPym.Count)
+            if (first != mExperts.Count)
             {
                 if (value > 0d)
                 {
@@ -74,9 +74,9 @@ namespace AhpCtrl
 
                 ////////////////////////////////////////////////////////////////////////////////
                 // 处理方向及专家间的差值
-                for (int i = 0; i < MW59ZpWPym.Count; i++)
+                for (int i = 0; i < mExperts.Count; i++)
                 {
-                    value = getValue(matrixID, r, (Expert)MW59ZpWPym[i]);
+                    value = GetCompareValue(matrixID, r, (Expert)mExperts[i]);
 
                     if (Math.Abs(value - GroupMatrixItemValue.InvalidateDoubleValue) >= GroupMatrixItemValue.DoubleMinToIgnore)
                     {
@@ -102,9 +102,9 @@ namespace AhpCtrl
                         continue;
                     }
 
-                    for (int j = i + 1; j < MW59ZpWPym.Count; j++)
+                    for (int j = i + 1; j < mExperts.Count; j++)
                     {
-                        other = getValue(matrixID, r, (Expert)MW59ZpWPym[j]);
+                        other = GetCompareValue(matrixID, r, (Expert)mExperts[j]);
                         if (Math.Abs(other - GroupMatrixItemValue.InvalidateDoubleValue) < GroupMatrixItemValue.DoubleMinToIgnore)
                         {
                             continue;
@@ -127,9 +127,9 @@ namespace AhpCtrl
             double deviation = 0d;      // 群组标准差
             List<MatrixItemData> items = new List<MatrixItemData>();
 
-            for (int i = 0; i < MW59ZpWPym.Count; i++)
+            for (int i = 0; i < mExperts.Count; i++)
             {
-                value = getValue(matrixID, r, (Expert)MW59ZpWPym[i]);
+                value = GetCompareValue(matrixID, r, (Expert)mExperts[i]);
                 if (Math.Abs(value - GroupMatrixItemValue.InvalidateDoubleValue) >= GroupMatrixItemValue.DoubleMinToIgnore)
                 {
                     total += value;
@@ -140,9 +140,9 @@ namespace AhpCtrl
             average = (double)total / count;
 
             total = 0d;
-            for (int i = 0; i < MW59ZpWPym.Count; i++)
+            for (int i = 0; i < mExperts.Count; i++)
             {
-                value = getValue(matrixID, r, (Expert)MW59ZpWPym[i]);
+                value = GetCompareValue(matrixID, r, (Expert)mExperts[i]);
                 if (Math.Abs(value - GroupMatrixItemValue.InvalidateDoubleValue) < GroupMatrixItemValue.DoubleMinToIgnore)
                 {
                     continue;
@@ -156,38 +156,22 @@ namespace AhpCtrl
 
             ////////////////////////////////////////////////////////////////////////////////
             // 无所选异常时不返回数据
-            if (!((err >= maxDeviation && WRT9REJ7au.Checked)
-                || (hasInvalid && Qrs9XQkIIS.Checked)
-                || (isReverse && m8b9j81eo7.Checked)))
+            if (!((err >= maxDeviation && checkBoxXSolidFactor.Checked)
+                || (hasInvalid && checkBoxXNotIgnore.Checked)
+                || (isReverse && checkBoxXReset.Checked)))
             {
                 return ret;
             }
 
             ////////////////////////////////////////////////////////////////////////////////
             // 收集各专家的评判数据
-            for (int i = 0; i < MW59ZpWPym.Count; i++)
+            for (int i = 0; i < mExperts.Count; i++)
             {
-                Expert expert = (Expert)MW59ZpWPym[i];
-                string expertName = expert.ExpertName;
+                Expert expert = (Expert)mExperts[i];
+                string expertName = expert.ID;
                 double itemValue = 0d;
 
-                var judge = expert.AllJudgeData.Item(matrixID);
-                if (judge.HasValue(r.ShapeID1, r.ShapeID2))
-                {
-                    itemValue = Convert.ToDouble(judge.GetValue(r.ShapeID1, r.ShapeID2));
-                }
-                else
-                {
-                    int scaleIndex = judge.GetScaleIndex(r.ShapeID1, r.ShapeID2);
-                    if (scaleIndex != -1)
-                    {
-                        itemValue = GroupMatrixItemValue.ScaleIndexToValue(scaleIndex);
-                    }
-                    else
-                    {
-                        itemValue = GroupMatrixItemValue.InvalidateDoubleValue;
-                    }
-                }
+                itemValue = GetCompareValue(matrixID, r, expert);
 
                 OblaNexConsts consts = new OblaNexConsts();
                 Color color = consts.ColorList[i % consts.ColorList.Count];
@@ -200,19 +184,19 @@ namespace AhpCtrl
             // 异常原因
             StringBuilder sb = new StringBuilder(8);
 
-            if (err >= maxDeviation && WRT9REJ7au.Checked)
+            if (err >= maxDeviation && checkBoxXSolidFactor.Checked)
             {
                 sb.Append(String.Format(",{0}", GroupMatrixItemExceptReason.BigDiff));
                 iBb9n9KkKo++;
             }
 
-            if (hasInvalid && Qrs9XQkIIS.Checked)
+            if (hasInvalid && checkBoxXNotIgnore.Checked)
             {
                 sb.Append(String.Format(",{0}", GroupMatrixItemExceptReason.NA));
                 VGP9DlwBXA++;
             }
 
-            if (isReverse && m8b9j81eo7.Checked)
+            if (isReverse && checkBoxXReset.Checked)
             {
                 sb.Append(String.Format(",{0}", GroupMatrixItemExceptReason.InCompatible));
                 HwK95Fpfh7++;
@@ -236,20 +220,20 @@ namespace AhpCtrl
         /// <returns></returns>
         private GridRow DTGel_LoadParentDates(ExceptDataOfMatrixItem element)
         {
-            GridPanel primaryGrid = p4G9v6Yyh2.PrimaryGrid;
+            GridPanel primaryGrid = superGridControl.PrimaryGrid;
 
             List<GridCell> cells = new List<GridCell>();
             GridCell cell = null;
 
             #region 网格取值
 
-            cell = new GridCell(element.Reason);
+            cell = new GridCell(element.ExceptReason);
             cells.Add(cell);
 
-            cell = new GridCell(String.Format("{0}{1}{2}", onp9Um8yAL.GetShapeName(element.ShapeID1), DataConsts.MATRIXITEM_LinkChar, onp9Um8yAL.GetShapeName(element.ShapeID2)));
+            cell = new GridCell(String.Format("{0}{1}{2}", this.GetShapeName(element.Shape1ID), DataConsts.MATRIXITEM_LinkChar, this.GetShapeName(element.Shape2ID)));
             cells.Add(cell);
 
-            cell = new GridCell(onp9Um8yAL.GetShapeName(element.MatrixID));
+            cell = new GridCell(this.GetShapeName(element.MatrixUpperID));
             cells.Add(cell);
 
             Double fv = element.MaxDiff;
@@ -257,12 +241,12 @@ namespace AhpCtrl
             cell.CellStyles.Default.Alignment = Alignment.MiddleCenter;
             cells.Add(cell);
 
-            fv = element.Average;
+            fv = element.Avg;
             cell = new GridCell(fv.ToString("0.000000"));
             cell.CellStyles.Default.Alignment = Alignment.MiddleCenter;
             cells.Add(cell);
 
-            fv = element.StdDeviation;
+            fv = element.Std;
             cell = new GridCell(fv.ToString("0.000000"));
             cell.CellStyles.Default.Alignment = Alignment.MiddleCenter;
             cells.Add(cell);
@@ -291,9 +275,9 @@ namespace AhpCtrl
             panel.ClearAll();
 
             WhN93opAFd = 0;
-            for (int i = 0; i < MW59ZpWPym.Count; i++)
+            for (int i = 0; i < mExperts.Count; i++)
             {
-                DTGel_LoadChildDates(panel, (Expert)MW59ZpWPym[i], element.MatrixID, element.ShapeID1, element.ShapeID2, i);
+                CreateParamDataGridRow(panel, (Expert)mExperts[i], element.MatrixUpperID, element.Shape1ID, element.Shape2ID, i);
                 WhN93opAFd++;
             }
 

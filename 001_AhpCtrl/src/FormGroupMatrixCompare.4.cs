@@ -10,8 +10,6 @@ using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.DotNetBar.SuperGrid.Style;
 using DevComponents.Editors;
 using FuzzyComprehensiveEvaluation;
-using LuaInterface;
-using NetronGraphLib;
 using Newtonsoft.Json;
 
 namespace AhpCtrl {
@@ -22,21 +20,21 @@ namespace AhpCtrl {
             Cells = new List<GridCell>();
             OblaNexConsts constDef = new OblaNexConsts();
             row = null;
-            GridCell cell = new GridCell(expert.Name);
+            GridCell cell = new GridCell(expert.ID);
             Cells.Add(cell);
             string strContent;
-            if (expert.GetJM(shapeId1).Exists(shapeId2, rowid)) {
-                strContent = Convert.ToDouble(expert.GetJM(shapeId1).GetValue(shapeId2, rowid)).ToString("F4");
-                strContent += "(" + expert.GetJM(shapeId1).GetValue(shapeId2, rowid) + ")";
+            if (expert.Matrixs.GetMatrixByUpperShapeID(shapeId1).GetIsDirectValue(shapeId2, rowid)) {
+                strContent = Common.CommonStaticCalc.Str2Double(expert.Matrixs.GetMatrixByUpperShapeID(shapeId1).GetRelativeValueDirect(shapeId2, rowid)).ToString("F4");
+                strContent += "(" + expert.Matrixs.GetMatrixByUpperShapeID(shapeId1).GetRelativeValueDirect(shapeId2, rowid) + ")";
             }
             else {
-                int iValue = expert.GetJM(shapeId1).WitchRowValue(shapeId2, rowid);
+                int iValue = expert.Matrixs.GetMatrixByUpperShapeID(shapeId1).GetRelative(shapeId2, rowid);
                 if (iValue == -1) {
                     strContent = "不重要";
                 }
                 else {
-                    strContent = RelativeImportance.GetImportanceValue(iValue).ToString("F4");
-                    strContent += "(" + ONg948uWY3(iValue) + ")";
+                    strContent = Common.CommonStaticCalc.GetDoubleByIntValue(iValue).ToString("F4");
+                    strContent += "(" + expert.Matrixs.GetMatrixByUpperShapeID(shapeId1).GetRelativeNoType(shapeId2, rowid) + ")";
                 }
             }
             cell = new GridCell(strContent);
@@ -92,13 +90,13 @@ namespace AhpCtrl {
             JudgementMatrix matrix;
             double value;
             int rowValue;
-            matrix = (JudgementMatrix)expert.GetJM(targetId);
-            if (!matrix.Exists(importance.ShapeID1, importance.ShapeID2)) {
-                rowValue = matrix.WitchRowValue(importance.ShapeID1, importance.ShapeID2);
+            matrix = (JudgementMatrix)expert.Matrixs.GetMatrixByUpperShapeID(targetId);
+            if (!matrix.GetIsDirectValue(importance.ShapeID1, importance.ShapeID2)) {
+                rowValue = matrix.GetRelative(importance.ShapeID1, importance.ShapeID2);
                 value = ConvertValue(rowValue);
             }
             else {
-                value = (double)matrix.GetValue(importance.ShapeID1, importance.ShapeID2);
+                value = Common.CommonStaticCalc.Str2Double(matrix.GetRelativeValueDirect(importance.ShapeID1, importance.ShapeID2));
             }
             return value;
         }
@@ -115,20 +113,20 @@ namespace AhpCtrl {
             LabelItem labelExpert = null;
             int iIndex = 0;
             OblaNexConsts constDef = new OblaNexConsts();
-            foreach (Expert i in MW59ZpWPym) {
+            foreach (Expert i in mExperts) {
                 labelExpert = new LabelItem();
                 labelExpert.BorderType = eBorderType.Sunken;
-                labelExpert.Name = "Expert" + i.Name;
+                labelExpert.Name = "Expert" + i.ID;
                 labelExpert.Description = "专家";
-                labelExpert.Text = i.Name;
+                labelExpert.Text = i.ID;
                 labelExpert.PaddingLeft = 3;
-                labelExpert.Click += new EventHandler(L83eW0AQ4i);
-                labelExpert.MouseEnter += new EventHandler(lbxeCrWMYC);
-                labelExpert.MouseLeave += new EventHandler(WN3eJEL3CR);
+                labelExpert.Click += new EventHandler(labelItemGlobalXiShu_Click);
+                labelExpert.MouseEnter += new EventHandler(labelItemGlobalXiShu_MouseEnter);
+                labelExpert.MouseLeave += new EventHandler(labelItemGlobalXiShu_MouseLeave);
                 labelExpert.Category = "专家";
                 labelExpert.Tag = i;
                 labelExpert.BackColor = constDef.ColorList[iIndex % constDef.ColorList.Count];
-                r9Q9eBRuwU.Items.Add(labelExpert);
+                itemPanelStatus.Items.Add(labelExpert);
                 iIndex++;
             }
         }
@@ -136,20 +134,20 @@ namespace AhpCtrl {
             ButtonItem buttonForDisplay = null;
             string strTargetName = null;
             int iIndex = 0;
-            while (iIndex < ((Expert)MW59ZpWPym[0]).JudgementMatrices.Count) {
-                strTargetName = onp9Um8yAL.GetTargetName(((Expert)MW59ZpWPym[0]).JudgementMatrices[iIndex].ID);
+            while (iIndex < ((Expert)mExperts[0]).Matrixs.MatrixsCount) {
+                strTargetName = this.GetShapeName(((Expert)mExperts[0]).Matrixs[iIndex].UpperShpaeid);
                 buttonForDisplay = new ButtonItem();
                 buttonForDisplay.ButtonStyle = eButtonStyle.ImageAndText;
-                buttonForDisplay.Name = "btnTarget" + ((Expert)MW59ZpWPym[0]).JudgementMatrices[iIndex].ID.ToString();
+                buttonForDisplay.Name = "btnTarget" + ((Expert)mExperts[0]).Matrixs[iIndex].UpperShpaeid.ToString();
                 buttonForDisplay.Text = strTargetName;
-                buttonForDisplay.Click += new EventHandler(P4HevWSsKZ);
+                buttonForDisplay.Click += new EventHandler(itemShape_Click);
                 buttonForDisplay.AutoCheckOnClick = true;
                 buttonForDisplay.ButtonStyle = eButtonStyle.ImageAndText;
                 buttonForDisplay.OptionGroup = "TargetGroup";
                 buttonForDisplay.ColorTable = eButtonColor.Flat;
                 buttonForDisplay.Tooltip = "判断矩阵";
-                buttonForDisplay.Tag = ((Expert)MW59ZpWPym[0]).JudgementMatrices[iIndex].ID;
-                RFI9TTc7jQ.Items.Add(buttonForDisplay);
+                buttonForDisplay.Tag = ((Expert)mExperts[0]).Matrixs[iIndex].UpperShpaeid;
+                itemPanel1.Items.Add(buttonForDisplay);
                 iIndex++;
             }
         }

@@ -15,57 +15,39 @@ namespace AhpCtrl
     {
         private void l_SelectedIDChanged(long selectedID)
         {
-            if (fSr9iNwSHy.SelectedTab == null)
+            if (superTabControl.SelectedTab == null)
                 return;
-            if (fSr9iNwSHy.SelectedTab.Tag == null)
+            if (superTabControl.SelectedTab.Tag == null)
                 return;
-            RelativeImportance item = fSr9iNwSHy.SelectedTab.Tag as RelativeImportance;
+            RelativeImportance item = superTabControl.SelectedTab.Tag as RelativeImportance;
             long id1 = item.ShapeID1;
             long id2;
             id2 = item.ShapeID2;
             List<double> LstResult = new List<double>();
             List<string> LstName = new List<string>();
             List<Color> LstColor = new List<Color>();
-            foreach (LabelItem labelItem in r9Q9eBRuwU.Items)
+            foreach (LabelItem labelItem in itemPanelStatus.Items)
             {
                 if (labelItem.Name == "labelItemTitle")
                     continue;
                 Expert expert = labelItem.Tag as Expert;
-                JudgementMatrix judgementMatrix = expert.LstJudgementMatrices.FirstOrDefault(i => i.ID == selectedID);
-                double d = default(double);
-                string text;
-                if (judgementMatrix.HasJudgementValue(id1, id2))
-                {
-                    string value = (string)judgementMatrix.GetJudgementValue(id1, id2);
-                    d = util.ToScaleValue(util.ToDouble(value));
-                    double ratio = util.ToDouble(value);
-                    text = ratio.ToString("0.###") + ";" + value + ";";
-                }
+                JudgementMatrix judgementMatrix = expert.Matrixs.GetMatrixByUpperShapeID(selectedID);
+                double d = GetCompareValue(selectedID, item, expert);
+                string text = null;
+                if (Math.Abs(d - GroupMatrixItemValue.InvalidateDoubleValue) < GroupMatrixItemValue.DoubleMinToIgnore)
+                    d = 0d;
                 else
-                {
-                    int num = judgementMatrix.CheckPair(id1, id2);
-                    if (num != -1)
-                    {
-                        d = util.ToScaleValue(util.ToDouble(num));
-                        double ratio = util.ToDouble(num);
-                        text = ratio.ToString("0.###") + ";" + R(num) + ";";
-                    }
-                    else
-                    {
-                        d = 0d;
-                        text = null;
-                    }
-                }
+                    text = judgementMatrix.GetRelativeNoType(id1, id2) + ";";
                 LstResult.Add(d);
-                LstName.Add(expert.Name + ":" + text);
+                LstName.Add(expert.ID + ":" + text);
                 LstColor.Add(labelItem.ForeColor);
             }
-            DrawPicture(onp9Um8yAL.GetShapeName(selectedID), onp9Um8yAL.GetShapeName(id1), onp9Um8yAL.GetShapeName(id2), LstResult, LstName, LstColor);
+            DrawPicture(this.GetShapeName(selectedID), this.GetShapeName(id1), this.GetShapeName(id2), LstResult, LstName, LstColor);
         }
 
         private int GetRI(string pName)
         {
-            double value = util.ToDouble(pName.Trim());
+            double value = Common.CommonStaticCalc.Str2Double(pName.Trim());
             if (value < 0.118)
                 return -9;
             else if (value < 0.133)
@@ -152,22 +134,21 @@ namespace AhpCtrl
         /// </summary>
         private void DrawPicture(string pDocumentName, String pObjectiveName, String pCriteriaPairName, List<double> pLstResult, List<String> pLstName, List<Color> pLstColor)
         {
-            GraphPane pane = s989s9rNiP.GraphPane;
+            GraphPane pane = zedGraphControl.GraphPane;
 
-            s989s9rNiP.IsShowPointValues = true;
-            s989s9rNiP.PointValueEvent += new ZedGraphControl.PointValueHandler(myPointValueHandler);
-            s989s9rNiP.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(ZedGraph_ContextMenuBuilder);
+            zedGraphControl.IsShowPointValues = true;
+            zedGraphControl.PointValueEvent += new ZedGraphControl.PointValueHandler(OverfillText);
+            zedGraphControl.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(SetContextMenu);
 
             pane.Chart.Fill = new Fill(Color.White, Color.LightGray, 45.0f);
 
-            s989s9rNiP.ZoomOutAll(pane);
+            zedGraphControl.ZoomOutAll(pane);
             pane.CurveList.Clear();
             pane.GraphObjList.Clear();
 
             pane.YAxis.Scale.Max = 8.0;
             pane.YAxis.Scale.Min = -8.0;
             pane.YAxis.Scale.IsVisible = true;
-            pane.YAxis.Scale.Is129 = true;
             pane.YAxis.MajorGrid.IsVisible = true;
             pane.Title.Text = "";
             pane.XAxis.Title.Text = null;
@@ -189,8 +170,8 @@ namespace AhpCtrl
             pane.XAxis.Type = AxisType.Text;
 
             // Calculate the Axis Scale Ranges
-            s989s9rNiP.AxisChange();
-            s989s9rNiP.Invalidate();
+            zedGraphControl.AxisChange();
+            zedGraphControl.Invalidate();
         }
 
         private void ApplyLanguage()
@@ -198,68 +179,68 @@ namespace AhpCtrl
             string language = Thread.CurrentThread.CurrentUICulture.Name;
             if (language == "en-US")
             {
-                iTK9yGbeAh.HeaderText = "No.";
-                iTK9yGbeAh.ToolTip = "No.";
-                bdR9buQoLO.HeaderText = "Expert";
-                bdR9buQoLO.ToolTip = "Expert";
-                wxG90TSydG.HeaderText = "Weight";
-                wxG90TSydG.ToolTip = "Weight";
-                Wum9knns0x.HeaderText = "Judgement";
-                Wum9knns0x.ToolTip = "Judgement value";
-                Ewl9q1hf4g.HeaderText = "Scale";
-                Ewl9q1hf4g.ToolTip = "Scale value";
-                N8J9znNOjl.HeaderText = "Deviation";
-                N8J9znNOjl.ToolTip = "Deviation from group";
-                Hwl9c2FgNv.OffText = "Value";
-                Hwl9c2FgNv.OnText = "Scale";
-                Hwl9c2FgNv.Tooltip = "Show scale";
-                lEO9uHpvoD.OffText = "Hide";
-                lEO9uHpvoD.OnText = "Show";
-                lEO9uHpvoD.Tooltip = "Show legend";
-                n6M9G8c4Iv.Text = "Export";
-                YFL9QQtuQx.Text = "Print";
-                YFL9QQtuQx.Tooltip = "Print chart";
-                dCX9rkuA29.Text = "Previous";
-                uKf9YNV22u.Text = "Next";
-                Qrs9XQkIIS.Text = "Bar chart";
-                m8b9j81eo7.Text = "Line chart";
-                pUM9mWZCoJ.Text = "Chart type:";
-                WRT9REJ7au.Text = "Table";
-                Phl925xAr6.Text = "Chart";
-                nbJ9Fff420.Text = "Details";
+                gridColumnId.HeaderText = "No.";
+                gridColumnId.ToolTip = "No.";
+                gridColumnShape.HeaderText = "Expert";
+                gridColumnShape.ToolTip = "Expert";
+                gridColumnLmax.HeaderText = "Weight";
+                gridColumnLmax.ToolTip = "Weight";
+                gridColumnCI.HeaderText = "Judgement";
+                gridColumnCI.ToolTip = "Judgement value";
+                gridColumnRI.HeaderText = "Scale";
+                gridColumnRI.ToolTip = "Scale value";
+                gridColumnCR.HeaderText = "Deviation";
+                gridColumnCR.ToolTip = "Deviation from group";
+                switchButtonItemMagnetics.OffText = "Value";
+                switchButtonItemMagnetics.OnText = "Scale";
+                switchButtonItemMagnetics.Tooltip = "Show scale";
+                switchButtonItem1.OffText = "Hide";
+                switchButtonItem1.OnText = "Show";
+                switchButtonItem1.Tooltip = "Show legend";
+                panelExBlur.Text = "Export";
+                btnHelp.Text = "Print";
+                btnHelp.Tooltip = "Print chart";
+                btnCompareAllShape.Text = "Previous";
+                btnShowBlurInconsist.Text = "Next";
+                checkBoxXNotIgnore.Text = "Bar chart";
+                checkBoxXReset.Text = "Line chart";
+                superLabel2.Text = "Chart type:";
+                checkBoxXSolidFactor.Text = "Table";
+                btnRefreshAll.Text = "Chart";
+                itemIntensityRelative.Text = "Details";
                 this.Text = "Group judgement matrix comparison";
             }
             else
             {
-                iTK9yGbeAh.HeaderText = "序号";
-                iTK9yGbeAh.ToolTip = "序号";
-                bdR9buQoLO.HeaderText = "专家";
-                bdR9buQoLO.ToolTip = "专家";
-                wxG90TSydG.HeaderText = "权重";
-                wxG90TSydG.ToolTip = "权重";
-                Wum9knns0x.HeaderText = "判断值";
-                Wum9knns0x.ToolTip = "判断矩阵值";
-                Ewl9q1hf4g.HeaderText = "标度";
-                Ewl9q1hf4g.ToolTip = "标度值";
-                N8J9znNOjl.HeaderText = "偏差";
-                N8J9znNOjl.ToolTip = "与群体的偏差";
-                Hwl9c2FgNv.OffText = "数值";
-                Hwl9c2FgNv.OnText = "标度";
-                Hwl9c2FgNv.Tooltip = "显示标度";
-                lEO9uHpvoD.OffText = "隐藏";
-                lEO9uHpvoD.OnText = "显示";
-                lEO9uHpvoD.Tooltip = "显示图例";
-                n6M9G8c4Iv.Text = "导出";
-                YFL9QQtuQx.Text = "打印";
-                YFL9QQtuQx.Tooltip = "打印图表";
-                dCX9rkuA29.Text = "上一个";
-                uKf9YNV22u.Text = "下一个";
-                Qrs9XQkIIS.Text = "柱状图";
-                m8b9j81eo7.Text = "折线图";
-                pUM9mWZCoJ.Text = "图表类型：";
-                WRT9REJ7au.Text = "表格";
-                Phl925xAr6.Text = "图表";
-                nbJ9Fff420.Text = "详细";
+                gridColumnId.HeaderText = "序号";
+                gridColumnId.ToolTip = "序号";
+                gridColumnShape.HeaderText = "专家";
+                gridColumnShape.ToolTip = "专家";
+                gridColumnLmax.HeaderText = "权重";
+                gridColumnLmax.ToolTip = "权重";
+                gridColumnCI.HeaderText = "判断值";
+                gridColumnCI.ToolTip = "判断矩阵值";
+                gridColumnRI.HeaderText = "标度";
+                gridColumnRI.ToolTip = "标度值";
+                gridColumnCR.HeaderText = "偏差";
+                gridColumnCR.ToolTip = "与群体的偏差";
+                switchButtonItemMagnetics.OffText = "数值";
+                switchButtonItemMagnetics.OnText = "标度";
+                switchButtonItemMagnetics.Tooltip = "显示标度";
+                switchButtonItem1.OffText = "隐藏";
+                switchButtonItem1.OnText = "显示";
+                switchButtonItem1.Tooltip = "显示图例";
+                panelExBlur.Text = "导出";
+                btnHelp.Text = "打印";
+                btnHelp.Tooltip = "打印图表";
+                btnCompareAllShape.Text = "上一个";
+                btnShowBlurInconsist.Text = "下一个";
+                checkBoxXNotIgnore.Text = "柱状图";
+                checkBoxXReset.Text = "折线图";
+                superLabel2.Text = "图表类型：";
+                checkBoxXSolidFactor.Text = "表格";
+                btnRefreshAll.Text = "图表";
+                itemIntensityRelative.Text = "详细";
                 this.Text = "群判断矩阵比较";
             }
         }

@@ -13,9 +13,9 @@ namespace AhpCtrl
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (EGy91N7Vcv != null))
+            if (disposing && (components != null))
             {
-                EGy91N7Vcv.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -1,21 +1,11 @@
 using System;
 using System.Collections;
 using System.Windows.Forms;
-using AhpCtrl.Business;
-using AhpCtrl.Common;
-using AhpCtrl.Entity;
-using AhpCtrl.View;
-using ClusterEvaluation.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.Metro;
 using DevComponents.DotNetBar.SuperGrid;
 using DevComponents.Tree;
-using FuzzyComprehensiveEvaluation.Business;
-using FuzzyComprehensiveEvaluation.Entity;
-using NetronGraphLib;
-using MatrixDataView = AhpCtrl.MatrixInput.MatrixDataView;
-using Stack = AhpCtrl.Common.Stack;
 
 namespace AhpCtrl
 {
@@ -24,6 +14,16 @@ namespace AhpCtrl
     /// </summary>
     public partial class FormGroupMatrixCompare : MetroForm
     {
+        /// <summary>
+        /// 磁性吸附线状态变化事件的委托
+        /// </summary>
+        public delegate void MagneticStateChanged(object sender, MagneticStateChangedEventArgs e);
+
+        /// <summary>
+        /// 专家评判矩阵网格选中行变化事件的委托
+        /// </summary>
+        public delegate void ExpertGridRowSelectChanged(object sender, ExpertGridRowSelectChangedEventArgs e);
+
         /// <summary>
         /// 磁性吸附线状态变化事件
         /// </summary>

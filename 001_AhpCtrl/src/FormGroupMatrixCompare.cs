@@ -34,7 +34,7 @@ namespace AhpCtrl
 				OnExpertGridRowSelectChanged(this, new ExpertGridRowSelectChangedEventArgs(groupNumber, shape));
 		}
 		/// <summary>  决策文档 </summary>
-		private AhpCtrl.Document.Doc mDocument;
+		private global::AhpCtrl.Document.Doc mDocument;
 		/// <summary>  专家列表 </summary>
 		private ArrayList mExperts;
 		/// <summary>  可以使用的存储矩阵单元格的数据列表 </summary>
@@ -107,14 +107,14 @@ namespace AhpCtrl
 		/// <summary>
 		/// 初始化一个FormGroupMatrixCompare新实例
 		/// </summary>
-		public FormGroupMatrixCompare( AhpCtrl.Document.Doc doc )
+		public FormGroupMatrixCompare( global::AhpCtrl.Document.Doc doc )
 		{
 			InitializeComponent();
 			InitializeControls();
 			mDocument = doc;
 			if( doc != null )
 			{
-				mExperts = doc.Data.Experts;
+				mExperts = doc.Experts;
 			}
 			else
 				mExperts = null;
@@ -126,8 +126,8 @@ namespace AhpCtrl
 			GridPanel panel = superGridControl.PrimaryGrid;
 			panel.ReadOnly = true;
 			panel.ShowRowGridIndex = true;
-			LoadShapeItems();
-			LoadStatusItems();
+			FormGroupMatrixCompareBase();
+			CreateItemMenu();
 			InitGlobalGrid();
 			((ButtonItem)itemPanel1.Items[0]).Checked = true;
 			itemShape_Click(itemPanel1.Items[0], new EventArgs());
@@ -164,14 +164,14 @@ namespace AhpCtrl
 		private void itemShape_Click(object sender, EventArgs e)
 		{
 			long shapeId = (long)((ButtonItem)sender).Tag;
-			IEnumerable relatives = ((Expert)mExperts[0]).ShapeMatrices[shapeId].RelativeImportances;
+			IEnumerable relatives = ((Expert)mExperts[0]).Matrixs.GetMatrixByUpperShapeID(shapeId).RelativeMatrix;
 			SuspendLayout();
 			ignore = true;
 			superTabControl.Tabs.Clear();
 			ignore = false;
 			foreach (RelativeImportance relative in relatives)
 			{
-				string text = mDocument.FindShape(relative.ShapeID1).Text + "[separator]" + mDocument.FindShape(relative.ShapeID2).Text;
+				string text = GetShapeName(relative.ShapeID1) + "[separator]" + GetShapeName(relative.ShapeID2);
 				SuperTabControlPanel tabPanel = new SuperTabControlPanel();
 				SuperTabItem tabItem = new SuperTabItem();
 				tabItem.Tag = relative;
@@ -192,7 +192,7 @@ namespace AhpCtrl
 			ResumeLayout();
 			superTabControl.SelectedTab = superTabControl.Tabs[0] as SuperTabItem;
 			superTabControl.Refresh();
-			LoadShapeMatrix(shapeId);
+			l_SelectedIDChanged(shapeId);
 		}
 
 		private void itemMagnetics_Click( object sender, EventArgs e )

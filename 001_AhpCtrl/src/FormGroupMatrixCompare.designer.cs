@@ -37,18 +37,18 @@ namespace AhpCtrl
                     GridRow activeRow = e.GridPanel.ActiveRow as GridRow;
                     long expertCheckDocId = (long)activeRow.Tag;
                     string expertName = activeRow.Cells[0].Value.ToString();
-                    ShowExpertMatrix(expertCheckDocId, expertName);
+                    DrawGraph();
 
-                    foreach (GridRow row in p4G9v6Yyh2.PrimaryGrid.Rows)
+                    foreach (GridRow row in superGridControl.PrimaryGrid.Rows)
                     {
                         if (!row.Expanded)
                             continue;
 
                         if (row != e.GridPanel.Parent)
                         {
-                            p4G9v6Yyh2.SelectionChanged -= new EventHandler<GridEventArgs>(SuperGridControl1_SelectionChanged);
+                            superGridControl.SelectionChanged -= new EventHandler<GridEventArgs>(SuperGridControl1_SelectionChanged);
                             row.Expanded = false;
-                            p4G9v6Yyh2.SelectionChanged += new EventHandler<GridEventArgs>(SuperGridControl1_SelectionChanged);
+                            superGridControl.SelectionChanged += new EventHandler<GridEventArgs>(SuperGridControl1_SelectionChanged);
                         }
                         else
                         {
@@ -72,12 +72,12 @@ namespace AhpCtrl
 
             Document.ExceptDataOfMatrixItem rank = (e.GridPanel.ActiveRow as GridRow).Tag as Document.ExceptDataOfMatrixItem;
 
-            foreach (ButtonItem btn in RFI9TTc7jQ.Items)
+            foreach (ButtonItem btn in itemPanel1.Items)
             {
-                if ((long)btn.Tag == rank.ExpertID)
+                if ((long)btn.Tag == rank.MatrixUpperID)
                 {
                     btn.Checked = true;
-                    cobExpert_SelectIndexChanged(btn, new EventArgs());
+                    itemShape_Click(btn, new EventArgs());
                     break;
                 }
 
@@ -85,15 +85,15 @@ namespace AhpCtrl
             }
 
             Document.RelativeImportance importance = null;
-            foreach (SuperTabItem item in fSr9iNwSHy.Tabs)
+            foreach (SuperTabItem item in superTabControl.Tabs)
             {
                 importance = item.Tag as Document.RelativeImportance;
-                if (importance.ShapeID1 != rank.ShapeID1)
+                if (importance.ShapeID1 != rank.Shape1ID)
                     continue;
 
-                if (importance.ShapeID2 == rank.ShapeID2)
+                if (importance.ShapeID2 == rank.Shape2ID)
                 {
-                    fSr9iNwSHy.SelectedTab = item;
+                    superTabControl.SelectedTab = item;
                     return;
                 }
             }
@@ -103,7 +103,7 @@ namespace AhpCtrl
         {
             GridPanel panel = (GridPanel)((GridRow)e.GridContainer).Rows[0].GridPanel;
 
-            this.p4G9v6Yyh2.SelectionChanged -= new EventHandler<GridEventArgs>(SuperGridControl1_SelectionChanged);
+            this.superGridControl.SelectionChanged -= new EventHandler<GridEventArgs>(SuperGridControl1_SelectionChanged);
 
             panel.ClearAll();
 
@@ -112,12 +112,12 @@ namespace AhpCtrl
 
             panel.ExpandAll();
 
-            this.p4G9v6Yyh2.SelectionChanged += new EventHandler<GridEventArgs>(SuperGridControl1_SelectionChanged);
+            this.superGridControl.SelectionChanged += new EventHandler<GridEventArgs>(SuperGridControl1_SelectionChanged);
         }
 
         private void superTabStrip1_SelectedTabChanged(object sender, DevComponents.DotNetBar.SuperTabStripSelectedTabChangedEventArgs e)
         {
-            if (TPj9dY3Fq5)
+            if (ignore)
                 return;
 
             DrawGraph();
@@ -152,20 +152,19 @@ namespace AhpCtrl
 
         private string OverfillText(ZedGraphControl control, GraphPane pane, CurveItem curve, int iPt)
         {
-            SetCurveTag(curve, iPt);
             return curve.Tag.ToString();
         }
 
         private void bntShowDetail_Click(object sender, EventArgs e)
         {
-            if (lEO9uHpvoD.Value)
+            if (switchButtonItem1.Value)
             {
-                n6M9G8c4Iv.Visible = false;
+                panelExBlur.Visible = false;
                 Cu09Io3J71 = true;
             }
             else
             {
-                n6M9G8c4Iv.Visible = true;
+                panelExBlur.Visible = true;
                 Cu09Io3J71 = false;
             }
         }
