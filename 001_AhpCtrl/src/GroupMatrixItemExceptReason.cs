@@ -4,8 +4,8 @@ namespace AhpCtrl
 {
     public class GroupMatrixItemExceptReason
     {
-        public static String BigDiff;
-        public static String NA;
-        public static String InCompatible;
+        public static String BigDiff = "BigDiff";
+        public static String NA = "NA";
+        public static String InCompatible = "InCompatible";
     };
 }
