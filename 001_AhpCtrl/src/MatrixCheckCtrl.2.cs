@@ -6,11 +6,7 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.Schedule;
-using DevComponents.Schedule.Model;
 using DevComponents.Instrumentation;
-using NetronGraphLib;
-using AhpLib;
 #endregion
 
 namespace AhpCtrl

@@ -237,7 +237,7 @@ namespace AhpCtrl
             acc = new OblaNex.OblaNexConsts();
             for (i = 0; i < drawSizeList.Count; i++)
             {
-                drawColorsList.Add(acc.ColorList[i % acc.ColorList.Length]);
+                drawColorsList.Add(acc.ColorList[i % acc.ColorList.Count]);
             }
 
             #endregion

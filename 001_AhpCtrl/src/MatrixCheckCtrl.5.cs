@@ -6,7 +6,6 @@ using System.ComponentModel;
 using DevComponents.DotNetBar;
 using AhpCtrl.Document;
 using AhpCtrl.CalRelative;
-using Common.Utils;
 
 namespace AhpCtrl
 {

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using AhpCtrl.Document;
 using AhpCtrl.CalRelative;
-using AhpCtrl.Xml;
-using AhpCtrl.RichTextPanel;
 using Netron.GraphLib;
 
 namespace AhpCtrl
@@ -31,9 +29,9 @@ namespace AhpCtrl
             long egs = (long)this.RhFOHQ3fO1.SelectedItem.Tag;
 
             //根据专家Id,获取专家对象
-            foreach (Expert exp in this.X9Z4HJD3cE.ExpertsCollection)
+            foreach (Expert exp in this.X9Z4HJD3cE.Experts)
             {
-                if (exp.ExpertSortNumber == egs)
+                if (exp.IDNum == egs)
                 {
                     ex = exp;
                     break;
@@ -52,7 +50,7 @@ namespace AhpCtrl
             {
                 (this.HWxO53vDL7.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
                 MatrixCheckResult mcResult = (this.HWxO53vDL7.Items[0] as DevComponents.DotNetBar.ButtonItem).Tag as MatrixCheckResult;
-                this.VshKkKSHIN(mcResult, false);
+                this.ShowMatrixCheckResult(mcResult, false);
             }
         }
 
@@ -68,13 +66,13 @@ namespace AhpCtrl
             if (!isGroup)
                 this.WBF436W6mBsKohaUXe5(this.HWxO53vDL7.Items);
 
-            modeljudgematrixs = ex.JudgeMatrixs;
+            modeljudgematrixs = ex.MatrixCalculate;
             if (modeljudgematrixs == null)
                 return;
 
             for (int nCount = 0; nCount < modeljudgematrixs.Count; nCount++)
             {
-                if (modeljudgematrixs[nCount].mDimension == 0)
+                if (modeljudgematrixs[nCount].DimenseOfMatrix == 0)
                     continue;
 
                 //与判断矩阵相关的检验结果
@@ -83,10 +81,10 @@ namespace AhpCtrl
                 {
                     if (this.koK4gwUaHa)
                     {
-                        if (result.mExpertSortNumber != ex.ExpertSortNumber)
+                        if (result.ExpertId != ex.IDNum)
                             continue;
                     }
-                    if (result.mMatrixIndex != modeljudgematrixs[nCount].GetIndex())
+                    if (result.MatrixId != modeljudgematrixs[nCount].UpperShapeID)
                         continue;
                     m = result;
                     break;
@@ -100,37 +98,37 @@ namespace AhpCtrl
                 }
                 else
                 {
-                    if (m.mMatrixType == MatrixAdjustAlgorithm.IntervalNumber)
+                    if (m.AdjustAlgorithm == MatrixAdjustAlgorithm.IntervalNumber)
                     {
-                        if (m.mCheckValues - 0.1 <= 1e-05)
+                        if (m.Consistence - 0.1 <= 1e-05)
                             currentitempanel = this.WNhwo3ef9i;
                         else
                             currentitempanel = this.yOhNSaKWIN;
                     }
-                    else if (m.mMatrixType == MatrixAdjustAlgorithm.OptimalDirection)
+                    else if (m.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
                     {
-                        if (m.mResultValues == 1)
+                        if (m.AdjustOptimateNumber == 1)
                             currentitempanel = this.E3bBYpVCS1;
                         else
                             currentitempanel = this.YM3D5qw7TO;
                     }
-                    else if (m.mMatrixType == MatrixAdjustAlgorithm.OptimalDirectionFailed)
+                    else if (m.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirectionFailed)
                     {
                         currentitempanel = this.pRhZ0WyysR;
                     }
                 }
 
-                if (m.mMatrixType == MatrixAdjustAlgorithm.OptimalDirection)
+                if (m.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
                 {
-                    strmsg = string.Concat(new string[] { "不一致元素：", m.mResultValues.ToString(), "\n判断矩阵：", this.X9Z4HJD3cE.GetIdxItemByIndex(modeljudgematrixs[nCount].GetIndex()).ToString(), "\n专家：", ex.ExpertName.ToString(), "\n该矩阵需修改，是否修改？" });
+                    strmsg = string.Concat(new string[] { "不一致元素：", m.AdjustOptimateNumber.ToString(), "\n判断矩阵：", this.GetNodeStringByID(modeljudgematrixs[nCount].UpperShapeID), "\n专家：", ex.ID, "\n该矩阵需修改，是否修改？" });
                 }
                 else
                 {
-                    strmsg = string.Concat(new string[] { "判断矩阵：", this.X9Z4HJD3cE.GetIdxItemByIndex(modeljudgematrixs[nCount].GetIndex()).ToString(), "\n专家：", ex.ExpertName.ToString(), "\n该矩阵需修改，是否修改？" });
+                    strmsg = string.Concat(new string[] { "判断矩阵：", this.GetNodeStringByID(modeljudgematrixs[nCount].UpperShapeID), "\n专家：", ex.ID, "\n该矩阵需修改，是否修改？" });
                 }
 
                 mcresult = new DevComponents.DotNetBar.ButtonItem();
-                mcresult.Text = string.Format("判断矩阵{0} * 专家{1}", modeljudgematrixs[nCount].GetIndex().ToString(), ex.ExpertSortNumber.ToString());
+                mcresult.Text = string.Format("判断矩阵{0} * 专家{1}", modeljudgematrixs[nCount].UpperShapeID.ToString(), ex.IDNum.ToString());
                 mcresult.Tooltip = strmsg;
                 //结果不一致的矩阵需在菜单界面选择定制
                 if (!isGroup)
@@ -146,45 +144,45 @@ namespace AhpCtrl
                 mcresult.OptionGroup = "判断矩阵检验结果";
                 mcresult.Category = "判断矩阵";
 
-                if (m.mMatrixType == MatrixAdjustAlgorithm.IntervalNumber)
+                if (m.AdjustAlgorithm == MatrixAdjustAlgorithm.IntervalNumber)
                 {
-                    if (m.mCheckValues - 0.1 <= 1e-05)
+                    if (m.Consistence - 0.1 <= 1e-05)
                     {
                         //检验成功,设置图片为勾
-                        mcresult.Image = Resources.Images.Check;
+                        mcresult.Image = null;
                     }
                     else
                     {
-                        mcresult.Image = Resources.Images.Warning;
+                        mcresult.Image = null;
                     }
                 }
-                else if (m.mMatrixType == MatrixAdjustAlgorithm.OptimalDirection)
+                else if (m.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
                 {
-                    if (m.mResultValues == 1)
+                    if (m.AdjustOptimateNumber == 1)
                     {
-                        mcresult.Image = Resources.Images.Check;
+                        mcresult.Image = null;
                     }
                     else
                     {
-                        int nPairs = m.mDimension * (m.mDimension - 1) / 2;
-                        double dRelativeValue = (double)m.mResultValues / (double)nPairs;
+                        int nPairs = m.Dimense * (m.Dimense - 1) / 2;
+                        double dRelativeValue = (double)m.AdjustOptimateNumber / (double)nPairs;
                         if (dRelativeValue < 0.133333)
                         {
-                            mcresult.Image = Resources.Images.Comment;
+                            mcresult.Image = null;
                         }
                         else if (dRelativeValue < 0.31)
                         {
-                            mcresult.Image = Resources.Images.Warning;
+                            mcresult.Image = null;
                         }
                         else
                         {
-                            mcresult.Image = Resources.Images.UnCheck;
+                            mcresult.Image = null;
                         }
                     }
                 }
-                else if (m.mMatrixType == MatrixAdjustAlgorithm.OptimalDirectionFailed)
+                else if (m.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirectionFailed)
                 {
-                    mcresult.Image = Resources.Images.UnCheck;
+                    mcresult.Image = null;
                 }
 
                 if (this.SDl4yXB1l6 == 0)
@@ -205,7 +203,7 @@ namespace AhpCtrl
         private void j6W4489tsk(object e, EventArgs l)
         {
             MatrixCheckResult m = (MatrixCheckResult)(e as DevComponents.DotNetBar.ButtonItem).Tag;
-            this.VshKkKSHIN(m, true);
+            this.ShowMatrixCheckResult(m, true);
         }
 
         //单击判断矩阵不一致项菜单
@@ -213,7 +211,7 @@ namespace AhpCtrl
         {
             //不一致的矩阵需在菜单界面选择定制
             MatrixCheckResult m = (MatrixCheckResult)(e as DevComponents.DotNetBar.ButtonItem).Tag;
-            this.VshKkKSHIN(m, false);
+            this.ShowMatrixCheckResult(m, false);
         }
 
         //切换tab页事件
@@ -236,8 +234,8 @@ namespace AhpCtrl
         //刷新显示判断矩阵一致性结果
         private void hbW4hvVgan()
         {
-            this.WYj4bLSgrq = this.QqtKucvmQH(this.AoQOB3tkKs.Checked);
-            this.ADEKyIPExk();
+            this.WYj4bLSgrq = this.GetMatrixCheckResults(this.AoQOB3tkKs.Checked);
+            this.oOuKzoBruG();
 
             if (this.AoQOB3tkKs.Checked && this.bhRBJwQ31U.SelectedTabIndex == 0)
             {
@@ -277,7 +275,7 @@ namespace AhpCtrl
                 {
                     (judgemtcheck.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
                     MatrixCheckResult m = (judgemtcheck.Items[0] as DevComponents.DotNetBar.ButtonItem).Tag as MatrixCheckResult;
-                    this.VshKkKSHIN(m, true);
+                    this.ShowMatrixCheckResult(m, true);
                 }
             }
 

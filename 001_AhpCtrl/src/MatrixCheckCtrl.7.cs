@@ -1,6 +1,5 @@
 using AhpCtrl.Document;
 using AhpCtrl.Interface;
-using Common.Util;
 using DevComponents.DotNetBar;
 using System;
 using System.IO;
@@ -74,12 +73,12 @@ namespace AhpCtrl
             }
             (panel.Items[0] as ButtonItem).Checked = true;
             MatrixCheckResult matrixCheckResult = (panel.Items[0] as ButtonItem).Tag as MatrixCheckResult;
-            VshKkKSHIN(matrixCheckResult, true);
+            ShowMatrixCheckResult(matrixCheckResult, true);
         }
 
         private void btnUpdateWeights_Click(object sender, EventArgs e)
         {
-            if (QqtKucvmQH(true).Count == 0)
+            if (GetMatrixCheckResults(true).Count == 0)
             {
                 MessageBoxEx.Show(this, "计算全部权重结果中有不一致现象!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -93,12 +92,12 @@ namespace AhpCtrl
             {
                 foreach (MatrixCheckResult item in WYj4bLSgrq)
                 {
-                    if (val.ID != item.ExpertID)
+                    if (val.IDNum != item.ExpertId)
                     {
                         continue;
                     }
                     val.SyncData(false);
-                    ogH4lmnxNP.UpdateExpertWeight(val.Name, false);
+                    ogH4lmnxNP.UpdateExpertWeight(val.ID, false);
                     num++;
                     break;
                 }
@@ -116,7 +115,7 @@ namespace AhpCtrl
             saveFileDialog2.InitialDirectory = Directory.GetCurrentDirectory();
             if (saveFileDialog2.ShowDialog() == DialogResult.OK)
             {
-                E594nLv6H1(saveFileDialog2.FileName, WYj4bLSgrq);
+                ExportResult(saveFileDialog2.FileName, WYj4bLSgrq);
             }
         }
     }

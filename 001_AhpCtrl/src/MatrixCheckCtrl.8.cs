@@ -4,16 +4,15 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using DevComponents.DotNetBar;
-using Smart.Operation;
 using AhpCtrl.Document;
 using Common;
-using MatrixInputCtrls;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using System.Threading;
 using System.IO;
 using NPOI.HSSF.Util;
 using AhpCtrl.CalRelative;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 
 namespace AhpCtrl
 {
@@ -199,14 +198,14 @@ namespace AhpCtrl
             ISheet sheet = wbh.CreateSheet(MatrixCheckCtrlText.SummaryWorksheetName);
             IRow row = null;
             ICell cell = null;
-            MergedRegion(sheet, 0, 0, 0, 13);
+            MergeGridCellsReport(sheet, 0, 0, 0, 13);
             row = sheet.CreateRow(0);
             row.HeightInPoints = 36;
             cell = row.CreateCell(0);
             cell.SetCellValue(MatrixCheckCtrlText.ExportFileName + DateTime.Now.ToString(DataConvert.ComplateTimeFormat));
             cell.CellStyle = cStyleTitle;
-            List<MatrixCheckResult> sumList = Clone(false);
-            List<MatrixCheckResult> listErrMat = Clone(true);
+            List<MatrixCheckResult> sumList = GetMatrixCheckResults(false);
+            List<MatrixCheckResult> listErrMat = GetMatrixCheckResults(true);
             bool isGroup = true;
             foreach (MatrixCheckResult mcr in sumList)
             {
@@ -216,15 +215,15 @@ namespace AhpCtrl
                     break;
                 }
             }
-            MatrixCheckResultSummary sum_1 = Summary(sumList);
+            MatrixCheckResultSummary sum_1 = GetMatrixCheckResultSummary(sumList);
             iRowOffset = iRowOffset + 2;
-            MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
+            MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
             row = sheet.CreateRow(iRowOffset);
             cell = row.CreateCell(iColumnOffset);
             cell.CellStyle = cStyleHead1;
             cell.SetCellValue(MatrixCheckCtrlText.ExportFileTitle);
             iRowOffset = iRowOffset + 1;
-            MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+            MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
             row = sheet.CreateRow(iRowOffset);
             cell = row.CreateCell(iColumnOffset);
             cell.CellStyle = cStyleLowLabelGreen;
@@ -237,7 +236,7 @@ namespace AhpCtrl
             iColumnOffset = 0;
 
 
-            MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+            MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
             row = sheet.CreateRow(iRowOffset);
             cell = row.CreateCell(iColumnOffset);
             cell.CellStyle = cStyleLowLabelRed;
@@ -250,14 +249,14 @@ namespace AhpCtrl
 
 
             iColumnOffset = 0;
-            MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
+            MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
             row = sheet.CreateRow(iRowOffset);
             cell = row.CreateCell(iColumnOffset);
             cell.CellStyle = cStyleHead1;
             cell.SetCellValue(MatrixCheckCtrlText.ExcepionTitle);
             iRowOffset = iRowOffset + 1;
             iColumnOffset = 0;
-            MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+            MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
             row = sheet.CreateRow(iRowOffset);
             cell = row.CreateCell(iColumnOffset);
             cell.CellStyle = cStyleLowLabelGreen;
@@ -270,7 +269,7 @@ namespace AhpCtrl
 
 
             iColumnOffset = 0;
-            MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+            MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
             row = sheet.CreateRow(iRowOffset);
             cell = row.CreateCell(iColumnOffset);
             cell.CellStyle = cStyleLowLabelGreen;
@@ -282,7 +281,7 @@ namespace AhpCtrl
             iRowOffset = iRowOffset + 1;
 
             iColumnOffset = 0;
-            MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+            MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
             row = sheet.CreateRow(iRowOffset);
             cell = row.CreateCell(iColumnOffset);
             cell.CellStyle = cStyleLowLabelRed;
@@ -294,7 +293,7 @@ namespace AhpCtrl
             iRowOffset = iRowOffset + 1;
 
             iColumnOffset = 0;
-            MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+            MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
             row = sheet.CreateRow(iRowOffset);
             cell = row.CreateCell(iColumnOffset);
             cell.CellStyle = cStyleLowLabelRed;
@@ -306,7 +305,7 @@ namespace AhpCtrl
             iRowOffset = iRowOffset + 1;
 
             iColumnOffset = 0;
-            MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+            MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
             row = sheet.CreateRow(iRowOffset);
             cell = row.CreateCell(iColumnOffset);
             cell.CellStyle = cStyleLowLabelRed;
@@ -320,14 +319,14 @@ namespace AhpCtrl
             {
                 iRowOffset = iRowOffset + 2;
                 iColumnOffset = 0;
-                MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
+                MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
                 row = sheet.CreateRow(iRowOffset);
                 cell = row.CreateCell(iColumnOffset);
                 cell.CellStyle = cStyleHead1;
                 cell.SetCellValue(MatrixCheckCtrlText.ExpertExceptionTitle);
                 iRowOffset = iRowOffset + 1;
                 iColumnOffset = 0;
-                MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+                MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
                 row = sheet.CreateRow(iRowOffset);
                 cell = row.CreateCell(iColumnOffset);
                 cell.CellStyle = cStyleLowLabelGreen;
@@ -339,7 +338,7 @@ namespace AhpCtrl
                 iRowOffset = iRowOffset + 1;
 
                 iColumnOffset = 0;
-                MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+                MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
                 row = sheet.CreateRow(iRowOffset);
                 cell = row.CreateCell(iColumnOffset);
                 cell.CellStyle = cStyleLowLabelRed;
@@ -355,12 +354,12 @@ namespace AhpCtrl
             iRowOffset = iRowOffset + 2;
             iColumnOffset = 0;
 
-            MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
+            MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
             row = sheet.CreateRow(iRowOffset);
             cell = row.CreateCell(iColumnOffset);
             cell.CellStyle = cStyleHead2_1;
             cell.SetCellValue(MatrixCheckCtrlText.PlayOrderTitle);
-            MatrixCheckResultSummary sum_2 = Summary(listErrMat);
+            MatrixCheckResultSummary sum_2 = GetMatrixCheckResultSummary(listErrMat);
 
             if (isGroup)
             {
@@ -377,7 +376,7 @@ namespace AhpCtrl
                         break;
                     }
                     iexceptNum++;
-                    string workSheetName = FilterSpecialChar(exp.ExpertName);
+                    string workSheetName = ToSheetName(exp.ExpertName);
 
                     sheet = wbh.CreateSheet(workSheetName);
 
@@ -385,7 +384,7 @@ namespace AhpCtrl
                     cell = null;
                     iRowOffset = 0;
                     iColumnOffset = 0;
-                    MergedRegion(sheet, 0, 0, 0, 13);
+                    MergeGridCellsReport(sheet, 0, 0, 0, 13);
                     row = sheet.CreateRow(0);
                     row.HeightInPoints = 36;
                     cell = row.CreateCell(0);
@@ -393,7 +392,7 @@ namespace AhpCtrl
                     cell.CellStyle = cStyleTitle;
 
                     iRowOffset = iRowOffset + 2;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
                     row = sheet.CreateRow(iRowOffset);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleHead1;
@@ -402,7 +401,7 @@ namespace AhpCtrl
 
 
                     iColumnOffset = 0;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
                     row = sheet.CreateRow(iRowOffset);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleLowLabel;
@@ -415,7 +414,7 @@ namespace AhpCtrl
 
 
                     iColumnOffset = 0;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
                     row = sheet.CreateRow(iRowOffset);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleHead1;
@@ -424,7 +423,7 @@ namespace AhpCtrl
 
 
                     iColumnOffset = 0;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
                     row = sheet.CreateRow(iRowOffset);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleLowLabel;
@@ -439,7 +438,7 @@ namespace AhpCtrl
 
 
                     iColumnOffset = 0;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
                     row = sheet.CreateRow(iRowOffset);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleLowLabel;
@@ -451,7 +450,7 @@ namespace AhpCtrl
                     iRowOffset = iRowOffset + 1;
 
                     iColumnOffset = 0;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
                     row = sheet.CreateRow(iRowOffset);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleLowLabel;
@@ -463,7 +462,7 @@ namespace AhpCtrl
 
                     iRowOffset = iRowOffset + 2;
                     iColumnOffset = 0;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
                     row = sheet.CreateRow(iRowOffset);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleHead1;
@@ -476,12 +475,12 @@ namespace AhpCtrl
                     cell.CellStyle = cStyleHead3_Title;
                     cell.SetCellValue(MatrixCheckCtrlText.Number);
                     iColumnOffset = iColumnOffset + 1;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleHead3_Title;
                     cell.SetCellValue(MatrixCheckCtrlText.MatrixName);
                     iColumnOffset = iColumnOffset + 4;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleHead3_Title;
                     cell.SetCellValue(MatrixCheckCtrlText.BasicExceptDetail);
@@ -493,19 +492,19 @@ namespace AhpCtrl
                     {
                         iRowOffset++;
                         iColumnOffset = 0;
-                        MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset + 3, iColumnOffset);
+                        MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset + 3, iColumnOffset);
                         row = sheet.CreateRow(iRowOffset);
                         cell = row.CreateCell(iColumnOffset);
                         cell.CellStyle = cStyleLowLeft;
                         cell.SetCellValue(num);
                         num++;
                         iColumnOffset++;
-                        MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset + 3, iColumnOffset + 3);
+                        MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset + 3, iColumnOffset + 3);
                         cell = row.CreateCell(iColumnOffset);
                         cell.CellStyle = cStyleLowLeft;
                         cell.SetCellValue(mcr.MatrixUpperText);
                         iColumnOffset = iColumnOffset + 4;
-                        MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
+                        MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
                         cell = row.CreateCell(iColumnOffset);
                         ExceptLevel exceptLevel = GetExceptLevelColor(mcr);
                         switch (exceptLevel)
@@ -527,12 +526,12 @@ namespace AhpCtrl
                                 break;
                         }
 
-                        cell.SetCellValue(this.GetErrDetailStrings(mcr).Trim());
-                        float f1 = GetMergedRangeHeight(cell.ToString(), 38);// 一行38个字，宽度范围内可以摆放的行数
-                        float f2 = GetMergedRangeHeight(cell.ToString(), 88);                        
+                        cell.SetCellValue(this.GetNodeText(mcr).Trim());
+                        float f1 = GetTextHeight(cell.ToString(), 38);// 一行38个字，宽度范围内可以摆放的行数
+                        float f2 = GetTextHeight(cell.ToString(), 88);                        
                         row.HeightInPoints = f1 >= f2 ? f1 : f2;
                         Expert expert = null;
-                        foreach (Expert exper in _expertGroup.Experts)
+                        foreach (Expert exper in X9Z4HJD3cE.Experts)
                         {
                             if (exper.IDNum == mcr.ExpertId)
                             {
@@ -553,7 +552,7 @@ namespace AhpCtrl
                             return;
                         }
                         string Target = null;
-                        if (jm.AdjustAlgorithm == MatrixAdjustAlgorithm.DiagonalAverage)
+                        if (jm.AdjustAlgorithm == MatrixAdjustAlgorithm.None)
                         {
                             Target = "";
                         }
@@ -569,9 +568,9 @@ namespace AhpCtrl
                         {
                             Target = MatrixCheckText.MinChanges;
                         }
-                        double pCRBefore = jm.CalWeightinessOri(_hideLambdaMax, _weightMethod, _weightOption, _weightParameter);
+                        double pCRBefore = jm.CalWeightinessOri(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
                         string strCiPointOri;
-                        if (!_hideLambdaMax)
+                        if (!hHb4eO0VNM)
                         {
                             strCiPointOri = jm.LambdaMax.ToString("0.000");
                         }
@@ -579,9 +578,9 @@ namespace AhpCtrl
                         {
                             strCiPointOri = "";
                         }
-                        double pCRAfter = jm.CalWeightiness(_hideLambdaMax, _weightMethod, _weightOption, _weightParameter);
+                        double pCRAfter = jm.CalWeightiness(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
                         string strCiPointAfter;
-                        if (!_hideLambdaMax)
+                        if (!hHb4eO0VNM)
                         {
                             strCiPointAfter = jm.LambdaMax.ToString("0.000");
                         }
@@ -606,21 +605,21 @@ namespace AhpCtrl
                         }
                         iRowOffset++;
                         iColumnOffset = 5;
-                        MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
+                        MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
                         row = sheet.CreateRow(iRowOffset);
                         cell = row.CreateCell(iColumnOffset);
                         cell.CellStyle = cStyleLowCenter;
                         cell.SetCellValue(ResultDetail.ConsistenceScaleKey + strDegree);
                         iRowOffset++;
                         iColumnOffset = 5;
-                        MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
+                        MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
                         row = sheet.CreateRow(iRowOffset);
                         cell = row.CreateCell(iColumnOffset);
                         cell.CellStyle = cStyleLowCenter;
                         cell.SetCellValue(ResultDetail.ConsistenceKey + detail);
                         iRowOffset++;
                         iColumnOffset = 5;
-                        MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
+                        MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
                         row = sheet.CreateRow(iRowOffset);
                         cell = row.CreateCell(iColumnOffset);
                         cell.CellStyle = cStyleLowCenter;
@@ -636,21 +635,21 @@ namespace AhpCtrl
                 cell = null;
                 iRowOffset = 0;
                 iColumnOffset = 0;
-                MergedRegion(sheet, 0, 0, 0, 13);
+                MergeGridCellsReport(sheet, 0, 0, 0, 13);
                 row = sheet.CreateRow(0);
                 row.HeightInPoints = 36;
                 cell = row.CreateCell(0);
                 cell.SetCellValue(MatrixCheckCtrlText.ExportFileName + DateTime.Now.ToString(DataConvert.ComplateTimeFormat));
                 cell.CellStyle = cStyleTitle;
                 iRowOffset = iRowOffset + 2;
-                MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
+                MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
                 row = sheet.CreateRow(iRowOffset);
                 cell = row.CreateCell(iColumnOffset);
                 cell.CellStyle = cStyleHead1;
                 cell.SetCellValue(MatrixCheckCtrlText.ExportFileTitle);
                 iRowOffset = iRowOffset + 1;
                 iColumnOffset = 0;
-                MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+                MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
                 row = sheet.CreateRow(iRowOffset);
                 cell = row.CreateCell(iColumnOffset);
                 cell.CellStyle = cStyleLowLabel;
@@ -663,7 +662,7 @@ namespace AhpCtrl
 
 
                 iColumnOffset = 0;
-                MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
+                MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
                 row = sheet.CreateRow(iRowOffset);
                 cell = row.CreateCell(iColumnOffset);
                 cell.CellStyle = cStyleHead1;
@@ -671,7 +670,7 @@ namespace AhpCtrl
                 iRowOffset = iRowOffset + 1;
 
                 iColumnOffset = 0;
-                MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+                MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
                 row = sheet.CreateRow(iRowOffset);
                 cell = row.CreateCell(iColumnOffset);
                 cell.CellStyle = cStyleLowLabel;
@@ -691,7 +690,7 @@ namespace AhpCtrl
                 iRowOffset = iRowOffset + 1;
 
                 iColumnOffset = 0;
-                MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+                MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
                 row = sheet.CreateRow(iRowOffset);
                 cell = row.CreateCell(iColumnOffset);
                 cell.CellStyle = cStyleLowLabel;
@@ -715,7 +714,7 @@ namespace AhpCtrl
                 iRowOffset = iRowOffset + 1;
 
                 iColumnOffset = 0;
-                MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+                MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
                 row = sheet.CreateRow(iRowOffset);
                 cell = row.CreateCell(iColumnOffset);
                 cell.CellStyle = cStyleLowLabel;
@@ -736,7 +735,7 @@ namespace AhpCtrl
 
 
                 iColumnOffset = 0;
-                MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
+                MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 13);
                 row = sheet.CreateRow(iRowOffset);
                 cell = row.CreateCell(iColumnOffset);
                 cell.CellStyle = cStyleHead1;
@@ -749,12 +748,12 @@ namespace AhpCtrl
                 cell.CellStyle = cStyleHead3_Title;
                 cell.SetCellValue(MatrixCheckCtrlText.Number);
                 iColumnOffset = iColumnOffset + 1;
-                MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
+                MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 3);
                 cell = row.CreateCell(iColumnOffset);
                 cell.CellStyle = cStyleHead3_Title;
                 cell.SetCellValue(MatrixCheckCtrlText.MatrixName);
                 iColumnOffset = iColumnOffset + 4;
-                MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
+                MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
                 cell = row.CreateCell(iColumnOffset);
                 cell.CellStyle = cStyleHead3_Title;
                 cell.SetCellValue(MatrixCheckCtrlText.BasicExceptDetail);
@@ -764,19 +763,19 @@ namespace AhpCtrl
                 {
                     iRowOffset++;
                     iColumnOffset = 0;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset + 3, iColumnOffset);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset + 3, iColumnOffset);
                     row = sheet.CreateRow(iRowOffset);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleLowLeft;
                     cell.SetCellValue(num);
                     num++;
                     iColumnOffset++;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset + 3, iColumnOffset + 3);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset + 3, iColumnOffset + 3);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleLowLeft;
                     cell.SetCellValue(mcr.MatrixUpperText);
                     iColumnOffset = iColumnOffset + 4;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
                     cell = row.CreateCell(iColumnOffset);
                     ExceptLevel exceptLevel = GetExceptLevelColor(mcr);
                     switch (exceptLevel)
@@ -798,18 +797,18 @@ namespace AhpCtrl
                             break;
                     }
 
-                    cell.SetCellValue(this.GetErrDetailStrings(mcr).Trim());
-                    float f1 = GetMergedRangeHeight(cell.ToString(), 38);// 一行38个字，宽度范围内可以摆放的行数
-                    float f2 = GetMergedRangeHeight(cell.ToString(), 88);
+                    cell.SetCellValue(this.GetNodeText(mcr).Trim());
+                    float f1 = GetTextHeight(cell.ToString(), 38);// 一行38个字，宽度范围内可以摆放的行数
+                    float f2 = GetTextHeight(cell.ToString(), 88);
                     row.HeightInPoints = f1 >= f2 ? f1 : f2;
-                    JudgeMatrix jm = _matrixCalculate.GetMatrixByShapeID(mcr.MatrixId);
+                    JudgeMatrix jm = H3446oe2sW.GetMatrixByShapeID(mcr.MatrixId);
                     if (jm == null)
                     {
                         MessageBoxEx.Show(MatrixCheckCtrlText.MatrixNotFound, MessageBoxText.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                     string Target = null;
-                    if (jm.AdjustAlgorithm == MatrixAdjustAlgorithm.DiagonalAverage)
+                    if (jm.AdjustAlgorithm == MatrixAdjustAlgorithm.None)
                     {
                         Target = "";
                     }
@@ -825,9 +824,9 @@ namespace AhpCtrl
                     {
                         Target = MatrixCheckText.MinChanges;
                     }
-                    double pCRBefore = jm.CalWeightinessOri(_hideLambdaMax, _weightMethod, _weightOption, _weightParameter);
+                    double pCRBefore = jm.CalWeightinessOri(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
                     string strCiPointOri;
-                    if (!_hideLambdaMax)
+                    if (!hHb4eO0VNM)
                     {
                         strCiPointOri = jm.LambdaMax.ToString("0.000");
                     }
@@ -835,9 +834,9 @@ namespace AhpCtrl
                     {
                         strCiPointOri = "";
                     }
-                    double pCRAfter = jm.CalWeightiness(_hideLambdaMax, _weightMethod, _weightOption, _weightParameter);
+                    double pCRAfter = jm.CalWeightiness(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
                     string strCiPointAfter;
-                    if(!_hideLambdaMax)
+                    if(!hHb4eO0VNM)
                     {
                         strCiPointAfter = jm.LambdaMax.ToString("0.000");
                     }
@@ -860,21 +859,21 @@ namespace AhpCtrl
                     }
                     iRowOffset++;
                     iColumnOffset = 5;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
                     row = sheet.CreateRow(iRowOffset);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleLowCenter;
                     cell.SetCellValue(ResultDetail.ConsistenceScaleKey + strDegree);
                     iRowOffset++;
                     iColumnOffset = 5;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
                     row = sheet.CreateRow(iRowOffset);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleLowCenter;
                     cell.SetCellValue(ResultDetail.ConsistenceKey + detail);
                     iRowOffset++;
                     iColumnOffset = 5;
-                    MergedRegion(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
+                    MergeGridCellsReport(sheet, iRowOffset, iColumnOffset, iRowOffset, iColumnOffset + 8);
                     row = sheet.CreateRow(iRowOffset);
                     cell = row.CreateCell(iColumnOffset);
                     cell.CellStyle = cStyleLowCenter;

@@ -25,7 +25,7 @@ namespace AhpCtrl
         /// <returns></returns>
         public string GetNodeStringByID(long id)
         {
-            foreach (Netron.GraphLib.Shape sh in tfQ4GvO5kG.ShapesComplete)
+            foreach (Netron.GraphLib.Shape sh in tfQ4GvO5kG.Shapes)
             {
                 if (id == sh.ID)
                 {

@@ -48,8 +48,6 @@ namespace AhpCtrl
             Int32 preciseLevelPSO, Int32 matrixCalcMethod, Double emPrecise,
             Boolean directExport, Int32 exportType, String goalText)
         {
-            Nbp2gZWBMNGjFtJRm7C();
-
             TZH4QO0oV3 = Color.FromArgb(245, 245, 255);
             Nmc4T9FU4L = Color.FromArgb(255, 255, 255);
             RTs498NMTa = 2;
@@ -78,17 +76,15 @@ namespace AhpCtrl
             RbT4Xr3DjM = true;
             WTv4uUd7x4 = -1;
 
-            nTTlC1Wee6N9lAdceMj(this);
-
             epS4dCT1vc();
 
-            sdY4IKTWAu();
+            InitLanguageTexts();
 
             ogH4lmnxNP = parentWindow;
 
             try
             {
-                SDl4yXB1l6 = cdE4NYChGV();
+                SDl4yXB1l6 = GetWindowsVersionLevel();
             }
             catch (System.Exception)
             {
@@ -276,7 +272,7 @@ namespace AhpCtrl
                 for (Int32 i = 0; matrixs != null && i < matrixs.Count; ++i)
                 {
                     v = matrixs[i];
-                    if (v.AdjustAlgorithm != MatrixAdjustAlgorithm.NoUse)
+                    if (v.AdjustAlgorithm != MatrixAdjustAlgorithm.None)
                     {
                         Int32 adjustOptimateNumber = 0;
                         Int32 dim = v.DimenseOfMatrix;
@@ -348,7 +344,7 @@ namespace AhpCtrl
                             for (Int32 j = 0; j < matrixs.Count; ++j)
                             {
                                 v = matrixs[j];
-                                if (v.AdjustAlgorithm != MatrixAdjustAlgorithm.NoUse)
+                                if (v.AdjustAlgorithm != MatrixAdjustAlgorithm.None)
                                 {
                                     Int32 adjustOptimateNumber = 0;
                                     Int32 dim = v.DimenseOfMatrix;
@@ -464,7 +460,7 @@ namespace AhpCtrl
                 {
                     INy9Q9WCudxV8WqNoit(NL3kL5WrS9eRjABn0JU(gol6l6WFvovc6XUUfdu(itemPanel), 0) as ButtonItem, true);
                     MatrixCheckResult result = oRdlyCWzrqD95mFs1m0(NL3kL5WrS9eRjABn0JU(gol6l6WFvovc6XUUfdu(itemPanel), 0) as ButtonItem) as MatrixCheckResult;
-                    VshKkKSHIN(result, true);
+                    ShowMatrixCheckResult(result, true);
                 }
             }
 
@@ -487,7 +483,7 @@ namespace AhpCtrl
 
             if (mcr1.Count > 0)
             {
-                dDt4fcZ0u4();
+                hbW4hvVgan();
                 return;
             }
 
@@ -499,7 +495,7 @@ namespace AhpCtrl
                 }
             }
 
-            dDt4fcZ0u4();
+            hbW4hvVgan();
         }
         #endregion
     }

@@ -110,5 +110,126 @@ namespace AhpCtrl
                 return "╘ё╙фнд═ц╱╚ф╚╧т╧втё╙фнды";
             }
         }
+
+        // texts whose table is not in the repository: each returns its own name
+        public static string BasicExceptDetail
+        {
+            get { return "BasicExceptDetail"; }
+        }
+
+        public static string CellFontNameOne
+        {
+            get { return "CellFontNameOne"; }
+        }
+
+        public static string CellFontNameTwo
+        {
+            get { return "CellFontNameTwo"; }
+        }
+
+        public static string ExcepionTitle
+        {
+            get { return "ExcepionTitle"; }
+        }
+
+        public static string ExceptExpertTitle
+        {
+            get { return "ExceptExpertTitle"; }
+        }
+
+        public static string ExceptTitle
+        {
+            get { return "ExceptTitle"; }
+        }
+
+        public static string Expert
+        {
+            get { return "Expert"; }
+        }
+
+        public static string ExpertExceptionTitle
+        {
+            get { return "ExpertExceptionTitle"; }
+        }
+
+        public static string ExpertNotFound
+        {
+            get { return "ExpertNotFound"; }
+        }
+
+        public static string ExportFileTitle
+        {
+            get { return "ExportFileTitle"; }
+        }
+
+        public static string IntervalNumberTitle
+        {
+            get { return "IntervalNumberTitle"; }
+        }
+
+        public static string IntervalNumberTitleFailed
+        {
+            get { return "IntervalNumberTitleFailed"; }
+        }
+
+        public static string MatrixException
+        {
+            get { return "MatrixException"; }
+        }
+
+        public static string MatrixName
+        {
+            get { return "MatrixName"; }
+        }
+
+        public static string MatrixNotFound
+        {
+            get { return "MatrixNotFound"; }
+        }
+
+        public static string Number
+        {
+            get { return "Number"; }
+        }
+
+        public static string OptimalMatOptimalDirectionFailedTitle
+        {
+            get { return "OptimalMatOptimalDirectionFailedTitle"; }
+        }
+
+        public static string OptimalMatOptimalDirectionMultiTitle
+        {
+            get { return "OptimalMatOptimalDirectionMultiTitle"; }
+        }
+
+        public static string OptimalMatOptimalDirectionTitle
+        {
+            get { return "OptimalMatOptimalDirectionTitle"; }
+        }
+
+        public static string PlayOrderTitle
+        {
+            get { return "PlayOrderTitle"; }
+        }
+
+        public static string Reason
+        {
+            get { return "Reason"; }
+        }
+
+        public static string SingleExpert
+        {
+            get { return "SingleExpert"; }
+        }
+
+        public static string TotalExpertTitle
+        {
+            get { return "TotalExpertTitle"; }
+        }
+
+        public static string TotalTitle
+        {
+            get { return "TotalTitle"; }
+        }
     }
 }

@@ -4,7 +4,7 @@ using System;
 
 namespace AhpCtrl
 {
-    public class ResultDetail
+    public partial class ResultDetail
     {
         /// <summary>
         /// 权重获取层次总排序表，第一格

@@ -344,6 +344,17 @@ namespace AhpCtrl.Document
         #endregion 数据文件的读取和写入
 
 
+        /// <summary>
+        /// 按当前判断矩阵重新计算该专家的权重结果
+        /// </summary>
+        public void SyncData(bool isResultSensitive)
+        {
+            if (expertMatrixCal != null)
+            {
+                expertMatrixCal.CalculateTheFinalResult(false, -1, null, isResultSensitive);
+            }
+        }
+
         #region IClonetable 成员
 
         public object Clone()

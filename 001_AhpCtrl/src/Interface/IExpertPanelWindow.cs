@@ -4,5 +4,8 @@ namespace AhpCtrl.Interface
 	public interface IExpertPanelWindow
 	{
 		void EnableExpert(string expertId, bool enable);
+
+		// Update the weights shown for an expert
+		void UpdateExpertWeight(string expertId, bool enable);
 	}
 }
