@@ -4,10 +4,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using AhpCtrl;
+using AhpCtrl.CalRelative;
 using AhpCtrl.Document;
+using AhpCtrl.Interface;
 using AhpCtrl.MultiThreadCalc;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.SuperGrid;
+using Netron.GraphLib;
+using Netron.GraphLib.UI;
+using NPOI.HSSF.UserModel;
 using Xunit;
 
 namespace Tests
@@ -116,6 +121,84 @@ namespace Tests
             form.CanClose = true;
             form.Close();
             Assert.False(form.Visible);
+        }
+
+        private class ExpertPanel : IExpertPanelWindow
+        {
+            public List<string> Updated = new List<string>();
+            public void EnableExpert(string expertId, bool enable) { }
+            public void UpdateExpertWeight(string expertId, bool enable) { Updated.Add(expertId); }
+        }
+
+        /// <summary>Each expert's matrices as the calculation holds them; inconsistent ones adjusted by optimal direction.</summary>
+        private static JudgeMatrixs Calculate(Expert expert)
+        {
+            TreeView tv = new TreeView();
+            TreeNode goal = tv.Nodes.Add("goal");
+            goal.Tag = 1L;
+            foreach (long c in new[] { 11L, 12L, 13L })
+                goal.Nodes.Add("c" + c).Tag = c;
+            JudgeMatrixs jms = new JudgeMatrixs(1, 1, tv, new[] { 11L, 12L, 13L });
+            JudgeMatrix m = new JudgeMatrix(1, expert.Matrixs[0]);
+            m.AdjustMatrix(1, 0, new PSOParams(), false, 2, 2, 1e-5);
+            jms.AddMatrix(m);
+            expert.MatrixCalculate = jms;
+            return jms;
+        }
+
+        [Fact]
+        public void MatrixCheckListsTheInconsistentMatricesPerExpertAndExportsTheReport()
+        {
+            Doc doc = GroupModel();
+            foreach (Expert e in doc.Experts)
+                Calculate(e);
+            ExpertPanel panel = new ExpertPanel();
+            using (GraphControl g = new GraphControl())
+            {
+                foreach (var s in new[] { Tuple.Create(1L, "goal"), Tuple.Create(11L, "cost"), Tuple.Create(12L, "quality"), Tuple.Create(13L, "time") })
+                {
+                    Shape shape = g.AddBasicShape(BasicShapeType.Rectangle, s.Item2, new System.Drawing.PointF(10, 10));
+                    shape.ShapeID = s.Item1;
+                    shape.Text = s.Item2;
+                }
+                using (MatrixCheckCtrl ctrl = new MatrixCheckCtrl(panel, g, doc, ((Expert)doc.Experts[0]).MatrixCalculate, true, true,
+                    new ArrayList(), AggregateType.MatrixAggregateAri, false, 2, 2, 1e-5, false, 0, "goal"))
+                {
+                    Form host = new Form();
+                    host.Controls.Add(ctrl);
+                    host.Show();
+
+                    // the experts, and the failing matrices (the consistent expert A has none) in the five tabs
+                    Control[] all = All(ctrl).ToArray();
+                    ItemPanel experts = all.OfType<ItemPanel>().Single(p => p.Name == "RhFOHQ3fO1");
+                    Assert.Equal(new[] { "expert A", "expert B", "expert C" }, experts.Items.Cast<ButtonItem>().Select(b => b.Text));
+                    List<ButtonItem> items = all.OfType<ItemPanel>().Where(p => p.Parent is TabControlPanel).SelectMany(p => p.Items.Cast<ButtonItem>()).ToList();
+                    List<MatrixCheckResult> listed = items.Select(b => (MatrixCheckResult)b.Tag).ToList();
+                    Assert.Contains(listed, r => r.ExpertId == ((Expert)doc.Experts[1]).IDNum && r.MatrixUpperText == "goal");
+                    Assert.DoesNotContain(listed, r => r.ExpertId == ((Expert)doc.Experts[0]).IDNum);
+
+                    // one matrix's check result (a click on it): its judgements, adjusted values with the original in brackets
+                    items.First(b => ((MatrixCheckResult)b.Tag).ExpertId == ((Expert)doc.Experts[1]).IDNum).RaiseClick();
+                    ListView shown = all.OfType<ListView>().First(l => l.Items.Count > 0);
+                    Assert.Equal(4, shown.Items.Count);
+                    Assert.Equal("cost", shown.Items[1].Text);
+                    Assert.Contains(shown.Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()), c => c.Text.Contains("("));
+
+                    // the .xls check report: a summary sheet and one sheet per expert with failing matrices
+                    string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "check-" + Guid.NewGuid().ToString("N") + ".xls");
+                    typeof(MatrixCheckCtrl).GetMethod("ExportResult", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(ctrl, new object[] { path, listed });
+                    using (System.IO.FileStream f = System.IO.File.OpenRead(path))
+                    {
+                        HSSFWorkbook wb = new HSSFWorkbook(f);
+                        Assert.Equal(MatrixCheckCtrlText.SummaryWorksheetName, wb.GetSheetName(0));
+                        Assert.True(wb.NumberOfSheets >= 2);
+                        Assert.Equal("expert B", wb.GetSheetName(1));
+                    }
+                    System.IO.File.Delete(path);
+                    host.Dispose();
+                }
+            }
         }
     }
 }
