@@ -196,6 +196,11 @@ namespace Tests
                         Assert.Equal("expert B", wb.GetSheetName(1));
                     }
                     System.IO.File.Delete(path);
+
+                    // a disabled expert leaves the check when it is run again
+                    ((Expert)doc.Experts[1]).Enable = false;
+                    all.OfType<ItemPanel>().Single(p => p.Name == "itemPanelTools").Items.OfType<CheckBoxItem>().Single().Checked = false;
+                    Assert.Equal(new[] { "expert A", "expert C" }, experts.Items.Cast<ButtonItem>().Select(b => b.Text));
                     host.Dispose();
                 }
             }
