@@ -63,6 +63,8 @@ namespace Tests
             {
                 bool magnetic = false;
                 form.OnMagneticStateChanged += (s, e) => magnetic = e.EnableMagnetic;
+                FormGroupMatrixCompare.ExpertGridRowSelectChangedEventArgs selected = null;
+                form.OnExpertGridRowSelectChanged += (s, e) => selected = e;
                 form.Show();
                 Application.DoEvents();
 
@@ -75,6 +77,13 @@ namespace Tests
                 Assert.Contains("InCompatible", outlier.ExceptReason);
                 Assert.Equal(new[] { "expert A", "expert B", "expert C" }, outlier.ItemDatas.Select(i => i.ExpertID));
                 Assert.DoesNotContain(flagged, d => d.Shape1ID == 12 && d.Shape2ID == 13 && d.ExceptReason.Contains("BigDiff"));
+
+                // selecting an expert's row under the comparison tells the host which expert and matrix
+                GridRow outlierRow = grid.PrimaryGrid.Rows.Cast<GridRow>().Single(r => r.Tag == outlier);
+                GridPanel perExpert = (GridPanel)outlierRow.Rows[0];
+                perExpert.SetActiveRow((GridRow)perExpert.Rows[2]);
+                Assert.Equal(1L, selected.UpperID);
+                Assert.Equal("expert C", selected.ExpertID);
 
                 // the expert labels and the chart of the selected comparison: one bar per expert
                 ItemPanel experts = All(form).OfType<ItemPanel>().Single(p => p.Name == "itemPanelStatus");

@@ -273,6 +273,7 @@ namespace AhpCtrl
 
             panel.AllowRowResize = true;
             panel.ClearAll();
+            InitializeGridColumnName(panel);
 
             WhN93opAFd = 0;
             for (int i = 0; i < mExperts.Count; i++)

@@ -108,6 +108,7 @@ namespace AhpCtrl
             this.panelEx2.Height = 32;
             this.panelEx2.Name = "panelEx2";
             this.checkBoxXSolidFactor.Checked = true;
+            this.checkBoxXSolidFactor.Text = "距离一致性过远";
             this.checkBoxXSolidFactor.Location = new Point(4, 4);
             this.checkBoxXSolidFactor.Size = new Size(220, 24);
             this.checkBoxXSolidFactor.Name = "checkBoxXSolidFactor";
@@ -116,10 +117,12 @@ namespace AhpCtrl
             this.doubleInputIngoreRange.Value = 4;
             this.doubleInputIngoreRange.Name = "doubleInputIngoreRange";
             this.checkBoxXNotIgnore.Checked = true;
+            this.checkBoxXNotIgnore.Text = "完整性";
             this.checkBoxXNotIgnore.Location = new Point(296, 4);
             this.checkBoxXNotIgnore.Size = new Size(100, 24);
             this.checkBoxXNotIgnore.Name = "checkBoxXNotIgnore";
             this.checkBoxXReset.Checked = true;
+            this.checkBoxXReset.Text = "一致性";
             this.checkBoxXReset.Location = new Point(400, 4);
             this.checkBoxXReset.Size = new Size(100, 24);
             this.checkBoxXReset.Name = "checkBoxXReset";
@@ -177,9 +180,11 @@ namespace AhpCtrl
         private void InitializeControls()
         {
             GridColumn[] columns = { gridColumnId, gridColumnShape, gridColumnLmax, gridColumnCI, gridColumnRI, gridColumnCR };
+            string[] headers = { "原因", "比较", "判断矩阵", "最大差值", "平均值", "标准差" };
             for (int i = 0; i < columns.Length; i++)
             {
                 columns[i].Name = "gridColumn" + i.ToString();
+                columns[i].HeaderText = headers[i];
                 columns[i].Width = 120;
                 superGridControl.PrimaryGrid.Columns.Add(columns[i]);
             }

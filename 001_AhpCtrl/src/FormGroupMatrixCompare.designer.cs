@@ -37,7 +37,7 @@ namespace AhpCtrl
                     GridRow activeRow = e.GridPanel.ActiveRow as GridRow;
                     long expertCheckDocId = (long)activeRow.Tag;
                     string expertName = activeRow.Cells[0].Value.ToString();
-                    DrawGraph();
+                    OnExpertGridRowSelectChange(expertCheckDocId, expertName);
 
                     foreach (GridRow row in superGridControl.PrimaryGrid.Rows)
                     {
