@@ -1,0 +1,218 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using AhpCtrl;
+using AhpCtrl.CalRelative;
+using AhpCtrl.Document;
+using AhpCtrl.Interface;
+using AhpCtrl.MultiThreadCalc;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.SuperGrid;
+using Netron.GraphLib;
+using Netron.GraphLib.UI;
+using NPOI.HSSF.UserModel;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// 001 consistency check and group decision screens, on a group model: goal 1 over criteria 11, 12, 13;
+    /// expert A consistent (2, 4, 2), expert B inconsistent (5, 1/5, 5), expert C with an outlying judgement
+    /// 11:12 = 1/7 (the others say 2 and 5).
+    /// </summary>
+    public class GroupCheckTests
+    {
+        private static JudgementMatrixs Matrices(int r12, int r13, int r23)
+        {
+            JudgementMatrix jm = new JudgementMatrix(1, new ArrayList { 11L, 12L, 13L });
+            jm.SetRelative(11, 12, r12);
+            jm.SetRelative(11, 13, r13);
+            jm.SetRelative(12, 13, r23);
+            JudgementMatrixs jms = new JudgementMatrixs();
+            jms.AddMatrix(jm);
+            return jms;
+        }
+
+        internal static Doc GroupModel()
+        {
+            Doc doc = new Doc(5, -1);
+            doc.NewDoc();
+            doc.IsGroupDecision = true;
+            doc.Experts.Add(new Expert("expert A", 1, Matrices(2, 4, 2)));
+            doc.Experts.Add(new Expert("expert B", 1, Matrices(5, -5, 5)));
+            doc.Experts.Add(new Expert("expert C", 1, Matrices(-7, 4, 2)));
+            return doc;
+        }
+
+        private static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control child in c.Controls)
+            {
+                yield return child;
+                foreach (Control d in All(child))
+                    yield return d;
+            }
+        }
+
+        [Fact]
+        public void GroupMatrixCompareFlagsTheOutlyingJudgementAndShowsEachExpert()
+        {
+            using (FormGroupMatrixCompare form = new FormGroupMatrixCompare(GroupModel()))
+            {
+                bool magnetic = false;
+                form.OnMagneticStateChanged += (s, e) => magnetic = e.EnableMagnetic;
+                FormGroupMatrixCompare.ExpertGridRowSelectChangedEventArgs selected = null;
+                form.OnExpertGridRowSelectChanged += (s, e) => selected = e;
+                form.Show();
+                Application.DoEvents();
+
+                // the grid lists the comparisons whose experts disagree: 11:12 differs by 10 steps (2 -> 1, 5 -> 4, 1/7 -> -6)
+                SuperGridControl grid = All(form).OfType<SuperGridControl>().Single();
+                List<ExceptDataOfMatrixItem> flagged = grid.PrimaryGrid.Rows.Cast<GridRow>().Select(r => (ExceptDataOfMatrixItem)r.Tag).ToList();
+                ExceptDataOfMatrixItem outlier = flagged.Single(d => d.Shape1ID == 11 && d.Shape2ID == 12);
+                Assert.Equal(10, outlier.MaxDiff, 6);
+                Assert.Contains("BigDiff", outlier.ExceptReason);
+                Assert.Contains("InCompatible", outlier.ExceptReason);
+                Assert.Equal(new[] { "expert A", "expert B", "expert C" }, outlier.ItemDatas.Select(i => i.ExpertID));
+                Assert.DoesNotContain(flagged, d => d.Shape1ID == 12 && d.Shape2ID == 13 && d.ExceptReason.Contains("BigDiff"));
+
+                // selecting an expert's row under the comparison tells the host which expert and matrix
+                GridRow outlierRow = grid.PrimaryGrid.Rows.Cast<GridRow>().Single(r => r.Tag == outlier);
+                GridPanel perExpert = (GridPanel)outlierRow.Rows[0];
+                perExpert.SetActiveRow((GridRow)perExpert.Rows[2]);
+                Assert.Equal(1L, selected.UpperID);
+                Assert.Equal("expert C", selected.ExpertID);
+
+                // the expert labels and the chart of the selected comparison: one bar per expert
+                ItemPanel experts = All(form).OfType<ItemPanel>().Single(p => p.Name == "itemPanelStatus");
+                Assert.Equal(3, experts.Items.Count);
+                ZedGraph.ZedGraphControl chart = All(form).OfType<ZedGraph.ZedGraphControl>().Single();
+                Assert.Equal(3, chart.GraphPane.CurveList.Count);
+                Assert.Equal(1d, chart.GraphPane.CurveList[0].Points[0].Y, 6);
+                Assert.Equal(-6d, chart.GraphPane.CurveList[2].Points[0].Y, 6);
+
+                Bar bar = All(form).OfType<Bar>().Single();
+                ((SwitchButtonItem)bar.Items[1]).Value = true;
+                Assert.True(magnetic);
+            }
+        }
+
+        [Fact]
+        public void GroupDetailSettingReturnsTheChosenExperts()
+        {
+            using (FormGroupDetailSetting form = new FormGroupDetailSetting(new ArrayList { "expert A", "expert B", "expert C" }))
+            {
+                form.Show();
+                Control[] all = All(form).ToArray();
+                all.OfType<CheckBox>().Single().Checked = false;
+                ListBox allExperts = all.OfType<ListBox>().Single(l => l.Name == "listBoxAllExpert");
+                Assert.Equal(3, allExperts.Items.Count);
+                allExperts.SetSelected(2, true);
+                ((Button)all.Single(c => c.Name == "buttonSelectExpert")).PerformClick();
+                ((Button)all.Single(c => c.Name == "buttonOK")).PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(new object[] { "expert C" }, form.SelectedExpertIDs.ToArray());
+            }
+        }
+
+        [Fact]
+        public void GroupProgressShowsProgressAndClosesOnlyWhenAllowed()
+        {
+            FormGroupProgress form = FormGroupProgress.GetInstance();
+            form.Show();
+            form.ExpertProgressText = "expert B";
+            form.ExpertProcessValue = 40;
+            Assert.Equal(40, form.ExpertProcessValue);
+            form.Close();
+            Assert.True(form.Visible);
+            form.CanClose = true;
+            form.Close();
+            Assert.False(form.Visible);
+        }
+
+        private class ExpertPanel : IExpertPanelWindow
+        {
+            public List<string> Updated = new List<string>();
+            public void EnableExpert(string expertId, bool enable) { }
+            public void UpdateExpertWeight(string expertId, bool enable) { Updated.Add(expertId); }
+        }
+
+        /// <summary>Each expert's matrices as the calculation holds them; inconsistent ones adjusted by optimal direction.</summary>
+        private static JudgeMatrixs Calculate(Expert expert)
+        {
+            TreeView tv = new TreeView();
+            TreeNode goal = tv.Nodes.Add("goal");
+            goal.Tag = 1L;
+            foreach (long c in new[] { 11L, 12L, 13L })
+                goal.Nodes.Add("c" + c).Tag = c;
+            JudgeMatrixs jms = new JudgeMatrixs(1, 1, tv, new[] { 11L, 12L, 13L });
+            JudgeMatrix m = new JudgeMatrix(1, expert.Matrixs[0]);
+            m.AdjustMatrix(1, 0, new PSOParams(), false, 2, 2, 1e-5);
+            jms.AddMatrix(m);
+            expert.MatrixCalculate = jms;
+            return jms;
+        }
+
+        [Fact]
+        public void MatrixCheckListsTheInconsistentMatricesPerExpertAndExportsTheReport()
+        {
+            Doc doc = GroupModel();
+            foreach (Expert e in doc.Experts)
+                Calculate(e);
+            ExpertPanel panel = new ExpertPanel();
+            using (GraphControl g = new GraphControl())
+            {
+                foreach (var s in new[] { Tuple.Create(1L, "goal"), Tuple.Create(11L, "cost"), Tuple.Create(12L, "quality"), Tuple.Create(13L, "time") })
+                {
+                    Shape shape = g.AddBasicShape(BasicShapeType.Rectangle, s.Item2, new System.Drawing.PointF(10, 10));
+                    shape.ShapeID = s.Item1;
+                    shape.Text = s.Item2;
+                }
+                using (MatrixCheckCtrl ctrl = new MatrixCheckCtrl(panel, g, doc, ((Expert)doc.Experts[0]).MatrixCalculate, true, true,
+                    new ArrayList(), AggregateType.MatrixAggregateAri, false, 2, 2, 1e-5, false, 0, "goal"))
+                {
+                    Form host = new Form();
+                    host.Controls.Add(ctrl);
+                    host.Show();
+
+                    // the experts, and the failing matrices (the consistent expert A has none) in the five tabs
+                    Control[] all = All(ctrl).ToArray();
+                    ItemPanel experts = all.OfType<ItemPanel>().Single(p => p.Name == "RhFOHQ3fO1");
+                    Assert.Equal(new[] { "expert A", "expert B", "expert C" }, experts.Items.Cast<ButtonItem>().Select(b => b.Text));
+                    List<ButtonItem> items = all.OfType<ItemPanel>().Where(p => p.Parent is TabControlPanel).SelectMany(p => p.Items.Cast<ButtonItem>()).ToList();
+                    List<MatrixCheckResult> listed = items.Select(b => (MatrixCheckResult)b.Tag).ToList();
+                    Assert.Contains(listed, r => r.ExpertId == ((Expert)doc.Experts[1]).IDNum && r.MatrixUpperText == "goal");
+                    Assert.DoesNotContain(listed, r => r.ExpertId == ((Expert)doc.Experts[0]).IDNum);
+
+                    // one matrix's check result (a click on it): its judgements, adjusted values with the original in brackets
+                    items.First(b => ((MatrixCheckResult)b.Tag).ExpertId == ((Expert)doc.Experts[1]).IDNum).RaiseClick();
+                    ListView shown = all.OfType<ListView>().First(l => l.Items.Count > 0);
+                    Assert.Equal(4, shown.Items.Count);
+                    Assert.Equal("cost", shown.Items[1].Text);
+                    Assert.Contains(shown.Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()), c => c.Text.Contains("("));
+
+                    // the .xls check report: a summary sheet and one sheet per expert with failing matrices
+                    string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "check-" + Guid.NewGuid().ToString("N") + ".xls");
+                    typeof(MatrixCheckCtrl).GetMethod("ExportResult", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(ctrl, new object[] { path, listed });
+                    using (System.IO.FileStream f = System.IO.File.OpenRead(path))
+                    {
+                        HSSFWorkbook wb = new HSSFWorkbook(f);
+                        Assert.Equal(MatrixCheckCtrlText.SummaryWorksheetName, wb.GetSheetName(0));
+                        Assert.True(wb.NumberOfSheets >= 2);
+                        Assert.Equal("expert B", wb.GetSheetName(1));
+                    }
+                    System.IO.File.Delete(path);
+
+                    // a disabled expert leaves the check when it is run again
+                    ((Expert)doc.Experts[1]).Enable = false;
+                    all.OfType<ItemPanel>().Single(p => p.Name == "itemPanelTools").Items.OfType<CheckBoxItem>().Single().Checked = false;
+                    Assert.Equal(new[] { "expert A", "expert C" }, experts.Items.Cast<ButtonItem>().Select(b => b.Text));
+                    host.Dispose();
+                }
+            }
+        }
+    }
+}
