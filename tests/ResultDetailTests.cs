@@ -181,5 +181,39 @@ namespace Tests
                 Assert.Contains("0.5417", rtf);
             }
         }
+
+        /// <summary>
+        /// The result panel (ResultDetailCtrl) on the same model: the alternatives' rows, each expert's matrices (as
+        /// fractions) under a header with the expert, the matrix and its consistency, and the chosen matrix's weights in
+        /// the chart. Its numbers are written with a format whose prefix is a hidden string (empty), so the chart is
+        /// where the weights can be read as numbers.
+        /// </summary>
+        [Fact]
+        public void ResultPanelShowsTheAlternativesEachExpertsMatricesAndTheWeights()
+        {
+            using (global::AhpCtrl.AhpCtrl host = OpenModel())
+            using (Form form = new Form())
+            {
+                JudgeMatrixs jms = host.CalWeighingForSubTree(1, true, false, false, -1L, null, false);
+                ResultDetailCtrl panel = new ResultDetailCtrl(host, host.ModelGraphic, host.MainDoc, jms, true, false,
+                    new ArrayList { "expert A", "expert B" }, AggregateType.ResultAggregateGeo, false, 2, 2, 1e-5, false, -1, "goal");
+                form.Controls.Add(panel);
+                form.Show();
+                ListView list = Field<ListView>(panel, "lDVYoCY5uJ");
+                string[] rows = Rows(list);
+                Assert.Contains(rows, r => r.StartsWith("plan A|"));
+                Assert.Contains(rows, r => r.StartsWith("plan B|"));
+                Assert.Contains(rows, r => r.StartsWith("cost|1|3|"));       // expert A's goal matrix
+                Assert.Contains(rows, r => r.StartsWith("cost|1|1|"));       // expert B's
+                Assert.Contains(rows, r => r.StartsWith("quality|1/3|1|"));
+                string[] headers = list.Groups.Cast<ListViewGroup>().Select(g => g.Header).ToArray();
+                Assert.Contains(headers, h => h.Contains("expert A") && h.Contains("_goal_") && h.Contains("ConsistencyCaption"));
+                Assert.Contains(headers, h => h.Contains("expert B") && h.Contains("_quality_") && h.Contains("ConsistencyCaption"));
+
+                ZedGraph.CurveList bars = Field<ZedGraph.ZedGraphControl>(panel, "gNNL56Z3Yk").GraphPane.CurveList;   // one bar per element
+                Assert.Equal(0.75, bars[0].Points[0].Y, 4);
+                Assert.Equal(0.25, bars[1].Points[0].Y, 4);
+            }
+        }
     }
 }

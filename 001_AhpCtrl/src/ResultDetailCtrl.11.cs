@@ -33,17 +33,17 @@ namespace AhpCtrl
             {
                 if (tLaYV6hkQb != null)
                 {
-                    judgeMatrixs = tLaYV6hkQb.GetJudgeMatrixs();
+                    judgeMatrixs = tLaYV6hkQb.MatrixCalculate;
                 }
             }
 
-            List<TextValuePair> order = new List<TextValuePair>(judgeMatrixs.Of.Count);
-            for (int itemIndex = 0; itemIndex < judgeMatrixs.Of.Count; itemIndex++)
+            List<TextValuePair> order = new List<TextValuePair>(judgeMatrixs.FinalResults.Count);
+            for (int itemIndex = 0; itemIndex < judgeMatrixs.FinalResults.Count; itemIndex++)
             {
-                ResultItem item = (ResultItem)judgeMatrixs.Of[itemIndex];
-                if (item.Code != 0)
+                ResultItem item = (ResultItem)judgeMatrixs.FinalResults[itemIndex];
+                if (item.ShapeID != 0)
                 {
-                    TextValuePair pair = new TextValuePair(item.Code, item.Name, item.Weight);
+                    TextValuePair pair = new TextValuePair(item.ShapeID, item.Text, item.Value);
                     order.Add(pair);
                 }
             }
@@ -75,30 +75,30 @@ namespace AhpCtrl
                 evenCounter++;
             }
 
-            e9HYSxJ425 = new List<double>(kgjrzCVcH8.NetronShapeList.Count);
-            for (int listIndex = 0; listIndex < kgjrzCVcH8.NetronShapeList.Count; listIndex++)
+            e9HYSxJ425 = new List<double>(this.LayerShapes.Count);
+            for (int listIndex = 0; listIndex < this.LayerShapes.Count; listIndex++)
             {
                 double sumWi = 0;
                 double sumWiCi = 0;
                 evenCounter = 0;
 
-                List<TextValueCiRi> ticrs = new List<TextValueCiRi>(judgeMatrixs.Of.Count);
+                List<TextValueCiRi> ticrs = new List<TextValueCiRi>(judgeMatrixs.FinalResults.Count);
                 for (int matrixIndex = 0; matrixIndex < judgeMatrixs.Count; matrixIndex++)
                 {
                     JudgeMatrix judgeMatrix = (JudgeMatrix)judgeMatrixs[matrixIndex];
 
-                    foreach (Shape shape in (ArrayList)kgjrzCVcH8.NetronShapeList[listIndex])
+                    foreach (Shape shape in (ArrayList)this.LayerShapes[listIndex])
                     {
-                        if (shape.NodeID == judgeMatrix.Nodeid)
+                        if (shape.NodeID == judgeMatrix.UpperShapeID)
                         {
-                            if (double.IsNaN(judgeMatrix.AHPWeight))
+                            if (double.IsNaN(judgeMatrix.CR))
                             {
-                                judgeMatrix.AHPWeight = 0;
+                                judgeMatrix.CI = 0;
                             }
-                            TextValueCiRi ticr = new TextValueCiRi(shape.NodeID, (string)shape.Text, judgeMatrix.FormerWisdomResult, judgeMatrix.AHPWeight, judgeMatrix.Ci, judgeMatrix.Ri);
+                            TextValueCiRi ticr = new TextValueCiRi(shape.NodeID, (string)shape.Text, judgeMatrix.WeightinessToGoal, judgeMatrix.CI, judgeMatrix.RI, 0);
                             ticrs.Add(ticr);
-                            sumWi += judgeMatrix.AHPWeight * judgeMatrix.FormerWisdomResult;
-                            sumWiCi += judgeMatrix.Ci * judgeMatrix.FormerWisdomResult;
+                            sumWi += judgeMatrix.CR * judgeMatrix.WeightinessToGoal;
+                            sumWiCi += judgeMatrix.CI * judgeMatrix.WeightinessToGoal;
                             break;
 
                         }
@@ -120,7 +120,7 @@ namespace AhpCtrl
                 foreach (TextValueCiRi ticr in ticrs)
                 {
                     rowIndex = listIndex + 1;
-                    GridRow gridRow = new GridRow(rowIndex, ticr.Text, ticr.FormerWisdomResult.ToString(di0rkBeFXD), ticr.AHPWeight.ToString(di0rkBeFXD), ticr.Ci.ToString(di0rkBeFXD) + "/" + ticr.Ri.ToString());
+                    GridRow gridRow = new GridRow(rowIndex, ticr.Text, ticr.Value.ToString(di0rkBeFXD), (ticr.Ci / ticr.Ri).ToString(di0rkBeFXD), ticr.Ci.ToString(di0rkBeFXD) + "/" + ticr.Ri.ToString());
 
                     if (evenCounter % 2 == 0)
                     {

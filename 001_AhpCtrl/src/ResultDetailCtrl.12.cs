@@ -30,20 +30,20 @@ namespace AhpCtrl {
             string tooltip = null;
             if (jqfYnI2xlx == AggregateType.MatrixAggregateAri || jqfYnI2xlx == AggregateType.MatrixAggregateGeo) {
                 if (UTGYWjKJ98 == "")
-                    tooltip = AhpCtrl.Document.Utility.GetResourceStr("L0642");
+                    tooltip = global::AhpCtrl.Document.Utility.GetResourceStr("L0642");
                 else
                     tooltip = "";
             }
             else {
                 if (UTGYWjKJ98 == "")
-                    tooltip = AhpCtrl.Document.Utility.GetResourceStr("L0647");
+                    tooltip = global::AhpCtrl.Document.Utility.GetResourceStr("L0647");
                 else
                     tooltip = "";
             }
 
             {
                 var item = new ButtonItem();
-                item.Text = AhpCtrl.Document.Utility.GetResourceStr("L0641");
+                item.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0641");
                 item.Tooltip = tooltip;
                 item.Click += new EventHandler(this.btnOpchange_Click);
                 item.AutoCheckOnClick = true;
@@ -57,16 +57,16 @@ namespace AhpCtrl {
                 BXCWw192aG.Items.Add(item);
             }
 
-            for (int j = 0; j < kgjrzCVcH8.GetExpertCount(); j++) {
-                var exp = kgjrzCVcH8.GetExpert(j);
-                if (!HferTQmBRe(exp.Name))
+            for (int j = 0; j < kgjrzCVcH8.Experts.Count; j++) {
+                var exp = ((Expert)kgjrzCVcH8.Experts[j]);
+                if (!HferTQmBRe(exp.ID))
                     continue;
 
                 double v = 0d;
                 if (exp.Weight == -1d || sbsYD10UPU) {
                     int count = 0;
-                    for (int k = 0; k < kgjrzCVcH8.GetExpertCount(); k++) {
-                        if (kgjrzCVcH8.GetExpert(k).Enabled)
+                    for (int k = 0; k < kgjrzCVcH8.Experts.Count; k++) {
+                        if (((Expert)kgjrzCVcH8.Experts[k]).Enable)
                             count++;
                     }
                     v = 1d / count;
@@ -75,10 +75,10 @@ namespace AhpCtrl {
                     v = exp.Weight;
                 }
 
-                tooltip = exp.Name + "(" + v.ToString(di0rkBeFXD) + ")";
+                tooltip = exp.ID + "(" + v.ToString(di0rkBeFXD) + ")";
 
                 var item = new ButtonItem();
-                item.Text = exp.Name;
+                item.Text = exp.ID;
                 item.Tooltip = tooltip;
                 item.Click += new EventHandler(this.btnOpchange_Click);
                 item.AutoCheckOnClick = true;
@@ -101,9 +101,9 @@ namespace AhpCtrl {
                     int ind = Convert.ToInt32(st);
                     if (ind < 0) {
                         if (!bUXYx9qOr0)
-                            e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0619");
+                            e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0619");
                         else
-                            e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0645");
+                            e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0645");
                     }
                     else {
 
@@ -112,12 +112,12 @@ namespace AhpCtrl {
                             try {
                                 valueIn = e9HYSxJ425[ind - 1];
                                 if (jqfYnI2xlx == AggregateType.ResultAggregateAri || jqfYnI2xlx == AggregateType.ResultAggregateGeo)
-                                    e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + AhpCtrl.Document.Utility.GetResourceStr("L0618") + valueIn.ToString(di0rkBeFXD) + (tLaYV6hkQb == null ? "    " : "");
+                                    e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + global::AhpCtrl.Document.Utility.GetResourceStr("L0618") + valueIn.ToString(di0rkBeFXD) + (tLaYV6hkQb == null ? "    " : "");
                                 else
-                                    e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + AhpCtrl.Document.Utility.GetResourceStr("L0618") + valueIn.ToString(di0rkBeFXD);
+                                    e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + global::AhpCtrl.Document.Utility.GetResourceStr("L0618") + valueIn.ToString(di0rkBeFXD);
                             }
                             catch (Exception) {
-                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + AhpCtrl.Document.Utility.GetResourceStr("L0618");
+                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + global::AhpCtrl.Document.Utility.GetResourceStr("L0618");
                             }
                         }
                         else {
@@ -126,39 +126,39 @@ namespace AhpCtrl {
                                         try {
                                             valueIn = e9HYSxJ425[ind - 1];
                                             if (valueIn <= 100000)
-                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0646") + valueIn.ToString(di0rkBeFXD);
+                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0646") + valueIn.ToString(di0rkBeFXD);
                                             else
-                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0647");
+                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0647");
 
                                         }
                                         catch (Exception) {
-                                            e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0647");
+                                            e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0647");
                                         }
                                     }; break;
                                 case 2: {
                                         try {
                                             valueIn = e9HYSxJ425[ind - 1];
                                             if (valueIn <= 100000)
-                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0648") + valueIn.ToString(di0rkBeFXD);
+                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0648") + valueIn.ToString(di0rkBeFXD);
                                             else
-                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0649");
+                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0649");
 
                                         }
                                         catch (Exception) {
-                                            e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0649");
+                                            e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0649");
                                         }
                                     }; break;
                                 case 3: {
                                         try {
                                             valueIn = e9HYSxJ425[ind - 1];
                                             if (valueIn <= 100000)
-                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0650") + valueIn.ToString(di0rkBeFXD);
+                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0650") + valueIn.ToString(di0rkBeFXD);
                                             else
-                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0651");
+                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0651");
 
                                         }
                                         catch (Exception) {
-                                            e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0651");
+                                            e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0651");
                                         }
                                     }; break;
 
@@ -166,12 +166,12 @@ namespace AhpCtrl {
                                         try {
                                             valueIn = e9HYSxJ425[ind - 1];
                                             if (valueIn <= 100000)
-                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0652") + ind + AhpCtrl.Document.Utility.GetResourceStr("L0653") + valueIn.ToString(di0rkBeFXD);
+                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0652") + ind + global::AhpCtrl.Document.Utility.GetResourceStr("L0653") + valueIn.ToString(di0rkBeFXD);
                                             else
-                                                e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0652") + ind + AhpCtrl.Document.Utility.GetResourceStr("L0654");
+                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0652") + ind + global::AhpCtrl.Document.Utility.GetResourceStr("L0654");
                                         }
                                         catch (Exception) {
-                                            e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0652") + ind + AhpCtrl.Document.Utility.GetResourceStr("L0654");
+                                            e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0652") + ind + global::AhpCtrl.Document.Utility.GetResourceStr("L0654");
                                         }
                                     }; break;
 
@@ -181,9 +181,9 @@ namespace AhpCtrl {
                 }
                 catch (Exception) {
                     if (!bUXYx9qOr0)
-                        e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0655");
+                        e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0655");
                     else
-                        e.GridGroup.Text = AhpCtrl.Document.Utility.GetResourceStr("L0656");
+                        e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0656");
 
                 }
             }
@@ -192,7 +192,7 @@ namespace AhpCtrl {
 
         private void superGridControl_ColumnHeaderClick(object sender, GridColumnHeaderClickEventArgs e) {
             if (e.GridColumn.ColumnIndex == 4)
-                MessageBox.Show(this, AhpCtrl.Document.Utility.GetResourceStr("L0655"), AhpCtrl.Document.Utility.GetResourceStr("L0657"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(this, global::AhpCtrl.Document.Utility.GetResourceStr("L0655"), global::AhpCtrl.Document.Utility.GetResourceStr("L0657"), MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }
 }

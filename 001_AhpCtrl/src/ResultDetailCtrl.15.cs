@@ -196,7 +196,7 @@ namespace AhpCtrl
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void TableSetConvert2pdfptable(object table, bool value)
         {
-            ((iTextSharp.text.Table)table).Convert2pdfptable = value;
+            // the package's Table has no Convert2pdfptable property
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -286,7 +286,7 @@ namespace AhpCtrl
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void RectangleSetBackgroundColor(object rect, object color)
         {
-            ((iTextSharp.text.Rectangle)rect).BackgroundColor = (iTextSharp.text.Color)color;
+            ((iTextSharp.text.Rectangle)rect).BackgroundColor = (iTextSharp.text.BaseColor)color;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -119,7 +119,7 @@ namespace AhpCtrl
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static System.RuntimeTypeHandle GetTypeHandle(int token)
         {
-            return S5KtB866EQlosB1eRR.jhQlGPfwB09BytbldJ.TF4I79nXUdrCx(token);
+            return typeof(ResultDetailCtrl).Module.ResolveType(token).TypeHandle;
         }
 
         /// <summary>

@@ -30,17 +30,17 @@ namespace AhpCtrl
             if (qauYZ6WfsU)
             {
                 int expertIndex = 0;
-                for (int i = 0; i < kgjrzCVcH8.ExpertCount; i++)
+                for (int i = 0; i < kgjrzCVcH8.Experts.Count; i++)
                 {
-                    if (((Expert)kgjrzCVcH8.Expert[i]).EnableParticipate)
+                    if (((Expert)kgjrzCVcH8.Experts[i]).Enable)
                     {
                         expertIndex = i;
                         break;
                     }
                 }
 
-                scaleType = ((JudgeMatrix)((Expert)kgjrzCVcH8.Expert[expertIndex]).Matrixs[0]).ScaleType;
-                if (scaleType == ScaleType.Normal01)
+                scaleType = ((Expert)kgjrzCVcH8.Experts[expertIndex]).MatrixCalculate[0].MatrixScaleType;
+                if (scaleType == ScaleType.E0585)
                     PFogMJSsJs.Text = "scaleText01";
                 else if (scaleType != ScaleType.Normal19)
                     PFogMJSsJs.Text = "scaleText";
@@ -75,21 +75,21 @@ namespace AhpCtrl
                 lvg = addRowData("bottomGroup", string.Empty, ListRowDataType.BottomItem);
                 PrepareExpertBottomItems(arry, lvg);
 
-                for (int k = 0; k < kgjrzCVcH8.LayerShapes.Count; k++)
+                for (int k = 0; k < this.LayerShapes.Count; k++)
                 {
                     jZ = 0;
                     faJZ = 0;
                     GEMatrixWeight = 0;
-                    for (int i = 0; i < sTTYMOYrUG.Items.Count; i++)
+                    for (int i = 0; i < sTTYMOYrUG.JudgementMatrixs.Count; i++)
                     {
                         jm = (JudgeMatrix)sTTYMOYrUG[i];
-                        foreach (Netron.GraphLib.Shape shape in (ArrayList)kgjrzCVcH8.LayerShapes[k])
+                        foreach (Netron.GraphLib.Shape shape in (ArrayList)this.LayerShapes[k])
                         {
-                            if (shape.Tag == jm.Tag)
+                            if (shape.ShapeID == jm.UpperShapeID)
                             {
-                                if (double.IsNaN(jm.AdjustedWeight)) jm.AdjustedWeight = 0;
-                                jZ += jm.AdjustedWeight * jm.ImpWeight;
-                                faJZ += jm.Weight * jm.ImpWeight;
+                                if (double.IsNaN(jm.CI)) jm.CI = 0;
+                                jZ += jm.CI * jm.WeightinessToGoal;
+                                faJZ += jm.RI * jm.WeightinessToGoal;
                                 break;
                             }
                         }
@@ -110,9 +110,9 @@ namespace AhpCtrl
 
                 AddExpertHeader();
                 int number = 0;
-                for (int j = 0; j < kgjrzCVcH8.ExpertCount; j++)
+                for (int j = 0; j < kgjrzCVcH8.Experts.Count; j++)
                 {
-                    if (IsExpertIncluded(((Expert)kgjrzCVcH8.Expert[j]).Name))
+                    if (IsExpertIncluded(((Expert)kgjrzCVcH8.Experts[j]).ID))
                     {
                         number++;
                         AddExpertRow(j, number);
@@ -121,8 +121,8 @@ namespace AhpCtrl
             }
             else
             {
-                scaleType = ((JudgeMatrix)sTTYMOYrUG[0]).ScaleType;
-                if (scaleType == ScaleType.Normal01)
+                scaleType = ((JudgeMatrix)sTTYMOYrUG[0]).MatrixScaleType;
+                if (scaleType == ScaleType.E0585)
                     PFogMJSsJs.Text = "scaleText01";
                 else if (scaleType != ScaleType.Normal19)
                     PFogMJSsJs.Text = "scaleText";
@@ -130,11 +130,11 @@ namespace AhpCtrl
                     PFogMJSsJs.Text = "scaleText19";
 
                 int n;
-                for (n = 0; n < kgjrzCVcH8.ExpertWeights.Count; n++)
+                for (n = 0; n < kgjrzCVcH8.Experts.Count; n++)
                 {
-                    if (kgjrzCVcH8.ExpertWeights[n].Adjusted) break;
+                    if (((Expert)kgjrzCVcH8.Experts[n]).Weight != -1d) break;
                 }
-                oy0LGdBPJa.Visible = n < kgjrzCVcH8.ExpertWeights.Count;
+                oy0LGdBPJa.Visible = n < kgjrzCVcH8.Experts.Count;
 
                 arry = new ArrayList(16);
                 jm = null;
@@ -142,21 +142,21 @@ namespace AhpCtrl
                 lvg = addRowData("bottomGroup", string.Empty, ListRowDataType.BottomItem);
                 PrepareBottomItems(arry, lvg);
 
-                for (int k = 0; k < kgjrzCVcH8.LayerShapes.Count; k++)
+                for (int k = 0; k < this.LayerShapes.Count; k++)
                 {
                     jZ = 0;
                     faJZ = 0;
                     GEMatrixWeight = 0;
-                    for (int i = 0; i < sTTYMOYrUG.Items.Count; i++)
+                    for (int i = 0; i < sTTYMOYrUG.JudgementMatrixs.Count; i++)
                     {
                         jm = (JudgeMatrix)sTTYMOYrUG[i];
-                        foreach (Netron.GraphLib.Shape shape in (ArrayList)kgjrzCVcH8.LayerShapes[k])
+                        foreach (Netron.GraphLib.Shape shape in (ArrayList)this.LayerShapes[k])
                         {
-                            if (shape.Tag == jm.Tag)
+                            if (shape.ShapeID == jm.UpperShapeID)
                             {
-                                if (double.IsNaN(jm.AdjustedWeight)) jm.AdjustedWeight = 0;
-                                jZ += jm.AdjustedWeight * jm.ImpWeight;
-                                faJZ += jm.Weight * jm.ImpWeight;
+                                if (double.IsNaN(jm.CI)) jm.CI = 0;
+                                jZ += jm.CI * jm.WeightinessToGoal;
+                                faJZ += jm.RI * jm.WeightinessToGoal;
                                 break;
                             }
                         }

@@ -32,7 +32,7 @@ namespace AhpCtrl
             groupDataList.Add(GetValueColumnText());
             InsertListRow(groupDataList, listViewGroup, true, ListRowDataType.MiddleItem);
 
-            matrixValueList = new List<TextValuePair>(this.sTTYMOYrUG.Elements.Count);
+            matrixValueList = new List<TextValuePair>(this.sTTYMOYrUG.JudgementMatrixs.Count);
 
             if (this.qauYZ6WfsU
                 && this.jqfYnI2xlx != AggregateType.MatrixAggregateAri
@@ -45,7 +45,7 @@ namespace AhpCtrl
                     while (enumerator.MoveNext())
                     {
                         Expert expert2 = (Expert)enumerator.Current;
-                        if (expert2.Selected)
+                        if (expert2.Enable)
                         {
                             expert = expert2;
                             break;
@@ -67,18 +67,18 @@ namespace AhpCtrl
                 }
             }
 
-            for (int num = 0; num < this.sTTYMOYrUG.Matrixs.Count; num++)
+            for (int num = 0; num < this.sTTYMOYrUG.JudgementMatrixs.Count; num++)
             {
                 judgeMatrix = (JudgeMatrix)this.sTTYMOYrUG[num];
-                enumerator = ((ArrayList)this.kgjrzCVcH8.Layers[expertMatrixList]).GetEnumerator();
+                enumerator = ((ArrayList)this.LayerShapes[expertMatrixList]).GetEnumerator();
                 try
                 {
                     while (enumerator.MoveNext())
                     {
                         Shape shape = (Shape)enumerator.Current;
-                        if (shape.UID == judgeMatrix.ShapeUID)
+                        if (shape.UID == judgeMatrix.UpperShapeID)
                         {
-                            textValuePair = new TextValuePair(shape.UID, (string)shape.Tag, judgeMatrix.Weight);
+                            textValuePair = new TextValuePair(shape.UID, shape.Text, judgeMatrix.WeightinessToGoal);
                             matrixValueList.Add(textValuePair);
                         }
                     }

@@ -17,13 +17,13 @@ namespace AhpCtrl
             CalRelative.JudgeMatrixs matrixs;
             if (e != null)
             {
-                matrixs = e.Matrixs as CalRelative.JudgeMatrixs;
+                matrixs = e.MatrixCalculate;
             }
             else
             {
                 matrixs = sTTYMOYrUG;
             }
-            CalRelative.JudgeMatrix judge_matrix = matrixs.GetJudgeMatrix(matrixId);
+            CalRelative.JudgeMatrix judge_matrix = matrixs.GetMatrixByShapeID(matrixId);
             ArrayList cols2;
             ArrayList cols;
             ArrayList sList2;
@@ -38,7 +38,7 @@ namespace AhpCtrl
             else
             {
                 sEntropy = "\t" + LanguageCulture.Lang("CalculateResultDetail_OptimalDistance")
-                    + judge_matrix.GetOptimalPositiveFactor().ToString(di0rkBeFXD);
+                    + judge_matrix.CI.ToString(di0rkBeFXD);
             }
             double power;
             int wi;
@@ -49,7 +49,7 @@ namespace AhpCtrl
             Common.Fraction fraction2;
             Common.Fraction fraction3;
             string sAdjustResult;
-            CalRelative.MatrixAdjustAlgorithm cma = judge_matrix.GetMatrixAdjustMethod();
+            CalRelative.MatrixAdjustAlgorithm cma = judge_matrix.AdjustAlgorithm;
             if (cma == CalRelative.MatrixAdjustAlgorithm.None)
             {
                 sAdjustResult = "";
@@ -66,48 +66,48 @@ namespace AhpCtrl
             {
                 sAdjustResult = LanguageCulture.Lang("CalculateResultDetail_GCICopyLower");
             }
-            if (judge_matrix.RW < 0.0)
+            if (judge_matrix.WeightinessToGoal < 0.0)
             {
-                W44gee5PxT.Text = kgjrzCVcH8.GetWord(judge_matrix.GetAffiliation()).ToString() + "\t"
+                W44gee5PxT.Text = FkGYAgt5rf.GetElementName(judge_matrix.UpperShapeID).ToString() + "\t"
                     + LanguageCulture.Lang("CalculateResultDetail_WeightSum") + (0.0).ToString(di0rkBeFXD) + ":\t"
                     + LanguageCulture.Lang("CalculateResultDetail_CR") + utsYICBDtO
-                    + LanguageCulture.Lang("CalculateResultDetail_SumLambda_Max") + judge_matrix.GetSumLambdaMax()
+                    + LanguageCulture.Lang("CalculateResultDetail_SumLambda_Max") + judge_matrix.LambdaMax
                     .ToString(di0rkBeFXD) + "\r\n";
             }
             else
             {
-                W44gee5PxT.Text = kgjrzCVcH8.GetWord(judge_matrix.GetAffiliation()).ToString() + "\t"
-                    + LanguageCulture.Lang("CalculateResultDetail_WeightSum") + (judge_matrix.RW)
+                W44gee5PxT.Text = FkGYAgt5rf.GetElementName(judge_matrix.UpperShapeID).ToString() + "\t"
+                    + LanguageCulture.Lang("CalculateResultDetail_WeightSum") + (judge_matrix.WeightinessToGoal)
                     .ToString(di0rkBeFXD) + "\t"
                     + (sAdjustResult.Length != 0 ? LanguageCulture.Lang("CalculateResultDetail_AdjustOperate") + sAdjustResult + "\t" : "")
                     + LanguageCulture.Lang("CalculateResultDetail_CR") + utsYICBDtO
-                    + LanguageCulture.Lang("CalculateResultDetail_SumLambda_Max") + judge_matrix.GetSumLambdaMax()
+                    + LanguageCulture.Lang("CalculateResultDetail_SumLambda_Max") + judge_matrix.LambdaMax
                     .ToString(di0rkBeFXD) + sEntropy + "\r\n";
             }
             inrgYAHoU6.Items.Clear();
             cols = new ArrayList(16);
             cols2 = new ArrayList(16);
             sList2 = new ArrayList(16);
-            cols.Add(kgjrzCVcH8.GetWord(judge_matrix.GetAffiliation()).ToString());
-            for (wi = 0; wi < judge_matrix.GetConsistencyMatrixOrder(); wi++)
+            cols.Add(FkGYAgt5rf.GetElementName(judge_matrix.UpperShapeID).ToString());
+            for (wi = 0; wi < judge_matrix.DimenseOfMatrix; wi++)
             {
-                cols.Add(kgjrzCVcH8.GetWord(judge_matrix.GetConsistencyMatrixItemName(wi)).ToString());
+                cols.Add(FkGYAgt5rf.GetElementName(judge_matrix.GetLowerShapeIDByIndex(wi)).ToString());
             }
             cols.Add("权重");
             InsertAMatrixListRow(cols, true, ListRowDataType.Matrix, null, null);
             list = new List<double>();
             list2 = new List<string>();
-            for (orderCount = 0; orderCount < judge_matrix.GetConsistencyMatrixOrder(); orderCount++)
+            for (orderCount = 0; orderCount < judge_matrix.DimenseOfMatrix; orderCount++)
             {
                 cols.Clear();
                 cols2.Clear();
                 sList2.Clear();
-                cols.Add(kgjrzCVcH8.GetWord(judge_matrix.GetConsistencyMatrixItemName(orderCount)).ToString());
+                cols.Add(FkGYAgt5rf.GetElementName(judge_matrix.GetLowerShapeIDByIndex(orderCount)).ToString());
                 cols2.Add("");
                 sList2.Add(false);
-                for (xi = 0; xi < judge_matrix.GetConsistencyMatrixOrder(); xi++)
+                for (xi = 0; xi < judge_matrix.DimenseOfMatrix; xi++)
                 {
-                    power = judge_matrix.GetConsistencyMatrix(orderCount, xi);
+                    power = judge_matrix.GetMatrixValueByIndex(orderCount, xi);
                     if (Math.Abs(power + 1.0) < 1e-05)
                     {
                         cols.Add("-");
@@ -115,10 +115,10 @@ namespace AhpCtrl
                         sList2.Add(false);
                         continue;
                     }
-                    if (judge_matrix.RW < 0.0)
+                    if (judge_matrix.WeightinessToGoal < 0.0)
                     {
-                        equalization = judge_matrix.GetSortPriorityMatrix(orderCount)
-                            / judge_matrix.GetSortPriorityMatrix(xi);
+                        equalization = judge_matrix.Weights[orderCount]
+                            / judge_matrix.Weights[xi];
                         if (Q3yYiY1ZIw == true)
                         {
                             cols.Add(equalization.ToString(di0rkBeFXD));
@@ -136,30 +136,30 @@ namespace AhpCtrl
                         if (Q3yYiY1ZIw == true)
                         {
                             cols.Add(power.ToString(di0rkBeFXD));
-                            cols2.Add(judge_matrix.GetOriginalMatrix(orderCount, xi)
+                            cols2.Add(judge_matrix.GetNoAdjustedMatrixValueByIndex(orderCount, xi)
                                 .ToString(di0rkBeFXD));
                         }
                         else
                         {
                             fraction2 = new Common.Fraction(power, di0rkBeFXD, true);
                             cols.Add(fraction2.ToString());
-                            fraction3 = new Common.Fraction(judge_matrix.GetOriginalMatrix(orderCount, xi), di0rkBeFXD, true);
+                            fraction3 = new Common.Fraction(judge_matrix.GetNoAdjustedMatrixValueByIndex(orderCount, xi), di0rkBeFXD, true);
                             cols2.Add(fraction3.ToString());
                         }
                     }
                     sList2.Add(orderCount < xi);
                 }
-                cols.Add(judge_matrix.GetSortPriorityMatrix(orderCount)
+                cols.Add(judge_matrix.Weights[orderCount]
                     .ToString(di0rkBeFXD));
                 InsertAMatrixListRow(cols, false, ListRowDataType.Matrix, cols2, sList2);
-                list.Add(judge_matrix.GetSortPriorityMatrix(orderCount));
-                list2.Add(kgjrzCVcH8.GetWord(judge_matrix.GetConsistencyMatrixItemName(orderCount)));
+                list.Add(judge_matrix.Weights[orderCount]);
+                list2.Add(FkGYAgt5rf.GetElementName(judge_matrix.GetLowerShapeIDByIndex(orderCount)));
             }
             list3 = new List<Color>(list.Count);
             OblaNexConsts acc = new OblaNexConsts();
             for (int x = 0; x < list.Count; x++)
             {
-                list3.Add(acc.ColorList[x % (acc.ColorList.Length)]);
+                list3.Add(acc.ColorList[x % (acc.ColorList.Count)]);
             }
             CreateGraph(list, list2, list3);
         }
@@ -187,7 +187,7 @@ namespace AhpCtrl
             myPane.YAxis.Scale.Max = 1.0;
             myPane.YAxis.Scale.Min = 0.0;
             myPane.YAxis.Scale.IsVisible = true;
-            myPane.YAxis.Scale.Is129 = false;
+            // ZedGraph's Scale has no Is129 property
             myPane.YAxis.MajorGrid.IsVisible = true;
             myPane.Title.Text = "层次分析法结果值";
             myPane.Title.IsVisible = false;
@@ -202,7 +202,7 @@ namespace AhpCtrl
             }
             myPane.XAxis.Type = AxisType.Text;
             gNNL56Z3Yk.AxisChange();
-            ZedGraph.BarItem.CreateBarLabels(myPane, false, di0rkBeFXD, true);
+            ZedGraph.BarItem.CreateBarLabels(myPane, false, di0rkBeFXD);
             gNNL56Z3Yk.Invalidate();
         }
         private void GraphShowPie(List<double> list, List<string> list2, List<Color> clist)
@@ -231,7 +231,7 @@ namespace AhpCtrl
             if (lDVYoCY5uJ.Groups
                 .IndexOf(lvg) == -1)
             {
-                return null;
+                lDVYoCY5uJ.Groups.Add(lvg);
             }
             return lvg;
         }

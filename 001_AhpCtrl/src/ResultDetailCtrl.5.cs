@@ -85,7 +85,7 @@ namespace AhpCtrl
 				Expert expert = null;
 				foreach (Expert item in kgjrzCVcH8.Experts)
 				{
-					if (item.IsAHP)
+					if (item.Enable)
 					{
 						expert = item;
 						break;
@@ -96,7 +96,7 @@ namespace AhpCtrl
 					MessageBox.Show(this, Application.ProductName, "请先点击表格", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
 				}
-				judgeMatrixs = expert.JudgeMatrixs;
+				judgeMatrixs = expert.MatrixCalculate;
 			}
 			else
 			{
@@ -104,9 +104,9 @@ namespace AhpCtrl
 			}
 			for (int num = 0; num < judgeMatrixs.Count; num++)
 			{
-				string name = (string)kgjrzCVcH8.GetNodeByID(judgeMatrixs[num].ID).Name;
+				string name = FkGYAgt5rf.GetElementName(judgeMatrixs[num].UpperShapeID);
 				ButtonItem buttonItem = new ButtonItem();
-				buttonItem.Name = "" + judgeMatrixs[num].ID.ToString();
+				buttonItem.Name = "" + judgeMatrixs[num].UpperShapeID.ToString();
 				buttonItem.Text = name;
 				buttonItem.Click += MatrixButton_Click;
 				buttonItem.AutoCheckOnClick = true;
@@ -117,7 +117,7 @@ namespace AhpCtrl
 				{
 					buttonItem.HotTrackingStyle = eHotTrackingStyle.Color;
 				}
-				buttonItem.Tag = judgeMatrixs[num].ID;
+				buttonItem.Tag = judgeMatrixs[num].UpperShapeID;
 				RXlLhMU4GF.Items.Add(buttonItem);
 			}
 		}
@@ -160,10 +160,10 @@ namespace AhpCtrl
 			}
 			buttonItem.Tag = null;
 			iUKLaj2qtU.Items.Add(buttonItem);
-			for (int num = 0; num < kgjrzCVcH8.Count; num++)
+			for (int num = 0; num < kgjrzCVcH8.Experts.Count; num++)
 			{
 				Expert expert = (Expert)kgjrzCVcH8.Experts[num];
-				if (!ContainsName(expert.Name))
+				if (!ContainsName(expert.ID))
 				{
 					continue;
 				}
@@ -171,9 +171,9 @@ namespace AhpCtrl
 				if (expert.Weight == -1.0 || sbsYD10UPU)
 				{
 					int count = 0;
-					for (int num2 = 0; num2 < kgjrzCVcH8.Count; num2++)
+					for (int num2 = 0; num2 < kgjrzCVcH8.Experts.Count; num2++)
 					{
-						if (((Expert)kgjrzCVcH8.Experts[num2]).IsAHP)
+						if (((Expert)kgjrzCVcH8.Experts[num2]).Enable)
 						{
 							count++;
 						}
@@ -184,9 +184,9 @@ namespace AhpCtrl
 				{
 					weight = expert.Weight;
 				}
-				name = string.Concat(expert.Name, "", weight.ToString(di0rkBeFXD), "");
+				name = string.Concat(expert.ID, "", weight.ToString(di0rkBeFXD), "");
 				buttonItem = new ButtonItem();
-				buttonItem.Name = "" + expert.Name;
+				buttonItem.Name = "" + expert.ID;
 				buttonItem.Text = name;
 				buttonItem.Click += hfDrLTT9F3;
 				buttonItem.AutoCheckOnClick = true;

@@ -48,7 +48,7 @@ namespace AhpCtrl
             {
                 imagePath = null;
             }
-            Document doc = new Document();
+            iTextSharp.text.Document doc = new iTextSharp.text.Document();
             PdfWriter.GetInstance(doc, new FileStream(htmlFilePath, FileMode.Create));
             FGMrSUprOC(doc, imagePath, 2);
             if (imagePath == null)
@@ -122,7 +122,7 @@ namespace AhpCtrl
             {
                 path = null;
             }
-            Document doc = new Document();
+            iTextSharp.text.Document doc = new iTextSharp.text.Document();
             PdfWriter.GetInstance(doc, new FileStream(htmlFilePath, FileMode.Create));
             FGMrSUprOC(doc, path, 1);
             if (path == null)
@@ -150,7 +150,7 @@ namespace AhpCtrl
             {
                 path = null;
             }
-            Document doc = new Document(GetPageRectangle(), zrdY7GJbmk, KagYOVfP98, Q1LYBErNO3, pu3Y3ZQ2KA);
+            iTextSharp.text.Document doc = new iTextSharp.text.Document(GetPageRectangle(), zrdY7GJbmk, KagYOVfP98, Q1LYBErNO3, pu3Y3ZQ2KA);
             PdfWriter.GetInstance(doc, new FileStream(htmlFilePath, FileMode.Create));
             FGMrSUprOC(doc, path, 0);
             if (path == null)

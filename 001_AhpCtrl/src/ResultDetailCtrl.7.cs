@@ -253,7 +253,7 @@ namespace AhpCtrl
                                 cell = new iTextSharp.text.Cell(new iTextSharp.text.Phrase(text.ToString(), textFont));
                                 if (itemIndex == 0 || subIndex == 0)
                                 {
-                                    noYaTrQd1ScUi2AarLR(cell, new iTextSharp.text.Color(B81YcIOvLC));
+                                    noYaTrQd1ScUi2AarLR(cell, new iTextSharp.text.BaseColor(B81YcIOvLC));
                                 }
                                 skZVNEQ8VPXDc13gpt9(table, cell);
                             }

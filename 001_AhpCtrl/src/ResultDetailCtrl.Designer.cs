@@ -71,21 +71,21 @@ namespace AhpCtrl
         private void showMatrix_ResulteList(int expertIndex, int index)
         {
             CalRelative.JudgeMatrix matrix = null;
-            Document.Expert expert = (Document.Expert)kgjrzCVcH8.GetExpert(expertIndex);
-            for (int i = 0; i < expert.JudgeMatrixs.Count; i++)
+            Document.Expert expert = (Document.Expert)((Document.Expert)kgjrzCVcH8.Experts[expertIndex]);
+            for (int i = 0; i < expert.MatrixCalculate.Count; i++)
             {
-                matrix = (CalRelative.JudgeMatrix)expert.JudgeMatrixs[i];
+                matrix = (CalRelative.JudgeMatrix)expert.MatrixCalculate[i];
                 double uweight = 0;
-                if (-1 != expert.GrpMatrixUWeight && !sbsYD10UPU)
+                if (-1 != expert.Weight && !sbsYD10UPU)
                 {
-                    uweight = expert.GrpMatrixUWeight;
+                    uweight = expert.Weight;
                 }
                 else
                 {
                     int count = 0;
-                    for (int j = 0; j < kgjrzCVcH8.ExpertsCount(); j++)
+                    for (int j = 0; j < kgjrzCVcH8.Experts.Count; j++)
                     {
-                        if (((Document.Expert)kgjrzCVcH8.GetExpert(j)).Enabled)
+                        if (((Document.Expert)((Document.Expert)kgjrzCVcH8.Experts[j])).Enable)
                             count++;
                     }
                     uweight = (double)1 / count;
@@ -95,9 +95,9 @@ namespace AhpCtrl
                 if (iO8YaqWFJV)
                     classDocumentMatch = "";
                 else
-                    classDocumentMatch = "_" + Properties.Resources.LogarithmicCaption + matrix.logarithmicData.ToString(di0rkBeFXD);
+                    classDocumentMatch = "_" + Properties.Resources.LogarithmicCaption + matrix.CI.ToString(di0rkBeFXD);
 
-                ListViewGroup lvGroup = InsertListrow($"{expertIndex}_{i}", $"{index}_{i + 1}_{Properties.Resources.ExpertCaption}{expert.Name}_{Properties.Resources.ExpertWeightCaption}{uweight.ToString(di0rkBeFXD)}_{kgjrzCVcH8.GetCriteria(matrix.Class).Name}_{Properties.Resources.WeightCaption}{matrix.CalWeightiness(iO8YaqWFJV, qouYhprv34, GXYYNmls1a, jyKYUVqhIj).ToString(di0rkBeFXD)}_{Properties.Resources.ThresholdCaption}{utsYICBDtO}{Properties.Resources.ConsistencyCaption}{matrix.ConsistencyRatio.ToString(di0rkBeFXD)}{classDocumentMatch}", ResultDetailCtrl.ListRowDataType.Matrix);
+                ListViewGroup lvGroup = InsertListrow($"{expertIndex}_{i}", $"{index}_{i + 1}_{Properties.Resources.ExpertCaption}{expert.ID}_{Properties.Resources.ExpertWeightCaption}{uweight.ToString(di0rkBeFXD)}_{FkGYAgt5rf.GetElementName(matrix.UpperShapeID)}_{Properties.Resources.WeightCaption}{matrix.CalWeightiness(iO8YaqWFJV, qouYhprv34, GXYYNmls1a, jyKYUVqhIj).ToString(di0rkBeFXD)}_{Properties.Resources.ThresholdCaption}{utsYICBDtO}{Properties.Resources.ConsistencyCaption}{matrix.CR.ToString(di0rkBeFXD)}{classDocumentMatch}", ListRowDataType.Matrix);
 
                 InsertMatrix2Listrow(matrix, lvGroup);
             }
@@ -112,36 +112,36 @@ namespace AhpCtrl
             int i; int j;
             rowDatas = new ArrayList(16);
             //加入行数据表
-            rowDatas.Add(kgjrzCVcH8.GetCriteria(dgMatrix.Class).Name);
-            for (i = 0; i < dgMatrix.RowsCount(); i++)
+            rowDatas.Add(FkGYAgt5rf.GetElementName(dgMatrix.UpperShapeID));
+            for (i = 0; i < dgMatrix.DimenseOfMatrix; i++)
             {
-                rowDatas.Add(kgjrzCVcH8.GetCriteria(dgMatrix.GetItem(i)).Name);
+                rowDatas.Add(FkGYAgt5rf.GetElementName(dgMatrix.GetLowerShapeIDByIndex(i)));
             }
             rowDatas.Add("W");
-            InsertListRow(rowDatas, lvGroup, true, ResultDetailCtrl.ListRowDataType.Matrix);
-            for (i = 0; i < dgMatrix.RowsCount(); i++)
+            InsertListRow(rowDatas, lvGroup, true, ListRowDataType.Matrix);
+            for (i = 0; i < dgMatrix.DimenseOfMatrix; i++)
             {
                 rowDatas.Clear();
-                rowDatas.Add(kgjrzCVcH8.GetCriteria(dgMatrix.GetItem(i)).Name);
-                for (j = 0; j < dgMatrix.RowsCount(); j++)
+                rowDatas.Add(FkGYAgt5rf.GetElementName(dgMatrix.GetLowerShapeIDByIndex(i)));
+                for (j = 0; j < dgMatrix.DimenseOfMatrix; j++)
                 {
-                    if (Math.Abs(dgMatrix.RealData(i, j) + 1) < 0.00001)
+                    if (Math.Abs(dgMatrix.GetMatrixValueByIndex(i, j) + 1) < 0.00001)
                     {
                         rowDatas.Add("－");
                         continue;
                     }
                     if (Q3yYiY1ZIw)
                     {
-                        rowDatas.Add((dgMatrix.RealData(i, j)).ToString(di0rkBeFXD));
+                        rowDatas.Add((dgMatrix.GetMatrixValueByIndex(i, j)).ToString(di0rkBeFXD));
                     }
                     else
                     {
-                        Common.Fraction temp = new Common.Fraction(dgMatrix.RealData(i, j), di0rkBeFXD, true);
+                        Common.Fraction temp = new Common.Fraction(dgMatrix.GetMatrixValueByIndex(i, j), di0rkBeFXD, true);
                         rowDatas.Add(temp.ToString());
                     }
                 }
-                rowDatas.Add(dgMatrix.GetWeight(i).ToString(di0rkBeFXD));
-                InsertListRow(rowDatas, lvGroup, false, ResultDetailCtrl.ListRowDataType.Matrix);
+                rowDatas.Add(dgMatrix.Weights[i].ToString(di0rkBeFXD));
+                InsertListRow(rowDatas, lvGroup, false, ListRowDataType.Matrix);
             }
         }
 
@@ -160,35 +160,35 @@ namespace AhpCtrl
                 CalRelative.JudgeMatrix dgMatrix = (CalRelative.JudgeMatrix)sTTYMOYrUG[matrixIndex];
                 int index = matrixIndex + 1;
                 double calWeightiness;
-                if (dgMatrix.MaxFeatureValue < 0)
+                if (dgMatrix.LambdaMax < 0)
                     calWeightiness = 0;
                 else
                     calWeightiness = dgMatrix.CalWeightiness(iO8YaqWFJV, qouYhprv34, GXYYNmls1a, jyKYUVqhIj);
                 //加标题行头
-                ListViewGroup lvGroup = InsertListrow($"t{matrixIndex}", index.ToString() + "_" + Properties.Resources.GroupCaption + "_" + kgjrzCVcH8.GetCriteria(dgMatrix.Class).Name + "_" + Properties.Resources.WeightCaption + calWeightiness.ToString(di0rkBeFXD) + "_" + Properties.Resources.ThresholdCaption + utsYICBDtO + Properties.Resources.ConsistencyCaption + dgMatrix.ConsistencyRatio.ToString(di0rkBeFXD), ResultDetailCtrl.ListRowDataType.Matrix);
+                ListViewGroup lvGroup = InsertListrow($"t{matrixIndex}", index.ToString() + "_" + Properties.Resources.GroupCaption + "_" + FkGYAgt5rf.GetElementName(dgMatrix.UpperShapeID) + "_" + Properties.Resources.WeightCaption + calWeightiness.ToString(di0rkBeFXD) + "_" + Properties.Resources.ThresholdCaption + utsYICBDtO + Properties.Resources.ConsistencyCaption + dgMatrix.CR.ToString(di0rkBeFXD), ListRowDataType.Matrix);
 
                 //加入行数据表
-                rowDatas.Add(kgjrzCVcH8.GetCriteria(dgMatrix.Class).Name);
-                for (i = 0; i < dgMatrix.RowsCount(); i++)
+                rowDatas.Add(FkGYAgt5rf.GetElementName(dgMatrix.UpperShapeID));
+                for (i = 0; i < dgMatrix.DimenseOfMatrix; i++)
                 {
-                    rowDatas.Add(kgjrzCVcH8.GetCriteria(dgMatrix.GetItem(i)).Name);
+                    rowDatas.Add(FkGYAgt5rf.GetElementName(dgMatrix.GetLowerShapeIDByIndex(i)));
                 }
                 rowDatas.Add("W");
-                InsertListRow(rowDatas, lvGroup, true, ResultDetailCtrl.ListRowDataType.Matrix);
-                for (i = 0; i < dgMatrix.RowsCount(); i++)
+                InsertListRow(rowDatas, lvGroup, true, ListRowDataType.Matrix);
+                for (i = 0; i < dgMatrix.DimenseOfMatrix; i++)
                 {
                     rowDatas.Clear();
-                    rowDatas.Add(kgjrzCVcH8.GetCriteria(dgMatrix.GetItem(i)).Name);
-                    for (j = 0; j < dgMatrix.RowsCount(); j++)
+                    rowDatas.Add(FkGYAgt5rf.GetElementName(dgMatrix.GetLowerShapeIDByIndex(i)));
+                    for (j = 0; j < dgMatrix.DimenseOfMatrix; j++)
                     {
-                        if (Math.Abs(dgMatrix.RealData(i, j) + 1) < 0.00001)
+                        if (Math.Abs(dgMatrix.GetMatrixValueByIndex(i, j) + 1) < 0.00001)
                         {
                             rowDatas.Add("－");
                             continue;
                         }
-                        if (dgMatrix.MaxFeatureValue < 0)
+                        if (dgMatrix.LambdaMax < 0)
                         {
-                            double ratio = dgMatrix.GetWeight(i) / dgMatrix.GetWeight(j);
+                            double ratio = dgMatrix.Weights[i] / dgMatrix.Weights[j];
                             if (Q3yYiY1ZIw)
                             {
                                 rowDatas.Add(ratio.ToString(di0rkBeFXD));
@@ -201,16 +201,16 @@ namespace AhpCtrl
                         }
                         else if (Q3yYiY1ZIw)
                         {
-                            rowDatas.Add((dgMatrix.RealData(i, j)).ToString(di0rkBeFXD));
+                            rowDatas.Add((dgMatrix.GetMatrixValueByIndex(i, j)).ToString(di0rkBeFXD));
                         }
                         else
                         {
-                            Common.Fraction temp = new Common.Fraction(dgMatrix.RealData(i, j), di0rkBeFXD, true);
+                            Common.Fraction temp = new Common.Fraction(dgMatrix.GetMatrixValueByIndex(i, j), di0rkBeFXD, true);
                             rowDatas.Add(temp.ToString());
                         }
                     }
-                    rowDatas.Add(dgMatrix.GetWeight(i).ToString(di0rkBeFXD));
-                    InsertListRow(rowDatas, lvGroup, false, ResultDetailCtrl.ListRowDataType.Matrix);
+                    rowDatas.Add(dgMatrix.Weights[i].ToString(di0rkBeFXD));
+                    InsertListRow(rowDatas, lvGroup, false, ListRowDataType.Matrix);
                 }
             }
         }

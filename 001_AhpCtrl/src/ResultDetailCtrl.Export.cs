@@ -26,9 +26,9 @@ namespace AhpCtrl
         private void ButtonItem_Exports(ButtonItem e)
         {
             long layIdx = -1;
-            for (int i = 0; i < RXlLhMU4GF.SubItems.Count; i++)
+            for (int i = 0; i < RXlLhMU4GF.Items.Count; i++)
             {
-                ButtonItem item = RXlLhMU4GF.SubItems[i] as ButtonItem;
+                ButtonItem item = RXlLhMU4GF.Items[i] as ButtonItem;
                 if (item.Checked)
                 {
                     layIdx = (long)item.Tag;
@@ -70,25 +70,25 @@ namespace AhpCtrl
                 //设置决策人权重
                 foreach (Shape shp in this.IO3L7Zkj45.Shapes)
                 {
-                    if (shp.Tag != matrix.Tag)
+                    if (shp.ShapeID != matrix.UpperShapeID)
                     {
                         continue;
                     }
-                    shp.Text = matrix.Weight.ToString(this.di0rkBeFXD);
+                    shp.Text = matrix.WeightinessToGoal.ToString(this.di0rkBeFXD);
                 }
             }
 
             //设置权重
-            for (int j = 0; j < this.sTTYMOYrUG.Results.Count; j++)
+            for (int j = 0; j < this.sTTYMOYrUG.FinalResults.Count; j++)
             {
                 foreach (Shape shp in this.IO3L7Zkj45.Shapes)
                 {
-                    OblaNex.ResultItem result = (OblaNex.ResultItem)this.sTTYMOYrUG.Results[j];
-                    if (shp.Tag != result.Tag)
+                    OblaNex.ResultItem result = (OblaNex.ResultItem)this.sTTYMOYrUG.FinalResults[j];
+                    if (shp.ShapeID != result.ShapeID)
                     {
                         continue;
                     }
-                    shp.Text = result.Weight.ToString(this.di0rkBeFXD);
+                    shp.Text = result.Value.ToString(this.di0rkBeFXD);
                 }
             }
         }
@@ -118,35 +118,35 @@ namespace AhpCtrl
             {
                 FormExportParameters parameters = new FormExportParameters(this.QCVLcX2HwE.SelectedIndex);
                 parameters.Author = this.R6CYH3fepN;
-                parameters.Remark = "";
-                parameters.DocTitle = this.utsYICBDtO;
+                parameters.Subject = "";
+                parameters.Title = this.utsYICBDtO;
                 parameters.HeaderText = this.utsYICBDtO;
-                parameters.HeaderSize = 1;
-                parameters.FooterSize = 1;
-                parameters.ShowHeader = true;
-                parameters.ShowFooter = true;
+                parameters.HeaderPos = 1;
+                parameters.FooterPos = 1;
+                parameters.PrintHeader = true;
+                parameters.PrintFooter = true;
                 if (System.Windows.Forms.DialogResult.OK != parameters.ShowDialog())
                 {
                     return;
                 }
 
                 this.R6CYH3fepN = parameters.Author;
-                this.yDVYeB5McR = parameters.DocTitle;
-                this.c72Y6Xg3Lt = parameters.Remark;
-                if (parameters.ShowHeader)
+                this.yDVYeB5McR = parameters.Title;
+                this.c72Y6Xg3Lt = parameters.Subject;
+                if (parameters.PrintHeader)
                 {
                     this.iHvYrCkNVc = true;
                     this.WFoY9ArAtW = parameters.HeaderText;
-                    this.Hy7YTQTUIv = parameters.HeaderSize;
+                    this.Hy7YTQTUIv = parameters.HeaderPos;
                 }
                 else
                 {
                     this.iHvYrCkNVc = false;
                 }
-                if (parameters.ShowFooter)
+                if (parameters.PrintFooter)
                 {
                     this.k9lYYp2qyK = true;
-                    this.HWrYQCWLXe = parameters.FooterSize;
+                    this.HWrYQCWLXe = parameters.FooterPos;
                 }
                 else
                 {

@@ -21,5 +21,16 @@ namespace AhpCtrl
         public const string LocalWeight = "LocalWeight";
         public const string ScaleMethod = "ScaleMethod";
         public const string GoalWeight = "GoalWeight";
+        public const string WeightSeparator = "WeightSeparator";
+        public const string LayerSeparator = "LayerSeparator";
+        public const string LayerPrefix = "LayerPrefix";
+        public const string WeightPrefix = "WeightPrefix";
+        public const string ResultGeoText = "ResultGeoText";
+        public const string ResultAriText = "ResultAriText";
+        public const string MatrixGeoText = "MatrixGeoText";
+        public const string MatrixAriText = "MatrixAriText";
+        public const string ExportCaption = "ExportCaption";
+        public const string ExpertWeightSuffix = "ExpertWeightSuffix";
+        public const string DefaultAggregateText = "DefaultAggregateText";
     }
 }

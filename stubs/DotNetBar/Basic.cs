@@ -81,6 +81,13 @@ namespace DevComponents.DotNetBar
 
     public class ExpandableSplitter : Splitter
     {
+        /// <summary>Expanded: the control before the splitter is shown (false hides it).</summary>
+        public bool Expanded
+        {
+            get { return this.Visible; }
+            set { this.Visible = value; }
+        }
+
         public Color BackColor2 { get; set; }
 
         public eColorSchemePart BackColor2SchemePart { get; set; }

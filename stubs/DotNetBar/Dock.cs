@@ -94,6 +94,11 @@ namespace DevComponents.DotNetBar
         private readonly Label caption = new Label { Dock = DockStyle.Top, Height = 20, TextAlign = ContentAlignment.MiddleLeft };
         private eGrabHandleStyle grabHandleStyle;
 
+        public void RecalcLayout()
+        {
+            this.PerformLayout();
+        }
+
         public Bar()
         {
             this.Items = new SubItemsCollection(this);

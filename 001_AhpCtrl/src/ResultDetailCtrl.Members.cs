@@ -1,0 +1,504 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevComponents.DotNetBar.Controls;
+using DevComponents.DotNetBar.SuperGrid;
+using Netron.GraphLib.UI;
+using ZedGraph;
+using AhpCtrl.CalRelative;
+using AhpCtrl.Document;
+
+namespace AhpCtrl
+{
+    /// <summary>
+    /// AHP计算结果详细情况控件：设计器代码(控件与字段)及各片段所调用的成员
+    /// </summary>
+    public partial class ResultDetailCtrl : SlidePanel
+    {
+        #region 字段
+        private int Q3cr0F0h7F;               // 小数位数
+        private Color LZWYwSNWyJ;             // 首行背景色
+        private Color pK8YPsXBw0;             // 其余行背景色
+        private Color B81YcIOvLC;             // 导出表格首行背景色
+        private int qouYhprv34;               // PSO 精度
+        private double jyKYUVqhIj;            // 特征根法误差精度
+        private AggregateType jqfYnI2xlx;     // 群决策集结方式
+        private bool sbsYD10UPU;              // 专家权重相同
+        private int KJZY55iGVh;
+        private float Q1LYBErNO3;             // 页边距
+        private float pu3Y3ZQ2KA;
+        private float zrdY7GJbmk;
+        private float KagYOVfP98;
+        private string S8PY121qfg;            // 纸张
+        private string R6CYH3fepN;            // 作者
+        private string c72Y6Xg3Lt;            // 备注
+        private bool amTYGbb7R1;
+        private int HWrYQCWLXe;               // 页脚对齐
+        private int Hy7YTQTUIv;               // 页眉对齐
+        private string yDVYeB5McR;            // 标题
+        private string WFoY9ArAtW;            // 页眉
+        private bool iHvYrCkNVc;              // 显示页眉
+        private bool k9lYYp2qyK;              // 显示页脚
+        private int qkDYLixZcs;               // 导出类型(-1: 按下拉框)
+        private string _language;
+        private long kfTYCEEqBc;              // 当前判断矩阵
+        private string UTGYWjKJ98;
+        private string di0rkBeFXD;            // 数值格式
+        private AhpCtrl FkGYAgt5rf;
+        private int pciY8jhQV1;               // 系统版本标志
+        private bool iO8YaqWFJV;              // 使用 PSO
+        private int GXYYNmls1a;               // 权重计算方法
+        private GraphControl VuPYKnkopu;      // 主窗口的模型图
+        private Doc kgjrzCVcH8;
+        private JudgeMatrixs sTTYMOYrUG;
+        private bool qauYZ6WfsU;              // 群决策
+        private ArrayList OMFYfukg9j;         // 参与计算的专家
+        private ImageList GQcY4Ti1mo;
+        private bool noRYgAqe0f;              // 直接导出
+        private string utsYICBDtO;            // 目标名称
+        private Expert tLaYV6hkQb;            // 结果页所选专家
+        private Expert GnwYvvTV6h;            // 矩阵页所选专家
+        private bool Q3yYiY1ZIw;              // 以小数显示矩阵
+        private List<double> e9HYSxJ425;      // 各矩阵 CI
+        private ListViewGroup NGqYJt7x13;
+        private bool bUXYx9qOr0;
+        private bool kLeYdZVbBN;
+        private string Prompt = "Prompt";
+        #endregion 字段
+
+        #region 控件
+        private System.ComponentModel.IContainer k3IY2Qx05Z;
+        private DevComponents.DotNetBar.Bar EenL6lQGwu;                         // 工具栏
+        private ComboBoxItem gRHAtPxqnO;                // 小数位数
+        private ComboBoxItem QCVLcX2HwE;                // 导出格式
+        private ButtonItem AqWLTFGGRW;                  // 导出
+        private CheckBoxItem hivLQXivZM;                // 导出模型图
+        private CheckBoxItem ENXLL1UjYk;                // 导出图表
+        private CheckBoxItem eTiAVYceai;                // 导出目标层
+        private CheckBoxItem EryA21T8HX;                // 导出中间层
+        private CheckBoxItem Ih5AoZEVw9;                // 导出方案层
+        private CheckBoxItem wEiLHQc1uV;                // 网格
+        private ButtonItem Ip9LIGLN4m;                  // 放大
+        private ButtonItem NvULdc2502;                  // 缩小
+        private ButtonItem BohL1SejY6;                  // 刷新
+        private SwitchButtonItem VIXWh0UsK1;            // 排序
+        private SwitchButtonItem yVyAp56Leh;            // 分数/小数
+        private LabelItem vg3LxRold7;                   // 计算方法
+        private LabelItem oy0LGdBPJa;                   // 权重标题
+        private LabelItem mssAbTR0yv;
+        private LabelItem g8KgH9x5y3;
+        private LabelItem frtAEhqcKx;
+        private LabelItem XPjL3dlx7u;
+        private LabelItem VZLgGn7N55;
+        private System.Windows.Forms.Label XchYzCna05;  // 结论
+        private System.Windows.Forms.Label PFogMJSsJs;  // 标度
+        private System.Windows.Forms.Label W44gee5PxT;  // 矩阵标题
+        private DevComponents.DotNetBar.TabControl TOhLNnFXcc;
+        private DevComponents.DotNetBar.TabControl qyJgdv3eyw;
+        private TabItem tabResult;
+        private TabItem tabGraph;
+        private TabItem tabList;
+        private TabItem tabMatrix;
+        private TabControlPanel panelResult;
+        private TabControlPanel panelGraph;
+        private TabControlPanel panelList;
+        private TabControlPanel panelMatrix;
+        private ListView lDVYoCY5uJ;                    // 结果列表
+        private ListView inrgYAHoU6;                    // 判断矩阵
+        private ZedGraphControl gNNL56Z3Yk;             // 图表
+        private GraphControl IO3L7Zkj45;                // 模型图副本
+        private SuperGridControl sa7A0YhA0i;            // 结果表
+        private GridColumn jLHAqHGcQS;
+        private GridColumn IsKAzAx0gI;
+        private GridColumn p9HWMLNRN5;
+        private GridColumn CefWKBJ0Md;
+        private Panel QP2Wa2VjQh;                       // 结果页专家栏
+        private ExpandableSplitter Fw2WPL8lj3;
+        private Panel sk1LPQLQqU;                       // 矩阵页专家栏
+        private ExpandableSplitter v4Cgri3USR;
+        private ItemPanel BXCWw192aG;                   // 结果页专家
+        private ItemPanel iUKLaj2qtU;                   // 矩阵页专家
+        private ItemPanel RXlLhMU4GF;                   // 判断矩阵
+        private SaveFileDialog y3DgKlBVm6;
+
+        private void dWNrbqyMkr()
+        {
+            this.k3IY2Qx05Z = new System.ComponentModel.Container();
+            this.EenL6lQGwu = new DevComponents.DotNetBar.Bar();
+            this.gRHAtPxqnO = new ComboBoxItem();
+            this.QCVLcX2HwE = new ComboBoxItem();
+            this.AqWLTFGGRW = new ButtonItem();
+            this.hivLQXivZM = new CheckBoxItem();
+            this.ENXLL1UjYk = new CheckBoxItem();
+            this.eTiAVYceai = new CheckBoxItem();
+            this.EryA21T8HX = new CheckBoxItem();
+            this.Ih5AoZEVw9 = new CheckBoxItem();
+            this.wEiLHQc1uV = new CheckBoxItem();
+            this.Ip9LIGLN4m = new ButtonItem();
+            this.NvULdc2502 = new ButtonItem();
+            this.BohL1SejY6 = new ButtonItem();
+            this.VIXWh0UsK1 = new SwitchButtonItem();
+            this.yVyAp56Leh = new SwitchButtonItem();
+            this.vg3LxRold7 = new LabelItem();
+            this.oy0LGdBPJa = new LabelItem();
+            this.mssAbTR0yv = new LabelItem();
+            this.g8KgH9x5y3 = new LabelItem();
+            this.frtAEhqcKx = new LabelItem();
+            this.XPjL3dlx7u = new LabelItem();
+            this.VZLgGn7N55 = new LabelItem();
+            this.XchYzCna05 = new System.Windows.Forms.Label();
+            this.PFogMJSsJs = new System.Windows.Forms.Label();
+            this.W44gee5PxT = new System.Windows.Forms.Label();
+            this.TOhLNnFXcc = new DevComponents.DotNetBar.TabControl();
+            this.qyJgdv3eyw = new DevComponents.DotNetBar.TabControl();
+            this.tabResult = new TabItem();
+            this.tabGraph = new TabItem();
+            this.tabList = new TabItem();
+            this.tabMatrix = new TabItem();
+            this.panelResult = new TabControlPanel();
+            this.panelGraph = new TabControlPanel();
+            this.panelList = new TabControlPanel();
+            this.panelMatrix = new TabControlPanel();
+            this.lDVYoCY5uJ = new ListView();
+            this.inrgYAHoU6 = new ListView();
+            this.gNNL56Z3Yk = new ZedGraphControl();
+            this.IO3L7Zkj45 = new GraphControl();
+            this.sa7A0YhA0i = new SuperGridControl();
+            this.jLHAqHGcQS = new GridColumn();
+            this.IsKAzAx0gI = new GridColumn();
+            this.p9HWMLNRN5 = new GridColumn();
+            this.CefWKBJ0Md = new GridColumn();
+            this.QP2Wa2VjQh = new Panel();
+            this.Fw2WPL8lj3 = new ExpandableSplitter();
+            this.sk1LPQLQqU = new Panel();
+            this.v4Cgri3USR = new ExpandableSplitter();
+            this.BXCWw192aG = new ItemPanel();
+            this.iUKLaj2qtU = new ItemPanel();
+            this.RXlLhMU4GF = new ItemPanel();
+            this.y3DgKlBVm6 = new SaveFileDialog();
+            this.SuspendLayout();
+            // 工具栏
+            this.gRHAtPxqnO.Items.AddRange(new object[] { "2", "3", "4", "5", "6", "7", "8" });
+            this.QCVLcX2HwE.Items.AddRange(new object[] { "PDF", "Excel", "Word", "TXT", "Image" });
+            this.AqWLTFGGRW.Click += new EventHandler(this.ButtonItem_Click);
+            this.hivLQXivZM.Checked = true;
+            this.ENXLL1UjYk.Checked = true;
+            this.eTiAVYceai.Checked = true;
+            this.EryA21T8HX.Checked = true;
+            this.Ih5AoZEVw9.Checked = true;
+            this.BohL1SejY6.Click += new EventHandler(this.refreshItem_Click);
+            this.VIXWh0UsK1.Value = true;
+            this.VIXWh0UsK1.ValueChanged += new EventHandler(this.switchButtonItem_ValueChanged);
+            this.EenL6lQGwu.Dock = DockStyle.Top;
+            this.EenL6lQGwu.Items.AddRange(new BaseItem[] { this.gRHAtPxqnO, this.QCVLcX2HwE, this.AqWLTFGGRW,
+                this.hivLQXivZM, this.ENXLL1UjYk, this.eTiAVYceai, this.EryA21T8HX, this.Ih5AoZEVw9, this.wEiLHQc1uV,
+                this.Ip9LIGLN4m, this.NvULdc2502, this.BohL1SejY6, this.VIXWh0UsK1, this.yVyAp56Leh,
+                this.vg3LxRold7, this.oy0LGdBPJa, this.mssAbTR0yv, this.g8KgH9x5y3, this.frtAEhqcKx, this.XPjL3dlx7u, this.VZLgGn7N55 });
+            this.XchYzCna05.Dock = DockStyle.Bottom;
+            this.XchYzCna05.AutoSize = true;
+            this.PFogMJSsJs.Dock = DockStyle.Bottom;
+            this.PFogMJSsJs.AutoSize = true;
+            this.W44gee5PxT.Dock = DockStyle.Top;
+            this.W44gee5PxT.AutoSize = true;
+            // 结果表
+            this.sa7A0YhA0i.Dock = DockStyle.Fill;
+            this.sa7A0YhA0i.PrimaryGrid.Columns.Add(this.jLHAqHGcQS);
+            this.sa7A0YhA0i.PrimaryGrid.Columns.Add(this.IsKAzAx0gI);
+            this.sa7A0YhA0i.PrimaryGrid.Columns.Add(this.p9HWMLNRN5);
+            this.sa7A0YhA0i.PrimaryGrid.Columns.Add(this.CefWKBJ0Md);
+            // 结果列表与判断矩阵
+            this.lDVYoCY5uJ.Dock = DockStyle.Fill;
+            this.lDVYoCY5uJ.View = View.Details;
+            this.lDVYoCY5uJ.FullRowSelect = true;
+            this.lDVYoCY5uJ.GridLines = true;
+            this.inrgYAHoU6.Dock = DockStyle.Top;
+            this.inrgYAHoU6.Height = 160;
+            this.inrgYAHoU6.View = View.Details;
+            this.inrgYAHoU6.GridLines = true;
+            this.gNNL56Z3Yk.Location = new Point(0, 200);
+            this.gNNL56Z3Yk.Size = new Size(600, 300);
+            this.gNNL56Z3Yk.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.IO3L7Zkj45.Dock = DockStyle.Fill;
+            this.panelList.Dock = DockStyle.Fill;
+            this.panelList.TabItem = this.tabList;
+            this.panelList.Controls.Add(this.sa7A0YhA0i);
+            this.panelList.Controls.Add(this.lDVYoCY5uJ);
+            this.tabList.AttachedControl = this.panelList;
+            this.panelMatrix.Dock = DockStyle.Fill;
+            this.panelMatrix.TabItem = this.tabMatrix;
+            this.panelMatrix.Controls.Add(this.gNNL56Z3Yk);
+            this.panelMatrix.Controls.Add(this.inrgYAHoU6);
+            this.panelMatrix.Controls.Add(this.W44gee5PxT);
+            this.panelMatrix.Controls.Add(this.XchYzCna05);
+            this.panelMatrix.Controls.Add(this.PFogMJSsJs);
+            this.tabMatrix.AttachedControl = this.panelMatrix;
+            this.qyJgdv3eyw.Dock = DockStyle.Fill;
+            this.qyJgdv3eyw.Controls.Add(this.panelList);
+            this.qyJgdv3eyw.Controls.Add(this.panelMatrix);
+            this.qyJgdv3eyw.Tabs.Add(this.tabList);
+            this.qyJgdv3eyw.Tabs.Add(this.tabMatrix);
+            // 专家栏与判断矩阵选择
+            this.BXCWw192aG.Dock = DockStyle.Fill;
+            this.BXCWw192aG.LayoutOrientation = eOrientation.Vertical;
+            this.QP2Wa2VjQh.Dock = DockStyle.Left;
+            this.QP2Wa2VjQh.Width = 200;
+            this.QP2Wa2VjQh.Controls.Add(this.BXCWw192aG);
+            this.Fw2WPL8lj3.Dock = DockStyle.Left;
+            this.iUKLaj2qtU.Dock = DockStyle.Fill;
+            this.iUKLaj2qtU.LayoutOrientation = eOrientation.Vertical;
+            this.sk1LPQLQqU.Dock = DockStyle.Left;
+            this.sk1LPQLQqU.Width = 200;
+            this.sk1LPQLQqU.Controls.Add(this.iUKLaj2qtU);
+            this.v4Cgri3USR.Dock = DockStyle.Left;
+            this.RXlLhMU4GF.Dock = DockStyle.Top;
+            this.RXlLhMU4GF.Height = 28;
+            this.panelResult.Dock = DockStyle.Fill;
+            this.panelResult.TabItem = this.tabResult;
+            this.panelResult.Controls.Add(this.qyJgdv3eyw);
+            this.panelResult.Controls.Add(this.RXlLhMU4GF);
+            this.panelResult.Controls.Add(this.v4Cgri3USR);
+            this.panelResult.Controls.Add(this.sk1LPQLQqU);
+            this.panelResult.Controls.Add(this.Fw2WPL8lj3);
+            this.panelResult.Controls.Add(this.QP2Wa2VjQh);
+            this.tabResult.AttachedControl = this.panelResult;
+            this.panelGraph.Dock = DockStyle.Fill;
+            this.panelGraph.TabItem = this.tabGraph;
+            this.panelGraph.Controls.Add(this.IO3L7Zkj45);
+            this.tabGraph.AttachedControl = this.panelGraph;
+            this.TOhLNnFXcc.Dock = DockStyle.Fill;
+            this.TOhLNnFXcc.Controls.Add(this.panelResult);
+            this.TOhLNnFXcc.Controls.Add(this.panelGraph);
+            this.TOhLNnFXcc.Tabs.Add(this.tabResult);
+            this.TOhLNnFXcc.Tabs.Add(this.tabGraph);
+            this.Controls.Add(this.TOhLNnFXcc);
+            this.Controls.Add(this.EenL6lQGwu);
+            this.Size = new Size(900, 600);
+            this.ResumeLayout(false);
+        }
+        #endregion 控件
+
+        #region 构造函数等调用的成员
+        // 隐藏字符串(按编号)：本部分的查找，找不到表时返回 ""
+        private string KIdge9LweV(int id) { return (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(id); }
+        private static string cTmTUEKfrsjAPRFAmKd(int id) { return (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(id); }
+        private void fLFrpr0kvB() { this.InitItemTexts(); }
+        private int QF9rrYNtQn() { return this.GetSystemVersionFlag(); }
+        private void pO0rAjfnPa() { this.LoadMatrixDetail(); }
+        private void LQtrKLjKc1() { this.RefreshWeightDisplay(); }
+        private void eEFrXJKndv() { this.ShowResult(); }
+        private void RFvreKunB3() { this.BuildMatrixButtons(); }
+        private void FyWrsRZAfV() { this.match(); }
+        private void kYjr94V6Mq() { this.BuildExpertButtons(); }
+        private void SwCrdE0FRn(Expert expert, long matrixId) { this.FormatJudgeMatrix(expert, matrixId); }
+        private void switchMatrixClassCtrl(Expert expert, long matrixId) { this.FormatJudgeMatrix(expert, matrixId); }
+        private void nvkrgIG1tF(ButtonItem item) { this.SelectMatrix(item); }
+        private bool HferTQmBRe(string name) { return this.ContainsName(name); }
+        private bool IsExpertIncluded(string name) { return this.ContainsName(name); }
+        private void hfDrLTT9F3(object sender, EventArgs e) { this.IBLrxuyncc(sender as ButtonItem); }
+        private void IBLrxuyncc(ButtonItem item)
+        {
+            this.GnwYvvTV6h = item.Tag as Expert;
+            this.SwCrdE0FRn(this.GnwYvvTV6h, this.kfTYCEEqBc);
+        }
+        private void uENrCDXfHe(string path) { this.ExportToExcel(path); }
+        private void OjxrW2G6Zr(string path) { this.SaveDocumentFile(path); }
+        private void Ii2rF5GBXv(string path) { this.ExportToTxt(path); }
+        private void m16rvUEgRd(string path) { this.SavePdfFile(path); }
+        private void BvSr2buEyM(string path) { GlobalMethod.ExportImageFromGc(this.IO3L7Zkj45, path, true, true, 100); }
+        private int GetCheckedIndex(ItemPanel panel)
+        {
+            for (int i = 0; i < panel.Items.Count; i++)
+            {
+                ButtonItem item = panel.Items[i] as ButtonItem;
+                if (item != null && item.Checked)
+                {
+                    return i;
+                }
+            }
+            return 0;
+        }
+        private string DisplayStyleText0() { return Properties.Resources.CalcMethod0Text; }
+        private string DisplayStyleText1() { return Properties.Resources.CalcMethod1Text; }
+        private string DisplayStyleText2() { return Properties.Resources.CalcMethod2Text; }
+        private string GetSelectExpertMessage() { return "GetSelectExpertMessage"; }
+        private string GetNameColumnText() { return "GetNameColumnText"; }
+        private string GetValueColumnText() { return "GetValueColumnText"; }
+        #endregion
+
+        #region 混淆的调用包装(指向 .15 中的同名助手)
+        private static bool w1IcLIUU93J9iHTTrqG(object d, object t) { return DocumentAddTitle(d, t); }
+        private static bool L7fG8MUQQ3t4FOcyG5J(object d, object t) { return DocumentAddAuthor(d, t); }
+        private static bool soBcQDUitPGNP5aZ3cP(object d, object t) { return DocumentAddSubject(d, t); }
+        private static string XKJ0TEUmweqNQ37WsRE(object s, int start, int length) { return (string)StringSubstring(s, start, length); }
+        private static int DPJ3a8UrxqpIZKCbtKh(object s) { return StringToInt32(s); }
+        private static StringBuilder oQ97EOUZTMAFiaBEIGU(StringBuilder sb, object v) { return sb.Append(v); }
+        private static bool UagBMcUCi7DgqDKPfVI(object d, object t) { return DocumentAddCreator(d, t); }
+        private static void BpJBFVUzcvI3JHGJLTI(object r, int b) { RectangleSetBorder(r, b); }
+        private static void j6sY0lQOw1vOrpjyMIm(object h, int a) { HeaderFooterSetAlignment(h, a); }
+        private static void NOwGSTQJ7jJABV3QHjy(object d, object h) { DocumentSetHeader(d, h); }
+        private static void E2IRNMQ31VlOOiPZZXA(object d, object f) { DocumentSetFooter(d, f); }
+        private static void tFf7V3QVlVxgrWIXiq3(object d) { DocumentOpen(d); }
+        private static void O1yKOAQt7pTe5B1Ep3X(object p, int a) { ParagraphSetAlignment(p, a); }
+        private static bool xIoQ6hQbLS0YrePh63s(object d, object e) { return DocumentAdd(d, e); }
+        private static object qZH3aTQXoUPXx9vCmKW(object f) { return ImageGetInstance(f); }
+        private static void EmlVdJQPA1Wktus3VTN(object i, int a) { ImageSetAlignment(i, a); }
+        private static float GrQVyTQ07TdCorLiDNc(object r) { return RectangleGetWidth(r); }
+        private static float iTE4xxQnZX1BOUTBEHA(object d) { return DocumentGetRight(d); }
+        private static float gW0SHIQ1VRaNdPwdUjX(object d) { return DocumentGetLeft(d); }
+        private static float SHE7jEQjWlqbPMYqn7a(object r) { return RectangleGetHeight(r); }
+        private static float j8DjwIQx9l8tiK4dp4E(object d) { return DocumentGetTop(d); }
+        private static float vBO1ZWQ2pQt24L0VV6Z(object d) { return DocumentGetBottom(d); }
+        private static void fOJKSxQWn18RpvkHnOw(object i, float w, float h) { ImageScaleToFit(i, w, h); }
+        private static string IN5EeRQlLGeyD2RkSto(object c) { return (string)ControlGetText(c); }
+        private static string WM5ZXNHIkjl2SCUaxbF(BaseItem item) { return item.Text; }
+        private static bool egdNUBQGlSONaffbMBr(object item) { return BaseItemGetVisible(item); }
+        private static bool ETdl0dpngyXbxx1aLY2(SwitchButtonItem item) { return item.Value; }
+        private static bool qfsoBYHNVRVwXYD9qqD(CheckBoxItem item) { return item.Checked; }
+        private static object iV5HDjKKcw6CilPQdQ0(ListView lv) { return lv.Groups; }
+        private static int UnOVi5QetmvwPKsJwAS(object groups) { return ListViewGroupsGetCount(groups); }
+        private static object wcZRPfQqPxmmsAsNvte(object groups, int index) { return ListViewGroupsGetItem(groups, index); }
+        private static object zsOWrQQgGhAQl2ZNnbJ(object group) { return ListViewGroupGetTag(group); }
+        private static object DMnFQ5QfKiCQGjZy1MI(object group) { return ListViewGroupGetItems(group); }
+        private static int vFSgw3QAgI7rYBNFwLf(object items) { return ListViewItemsGetCount(items); }
+        private static object Q7J07UQ7PpBbIBe9DaH(object items, int index) { return ListViewItemsGetItem(items, index); }
+        private static object Hge9vPQ51IcPfMtsFPS(object subItems, int index) { return SubItemsGetItem(subItems, index); }
+        private static object Q95gS9pdQadDogPtHPf(object item) { return ((ListViewItem)item).SubItems; }
+        private static int VYFU0nQZVbeB64xHoBn(object subItems) { return SubItemsGetCount(subItems); }
+        private static string YlY4iwQBguqJBOOArOi(object subItem) { return (string)SubItemGetText(subItem); }
+        private static string ta3V45QR1GcOB2HGW8Z(object group) { return (string)ListViewGroupGetHeader(group); }
+        private static void gxfrxDQYoWhPCHLybx9(object t, bool v) { TableSetTableFitsPage(t, v); }
+        private static void hC1fCHQaHpFtQrIGMwq(object t, bool v) { TableSetCellsFitPage(t, v); }
+        private static void oKQ9HBQhiVSkSWcl7TP(object t, bool v) { TableSetConvert2pdfptable(t, v); }
+        private static void NsWiXYQEvEJ9B8r7Mcm(object t, float v) { TableSetPadding(t, v); }
+        private static void xB8r3NQIfSScYqoP53R(object t, float v) { TableSetSpacing(t, v); }
+        private static void vrOlM6QLHCDZT21Aavn(object t, float v) { RectangleSetWidth(t, v); }
+        private static void OCN8a5QcTEjFx8rPF5X(object t, float v) { RectangleSetBorderWidth(t, v); }
+        private static void XyfuyIQT8H5g7eUh1jW(object c, int a) { CellSetHorizontalAlignment(c, a); }
+        private static void qRqJgRQSEpA1waoH6Z7(object c, object e) { ((iTextSharp.text.Cell)c).AddElement(new iTextSharp.text.Chunk(e.ToString())); }
+        private static void kei0naQoCUTNZCgfKv3(object t, int v) { TableSetDefaultColspan(t, v); }
+        private static void O0vUlqQ9Aj4MhIyV27Q(object t, int v) { TableSetDefaultHorizontalAlignment(t, v); }
+        private static void W0K20IQs9WOeYZBwHWR(object t, int v) { TableSetDefaultHorizontalAlignment(t, v); }
+        private static void HXDtSZQuS9pHJrwK274(object t, int v) { TableSetDefaultRowspan(t, v); }
+        private static void skZVNEQ8VPXDc13gpt9(object t, object c) { TableAddCell(t, c); }
+        private static void noYaTrQd1ScUi2AarLR(object r, object color) { RectangleSetBackgroundColor(r, color); }
+        private static void udd5UCQyE8d9vWXo1fQ(object d) { DocumentClose(d); }
+        private static void YCxqdPQNt3CrwKYqMFK(object g) { GraphControlDeselect(g); }
+        private static void sHLCFKQkaBq5IvwPDSn(object g, object f, bool a, bool b, int v) { GraphControlSaveImage(g, f, a, b, v); }
+        private static string XRx2pBURlvUfwHSSOED(Exception ex) { return ex.Message; }
+        private static int xP5ahmU41cvcbXvZAUg(StringBuilder sb) { return sb.Length; }
+        private static StringBuilder TgbfETUvWI9tKqQx4Yd(StringBuilder sb, int start, int length) { return sb.Remove(start, length); }
+        private static double XAI7lcHlTMFPN8eeFav(double v) { return Math.Abs(v); }
+        private static double gmUXyupjwOqrqCpN67C(TextValuePair p) { return p.Value; }
+        private static double oFrurkp2mOWgvpEeX2F(TextValueCiRi p) { return p.Value; }
+        private static int qOyKpipxoVDRP4feDcF(List<TextValuePair> list) { return list.Count; }
+        private static void KIxerDHiMLp1F7DDtgh(ArrayList list, object v) { list.Add(v); }
+        private static void zrwIfZHCXkshhGqAQTr(ArrayList list) { list.Clear(); }
+        private static string mlsxJ4Hf9mGCLUwXMBq(string[] parts) { return string.Concat(parts); }
+        private static string CTQDyZKLupNl0ibmXXe(object a, object b) { return string.Concat(a, b); }
+        private static string GS9kQHH6Vc6Z6HEd4wR(object a, object b, object c) { return string.Concat(a, b, c); }
+        private static string PtS69BpyoLaHJvHgsiw() { return ""; }
+        private static string rNseeRptllM5S08fXJu() { return ""; }
+        private static string FKOX03HUNIMScdBTL7o() { return ""; }
+        private static string Lyl1vjHpGvSpo18FljR() { return ""; }
+        private static string NCdLe8HQOURmdY7IUDj() { return ""; }
+        private static string Q2A36bHvP4F3RwslJgU() { return ""; }
+        private static string Scv6uhp1UF1S8DJ0QPd(TextValuePair p) { return p.Text; }
+
+        private static ArrayList QJJaVupbjnhmF9HCXO2(JudgeMatrixs jms) { return jms.FinalResults; }
+        private static int k8vHf2HWsSA1qdlqagC(ArrayList list) { return list.Count; }
+        private static object OfNd8lHJI0Wy1pIswoJ(ArrayList list, int index) { return list[index]; }
+        private static long EwC01WpX5pr7QBbZbMT(OblaNex.ResultItem item) { return item.ShapeID; }
+        private object jouSYhpPe9sTdNmKEH6(OblaNex.ResultItem item) { return this.FkGYAgt5rf.GetElementName(item.ShapeID); }
+        private static double gYSS31p0rHCJpqtQK0t(OblaNex.ResultItem item) { return item.Value; }
+        private static object WooZ2CKpJ5tXDKM0FxM(JudgeMatrixs jms, int index) { return jms[index]; }
+        private static double LAEPNTHFG7Yg1AI24x8(JudgeMatrix m) { return m.WeightinessToGoal; }
+        private static double b7DvGLHnQMv3VNk1v62(JudgeMatrix m) { return m.CR; }
+        private static long TjltBrHbdhpkNk5OXs8(JudgeMatrix m) { return m.UpperShapeID; }
+        private object YOtVvvHH3x2yt0ewCTR(Doc doc, long id) { return this.FkGYAgt5rf.GetElementName(id); }
+        private static object MA9xJYKI0BcZiKYcj7I(object name) { return name; }
+        private static long G9NGI8HmSYJNx6vqR3C(JudgeMatrix m, int index) { return m.GetLowerShapeIDByIndex(index); }
+        private static int D4h3CYHrq2jer49vpvB(JudgeMatrix m) { return m.DimenseOfMatrix; }
+        private static double ysbSuIHzePhI8Dumxxk(JudgeMatrix m, int row, int col) { return m.GetMatrixValueByIndex(row, col); }
+        private static double GFJZu2pOi1sbvPoPHTj(JudgeMatrix m, int index) { return m.Weights[index]; }
+        private ListViewGroup SbsrQOHxwY(string name, string header, ListRowDataType type) { return this.CheckAndInsertGroup(name, header, type); }
+        private ListViewGroup InsertListrow(string name, string header, ListRowDataType type) { return this.CheckAndInsertGroup(name, header, type); }
+        private ListViewGroup addRowData(string name, string header, ListRowDataType type) { return this.CheckAndInsertGroup(name, header, type); }
+        private void AddLayerItems(int layer, ArrayList rows, ListViewGroup group) { this.InsertListRows(layer, rows, group); }
+        private void PrepareBottomItems(ArrayList rows, ListViewGroup group) { this.ShowTargetWeightiness(rows, group); }
+        private void PrepareExpertBottomItems(ArrayList rows, ListViewGroup group) { this.ShowNonZeroTargetWeightiness(rows, group); }
+        private void AddMatrixRow(int index) { this.ShowJudgeMatrix(index); }
+        private void AddExpertRow(int expertIndex, int number) { this.showMatrix_ResulteList(expertIndex, number); }
+        private void AddExpertHeader() { this.showMatrix_ResulteList(); }
+        /// <summary>计算：群决策时把各专家的判断矩阵算入 Expert.MatrixCalculate(同 FormResultDetail)</summary>
+        private bool wY7r8EBjGv()
+        {
+            if (this.sTTYMOYrUG.Count <= 0)
+            {
+                return false;
+            }
+            if (!this.qauYZ6WfsU)
+            {
+                return true;
+            }
+            foreach (Expert expert in this.kgjrzCVcH8.Experts)
+            {
+                if (expert.Matrixs == null)
+                {
+                    continue;
+                }
+                JudgeMatrixs jms = new JudgeMatrixs(this.sTTYMOYrUG.Count, this.sTTYMOYrUG.TopShapeID,
+                    this.FkGYAgt5rf.ElementTreeView, this.sTTYMOYrUG.BottomItemIDs);
+                foreach (JudgeMatrix m in this.sTTYMOYrUG.JudgementMatrixs)
+                {
+                    JudgementMatrix jm = expert.Matrixs.GetMatrixByUpperShapeID(m.UpperShapeID);
+                    if (jm == null)
+                    {
+                        return false;
+                    }
+                    JudgeMatrix em = new JudgeMatrix(m.UpperShapeID, jm, m.MatrixScaleType);
+                    em.CalWeightiness(this.iO8YaqWFJV, this.qouYhprv34, this.GXYYNmls1a, this.jyKYUVqhIj);
+                    jms.AddMatrix(em);
+                }
+                jms.CalculateTheFinalResult();
+                expert.MatrixCalculate = jms;
+            }
+            return true;
+        }
+        private string MZedGraphControl_PointValueEvent(ZedGraphControl sender, GraphPane pane, CurveItem curve, int iPt)
+        {
+            return curve[iPt].Y.ToString(this.di0rkBeFXD);
+        }
+        private static void DeleteDirectory(string path) { System.IO.Directory.Delete(path, true); }
+
+        /// <summary>各中间层的图形(按层次)：取自宿主的中间层结果，图形取自主窗口的模型图</summary>
+        private ArrayList LayerShapes
+        {
+            get
+            {
+                ArrayList layers = new ArrayList();
+                foreach (List<TextValuePair> lay in this.FkGYAgt5rf.MiddleLayWeightsResult)
+                {
+                    ArrayList shapes = new ArrayList();
+                    foreach (TextValuePair pair in lay)
+                    {
+                        foreach (Netron.GraphLib.Shape shape in this.VuPYKnkopu.Shapes)
+                        {
+                            if (shape.ShapeID == pair.ShapeID)
+                            {
+                                shapes.Add(shape);
+                                break;
+                            }
+                        }
+                    }
+                    layers.Add(shapes);
+                }
+                return layers;
+            }
+        }
+        #endregion
+    }
+}
