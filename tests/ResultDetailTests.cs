@@ -215,5 +215,53 @@ namespace Tests
                 Assert.Equal(0.25, bars[1].Points[0].Y, 4);
             }
         }
+
+        /// <summary>The panel's exports (Excel, PDF, the "Word" PDF, TXT, the diagram picture) write their files.</summary>
+        [Fact]
+        public void ResultPanelExportsWriteTheirFiles()
+        {
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
+            File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", "SIMHEI.TTF", true);
+            try
+            {
+                using (global::AhpCtrl.AhpCtrl host = OpenModel())
+                using (Form form = new Form())
+                {
+                    JudgeMatrixs jms = host.CalWeighingForSubTree(1, true, false, false, -1L, null, false);
+                    ResultDetailCtrl panel = new ResultDetailCtrl(host, host.ModelGraphic, host.MainDoc, jms, true, false,
+                        new ArrayList { "expert A", "expert B" }, AggregateType.ResultAggregateGeo, false, 2, 2, 1e-5, false, -1, "goal");
+                    form.Controls.Add(panel);
+                    form.Show();
+                    Func<string, string, string> export = (method, extension) =>
+                    {
+                        string path = Path.Combine(Environment.CurrentDirectory, method + extension);
+                        panel.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { path });
+                        return path;
+                    };
+                    using (FileStream fs = File.OpenRead(export("ExportToExcel", ".xls")))
+                    {
+                        NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
+                        string cells = string.Join("|", Enumerable.Range(0, sheet.LastRowNum + 1).Select(sheet.GetRow)
+                            .Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()));
+                        Assert.Contains("goal|cost|quality|W|cost|1|3|", cells);
+                    }
+                    foreach (string pdf in new[] { export("SavePdfFile", ".pdf"), export("SaveDocumentFile", ".doc") })
+                    {
+                        var reader = new iTextSharp.text.pdf.PdfReader(pdf);
+                        Assert.True(reader.NumberOfPages >= 1);
+                        reader.Close();
+                    }
+                    string txt = File.ReadAllText(export("ExportToTxt", ".txt"));
+                    Assert.Contains("plan A", txt);
+                    Assert.Contains("quality\t1/3\t1\t", txt);
+                    Assert.True(new FileInfo(export("BvSr2buEyM", ".png")).Length > 0);
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
     }
 }

@@ -20,7 +20,7 @@ namespace AhpCtrl
         {
             try
             {
-                var baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\SIMHEI.TTF", "Identity-H", iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
+                var baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "SIMHEI.TTF"), "Identity-H", iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                 var titleFont = new iTextSharp.text.Font(baseFont, 24, iTextSharp.text.Font.NORMAL);
                 var textFont = new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.NORMAL);
                 var boldFont = new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.BOLD);
@@ -30,9 +30,9 @@ namespace AhpCtrl
 
                 var dateBuilder = new System.Text.StringBuilder();
 
-                int year = DPJ3a8UrxqpIZKCbtKh(XKJ0TEUmweqNQ37WsRE("JtVQ0rTC", 0, 2)),
-                    month = DPJ3a8UrxqpIZKCbtKh(XKJ0TEUmweqNQ37WsRE("JtVQ0rTC", 2, 2)),
-                    day = DPJ3a8UrxqpIZKCbtKh(XKJ0TEUmweqNQ37WsRE("JtVQ0rTC", 4, 2));
+                int year = DPJ3a8UrxqpIZKCbtKh(XKJ0TEUmweqNQ37WsRE(DateTime.Now.ToString("yyMMdd"), 0, 2)),
+                    month = DPJ3a8UrxqpIZKCbtKh(XKJ0TEUmweqNQ37WsRE(DateTime.Now.ToString("yyMMdd"), 2, 2)),
+                    day = DPJ3a8UrxqpIZKCbtKh(XKJ0TEUmweqNQ37WsRE(DateTime.Now.ToString("yyMMdd"), 4, 2));
                 oQ97EOUZTMAFiaBEIGU(dateBuilder, "文件生成日期：");
                 oQ97EOUZTMAFiaBEIGU(dateBuilder, year.ToString());
                 oQ97EOUZTMAFiaBEIGU(dateBuilder, "年");

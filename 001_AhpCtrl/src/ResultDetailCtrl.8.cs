@@ -145,22 +145,22 @@ namespace AhpCtrl
                 //设置内容
                 int i = 0, j = 0, m = 0;
                 System.Windows.Forms.ListViewItem item = null;
-                for (i = 0; i < lDVYoCY5uJ.Items.Count; i++)
+                for (i = 0; i < lDVYoCY5uJ.Groups.Count; i++)
                 {
-                    if ((ListRowDataType)lDVYoCY5uJ.Items[i].Tag == ListRowDataType.BottomItem && !Ih5AoZEVw9.Checked)
+                    if ((ListRowDataType)lDVYoCY5uJ.Groups[i].Tag == ListRowDataType.BottomItem && !Ih5AoZEVw9.Checked)
                     {
                         continue;//跳过准则规定  
                     }
-                    if ((ListRowDataType)lDVYoCY5uJ.Items[i].Tag == ListRowDataType.MiddleItem && !EryA21T8HX.Checked)
+                    if ((ListRowDataType)lDVYoCY5uJ.Groups[i].Tag == ListRowDataType.MiddleItem && !EryA21T8HX.Checked)
                     {
                         continue;
                     }
-                    if ((int)(ListRowDataType)lDVYoCY5uJ.Items[i].Tag == (int)ListRowDataType.TopItem && !eTiAVYceai.Checked)
+                    if ((int)(ListRowDataType)lDVYoCY5uJ.Groups[i].Tag == (int)ListRowDataType.TopItem && !eTiAVYceai.Checked)
                     {
                         continue;
                     }
                     fitstText.Remove(0, fitstText.Length);
-                    fitstText.Append(lDVYoCY5uJ.Items[i].Text);
+                    fitstText.Append(lDVYoCY5uJ.Groups[i].Header);
                     firstRowIndex++;
                     this.SetMergedRegion(mySheet, firstRowIndex, firstColumnIndex, firstRowIndex, firstColumnIndex + 9);
                     object cell2 = mySheet.CreateRow(firstRowIndex).CreateCell(firstColumnIndex);
@@ -168,9 +168,9 @@ namespace AhpCtrl
                     ((NPOI.SS.UserModel.ICell)cell2).SetCellValue(fitstText.ToString());
                     firstRowIndex++;
 
-                    for (m = 0; m < lDVYoCY5uJ.Items[i].SubItems.Count; m++)
+                    for (m = 0; m < lDVYoCY5uJ.Groups[i].Items.Count; m++)
                     {
-                        item = (System.Windows.Forms.ListViewItem)(object)lDVYoCY5uJ.Items[i].SubItems[m];
+                        item = (System.Windows.Forms.ListViewItem)(object)lDVYoCY5uJ.Groups[i].Items[m];
                         row = mySheet.CreateRow(firstRowIndex);
                         for (j = 0, firstColumnIndex = 0; j < item.SubItems.Count; j++, firstColumnIndex++)
                         {
@@ -255,29 +255,29 @@ namespace AhpCtrl
                     strTemp.Append(oy0LGdBPJa.Text);//添加结论
                 }
                 sw.WriteLine(strTemp.ToString());
-                for (i = 0; i < this.lDVYoCY5uJ.Items.Count; i++)
+                for (i = 0; i < this.lDVYoCY5uJ.Groups.Count; i++)
                 {
-                    if ((ListRowDataType)lDVYoCY5uJ.Items[i].Tag == ListRowDataType.BottomItem && !Ih5AoZEVw9.Checked)
+                    if ((ListRowDataType)lDVYoCY5uJ.Groups[i].Tag == ListRowDataType.BottomItem && !Ih5AoZEVw9.Checked)
                     {
                         continue;//跳过准则规定  
                     }
-                    if ((ListRowDataType)lDVYoCY5uJ.Items[i].Tag == ListRowDataType.MiddleItem && !EryA21T8HX.Checked)
+                    if ((ListRowDataType)lDVYoCY5uJ.Groups[i].Tag == ListRowDataType.MiddleItem && !EryA21T8HX.Checked)
                     {
                         continue;
                     }
-                    if ((int)(ListRowDataType)lDVYoCY5uJ.Items[i].Tag == (int)ListRowDataType.TopItem && !eTiAVYceai.Checked)
+                    if ((int)(ListRowDataType)lDVYoCY5uJ.Groups[i].Tag == (int)ListRowDataType.TopItem && !eTiAVYceai.Checked)
                     {
                         continue;
                     }
                     strTemp.Remove(0, strTemp.Length);
-                    strTemp.Append(lDVYoCY5uJ.Items[i].Text);
+                    strTemp.Append(lDVYoCY5uJ.Groups[i].Header);
                     sw.WriteLine("");
                     sw.WriteLine(strTemp.ToString());
                     sw.WriteLine("--------------------");
-                    for (m = 0; m < this.lDVYoCY5uJ.Items[i].SubItems.Count; m++)
+                    for (m = 0; m < this.lDVYoCY5uJ.Groups[i].Items.Count; m++)
                     {
                         strTemp.Remove(0, strTemp.Length);
-                        orignalItem = (ListViewItem)(object)this.lDVYoCY5uJ.Items[i].SubItems[m];
+                        orignalItem = (ListViewItem)(object)this.lDVYoCY5uJ.Groups[i].Items[m];
                         strTemp.Append(orignalItem.Text);
                         for (k = 1; k < orignalItem.SubItems.Count; k++)
                         {

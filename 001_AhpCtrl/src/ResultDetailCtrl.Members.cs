@@ -341,7 +341,7 @@ namespace AhpCtrl
         private static void j6sY0lQOw1vOrpjyMIm(object h, int a) { HeaderFooterSetAlignment(h, a); }
         private static void NOwGSTQJ7jJABV3QHjy(object d, object h) { DocumentSetHeader(d, h); }
         private static void E2IRNMQ31VlOOiPZZXA(object d, object f) { DocumentSetFooter(d, f); }
-        private static void tFf7V3QVlVxgrWIXiq3(object d) { DocumentOpen(d); }
+        private static void tFf7V3QVlVxgrWIXiq3(object d) { DocumentClose(d); }
         private static void O1yKOAQt7pTe5B1Ep3X(object p, int a) { ParagraphSetAlignment(p, a); }
         private static bool xIoQ6hQbLS0YrePh63s(object d, object e) { return DocumentAdd(d, e); }
         private static object qZH3aTQXoUPXx9vCmKW(object f) { return ImageGetInstance(f); }
@@ -385,7 +385,7 @@ namespace AhpCtrl
         private static void HXDtSZQuS9pHJrwK274(object t, int v) { TableSetDefaultRowspan(t, v); }
         private static void skZVNEQ8VPXDc13gpt9(object t, object c) { TableAddCell(t, c); }
         private static void noYaTrQd1ScUi2AarLR(object r, object color) { RectangleSetBackgroundColor(r, color); }
-        private static void udd5UCQyE8d9vWXo1fQ(object d) { DocumentClose(d); }
+        private static void udd5UCQyE8d9vWXo1fQ(object d) { DocumentOpen(d); }
         private static void YCxqdPQNt3CrwKYqMFK(object g) { GraphControlDeselect(g); }
         private static void sHLCFKQkaBq5IvwPDSn(object g, object f, bool a, bool b, int v) { GraphControlSaveImage(g, f, a, b, v); }
         private static string XRx2pBURlvUfwHSSOED(Exception ex) { return ex.Message; }
