@@ -51,7 +51,7 @@ namespace Tests
         }
 
         /// <summary>Saves the model (.ahpml) and opens it in a new host.</summary>
-        private static global::AhpCtrl.AhpCtrl OpenModel(string path)
+        internal static global::AhpCtrl.AhpCtrl OpenModel(string path)
         {
             Doc doc = new Doc(5, -1);
             doc.NewDoc();

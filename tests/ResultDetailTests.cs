@@ -22,56 +22,11 @@ namespace Tests
     /// </summary>
     public class ResultDetailTests
     {
-        private static JudgementMatrix Judgement(long upper, long a, long b, int relative)
-        {
-            JudgementMatrix jm = new JudgementMatrix(upper, new ArrayList { a, b });
-            jm.SetRelative(a, b, relative);
-            return jm;
-        }
-
-        private static JudgementMatrixs Matrices(int goal)
-        {
-            JudgementMatrixs jms = new JudgementMatrixs();
-            jms.AddMatrix(Judgement(1, 11, 12, goal));
-            jms.AddMatrix(Judgement(11, 21, 22, 2));
-            jms.AddMatrix(Judgement(12, 21, 22, -2));
-            return jms;
-        }
-
-        private static Shape AddShape(GraphControl g, BasicShapeType type, string tag, long id, string text, float x, float y)
-        {
-            Shape s = g.AddBasicShape(type, text, new PointF(x, y));
-            s.Tag = tag;
-            s.ShapeID = id;
-            s.Text = text;
-            return s;
-        }
-
+        // the host tests' model, opened in a host (the file is removed once open)
         private static global::AhpCtrl.AhpCtrl OpenModel()
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ahpml");
-            Doc doc = new Doc(5, -1);
-            doc.NewDoc();
-            doc.IsGroupDecision = true;
-            doc.Experts.Add(new Expert("expert A", 1, Matrices(3)));
-            doc.Experts.Add(new Expert("expert B", 1, Matrices(1)));
-            using (GraphControl g = new GraphControl())
-            {
-                Shape goal = AddShape(g, BasicShapeType.Rectangle, NodeTag.Top, 1, "goal", 150, 10);
-                Shape c1 = AddShape(g, BasicShapeType.Ellipse, NodeTag.Middle, 11, "cost", 50, 100);
-                Shape c2 = AddShape(g, BasicShapeType.Ellipse, NodeTag.Middle, 12, "quality", 250, 100);
-                Shape a1 = AddShape(g, BasicShapeType.Diamond, NodeTag.Bottom, 21, "plan A", 50, 200);
-                Shape a2 = AddShape(g, BasicShapeType.Diamond, NodeTag.Bottom, 22, "plan B", 250, 200);
-                foreach (Shape c in new[] { c1, c2 })
-                {
-                    g.AddConnection(goal.Connectors["Bottom"], c.Connectors["Top"], false);
-                    g.AddConnection(c.Connectors["Bottom"], a1.Connectors["Top"], false);
-                    g.AddConnection(c.Connectors["Bottom"], a2.Connectors["Top"], false);
-                }
-                doc.SaveFileV2(path, g);
-            }
-            global::AhpCtrl.AhpCtrl host = new global::AhpCtrl.AhpCtrl(5, -1);
-            host.Open(path);
+            global::AhpCtrl.AhpCtrl host = AhpHostTests.OpenModel(path);
             File.Delete(path);
             return host;
         }
