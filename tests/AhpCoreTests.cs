@@ -44,19 +44,6 @@ namespace Tests
             return Judgements(upper, lower, 9, -9, 9);
         }
 
-        private static Ri RiTable()
-        {
-            double[] ris = { 0, 0, 0.58, 0.90, 1.12, 1.24, 1.32, 1.41, 1.45, 1.49 };
-            string path = Path.Combine(Path.GetTempPath(), "ri" + Guid.NewGuid().ToString("N") + ".xml");
-            System.Text.StringBuilder sb = new System.Text.StringBuilder("<RI>");
-            for (int i = 1; i <= 100; i++)
-                sb.AppendFormat("<RI{0}>{1}</RI{0}>", i, i <= ris.Length ? ris[i - 1] : 1.49);
-            File.WriteAllText(path, sb.Append("</RI>").ToString());
-            Ri ri = new Ri(path);
-            ri.LoadRis();
-            return ri;
-        }
-
         [Fact]
         public void WeightsAndConsistencyByTheThreeMethods()
         {
@@ -135,7 +122,7 @@ namespace Tests
         [Fact]
         public void AdjustByOptimalDirectionBringsCrBelowTenth()
         {
-            JudgeMatrix m = new JudgeMatrix(1, Inconsistent(1, Criteria), AhpCtrl.ScaleType.Normal19, RiTable());
+            JudgeMatrix m = new JudgeMatrix(1, Inconsistent(1, Criteria));
             Assert.True(m.AdjustMatrix(1, 0, new PSOParams(), false, 2, 1, 1e-5));
             Assert.Equal(MatrixAdjustAlgorithm.OptimalDirection, m.AdjustAlgorithm);
             Assert.True(m.CalWeightiness(false, 2, 1) < 0.1);
@@ -145,7 +132,7 @@ namespace Tests
         [Fact]
         public void AdjustByPsoBringsCrBelowTenth()
         {
-            JudgeMatrix m = new JudgeMatrix(1, Judgements(1, Criteria, 3, 2, 3), AhpCtrl.ScaleType.Normal19, RiTable());
+            JudgeMatrix m = new JudgeMatrix(1, Judgements(1, Criteria, 3, 2, 3));
             Assert.True(m.CalWeightiness(false, 2, 1) > 0.1);
             Assert.True(m.AdjustMatrix(2, 0, new PSOParams(), false, 2, 1, 1e-5));
             Assert.Equal(MatrixAdjustAlgorithm.IntervalNumber, m.AdjustAlgorithm);
@@ -156,7 +143,7 @@ namespace Tests
         [Fact]
         public void FillLackingValueByPso()
         {
-            JudgeMatrix m = new JudgeMatrix(1, Judgements(1, Criteria, 2, -1, 2), AhpCtrl.ScaleType.Normal19, RiTable());
+            JudgeMatrix m = new JudgeMatrix(1, Judgements(1, Criteria, 2, -1, 2));
             Assert.True(m.GenLackValues(new PSOParams()));
             Assert.InRange(m.InnerMatrix[0][2], 1d / 9, 9);
             Assert.Equal(1 / m.InnerMatrix[0][2], m.InnerMatrix[2][0], 9);

@@ -291,7 +291,7 @@ namespace AhpCtrl
                 JudgementMatrix jm = matrixs.GetMatrixByUpperShapeID(upper);
                 if (jm == null)
                     return null;
-                JudgeMatrix m = new JudgeMatrix(upper, jm);
+                JudgeMatrix m = new JudgeMatrix(upper, jm, ScaleType.Normal19, JudgeMatrix.ShippedRi);
                 m.CalWeightiness();
                 jms.AddMatrix(m);
             }

@@ -64,11 +64,11 @@ namespace AhpCtrl.CalRelative
             double[][] adjusted = this.Adjust(new double[positions.Length]);
             if (positions.Length > 0)
             {
-                global::AhpCtrl.Pso.Pso pso = new global::AhpCtrl.Pso.Pso(input, null);
+                global::AhpCtrl.Pso.Pso pso = new global::AhpCtrl.Pso.Pso(input, JudgeMatrix.ShippedRi);
                 pso.Start();
                 adjusted = this.Adjust(pso.Result.BestParticle);
             }
-            this.consistence = JudgeMatrix.ConsistencyRatioOf(adjusted);
+            this.consistence = PsoAhp.ConsistencyRatio(adjusted.Length, adjusted, null, JudgeMatrix.ShippedRi);
             object[] rows = new object[adjusted.Length];
             for (int i = 0; i < adjusted.Length; i++)
                 rows[i] = adjusted[i];
@@ -97,7 +97,7 @@ namespace AhpCtrl.CalRelative
             double sum = 0;
             for (int i = 0; i < delta.Length; i++)
                 sum += Math.Abs(delta[i]);
-            double cr = JudgeMatrix.ConsistencyRatioOf(this.Adjust(delta));
+            double cr = PsoAhp.ConsistencyRatio(matrix.Length, this.Adjust(delta), null, ris);
             double penalty = cr >= maxConsistenceScale ? weightForConsistence * cr : 0;
             return sum / delta.Length + penalty;
         }

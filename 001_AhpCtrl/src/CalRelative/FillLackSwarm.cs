@@ -62,12 +62,12 @@ namespace AhpCtrl.CalRelative
             double[] best = new double[0];
             if (positions.Count > 0)
             {
-                global::AhpCtrl.Pso.Pso pso = new global::AhpCtrl.Pso.Pso(input, null);
+                global::AhpCtrl.Pso.Pso pso = new global::AhpCtrl.Pso.Pso(input, JudgeMatrix.ShippedRi);
                 pso.Start();
                 best = pso.Result.BestParticle;
             }
             double[][] filled = this.Fill(best);
-            this.consistence = JudgeMatrix.ConsistencyRatioOf(filled);
+            this.consistence = PsoAhp.ConsistencyRatio(filled.Length, filled, null, JudgeMatrix.ShippedRi);
             object[] rows = new object[filled.Length];
             for (int i = 0; i < filled.Length; i++)
                 rows[i] = filled[i];
@@ -99,7 +99,7 @@ namespace AhpCtrl.CalRelative
 
         private double Fitness(int dimense, object particle, object data, object ris)
         {
-            return JudgeMatrix.ConsistencyRatioOf(this.Fill((double[])particle));
+            return PsoAhp.ConsistencyRatio(matrix.Length, this.Fill((double[])particle), null, ris);
         }
     }
 }

@@ -64,7 +64,7 @@ namespace AhpCtrl.CalRelative
             this._matrixScaleType = scaleType;
             this._startPSOInCI = usingPSOInAdjustCI;
             this._startPSOInAW = usingPSOInFillCI;
-            this._RI = riList;
+            this._RI = riList ?? ShippedRi;
             _weightinessVector = new double[jm.LowerShapesCount];
             _lowerShapes = new long[jm.LowerShapesCount];
 

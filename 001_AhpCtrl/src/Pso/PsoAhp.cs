@@ -437,7 +437,7 @@ namespace AhpCtrl.Pso
         /// 计算判断矩阵的一致性比率 CR = CI / RI
         /// weights不为null时保存计算得到的属性权重
         /// </summary>
-        private static double ConsistencyRatio(int dimense, object matrix, object weights, object ris)
+        internal static double ConsistencyRatio(int dimense, object matrix, object weights, object ris)
         {
             double[][] mtx = (double[][])matrix;
             double[] row_sum = new double[dimense];
