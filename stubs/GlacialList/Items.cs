@@ -26,7 +26,20 @@ namespace GlacialComponents.Controls
 
     public class GLSubItem
     {
-        public string Text { get; set; } = "";
+        private string text = "";
+
+        internal GLItem Item { get; set; }
+
+        /// <summary>The cell's text; a change repaints the list that holds the cell.</summary>
+        public string Text
+        {
+            get { return this.text; }
+            set
+            {
+                this.text = value;
+                this.Item?.Owner?.ContentChanged();
+            }
+        }
 
         public object Tag { get; set; }
 
@@ -54,8 +67,10 @@ namespace GlacialComponents.Controls
     {
         public GLItem()
         {
-            this.SubItems = new GLSubItemCollection();
+            this.SubItems = new GLSubItemCollection { Owner = this };
         }
+
+        internal GlacialList Owner { get; set; }
 
         public GLSubItemCollection SubItems { get; }
 
@@ -141,6 +156,7 @@ namespace GlacialComponents.Controls
 
         protected override void OnInsertComplete(int index, object value)
         {
+            ((GLItem)value).Owner = this.Owner;
             this.Owner?.ContentChanged();
         }
 
@@ -152,6 +168,8 @@ namespace GlacialComponents.Controls
 
     public class GLSubItemCollection : CollectionBase
     {
+        internal GLItem Owner { get; set; }
+
         public GLSubItem this[int index]
         {
             get { return (GLSubItem)this.List[index]; }
@@ -168,6 +186,12 @@ namespace GlacialComponents.Controls
             sub.Text = text ?? "";
             this.Add(sub);
             return sub;
+        }
+
+        protected override void OnInsertComplete(int index, object value)
+        {
+            ((GLSubItem)value).Item = this.Owner;
+            this.Owner?.Owner?.ContentChanged();
         }
     }
 }
