@@ -81,6 +81,23 @@ namespace Tests
         }
 
         [Fact]
+        public void ClickedCell_LoadsItsValueIntoTheScaleControl()
+        {
+            MatrixInput input = new MatrixInput();
+            using (Form form = ShowMatrix(input))
+            {
+                bool raised = false;
+                input.OnValueChanged += (s, e) => { raised = true; return false; };
+                input.SetGridItemValue(1, 2, 3, false, "");
+
+                Find<GlacialList>(input).ClickCell(0, 2);
+
+                Assert.Equal(3, Find<CompareScaleCtrl>(input).Value);
+                Assert.False(raised);
+            }
+        }
+
+        [Fact]
         public void FuzzyScaleControl_SetsThePairWithItsBoundsAndRaisesValueChanged()
         {
             MatrixInput input = new MatrixInput(true);

@@ -49,7 +49,8 @@ namespace MatrixInputCtrls
                 case "负向无差异":
                     return -9;
             }
-            return 1;
+            int code;   // the cells hold the scale's value as a number (SetGridItemValue, OnCompareScaleValueChanged)
+            return int.TryParse(e, out code) && (code >= 1 && code <= 9 || code >= -9 && code <= -2) ? code : 1;
         }
 
         private string FormatInputCode(int e)
