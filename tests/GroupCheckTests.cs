@@ -139,38 +139,40 @@ namespace Tests
             public void UpdateExpertWeight(string expertId, bool enable) { Updated.Add(expertId); }
         }
 
-        /// <summary>Each expert's matrices as the calculation holds them; inconsistent ones adjusted by optimal direction.</summary>
-        private static JudgeMatrixs Calculate(Expert expert)
+        /// <summary>The group model with its diagram (goal over the three criteria), saved and opened by the host.</summary>
+        private static global::AhpCtrl.AhpCtrl OpenGroupModel()
         {
-            TreeView tv = new TreeView();
-            TreeNode goal = tv.Nodes.Add("goal");
-            goal.Tag = 1L;
-            foreach (long c in new[] { 11L, 12L, 13L })
-                goal.Nodes.Add("c" + c).Tag = c;
-            JudgeMatrixs jms = new JudgeMatrixs(1, 1, tv, new[] { 11L, 12L, 13L });
-            JudgeMatrix m = new JudgeMatrix(1, expert.Matrixs[0]);
-            m.AdjustMatrix(1, 0, new PSOParams(), false, 2, 2, 1e-5);
-            jms.AddMatrix(m);
-            expert.MatrixCalculate = jms;
-            return jms;
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ahpml");
+            using (GraphControl g = new GraphControl())
+            {
+                Shape goal = g.AddBasicShape(BasicShapeType.Rectangle, "goal", new System.Drawing.PointF(150, 10));
+                goal.Tag = NodeTag.Top;
+                goal.ShapeID = 1;
+                goal.Text = "goal";
+                foreach (var s in new[] { Tuple.Create(11L, "cost"), Tuple.Create(12L, "quality"), Tuple.Create(13L, "time") })
+                {
+                    Shape shape = g.AddBasicShape(BasicShapeType.Ellipse, s.Item2, new System.Drawing.PointF(100 * (s.Item1 - 10), 100));
+                    shape.Tag = NodeTag.Bottom;
+                    shape.ShapeID = s.Item1;
+                    shape.Text = s.Item2;
+                    g.AddConnection(goal.Connectors["Bottom"], shape.Connectors["Top"], false);
+                }
+                GroupModel().SaveFileV2(path, g);
+            }
+            global::AhpCtrl.AhpCtrl host = new global::AhpCtrl.AhpCtrl(5, -1);
+            host.Open(path);
+            return host;
         }
 
         [Fact]
         public void MatrixCheckListsTheInconsistentMatricesPerExpertAndExportsTheReport()
         {
-            Doc doc = GroupModel();
-            foreach (Expert e in doc.Experts)
-                Calculate(e);
             ExpertPanel panel = new ExpertPanel();
-            using (GraphControl g = new GraphControl())
+            using (global::AhpCtrl.AhpCtrl model = OpenGroupModel())
             {
-                foreach (var s in new[] { Tuple.Create(1L, "goal"), Tuple.Create(11L, "cost"), Tuple.Create(12L, "quality"), Tuple.Create(13L, "time") })
-                {
-                    Shape shape = g.AddBasicShape(BasicShapeType.Rectangle, s.Item2, new System.Drawing.PointF(10, 10));
-                    shape.ShapeID = s.Item1;
-                    shape.Text = s.Item2;
-                }
-                using (MatrixCheckCtrl ctrl = new MatrixCheckCtrl(panel, g, doc, ((Expert)doc.Experts[0]).MatrixCalculate, true, true,
+                Doc doc = model.MainDoc;
+                JudgeMatrixs jms = model.CalWeighingForSubTree(1, true, false, false, -1L, null, false);
+                using (MatrixCheckCtrl ctrl = new MatrixCheckCtrl(panel, model.ModelGraphic, doc, jms, true, true,
                     new ArrayList(), AggregateType.MatrixAggregateAri, false, 2, 2, 1e-5, false, 0, "goal"))
                 {
                     Form host = new Form();
@@ -185,11 +187,16 @@ namespace Tests
                     List<MatrixCheckResult> listed = items.Select(b => (MatrixCheckResult)b.Tag).ToList();
                     Assert.Contains(listed, r => r.ExpertId == ((Expert)doc.Experts[1]).IDNum && r.MatrixUpperText == "goal");
                     Assert.DoesNotContain(listed, r => r.ExpertId == ((Expert)doc.Experts[0]).IDNum);
+                    // the group page shows a tab that holds failing matrices
+                    DevComponents.DotNetBar.TabControl groups = all.OfType<DevComponents.DotNetBar.TabControl>().Single();
+                    Assert.True(groups.SelectedTab.Visible);
+                    Assert.NotEmpty(groups.SelectedTab.AttachedControl.Controls.OfType<ItemPanel>().Single().Items);
 
                     // one matrix's check result (a click on it): its judgements, adjusted values with the original in brackets
                     items.First(b => ((MatrixCheckResult)b.Tag).ExpertId == ((Expert)doc.Experts[1]).IDNum).RaiseClick();
                     ListView shown = all.OfType<ListView>().First(l => l.Items.Count > 0);
                     Assert.Equal(4, shown.Items.Count);
+                    Assert.Equal(5, shown.Columns.Count);
                     Assert.Equal("cost", shown.Items[1].Text);
                     Assert.Contains(shown.Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()), c => c.Text.Contains("("));
 
@@ -203,6 +210,12 @@ namespace Tests
                         Assert.Equal(MatrixCheckCtrlText.SummaryWorksheetName, wb.GetSheetName(0));
                         Assert.True(wb.NumberOfSheets >= 2);
                         Assert.Equal("expert B", wb.GetSheetName(1));
+                        // expert B's goal matrix: its CR before and after the adjustment
+                        JudgeMatrix adjusted = ((Expert)doc.Experts[1]).MatrixCalculate.GetMatrixByShapeID(1);
+                        string figures = string.Join("|", Enumerable.Range(0, wb.GetSheetAt(1).LastRowNum + 1).Select(r => wb.GetSheetAt(1).GetRow(r))
+                            .Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()));
+                        Assert.Contains(adjusted.CalWeightinessOri(false, 2, 2, 1e-5).ToString("0.000"), figures);
+                        Assert.Contains(adjusted.CalWeightiness(false, 2, 2, 1e-5).ToString("0.000"), figures);
                     }
                     System.IO.File.Delete(path);
 

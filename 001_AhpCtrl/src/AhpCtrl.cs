@@ -145,7 +145,7 @@ namespace AhpCtrl
         /// 计算以某元素为顶点的子树的权重
         /// </summary>
         /// <param name="elementID">顶点元素</param>
-        /// <param name="isGroupDecision">群决策：按专家权重对各专家结果加权算术平均</param>
+        /// <param name="isGroupDecision">群决策：各专家的计算结果记入 Expert.MatrixCalculate，按专家权重对各专家结果加权算术平均</param>
         /// <param name="isAverageExpertWeight">群决策时各专家权重相同</param>
         /// <param name="isSpecialWeightOfMatrix">以给定的权重替换某矩阵的权重</param>
         /// <param name="specialUpperId">被替换权重的矩阵</param>
@@ -163,9 +163,10 @@ namespace AhpCtrl
             Dictionary<long, double> sum = new Dictionary<long, double>();
             foreach (Expert expert in this.mainDoc.Experts)
             {
+                JudgeMatrixs jms = this.CalWeighing(expert.Matrixs, elementID, isSpecialWeightOfMatrix, specialUpperId, lowerShapeIDWeightPairs, isResultSensitive);
+                expert.MatrixCalculate = jms;
                 if (!expert.Enable)
                     continue;
-                JudgeMatrixs jms = this.CalWeighing(expert.Matrixs, elementID, isSpecialWeightOfMatrix, specialUpperId, lowerShapeIDWeightPairs, isResultSensitive);
                 if (jms == null)
                     return null;
                 double w = isAverageExpertWeight ? 1.0 : expert.Weight;
@@ -177,7 +178,7 @@ namespace AhpCtrl
                     sum[ri.ShapeID] = v + w * ri.Value;
                 }
                 if (group == null)
-                    group = jms;
+                    group = this.CalWeighing(expert.Matrixs, elementID, isSpecialWeightOfMatrix, specialUpperId, lowerShapeIDWeightPairs, isResultSensitive);
             }
             if (group == null || sumWeight <= 0)
                 return group;
@@ -274,7 +275,7 @@ namespace AhpCtrl
             return ((Expert)this.mainDoc.Experts[index]).Matrixs;
         }
 
-        /// <summary>由一组判断矩阵计算子树的权重；缺少矩阵时返回 null</summary>
+        /// <summary>由一组判断矩阵计算子树的权重，不一致的矩阵按最优方向调整；缺少矩阵时返回 null</summary>
         private JudgeMatrixs CalWeighing(JudgementMatrixs matrixs, long elementID,
             bool isSpecialWeightOfMatrix, long specialUpperId, List<ShapeIDWeightPair> lowerShapeIDWeightPairs, bool isResultSensitive)
         {
@@ -292,6 +293,7 @@ namespace AhpCtrl
                 if (jm == null)
                     return null;
                 JudgeMatrix m = new JudgeMatrix(upper, jm, ScaleType.Normal19, JudgeMatrix.ShippedRi);
+                m.AdjustMatrix(1, 0, new PSOParams(), false, 2, 2, 1e-5);
                 m.CalWeightiness();
                 jms.AddMatrix(m);
             }

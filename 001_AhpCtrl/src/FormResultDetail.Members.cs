@@ -191,9 +191,7 @@ namespace AhpCtrl
             return string.Concat(curve.Tag, " ", curve[iPt].Y.ToString("0.0000"));
         }
 
-        /// <summary>
-        /// 各专家(群决策)的判断矩阵计算结果；模型有判断矩阵时为 true
-        /// </summary>
+        /// <summary>群决策时各专家的判断矩阵计算结果(Expert.MatrixCalculate，由宿主 AhpCtrl.CalWeighingForSubTree 算出)；模型有判断矩阵时为 true</summary>
         private bool KXhvYTHnUR()
         {
             if (this.CFUvoxdmpX.Count <= 0)
@@ -206,25 +204,10 @@ namespace AhpCtrl
             }
             foreach (Expert expert in this.LC5v2nGwQ7.Experts)
             {
-                if (expert.Matrixs == null)
+                if (expert.Matrixs != null && expert.MatrixCalculate == null)
                 {
-                    continue;
+                    return false;
                 }
-                JudgeMatrixs jms = new JudgeMatrixs(this.CFUvoxdmpX.Count, this.CFUvoxdmpX.TopShapeID,
-                    this.frYi3XfFjL.ElementTreeView, this.CFUvoxdmpX.BottomItemIDs);
-                foreach (JudgeMatrix m in this.CFUvoxdmpX.JudgementMatrixs)
-                {
-                    JudgementMatrix jm = expert.Matrixs.GetMatrixByUpperShapeID(m.UpperShapeID);
-                    if (jm == null)
-                    {
-                        return false;
-                    }
-                    JudgeMatrix em = new JudgeMatrix(m.UpperShapeID, jm, m.MatrixScaleType);
-                    em.CalWeightiness(this.tgDvRAxSs3, this.kcxvmeK4Ic, this.vtcvjKrfDo, this.bPxvXiH346);
-                    jms.AddMatrix(em);
-                }
-                jms.CalculateTheFinalResult();
-                expert.MatrixCalculate = jms;
             }
             return true;
         }

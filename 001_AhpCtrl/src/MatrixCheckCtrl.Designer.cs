@@ -63,6 +63,7 @@ namespace AhpCtrl
             p.Dock = DockStyle.Fill;
             lv.Dock = DockStyle.Fill;
             lv.View = View.Details;
+            lv.HeaderStyle = ColumnHeaderStyle.None;
             lv.FullRowSelect = true;
             foreach (LabelX l in new[] { weight, result, title })
             {
@@ -278,6 +279,21 @@ namespace AhpCtrl
                 panel.Items.Clear();
             }
             RhFOHQ3fO1.Items.Clear();
+
+            // 矩阵列表的列: 元素名、各列判断值、权重
+            int columns = 2;
+            for (int i = 0; H3446oe2sW != null && i < H3446oe2sW.Count; i++)
+            {
+                columns = Math.Max(columns, H3446oe2sW[i].DimenseOfMatrix + 2);
+            }
+            foreach (ListView lv in new[] { PNQwUhm5mS, M0aaYU4UkQ, NpfDd5ays3, m7pf4eR3rM, sYTNE5mh5X, zStBzaPGZx })
+            {
+                lv.Columns.Clear();
+                for (int i = 0; i < columns; i++)
+                {
+                    lv.Columns.Add("", i == 0 ? 160 : 90);
+                }
+            }
 
             if (koK4gwUaHa)
             {

@@ -433,7 +433,7 @@ namespace AhpCtrl
         private void AddMatrixRow(int index) { this.ShowJudgeMatrix(index); }
         private void AddExpertRow(int expertIndex, int number) { this.showMatrix_ResulteList(expertIndex, number); }
         private void AddExpertHeader() { this.showMatrix_ResulteList(); }
-        /// <summary>计算：群决策时把各专家的判断矩阵算入 Expert.MatrixCalculate(同 FormResultDetail)</summary>
+        /// <summary>群决策时各专家的判断矩阵计算结果(Expert.MatrixCalculate，由宿主 AhpCtrl.CalWeighingForSubTree 算出)；模型有判断矩阵时为 true</summary>
         private bool wY7r8EBjGv()
         {
             if (this.sTTYMOYrUG.Count <= 0)
@@ -446,25 +446,10 @@ namespace AhpCtrl
             }
             foreach (Expert expert in this.kgjrzCVcH8.Experts)
             {
-                if (expert.Matrixs == null)
+                if (expert.Matrixs != null && expert.MatrixCalculate == null)
                 {
-                    continue;
+                    return false;
                 }
-                JudgeMatrixs jms = new JudgeMatrixs(this.sTTYMOYrUG.Count, this.sTTYMOYrUG.TopShapeID,
-                    this.FkGYAgt5rf.ElementTreeView, this.sTTYMOYrUG.BottomItemIDs);
-                foreach (JudgeMatrix m in this.sTTYMOYrUG.JudgementMatrixs)
-                {
-                    JudgementMatrix jm = expert.Matrixs.GetMatrixByUpperShapeID(m.UpperShapeID);
-                    if (jm == null)
-                    {
-                        return false;
-                    }
-                    JudgeMatrix em = new JudgeMatrix(m.UpperShapeID, jm, m.MatrixScaleType);
-                    em.CalWeightiness(this.iO8YaqWFJV, this.qouYhprv34, this.GXYYNmls1a, this.jyKYUVqhIj);
-                    jms.AddMatrix(em);
-                }
-                jms.CalculateTheFinalResult();
-                expert.MatrixCalculate = jms;
             }
             return true;
         }

@@ -252,6 +252,18 @@ namespace DevComponents.DotNetBar
             {
                 this.selectedTab = this.Tabs[0];
             }
+            if (this.selectedTab != null && !this.selectedTab.Visible)
+            {
+                // a hidden tab is not shown: the first visible tab is selected in its place
+                foreach (TabItem tab in this.Tabs)
+                {
+                    if (tab.Visible)
+                    {
+                        this.SelectedTab = tab;
+                        return;
+                    }
+                }
+            }
             this.ShowSelected();
         }
 
