@@ -44,8 +44,9 @@ namespace AhpCtrl
             {
                 mainDoc.CopyGraphicShapesAndConns(graphMain, GraphControl, showGoalValue);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             if (name != null)
             {
