@@ -136,7 +136,7 @@ namespace AhpCtrl.DA
                     XmlElement childNode32 = xmldoc.CreateElement("Picture");
                     node31.AppendChild(childNode32);
 
-                    GraphControl backgraphic = ahpctrl.ModelGraphic as GraphControl;
+                    GraphControl backgraphic = InitGraph(ahpctrl);
 
                     foreach (List<TextValuePair> alters in existMidLayAlters)
                     {
@@ -168,7 +168,7 @@ namespace AhpCtrl.DA
 
                     long size = 0;
                     string tempStr = (ahpctrl ).MainDoc.ModelPicToBase64(out size,
-                        ahpctrl.ModelGraphic as GraphControl,
+                        backgraphic,
                         false
                         );
 
@@ -180,6 +180,7 @@ namespace AhpCtrl.DA
                     {                   
                         s.IsShowWeight = false;                 
                     }
+                    backgraphic.Dispose();
 
                     #endregion 保存模型图
                 }
