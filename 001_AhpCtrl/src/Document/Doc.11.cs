@@ -26,8 +26,8 @@ namespace AhpCtrl.Document
             }
             else
             {
-                System.Guid g = System.Guid.NewGuid();
-                node.InnerText = g.ToString();
+                m_ModelGuid = System.Guid.NewGuid().ToString();
+                node.InnerText = m_ModelGuid;
             }
             doc.SelectSingleNode(DecodeString(86192)).AppendChild(node);
 
@@ -106,7 +106,7 @@ namespace AhpCtrl.Document
 
                     hash = connection.From.BelongsTo.GetHashCode();
                     int index = 0;
-                    while (index < graph.Shapes.Count && hash != graph.Shapes[index].GetHashCode())
+                    while (index < graph.Shapes.Count && !object.ReferenceEquals(connection.From.BelongsTo, graph.Shapes[index]))
                     {
                         index++;
                     }
@@ -123,7 +123,7 @@ namespace AhpCtrl.Document
 
                     hash = connection.To.BelongsTo.GetHashCode();
                     index = 0;
-                    while (index < graph.Shapes.Count && hash != graph.Shapes[index].GetHashCode())
+                    while (index < graph.Shapes.Count && !object.ReferenceEquals(connection.To.BelongsTo, graph.Shapes[index]))
                     {
                         index++;
                     }
