@@ -136,7 +136,7 @@ namespace AhpCtrl.Document
                     {
                         for (int i = 0; i < target.EvalMatrixs.Count; i++)
                         {
-                            long shapeID = judgementMatrixsCE.GetMatrixID(i);
+                            long shapeID = target.EvalMatrixs.GetMatrixID(i);
                             JudgementMatrix judgementMatrix = (JudgementMatrix)expert.EvalMatrixs[shapeID];
                             if (judgementMatrix != null)
                             {
