@@ -173,7 +173,7 @@ namespace AhpCtrl.Document
                 parentNode.AppendChild(emFileDataNode);
 
                 long length = 0L;
-                string base64Img = ModelPicToBase64(out length, graph, false);
+                string base64Img = isSaveModelImg ? ModelPicToBase64(out length, graph, false) : "";
                 doc.SelectSingleNode("AHP").SelectSingleNode("AHP.modelImage").SelectSingleNode("AHP.modelImageLength").InnerText = length.ToString();
                 doc.SelectSingleNode("AHP").SelectSingleNode("AHP.modelImage").SelectSingleNode("AHP.modelImageData").InnerText = base64Img;
             }
