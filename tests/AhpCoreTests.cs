@@ -63,6 +63,13 @@ namespace Tests
             Assert.True(bad.CalWeightiness(false, 2, 1) > 0.1);
             Assert.True(bad.CI > 0);
             Assert.Equal(bad.CI / bad.RI, bad.CR, 6);
+
+            // a judgement read the other way round turns with its fuzzy bounds: 3 in [2, 4] becomes 1/3 in [1/4, 1/2]
+            JudgementMatrix fuzzy = new JudgementMatrix(1, new ArrayList(new long[] { 11, 12 }));
+            fuzzy.SetRelative(11, 12, 3, 2, 4);
+            Assert.Equal(-3, fuzzy.GetRelative(12, 11));
+            RelativeImportance turned = fuzzy.GetRelativeByIndex(0);
+            Assert.Equal(new[] { -4, -2 }, new[] { turned.LowerRelative, turned.UpperRelative });
         }
 
         [Fact]

@@ -226,6 +226,9 @@ namespace AhpCtrl.Document
                     ((RelativeImportance)this.relativeMatrix[i]).ShapeID2 = shapeID2;
                     int relative = ReversalValue(((RelativeImportance)this.relativeMatrix[i]).Relative);
                     ((RelativeImportance)this.relativeMatrix[i]).Relative = relative;
+                    int lower = ReversalValue(((RelativeImportance)this.relativeMatrix[i]).UpperRelative);
+                    ((RelativeImportance)this.relativeMatrix[i]).UpperRelative = ReversalValue(((RelativeImportance)this.relativeMatrix[i]).LowerRelative);
+                    ((RelativeImportance)this.relativeMatrix[i]).LowerRelative = lower;
                     return relative;
                 }
             }
@@ -354,6 +357,7 @@ namespace AhpCtrl.Document
                     ((RelativeImportance)this.relativeMatrix[i]).ShapeID2 = shapeID2;
                     double da = Convert.ToDouble(((RelativeImportance)this.relativeMatrix[i]).RelativeValueDirect);
                     double ma = 1 / da;
+                    ((RelativeImportance)this.relativeMatrix[i]).Relative = ReversalValue(((RelativeImportance)this.relativeMatrix[i]).Relative);
                     ((RelativeImportance)this.relativeMatrix[i]).RelativeValueDirect = ma.ToString();
                     return (ma.ToString());
                 }
