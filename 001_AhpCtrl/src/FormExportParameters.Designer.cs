@@ -183,12 +183,12 @@ namespace AhpCtrl
 			this.textTitle.Text = this.title;
 			this.textSubject.Text = this.subject;
 			this.textHeader.Text = this.headerText;
-			this.radioHeaderLeft.Checked = false;
-			this.radioHeaderCenter.Checked = true;
-			this.radioHeaderRight.Checked = false;
-			this.radioFooterLeft.Checked = false;
-			this.radioFooterCenter.Checked = true;
-			this.radioFooterRight.Checked = false;
+			this.radioHeaderLeft.Checked = this.headerPos == 0;
+			this.radioHeaderCenter.Checked = this.headerPos == 1;
+			this.radioHeaderRight.Checked = this.headerPos == 2;
+			this.radioFooterLeft.Checked = this.footerPos == 0;
+			this.radioFooterCenter.Checked = this.footerPos == 1;
+			this.radioFooterRight.Checked = this.footerPos == 2;
 		}
 
 		private void buttonOK_Click(object sender, EventArgs e)
