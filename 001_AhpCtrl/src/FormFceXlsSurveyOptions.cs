@@ -140,6 +140,8 @@ namespace AhpCtrl
             {
                 textBoxPath.Text = saveFileDialog.FileName;
             }
+
+            saveFileDialog.Dispose();
         }
 
         private void OnCommentsSelect(object sender, EventArgs s)
