@@ -137,7 +137,7 @@ namespace AhpCtrl
                 }
             }
 
-            average = (double)total / count;
+            average = count > 0 ? (double)total / count : 0d;
 
             total = 0d;
             for (int i = 0; i < mExperts.Count; i++)
@@ -151,7 +151,7 @@ namespace AhpCtrl
                 total += (value - average) * (value - average);
             }
 
-            deviation = Math.Sqrt((double)total / count);
+            deviation = count > 0 ? Math.Sqrt((double)total / count) : 0d;
             average = Math.Round(average);
 
             ////////////////////////////////////////////////////////////////////////////////
