@@ -163,6 +163,8 @@ namespace AhpCtrl
 		/// <summary> 方案按钮点击, 为该方案的每一对比较建立选项卡 </summary>
 		private void itemShape_Click(object sender, EventArgs e)
 		{
+			if (mExperts == null || mExperts.Count == 0)
+				return;
 			long shapeId = (long)((ButtonItem)sender).Tag;
 			IEnumerable relatives = ((Expert)mExperts[0]).Matrixs.GetMatrixByUpperShapeID(shapeId).RelativeMatrix;
 			SuspendLayout();
@@ -190,7 +192,8 @@ namespace AhpCtrl
 				tabItem.Refresh();
 			}
 			ResumeLayout();
-			superTabControl.SelectedTab = superTabControl.Tabs[0] as SuperTabItem;
+			if (superTabControl.Tabs.Count > 0)
+				superTabControl.SelectedTab = superTabControl.Tabs[0] as SuperTabItem;
 			superTabControl.Refresh();
 			l_SelectedIDChanged(shapeId);
 		}
