@@ -154,10 +154,12 @@ namespace AhpCtrl
             if (this.radioButtonExportPDF.Checked)
             {
                 this.IsExportPDF__ = true;
+                this.IsExportRTF__ = false;
             }
             else
             {
                 this.IsExportPDF__ = false;
+                this.IsExportRTF__ = true;
             }
         }
         #endregion
