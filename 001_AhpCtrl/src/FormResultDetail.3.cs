@@ -113,8 +113,8 @@ namespace AhpCtrl
             }
             string key = "Matrix" + index.ToString();
             string[] titleParts = new string[12];
-            titleParts[0] = (index + 1).ToString();
-            titleParts[1] = "个矩阵；类型：";
+            titleParts[0] = "第" + (index + 1).ToString();
+            titleParts[1] = "个矩阵；类型：" + "判断矩阵" + ";父节点：";
             titleParts[2] = this.frYi3XfFjL.GetElementName(matrix.UpperShapeID);
             titleParts[3] = "；";
             titleParts[4] = "权重：";
