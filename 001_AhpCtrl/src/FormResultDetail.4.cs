@@ -166,7 +166,9 @@ namespace AhpCtrl
             GraphPane myPane = i6jSR5WS15.GraphPane;
 
             i6jSR5WS15.IsShowPointValues = true;
+            i6jSR5WS15.PointValueEvent -= new ZedGraphControl.PointValueHandler(b83vGt7wcM);
             i6jSR5WS15.PointValueEvent += new ZedGraphControl.PointValueHandler(b83vGt7wcM);
+            this.i6jSR5WS15.ContextMenuBuilder -= new ZedGraphControl.ContextMenuBuilderEventHandler(this.MyContextMenuBuilder);
             this.i6jSR5WS15.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(this.MyContextMenuBuilder);
             myPane.Chart.Fill = new Fill(
                 System.Drawing.Color.White, System.Drawing.Color.LightGray, 45.0F);
