@@ -91,10 +91,10 @@ namespace Tests
         [Fact]
         public void EachExportWritesAFileWithTheResults()
         {
-            // the PDF/RTF/HTML writer takes the font SIMHEI.TTF from the system folder (under Mono: the working folder)
+            // the PDF/RTF/HTML writer takes the font SIMHEI.TTF from the fonts folder
             string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
-            File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", "SIMHEI.TTF", true);
+            File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", Path.Combine(Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Fonts)).FullName, "SIMHEI.TTF"), true);
             try
             {
                 ExportAll();
@@ -177,7 +177,7 @@ namespace Tests
         {
             string cwd = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
-            File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", "SIMHEI.TTF", true);
+            File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf", Path.Combine(Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Fonts)).FullName, "SIMHEI.TTF"), true);
             try
             {
                 using (global::AhpCtrl.AhpCtrl host = OpenModel())

@@ -20,7 +20,7 @@ namespace AhpCtrl
 		{
 			string path = null;
 			iTextSharp.text.Document document = null;
-			path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "temp" + DateTime.Now.Ticks.ToString() + ".png");
+			path = Path.Combine(Path.GetTempPath(), "temp" + DateTime.Now.Ticks.ToString() + ".png");
 			if (!this.prepareExportImg(path))
 			{
 				path = null;
@@ -95,7 +95,7 @@ namespace AhpCtrl
 		{
 			try
 			{
-				BaseFont bf = BaseFont.CreateFont(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "SIMHEI.TTF"), "Identity-H", BaseFont.NOT_EMBEDDED);
+				BaseFont bf = BaseFont.CreateFont(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "SIMHEI.TTF"), "Identity-H", BaseFont.NOT_EMBEDDED);
 				Font font = new Font(bf, 24f, 0);
 				Font font2 = new Font(bf, 12f, 0);
 				Font font3 = new Font(bf, 12f, 1);
@@ -110,9 +110,10 @@ namespace AhpCtrl
 				stringBuilder.Append(num.ToString());
 				stringBuilder.Append("年");
 				stringBuilder.Append(num2.ToString());
-				stringBuilder.Append("年");
+				stringBuilder.Append("月");
 				stringBuilder.Append(num3.ToString());
-				doc.AddKeywords("创建时间：" + stringBuilder.ToString());
+				stringBuilder.Append("日");
+				doc.AddKeywords(stringBuilder.ToString());
 				if (this.eMginrf4vA)
 				{
 					HeaderFooter headerFooter = new HeaderFooter(new Phrase(this.iuSifHdO8Z, font2), false);
@@ -196,7 +197,7 @@ namespace AhpCtrl
 					}
 					doc.Add(image);
 				}
-				doc.Add(paragraph2);
+				doc.Add(new Paragraph(" ", font2));
 				StringBuilder stringBuilder2 = new StringBuilder();
 				stringBuilder2.Append(this.G6tiAd8bOA.Text);
 				stringBuilder2.Append(this.KBliWeXXtu.Text);
@@ -250,14 +251,14 @@ namespace AhpCtrl
 					{
 					case 0:
 						table.BorderWidth = 0f;
-						doc.Add(paragraph2);
+						doc.Add(new Paragraph(" ", font2));
 						break;
 					case 1:
 						table.BorderWidth = 0f;
 						break;
 					case 2:
 						table.BorderWidth = 1f;
-						doc.Add(paragraph2);
+						doc.Add(new Paragraph(" ", font2));
 						break;
 					}
 					stringBuilder2.Remove(0, stringBuilder2.Length);
@@ -298,6 +299,11 @@ namespace AhpCtrl
 			{
 				doc.Close();
 				throw new Exception("没有足够的权限创建PDF文档。\r\n请选择一个新的文件夹保存PDF，\r\n或以管理员模式重新启动本应用程序。\r\n\r\n" + ex2.ToString());
+			}
+			catch
+			{
+				doc.Close();
+				throw;
 			}
 			doc.Close();
 		}
