@@ -271,8 +271,14 @@ namespace AhpCtrl
                 #region 写入文件
 
                 FileStream fs = new FileStream(outputFilePath, FileMode.Create);
-                workbook.Write(fs);
-                fs.Close();
+                try
+                {
+                    workbook.Write(fs);
+                }
+                finally
+                {
+                    fs.Close();
+                }
 
                 #endregion
 
@@ -317,10 +323,11 @@ namespace AhpCtrl
         /// <param name="outputFilePath"></param>
         private void ExportToTxt(string outputFilePath)
         {
+            StreamWriter sw = null;
             try
             {
                 StringBuilder sb = new StringBuilder();
-                StreamWriter sw = new StreamWriter(outputFilePath);
+                sw = new StreamWriter(outputFilePath);
 
                 sb.Append(G6tiAd8bOA.Text);
                 sb.Append(KBliWeXXtu.Text);
@@ -411,6 +418,13 @@ namespace AhpCtrl
                 MessageBox.Show(sb.ToString(), Application.ProductName,
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (sw != null)
+                {
+                    sw.Close();
+                }
             }
         }
 
