@@ -82,13 +82,13 @@ namespace AhpCtrl
                 OblaNex.ResultItem item = (OblaNex.ResultItem)jms.FinalResults[i];
                 if (item.ShapeID != 0 || this.isGroup)
                 {
-                    dataGridInput.Rows.Add();
-                    dataGridInput.Rows[i].Cells[0].Value = item.Text;
-                    dataGridInput.Rows[i].Cells[1].Value = item.Value.ToString("0.000");
-                    dataGridInput.Rows[i].Cells[2].Value = "";
-                    dataGridInput.Rows[i].Cells[0].Style.BackColor = Color.LightGray;
-                    dataGridInput.Rows[i].Cells[1].Style.BackColor = Color.LightGray;
-                    dataGridInput.Rows[i].Cells[2].Style.BackColor = Color.White;
+                    int row = dataGridInput.Rows.Add();
+                    dataGridInput.Rows[row].Cells[0].Value = item.Text;
+                    dataGridInput.Rows[row].Cells[1].Value = item.Value.ToString("0.000");
+                    dataGridInput.Rows[row].Cells[2].Value = "";
+                    dataGridInput.Rows[row].Cells[0].Style.BackColor = Color.LightGray;
+                    dataGridInput.Rows[row].Cells[1].Style.BackColor = Color.LightGray;
+                    dataGridInput.Rows[row].Cells[2].Style.BackColor = Color.White;
                 }
             }
             dataGridInput.Rows[0].Cells[2].Selected = true;
@@ -100,6 +100,7 @@ namespace AhpCtrl
                 if (item.ShapeID != 0 || this.isGroup)
                 {
                     GLItem listItem = resultListBox.Items.Add(item.Text);
+                    listItem.Tag = item;
                     listItem.SubItems[0].BackColor = Color.WhiteSmoke;
                     GLSubItem valueItem = listItem.SubItems.Add(item.Value.ToString("0.000"));
                     valueItem.Text = item.Value.ToString("0.000");
@@ -140,7 +141,7 @@ namespace AhpCtrl
                     {
                         if (resultListBox.Items[i].SubItems[2].Text != null)
                         {
-                            num0 = ((OblaNex.ResultItem)jms.FinalResults[i]).Value;
+                            num0 = ((OblaNex.ResultItem)resultListBox.Items[i].Tag).Value;
                             if ((resultListBox.Items[i].SubItems[2].Text.Trim()).Length > 0)
                             {
                                 num1 = Common.CommonStaticCalc.Str2Double(resultListBox.Items[i].SubItems[2].Text.Trim());
