@@ -47,7 +47,7 @@ namespace AhpCtrl
                 {
                     foreach (MatrixCheckResult item in _CheckResults)
                     {
-                        if (item.ExpertID == expert.ID)
+                        if (expert.IsSelected && item.ExpertID == expert.ID)
                         {
                             checkedExperts.Add(expert);
                             break;
