@@ -40,7 +40,7 @@ namespace AhpCtrl
 				string _roStr;
 				if ((System.Threading.Thread.CurrentThread.CurrentUICulture.Name.ToLower() == "zh-cn"))
 				{
-					return "以 判别矩阵的行数为行标签的次序一致性没有通过检查";
+					return "{0} 的次序一致性没有通过检查";//此处删除内部的空格，以便简化插入判别矩阵的名字
 				}
 				if ((System.Threading.Thread.CurrentThread.CurrentUICulture.Name.ToLower() != "zh-cn"))
 				{
