@@ -50,7 +50,7 @@ namespace AhpCtrl
                 }
                 if (str == "zh-tw")
                 {
-                    return "非比例一致性";
+                    return "偽非比例一致性";
                 }
                 return "False not proportional consistence";
             }
@@ -101,7 +101,7 @@ namespace AhpCtrl
                 }
                 if (str == "zh-tw")
                 {
-                    return "一致性";
+                    return "偽一致性";
                 }
                 return "False consistence";
             }
