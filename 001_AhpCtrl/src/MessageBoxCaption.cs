@@ -20,7 +20,7 @@ namespace AhpCtrl
                 }
                 else if (CultureInfo == "en-us")
                 {
-                    return "错误";
+                    return "Error";
                 }
                 else
                 {
