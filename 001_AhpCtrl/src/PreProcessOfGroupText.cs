@@ -200,7 +200,7 @@ namespace AhpCtrl
                 }
                 if (lower == "zh-cn")
                 {
-                    return "不能计算原因次序一致性";
+                    return "不能确保所有专家满足一致性";
                 }
                 return "Can't ensure all experts consistency.";
             }
