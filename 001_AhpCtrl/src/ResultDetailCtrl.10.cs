@@ -104,15 +104,18 @@ namespace AhpCtrl
                 return;
             }
 
-            if (qauYZ6WfsU)
+            if (qauYZ6WfsU && nLeftIndex < iUKLaj2qtU.Items.Count)
             {
                 ButtonItem left = iUKLaj2qtU.Items[nLeftIndex] as ButtonItem;
                 left.Checked = true;
                 IBLrxuyncc(left);
             }
-            ButtonItem right = RXlLhMU4GF.Items[nRightIndex] as ButtonItem;
-            right.Checked = true;
-            nvkrgIG1tF(right);
+            if (nRightIndex < RXlLhMU4GF.Items.Count)
+            {
+                ButtonItem right = RXlLhMU4GF.Items[nRightIndex] as ButtonItem;
+                right.Checked = true;
+                nvkrgIG1tF(right);
+            }
         }
     }
 }
