@@ -202,7 +202,7 @@ namespace AhpCtrl
             {
                 if (i == 0)
                 {
-                    strResult = strResult + "(" + dblSumProduct[i].ToString() + ",";
+                    strResult = strResult + "(" + dblSumProduct[i].ToString() + (dblSumProduct.Count == 1 ? ")" : ",");
                 }
                 else if (i == dblSumProduct.Count - 1)
                 {
@@ -221,7 +221,7 @@ namespace AhpCtrl
             {
                 if (i == 0)
                 {
-                    strResult = strResult + "(" + weights[i].ToString() + ",";
+                    strResult = strResult + "(" + weights[i].ToString() + (weights.Count == 1 ? ")" : ",");
                 }
                 else if (i == weights.Count - 1)
                 {
@@ -253,7 +253,7 @@ namespace AhpCtrl
 
             if (jmtx.MatrixScaleType == ScaleType.Standard_1_9 || jmtx.MatrixScaleType == ScaleType.Standard_1_7)
             {
-                r = (int)((ResultRand)ResultRand.Rand_1_9[(long)jmtx.MatrixsCount]);
+                r = (int)((ResultRand)(jmtx.MatrixScaleType == ScaleType.Standard_1_7 ? ResultRand.Rand_1_7 : ResultRand.Rand_1_9)[(long)jmtx.MatrixsCount]);
                 recheck = jmtx.ConsistenceRecheckTimes;
                 if (r + recheck >= CheckConsistence_White)
                 {
