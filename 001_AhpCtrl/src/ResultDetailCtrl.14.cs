@@ -84,7 +84,7 @@ namespace AhpCtrl
             double improveCi = VerifyHelper.GetCIByMatrix(improvedMatrix);
             double improveCr = VerifyHelper.GetCRByCIAndRankCount(improveCi, improvedMatrix.Row);
             bool baseConsistence = false;
-            if (matrix.CR < JudgeMatrix.CRJudge)
+            if (matrix.CR >= JudgeMatrix.CRJudge)
                 baseConsistence = true;
 
             string originalText = MatrixCheckText.MaxImprove +
@@ -121,7 +121,9 @@ namespace AhpCtrl
             if (baseConsistence)
             {
                 exportExplain += "判断矩阵" + matrix.Text + "已调整！ " + MatrixCheckText.MaxImproveFailed +
-                    String.Format("CI = {0:0.0000000000}, CR = {1:0.0000000000}.", matrix.Ci, matrix.CR) + "\r\n" + "调整后矩阵" + matrix.Text + ":(" + originalText + ")。" + "最小调整误差各取(p:" +
+                    String.Format("CI = {0:0.0000000000}, CR = {1:0.0000000000}.", matrix.Ci, matrix.CR) + "\r\n" + "调整后矩阵" + matrix.Text + ":(" + originalText + ")。";
+                if (matrix.CheckErrors != null && matrix.CheckErrors.ValueList != null && matrix.CheckErrors.ValueList.Count >= 5)
+                    exportExplain += "最小调整误差各取(p:" +
                     (matrix.CheckErrors.ValueList[0] * 100).ToString("f2") + "%" + " q:" +
                     matrix.CheckErrors.ValueList[1] * 100 + "%" + " r:" + matrix.CheckErrors.ValueList[2] * 100 + "%" + " s:" + matrix.CheckErrors.ValueList[3] * 100 + "%" + " t:" + matrix.CheckErrors.ValueList[4] * 100 + "%" + ")。";
             }
@@ -249,11 +251,11 @@ namespace AhpCtrl
                 for (int j = 0; j < matrix.OriginalMatrix.Col; j++)
                 {
                     TextValuePairs tvps = new TextValuePairs();
-                    tvps.RowTitle = "第" + (int)(matrix.OriginalMatrix.Row - 1 - i) + "位：" + matrix.GetSelectTextByDimensionType(i, true) + "\r\n";
+                    tvps.RowTitle = "第" + (int)(i) + "位：" + matrix.GetSelectTextByDimensionType(i, true) + "\r\n";
                     tvps.ColTitle = "第" + (int)(j) + "位：" + matrix.GetSelectTextByDimensionType(j, false) + "\r\n";
                     tvps.FreeText = "该判断结果为行、列因素两两作比较后得出的结果，" +
                         "结果有如下特点：\r\n" + "行列因素相同时结果为1，行因素比列因素量级相同时结果为1，行因素比列因素稍微重要时结果为3，行因素比列因素较重要时结果为5，行因素比列因素很重要时结果为7，行因素比列因素特别重要时结果为9，当为以上标准中间值时取2，4，6，8。\r\n";
-                    tvps.DataText = "第" + matrix.Text + "层次因素,第" + (int)(matrix.OriginalMatrix.Row - 1 - i) + "个因素和第" + (int)(j) + "个因素";
+                    tvps.DataText = "第" + matrix.Text + "层次因素,第" + (int)(i) + "个因素和第" + (int)(j) + "个因素";
                     TextValuePair tvp = new TextValuePair("判断矩阵", matrix.GetNoAdjustedMatrixValueByIndex(i, j));
                     tvps.Add(tvp);
                 }
