@@ -171,7 +171,7 @@ namespace Tests
             }
         }
 
-        /// <summary>The panel's exports (Excel, PDF, the "Word" PDF, TXT, the diagram picture) write their files.</summary>
+        /// <summary>The panel's exports (Excel, PDF, the "Word" RTF, TXT, the diagram picture) write their files.</summary>
         [Fact]
         public void ResultPanelExportsWriteTheirFiles()
         {
@@ -201,12 +201,10 @@ namespace Tests
                             .Where(r => r != null).SelectMany(r => r.Cells).Select(c => c.ToString()));
                         Assert.Contains("goal|cost|quality|W|cost|1|3|", cells);
                     }
-                    foreach (string pdf in new[] { export("SavePdfFile", ".pdf"), export("SaveDocumentFile", ".doc") })
-                    {
-                        var reader = new iTextSharp.text.pdf.PdfReader(pdf);
-                        Assert.True(reader.NumberOfPages >= 1);
-                        reader.Close();
-                    }
+                    var reader = new iTextSharp.text.pdf.PdfReader(export("SavePdfFile", ".pdf"));
+                    Assert.True(reader.NumberOfPages >= 1);
+                    reader.Close();
+                    Assert.StartsWith("{\\rtf", File.ReadAllText(export("SaveDocumentFile", ".doc")));
                     string txt = File.ReadAllText(export("ExportToTxt", ".txt"));
                     Assert.Contains("plan A", txt);
                     Assert.Contains("quality\t1/3\t1\t", txt);

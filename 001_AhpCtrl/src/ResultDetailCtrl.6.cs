@@ -49,8 +49,11 @@ namespace AhpCtrl
                 imagePath = null;
             }
             iTextSharp.text.Document doc = new iTextSharp.text.Document();
-            PdfWriter.GetInstance(doc, new FileStream(htmlFilePath, FileMode.Create));
-            FGMrSUprOC(doc, imagePath, 2);
+            using (FileStream htmlStream = new FileStream(htmlFilePath, FileMode.Create))   // the package's HtmlWriter leaves its stream open
+            {
+                iTextSharp.text.html.HtmlWriter.GetInstance(doc, htmlStream);
+                FGMrSUprOC(doc, imagePath, 2);
+            }
             if (imagePath == null)
             {
                 return;
@@ -123,8 +126,11 @@ namespace AhpCtrl
                 path = null;
             }
             iTextSharp.text.Document doc = new iTextSharp.text.Document();
-            PdfWriter.GetInstance(doc, new FileStream(htmlFilePath, FileMode.Create));
-            FGMrSUprOC(doc, path, 1);
+            using (FileStream stream = new FileStream(htmlFilePath, FileMode.Create))
+            {
+                iTextSharp.text.rtf.RtfWriter2.GetInstance(doc, stream);
+                FGMrSUprOC(doc, path, 1);
+            }
             if (path == null)
             {
                 return;
