@@ -20,7 +20,7 @@ namespace AhpCtrl
         {
             try
             {
-                var baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.System), "SIMHEI.TTF"), "Identity-H", iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
+                var baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Fonts), "SIMHEI.TTF"), "Identity-H", iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED);
                 var titleFont = new iTextSharp.text.Font(baseFont, 24, iTextSharp.text.Font.NORMAL);
                 var textFont = new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.NORMAL);
                 var boldFont = new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.BOLD);
@@ -37,9 +37,9 @@ namespace AhpCtrl
                 oQ97EOUZTMAFiaBEIGU(dateBuilder, year.ToString());
                 oQ97EOUZTMAFiaBEIGU(dateBuilder, "年");
                 oQ97EOUZTMAFiaBEIGU(dateBuilder, month.ToString());
-                oQ97EOUZTMAFiaBEIGU(dateBuilder, "年");
+                oQ97EOUZTMAFiaBEIGU(dateBuilder, "月");
                 oQ97EOUZTMAFiaBEIGU(dateBuilder, day.ToString());
-                UagBMcUCi7DgqDKPfVI(document, string.Concat("日", dateBuilder.ToString()));
+                UagBMcUCi7DgqDKPfVI(document, string.Concat(dateBuilder.ToString(), "日"));
 
                 if (iHvYrCkNVc)
                 {
@@ -138,7 +138,7 @@ namespace AhpCtrl
                             fOJKSxQWn18RpvkHnOw(image, iTE4xxQnZX1BOUTBEHA(document) - gW0SHIQ1VRaNdPwdUjX(document), SHE7jEQjWlqbPMYqn7a(image) *
                                 ((iTE4xxQnZX1BOUTBEHA(document) - gW0SHIQ1VRaNdPwdUjX(document)) / GrQVyTQ07TdCorLiDNc(image)));
                         }
-                        else if (SHE7jEQjWlqbPMYqn7a(image) > j8DjwIQx9l8tiK4dp4E(document) - vBO1ZWQ2pQt24L0VV6Z(document))
+                        else if (SHE7jEQjWlqbPMYqn7a(image) > j8DjwIQx9l8tiK4dp4E(document) - vBO1ZWQ2pQt24L0VV6Z(document) - 96)
                         {
                             /**
                              * 仅纵向超过的时候
