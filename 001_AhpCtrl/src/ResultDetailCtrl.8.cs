@@ -104,7 +104,7 @@ namespace AhpCtrl
                     temp.ExportGraphToPng(picurelist, true, isWave, 100);
 
                     byte[] bytes = System.IO.File.ReadAllBytes(picurelist);
-                    int pictureIdx = workBook.AddPicture(bytes, NPOI.SS.UserModel.PictureType.JPEG);
+                    int pictureIdx = workBook.AddPicture(bytes, NPOI.SS.UserModel.PictureType.PNG);
                     IDrawing patriarch = mySheet.CreateDrawingPatriarch();
                     HSSFClientAnchor anchor = new HSSFClientAnchor(0, 0, 0, 0, 0, 1, 0, 1);
 
@@ -198,9 +198,11 @@ namespace AhpCtrl
                     firstRowIndex++;
                 }
                 //写入Excel文件
-                FileStream file = new FileStream(filePath, System.IO.FileMode.Create);
-                workBook.Write(file);
-                file.Close();
+                using (FileStream file = new FileStream(filePath, System.IO.FileMode.Create))
+                {
+                    workBook.Write(file);
+                    file.Close();
+                }
             }
             catch (System.Exception exp)
             {
@@ -246,7 +248,8 @@ namespace AhpCtrl
             try
             {
                 StringBuilder strTemp = new StringBuilder();
-                StreamWriter sw = new StreamWriter(e);
+                using (StreamWriter sw = new StreamWriter(e))
+                {
                 strTemp.Append(this.XchYzCna05.Text);
                 strTemp.Append(this.PFogMJSsJs.Text);
                 strTemp.Append("\n");
@@ -288,6 +291,7 @@ namespace AhpCtrl
                     sw.WriteLine("--------------------");
                 }
                 sw.Close();
+                }
             }
             catch (System.Exception exp)
             {
