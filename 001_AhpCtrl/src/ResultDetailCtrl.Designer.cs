@@ -29,7 +29,7 @@ namespace AhpCtrl
                 while (etor1.MoveNext())
                 {
                     var btnItem = (ButtonItem)etor1.Current;
-                    if (shape.Id != (long)btnItem.Tag) continue;
+                    if (!ReferenceEquals(btnItem, sender) || shape.Id != (long)btnItem.Tag) continue;
                     find = true;
                     result = shape.Id;
                     break;
