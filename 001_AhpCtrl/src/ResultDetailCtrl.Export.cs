@@ -116,7 +116,7 @@ namespace AhpCtrl
 
             if (needParameters)
             {
-                FormExportParameters parameters = new FormExportParameters(this.QCVLcX2HwE.SelectedIndex);
+                FormExportParameters parameters = new FormExportParameters(this.qkDYLixZcs == -1 ? this.QCVLcX2HwE.SelectedIndex : this.qkDYLixZcs);
                 parameters.Author = this.R6CYH3fepN;
                 parameters.Subject = "";
                 parameters.Title = this.utsYICBDtO;
@@ -127,6 +127,7 @@ namespace AhpCtrl
                 parameters.PrintFooter = true;
                 if (System.Windows.Forms.DialogResult.OK != parameters.ShowDialog())
                 {
+                    parameters.Dispose();
                     return;
                 }
 
@@ -152,6 +153,7 @@ namespace AhpCtrl
                 {
                     this.k9lYYp2qyK = false;
                 }
+                parameters.Dispose();
             }
             #endregion
 
