@@ -18,7 +18,10 @@ namespace AhpCtrl.UndoRedo
         public void AddHistory(UndoRedoEntity entity)
         {
             if (entity.Count != 0)
+            {
                 this._undo.Push(entity);
+                this._redo.Clear();
+            }
         }
 
         public bool CanUndo()
