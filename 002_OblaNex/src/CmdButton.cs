@@ -178,16 +178,19 @@ namespace OblaNex
                 img_current=(Image)img_online.Clone();
             else if(MouseState==2)
                 img_current=(Image)img_background.Clone();
+            Image img_old=img_backup;
             img_backup=img_current;
 
             //把图片绘制为半透明的图片
-            Graphics gph=Graphics.FromImage(img_backup);
+            using(Graphics gph=Graphics.FromImage(img_backup))
             // White with opacity alpha: at 255 the copy is fully covered, and at 0 the fill has no
             // visible effect.
-            SolidBrush mybr=new SolidBrush(Color.FromArgb(alpha,255,255,255));
-            gph.FillRectangle(mybr,0,0,img_backup.Width,img_backup.Height);
+            using(SolidBrush mybr=new SolidBrush(Color.FromArgb(alpha,255,255,255)))
+                gph.FillRectangle(mybr,0,0,img_backup.Width,img_backup.Height);
 
             this.BackgroundImage=img_backup;
+            if(img_old!=null)
+                img_old.Dispose();
         }
 
         /// <summary>
