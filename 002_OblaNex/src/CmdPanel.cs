@@ -173,14 +173,14 @@ namespace OblaNex
 			_height=Height+_y-3;
 			Point point2=new Point(_x, _y);
 			Point point3=new Point(_x, _y+_height-15);
-			Pen pen=new Pen(Color.FromArgb(_Opacity, _R-18, _G-17, _B-19));
-			Pen pen2=new Pen(Color.FromArgb(_Opacity, _R-39, _G-24, _B-3));
-			Pen pen3=new Pen(Color.FromArgb(_Opacity, _R+14, _G+9, _B+3));
-			Pen pen4=new Pen(Color.FromArgb(_Opacity, _R-8, _G-4, _B-2));
-			Pen pen5=new Pen(Color.FromArgb(_Opacity, _R, _G, _B));
-			Pen pen6=new Pen(Color.FromArgb(_Opacity, _R-16, _G-11, _B-5));
-			Pen pen7=new Pen(Color.FromArgb(_Opacity, _R, _G+4, _B));
-			Pen pen8=new Pen(Color.FromArgb(_Opacity, _R-22, _G-10, _B));
+			Pen pen=new Pen(Color.FromArgb(_Opacity, Ch(_R-18), Ch(_G-17), Ch(_B-19)));
+			Pen pen2=new Pen(Color.FromArgb(_Opacity, Ch(_R-39), Ch(_G-24), Ch(_B-3)));
+			Pen pen3=new Pen(Color.FromArgb(_Opacity, Ch(_R+14), Ch(_G+9), Ch(_B+3)));
+			Pen pen4=new Pen(Color.FromArgb(_Opacity, Ch(_R-8), Ch(_G-4), Ch(_B-2)));
+			Pen pen5=new Pen(Color.FromArgb(_Opacity, Ch(_R), Ch(_G), Ch(_B)));
+			Pen pen6=new Pen(Color.FromArgb(_Opacity, Ch(_R-16), Ch(_G-11), Ch(_B-5)));
+			Pen pen7=new Pen(Color.FromArgb(_Opacity, Ch(_R), Ch(_G+4), Ch(_B)));
+			Pen pen8=new Pen(Color.FromArgb(_Opacity, Ch(_R-22), Ch(_G-10), Ch(_B)));
             e.Graphics.PageUnit = GraphicsUnit.Pixel;
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 			_cx=_x;
@@ -198,7 +198,7 @@ namespace OblaNex
 			// Top band from y 0 to 20 in the plain current colour; the gradient band starting at y
 			// 15 overlaps it by five pixels.
 			DrawArc2(0,20);
-			e.Graphics.FillPath(pen5.Brush,_graphPath);
+			using (Brush brush5=pen5.Brush) e.Graphics.FillPath(brush5,_graphPath);
 			LinearGradientBrush linearGradientBrush=new LinearGradientBrush(point2,point3,pen6.Color,pen7.Color);
 			DrawArc2(15,_height-15);
 			e.Graphics.FillPath(linearGradientBrush,_graphPath);
@@ -208,8 +208,15 @@ namespace OblaNex
 			int x=(Width/2)-(Caption.Length*((int)Font.Size)/2);
 			PointF point=new PointF(x, Height-18);
 			Pen pen9=new Pen(ForeColor);
-			e.Graphics.DrawString(Caption, Font, pen9.Brush, point);
+			using (Brush brush9=pen9.Brush) e.Graphics.DrawString(Caption, Font, brush9, point);
+			pen.Dispose(); pen2.Dispose(); pen3.Dispose(); pen4.Dispose(); pen5.Dispose();
+			pen6.Dispose(); pen7.Dispose(); pen8.Dispose(); pen9.Dispose(); linearGradientBrush.Dispose();
 			base.OnPaint(e);
+		}
+
+		private static int Ch(int v)
+		{
+			return Math.Max(0, Math.Min(255, v));
 		}
 
         /// <summary>
@@ -251,6 +258,7 @@ namespace OblaNex
 			_cy=_y;
 			_al=180;
 			_oRR++;
+			if (_graphPath!=null) _graphPath.Dispose();
 			_graphPath=new GraphicsPath();
 			// Arcs run clockwise from the top-left corner at start angles 180, 270, 360, 450 and
 			// 540; the fifth repeats the first corner and closes the outline.
@@ -281,6 +289,7 @@ namespace OblaNex
             _cx = _x;
             _cy = _y + OF_Y;
             _al = 180;
+            if (_graphPath != null) _graphPath.Dispose();
             _graphPath = new GraphicsPath();
             _graphPath.AddArc(_cx + _oRR, _cy + _oRR, _RR, _RR, _al, _nRR);
 
@@ -356,10 +365,11 @@ namespace OblaNex
 				{
 					_B += _FlashAdd1;
 				}
-				// The painted colour only changes on Refresh, so the last step before stopping has
-				// already been shown by the previous tick.
+				// The painted colour only changes on Refresh, so the last step is painted before
+				// stopping.
 				if (_BaseColorOn.ToArgb() == Color.FromArgb(_R, _G, _B).ToArgb())
 				{
+					Refresh();
 					_TimerColor.Stop();
 				}
 				else
@@ -421,6 +431,7 @@ namespace OblaNex
 				}
 				if (_BaseColor.ToArgb() == Color.FromArgb(_R, _G, _B).ToArgb())
 				{
+					Refresh();
 					_TimerColor.Stop();
 				}
 				else
