@@ -50,6 +50,11 @@ namespace Tests
                 Assert.Equal(-1, last);
                 Assert.Equal(-1, ctrl.Value);
                 Assert.Equal(-1, ctrl.LowerValue);
+                ctrl.Value = 3;
+                ctrl.Value = -1;
+                Assert.Equal(-1, ctrl.Value);
+                ctrl.Value = 3;   // the slider stands there already
+                Assert.Equal(3, ctrl.Value);
             }
         }
 

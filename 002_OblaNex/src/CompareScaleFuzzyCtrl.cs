@@ -116,17 +116,18 @@ namespace OblaNex
             set
             {
                 // In the setter, value is the assigned argument and this.value is the field. A
-                // score other than -1 moves the slider through the inverse table, and scores
-                // outside both ranges move it to position 8.
+                // score other than -1 is kept in the field and moves the slider through the
+                // inverse table, and scores outside both ranges move it to position 8.
                 if (-1 != value)
                 {
+                    this.value = value;
                     swCtrl.Value = levelInversionValue(value);
                 }
                 else
                 {
-                    // Assigning -1 leaves the slider where it is and sets the shared field to 0,
-                    // so the next read comes from the slider again.
-                    this.value = 0;
+                    // Assigning -1 leaves the slider where it is and sets the shared field to -1,
+                    // so the next read reports the score as unknown.
+                    this.value = -1;
                 }
             }
         }
@@ -152,11 +153,12 @@ namespace OblaNex
             {
                 if (-1 != value)
                 {
+                    this.value = value;
                     swCtrl.UpperTrackerValue = levelInversionValue(value);
                 }
                 else
                 {
-                    this.value = 0;
+                    this.value = -1;
                 }
             }
         }
@@ -181,11 +183,12 @@ namespace OblaNex
             {
                 if (-1 != value)
                 {
+                    this.value = value;
                     swCtrl.LowerTrackerValue = levelInversionValue(value);
                 }
                 else
                 {
-                    this.value = 0;
+                    this.value = -1;
                 }
             }
         }
