@@ -192,6 +192,11 @@ namespace OblaNex
             }
             if (silderCtrls != null)
             {
+                foreach (ZSilder ctrl in silderCtrls)
+                {
+                    ctrl.OnValueChanged -= new ZSilder.ValueChanged(silder_OnValueChanged);
+                    ctrl.Dispose();
+                }
                 silderCtrls.Clear();
                 silderCtrls = null;
             }
