@@ -320,12 +320,15 @@ namespace OblaNex
 
                 // When every other item is at zero, sharing by current value would give each item
                 // nothing and divide by a zero total, so the original values set the shares
-                // instead. Lowering a bar from 1.0 to 0.8 with other originals of 0.3 and 0.1
+                // instead, or equal shares when the originals are all zero too. Lowering a bar
+                // from 1.0 to 0.8 with other originals of 0.3 and 0.1
                 // gives them 0.15 and 0.05.
                 if (allAtMin)
                 {
                     // share the change by the original values
-                    m_sliders[i].Value = m_sliders[i].Value + diff * m_sliders[i].OriValue / otherOriTotal;
+                    m_sliders[i].Value = m_sliders[i].Value + (otherOriTotal > Eps
+                        ? diff * m_sliders[i].OriValue / otherOriTotal
+                        : diff / (m_sliders.Count - 1));
                 }
                 else
                 {
