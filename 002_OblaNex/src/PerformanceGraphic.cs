@@ -203,8 +203,11 @@ namespace OblaNex
             myPane.Chart.Fill = new Fill(Color.White, Color.LightGray, 45.0f);
 
             zedGraphCtrl.IsShowPointValues = true;
+            zedGraphCtrl.PointValueEvent -= new ZedGraphControl.PointValueHandler(zedGraphCtrl_PointValueEvent);
             zedGraphCtrl.PointValueEvent += new ZedGraphControl.PointValueHandler(zedGraphCtrl_PointValueEvent);
+            zedGraphCtrl.ContextMenuBuilder -= new ZedGraphControl.ContextMenuBuilderEventHandler(zedGraphCtrl_ContextMenuBuilder);
             zedGraphCtrl.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(zedGraphCtrl_ContextMenuBuilder);
+            zedGraphCtrl.ZoomEvent -= new ZedGraphControl.ZoomEventHandler(zedGraphCtrl_ZoomEvent);
             zedGraphCtrl.ZoomEvent += new ZedGraphControl.ZoomEventHandler(zedGraphCtrl_ZoomEvent);
             // AxisChange recomputes the scale layout from the new curves, and Invalidate schedules
             // the repaint; both are needed after the curve list changes.
