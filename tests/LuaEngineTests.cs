@@ -9,7 +9,7 @@ namespace Tests
         [Fact]
         public void MainIsCalledOnANumber()
         {
-            LuaEngine engine = new LuaEngine("function main(x) return 8*x[1] + 1 end");
+            LuaEngine engine = new LuaEngine("function main(x) return 8*x + 1 end");
             Assert.Equal(17.0, engine.DoubleTransform(2.0));
         }
 

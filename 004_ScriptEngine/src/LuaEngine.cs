@@ -121,7 +121,7 @@ namespace ScriptEngine
         {
             this.vm.NewTable("x");
             ((LuaTable)this.vm["x"])[1] = x;
-            return double.Parse(this.Function.Call((LuaTable)this.vm["x"])[0].ToString());
+            return double.Parse(this.Function.Call(x)[0].ToString());
         }
     }
 }
