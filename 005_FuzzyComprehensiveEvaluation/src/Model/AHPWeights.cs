@@ -170,9 +170,10 @@ namespace FuzzyComprehensiveEvaluation.Model
         {
             string jsonTxt = JsonConvert.SerializeObject(this);
 
-            TextWriter sw = File.CreateText(filepathname);
-            sw.Write(jsonTxt);
-            sw.Close();
+            using (TextWriter sw = File.CreateText(filepathname))
+            {
+                sw.Write(jsonTxt);
+            }
         }
 
         /// <summary>
@@ -182,9 +183,11 @@ namespace FuzzyComprehensiveEvaluation.Model
         /// <returns>含层次分析法权重的对象</returns>
         static public AHPWeights Read(string filepathname)
         {
-            StreamReader sr = new StreamReader(filepathname);
-            string jsonTxt = sr.ReadToEnd();
-            sr.Close();
+            string jsonTxt;
+            using (StreamReader sr = new StreamReader(filepathname))
+            {
+                jsonTxt = sr.ReadToEnd();
+            }
 
             object o = JsonConvert.DeserializeObject(jsonTxt, typeof(AHPWeights));
             return o as AHPWeights;
