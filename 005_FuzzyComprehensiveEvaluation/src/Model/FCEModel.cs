@@ -661,16 +661,21 @@ namespace FuzzyComprehensiveEvaluation.Model
         public void Write(string filepathname)
         {
             string json = JsonConvert.SerializeObject(this);
-            TextWriter tw = File.CreateText(filepathname);
-            tw.Write(json);
-            tw.Close();
+            using (TextWriter tw = File.CreateText(filepathname))
+            {
+                tw.Write(json);
+                tw.Close();
+            }
         }
 
         public static FCEModel Read(string filepathname)
         {
-            TextReader r = new StreamReader(filepathname);
-            string json = r.ReadToEnd();
-            r.Close();
+            string json;
+            using (TextReader r = new StreamReader(filepathname))
+            {
+                json = r.ReadToEnd();
+                r.Close();
+            }
             return JsonConvert.DeserializeObject(json, typeof(FuzzyComprehensiveEvaluation.Model.FCEModel)) as FCEModel;
         }
         #endregion
