@@ -22,6 +22,7 @@ namespace FuzzyComprehensiveEvaluation.Model
             {
                 m_LvNumber = value;
                 m_Terms = new bool[m_LvNumber];
+                Value = m_val;
             }
         }
         /// <summary>
