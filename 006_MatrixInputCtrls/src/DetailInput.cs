@@ -417,6 +417,9 @@ namespace MatrixInputCtrls
                 if (!e.IsSelected)
                     return;
 
+                if (e.Item.Tag == null)
+                    return;
+
                 lastItem = (ListViewItem)(e.Item);
                 compareScaleFuzzyCtrl.Visible = false;
 
@@ -453,6 +456,9 @@ namespace MatrixInputCtrls
             else
             {
                 if (!e.IsSelected)
+                    return;
+
+                if (e.Item.Tag == null)
                     return;
 
                 lastItem = (ListViewItem)(e.Item);
