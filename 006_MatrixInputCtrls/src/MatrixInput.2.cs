@@ -34,8 +34,8 @@ namespace MatrixInputCtrls
         {
             int i, j;
             object subItem;
-            if (GetCollectionCount(GetListItems(this.itemList)) != len) return;
-            if (GetCollectionCount(GetItemSubItems(GetItemAt(GetListItems(this.itemList), 0))) < len) return;
+            if (GetCollectionCount(GetListItems(this.itemList)) < len) return;
+            if (GetCollectionCount(GetItemSubItems(GetItemAt(GetListItems(this.itemList), 0))) <= len) return;
             this.firstColumn = -1;
             this.hoverRowIndex = -1;
             this.columnCount = -1;
@@ -60,7 +60,7 @@ namespace MatrixInputCtrls
             int i, j;
             object subItem;
             if (GetCollectionCount(GetListItems(this.itemList)) < len) return;
-            if (GetCollectionCount(GetItemSubItems(GetItemAt(GetListItems(this.itemList), 0))) < len) return;
+            if (GetCollectionCount(GetItemSubItems(GetItemAt(GetListItems(this.itemList), 0))) <= len) return;
 
             this.itemCount = len;
             this.firstColumn = row1;
@@ -136,7 +136,7 @@ namespace MatrixInputCtrls
         public void SetListItemInplaceEdit(bool isInplaceEdit)
         {
             int i;
-            for (i = 0; i < GetCollectionCount(GetListColumns(this.itemList)); i++)
+            for (i = 1; i < GetCollectionCount(GetListColumns(this.itemList)); i++)
                 if (!isInplaceEdit)
                     SetColumnEmbeddedType(GetColumnAt(GetListColumns(this.itemList), i), GLActivatedEmbeddedTypes.None);
                 else if (this.inplaceEditEnabled)
