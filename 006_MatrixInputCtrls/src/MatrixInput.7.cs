@@ -20,7 +20,7 @@ namespace MatrixInputCtrls
 
             //行数或列数不足时不处理
             if (itemList.Items.Count < itemCount) return;
-            if (itemList.Items[0].SubItems.Count < itemCount) return;
+            if (itemList.Items[0].SubItems.Count <= itemCount) return;
 
             bool showError = false;
             bool showFocus = false;
