@@ -149,6 +149,7 @@ namespace MatrixInputCtrls
                 SetControlText(this.actionButton, GetRowByIndex(3086));
             }
 
+            FillComboItems();
             this.gridItems = new ArrayList();
 
             this.inplaceEditEnabled = isFuzzy;
@@ -156,6 +157,7 @@ namespace MatrixInputCtrls
             {
                 this.fuzzyScaleCtrl.Visible = true;
                 this.compareScale.Visible = false;     // 比例标度控制器
+                SetListFuzzy(this.itemList, true);
             }
             else
             {
