@@ -27,21 +27,26 @@ namespace App.Collections
                 if (H25WkDKObLpAfCgLId8(eTegdg5ugD) > 0)
                     eTegdg5ugD = ResolveRelativePath(path, (string)eTegdg5ugD);
 
-                if (binary) {
-                    byte[] data = SerializeToBytes();
-                    System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
-                    WVw5J4Kj9lBN5AWKwBe(stream, data, 0, data.Length);
-                    IfEd4eKXvXNVuVP8iWb(stream);
-                } else {
-                    bbuOafKECFHUef2BJ2r(BuildReport(false, false), path);
+                try {
+                    if (binary) {
+                        byte[] data = SerializeToBytes();
+                        System.IO.FileStream stream = new System.IO.FileStream(path, System.IO.FileMode.Create, System.IO.FileAccess.ReadWrite);
+                        try {
+                            WVw5J4Kj9lBN5AWKwBe(stream, data, 0, data.Length);
+                        } finally {
+                            IfEd4eKXvXNVuVP8iWb(stream);
+                        }
+                    } else {
+                        bbuOafKECFHUef2BJ2r(BuildReport(false, false), path);
+                    }
+                } finally {
+                    CommentText = comment;
+                    Header = header;
+                    eTegdg5ugD = fourth;
+                    Body = body;
+                    Footer = footer;
+                    GPagnLLP8D = third;
                 }
-
-                CommentText = comment;
-                Header = header;
-                eTegdg5ugD = fourth;
-                Body = body;
-                Footer = footer;
-                GPagnLLP8D = third;
             }
         }
     }
