@@ -123,9 +123,9 @@ internal sealed partial class ColorText
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void InsertRegistry(LicenseRecord record)
 		{
-			// A record already held makes the insert throw before anything is added. Otherwise the
-			// record is stored under record.Name.
-			if (items.Contains(record))
+			// A record whose name is already held makes the insert throw before anything is added.
+			// Otherwise the record is stored under record.Name.
+			if (items.Contains(record.Name))
 			{
 				throw new ArgumentException((string)Resources.MessageText.GetString(15932));
 			}
