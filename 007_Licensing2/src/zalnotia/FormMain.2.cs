@@ -212,6 +212,7 @@ namespace zalnotia
                     else
                         MessageBox.Show((string)LookupText(2198) + currentPath,
                                         (string)LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    e.Cancel = true;
                     return;
                 }
             }
@@ -220,7 +221,11 @@ namespace zalnotia
                 dlg = new SaveFileDialog();
                 dlg.DefaultExt = (string)LookupText(2060);
                 dlg.Filter = "模型文件 *.ffce|*.ffce|所有文件(*.*)|*.*";
-                if (System.Windows.Forms.DialogResult.OK != dlg.ShowDialog(this)) return;
+                if (System.Windows.Forms.DialogResult.OK != dlg.ShowDialog(this))
+                {
+                    e.Cancel = true;
+                    return;
+                }
                 try
                 {
                     WriteModelText(evaluationModel, dlg.FileName);
@@ -233,6 +238,7 @@ namespace zalnotia
                     else
                         MessageBox.Show((string)LookupText(2198) + dlg.FileName,
                                         (string)LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    e.Cancel = true;
                     return;
                 }
             }
