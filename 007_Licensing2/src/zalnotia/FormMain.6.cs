@@ -72,7 +72,8 @@ namespace zalnotia
             {
                 scoreByShape[i] = this.EvaluateShapeRecursive(lowerID[i], areaScores);
                 es = new EvaScore(lowerID[i], scoreByShape[i]);
-                areaScores.Add(es);
+                if (!areaScores.Exists(x => x.ShapeID == es.ShapeID))
+                    areaScores.Add(es);
                 weightByShape[i] = evaluationModel.GetItemWeightByID(lowerID[i]);
             }
             double sum = 0;
