@@ -194,6 +194,16 @@ namespace Tests
             Assert.Equal(2, Ctl<DevComponents.DotNetBar.ItemPanel>("inputPanel").Items.Count);
             Assert.True((bool)Field("isDirty"));
             Assert.False(((Form)Field("processForm")).Visible);
+            // a further import, not replacing the open model ("No"), merges into it
+            FCEModel open = Model;
+            SetField("isDirty", false);
+            List<string> shown = AnswerMessageBox(DialogResult.No);
+            Call("StartXlsImport", new List<string> { MakeWorkbook("Expert3", "m-1", new[] { 1, 1 }, new[] { 2, 2 }) });
+            for (DateTime end = DateTime.Now.AddSeconds(10); Model.Testees[0].ExaminerScores.Length < 3 && DateTime.Now < end; Application.DoEvents())
+                System.Threading.Thread.Sleep(10);
+            Assert.Single(shown);
+            Assert.Same(open, Model);
+            Assert.All(Model.Testees, t => Assert.Equal(3, t.ExaminerScores.Length));
         }
 
         [Fact]

@@ -30,7 +30,7 @@ namespace zalnotia
                     strBuilder.Append("索引    文件名    专家名\r\n");
                     for (int i = 0; i < fileNames.Count; i++)
                     {
-                        strBuilder.Append("第" + (i + 1) + "个 " + indexs[i] + ":  " + fileNames[i]);
+                        strBuilder.Append("第" + (i + 1) + "个 " + indexs[i] + ":  " + fileNames[i] + "\r\n");
                     }
                     strBuilder.Append("\r\n\r\n并且不被装载。是否继续?");
                 }
@@ -82,7 +82,7 @@ namespace zalnotia
                 {
                     drg = MessageBoxEx.Show("Current module was modified. Do you want to replace it with new module?", "Continue?", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question);
                 }
-                if (DialogResult.No == drg)
+                if (DialogResult.Yes == drg)
                 {
                     if (this.isDirty)
                     {
