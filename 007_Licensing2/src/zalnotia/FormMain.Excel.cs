@@ -72,7 +72,7 @@ namespace zalnotia
 
             ICellStyle cell5 = book.CreateCellStyle();
             cell5.SetFont(font2);
-            cell1.Alignment = HorizontalAlignment.Center;
+            cell5.Alignment = HorizontalAlignment.Center;
             cell5.VerticalAlignment = VerticalAlignment.Center;
 
             ICellStyle cell6 = book.CreateCellStyle();
@@ -151,7 +151,7 @@ namespace zalnotia
                     double[] evaVector = (double[])GetFceResultEvaVector((FCEResult)resultRow.Tag);
 
                     int maxIndex = 0;
-                    double maxValue = evaVector[0];
+                    double maxValue = evaVector != null ? evaVector[0] : 0d;
                     if (evaVector != null && ((Array)GetLevelValues(evaluationModel)).Length == evaVector.Length)
                     {
                         for (int index = 0; index < evaVector.Length; index++)
