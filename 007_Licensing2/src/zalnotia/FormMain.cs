@@ -194,8 +194,12 @@ namespace zalnotia
 
                 EvaluateTestees(projectDataId, projectDataInfoId, (Testee[])GetTestees(evaluationModel));
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                if (englishMode)
+                    MessageBoxEx.Show(ex.Message, "error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                else
+                    MessageBoxEx.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
