@@ -19,12 +19,19 @@ namespace Common
         private static  string DataDir = ".\\Data";
 
         /// <summary>
-        /// Replaces DataDir only. The path fields were computed once at type initialisation from
-        /// the default folder, so they keep pointing into .\Data after this call.
+        /// Replaces DataDir and rebuilds the path fields from the new folder, since they were
+        /// computed once at type initialisation from the default folder.
         /// </summary>
         public static void Init(string dataDir)
         {
             DataDir = dataDir;
+            DbFileName = DataDir + "\\QLHDDB.s3db";
+            DbTYFileName = DataDir + "\\TheToiDb.s3db";
+            DbFileName1080 = DataDir + "\\dulieu1080.s3db";
+            DbKQFileName = DataDir + "\\Hinhanh.s3db";
+            DbLKFileName = DataDir + "\\LaiKhai.s3db";
+            DbLKTEMPFileName = DataDir + "\\LaiKhai.s3db.temp";
+            kqHTFolder = DataDir + "\\Hinhanh";
         }
 
         /// <summary>
