@@ -289,7 +289,7 @@ namespace Licensing
                         valueBuilder.Append(pending.ToString());
                     }
 
-                    if (atEnd2 && IsComment(ch))
+                    if (atEnd2 && !quoted && IsComment(ch))
                     {
                         break;
                     }
