@@ -65,6 +65,8 @@ namespace Licensing
                     Header = GetRelativePath(path, (String)Header);
                 }
 
+                try
+                {
                 if (binary)
                 {
                     Byte[] data = ExportBytes();
@@ -73,14 +75,22 @@ namespace Licensing
                     // data.Length.
                     FileStream stream = new FileStream(path, FileMode.Create, FileAccess.ReadWrite);
 
-                    WriteBytes(stream, data, 0, data.Length);
-
-                    CloseStream(stream);
+                    try
+                    {
+                        WriteBytes(stream, data, 0, data.Length);
+                    }
+                    finally
+                    {
+                        CloseStream(stream);
+                    }
                 }
                 else
                 {
                     AddSerializedKey(BuildReport(false, false), path);
                 }
+                }
+                finally
+                {
 
                 // Each field gets back its own snapshot, so the order of these assignments does
                 // not matter.
@@ -90,6 +100,7 @@ namespace Licensing
                 Message2        = savedMessage2;
                 BodyText        = savedBodyText;
                 Footer          = savedFooter;
+                }
             }
         }
     }
