@@ -110,8 +110,8 @@ namespace Licensing {
 					table, 
 					key, 
 					value);
-				OrderedMap.u8T03OsO1oOOp4Gxhrq(
-					table, 
+				OrderedMap.rjgVhLsHha0ZUIAvy8E(
+					items, 
 					OrderedMap.FAULFQEeq5(
 						key), 
 						new DictionaryEntry(
