@@ -377,9 +377,15 @@ namespace Licensing
 			{
 				// StreamWriter creates or overwrites the file at path, using UTF-8.
 				StreamWriter streamWriter = new StreamWriter(path);
-				WriteTo(streamWriter);
-				// Runs only when WriteTo returns normally.
-				CloseWriter(streamWriter);
+				try
+				{
+					WriteTo(streamWriter);
+				}
+				finally
+				{
+					// Runs even when WriteTo throws.
+					CloseWriter(streamWriter);
+				}
 			}
 		}
 	}
