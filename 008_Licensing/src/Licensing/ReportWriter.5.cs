@@ -47,7 +47,9 @@ namespace Licensing {
                         case EntryKind.Key:
                             // Arguments go in the order Name, Value and then Trailer of the
                             // current entry.
-                            SetEntryTriple(record, GetRecordName(source), GetRecordData(source), GetRecordValue(source));
+                            if (record != null) {
+                                SetEntryTriple(record, GetRecordName(source), GetRecordData(source), GetRecordValue(source));
+                            }
                             break;
                         case EntryKind.Comment:
                             // For example, a comment on the first line of the text, before any
