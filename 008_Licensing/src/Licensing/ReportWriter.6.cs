@@ -412,7 +412,7 @@ namespace Licensing
 					// them is read in the same call, so an indented key is parsed as if it began
 					// the line.
 					SkipWhitespace();
-					ReadToken();
+					result = ReadToken();
 					break;
 				case '\n':
 					// A bare newline is consumed on its own, giving a blank entry of kind None.
