@@ -94,7 +94,7 @@ internal sealed partial class ReportWriter
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void Insert(int index, object key, object value)
 		{
-			if (index > Count)
+			if (index < 0 || index > Count)
 			{
 				throw new ArgumentOutOfRangeException((string)GetString(9090));
 			}
