@@ -137,7 +137,9 @@ namespace AhpCtrl
             GraphPane pane = zedGraphControl.GraphPane;
 
             zedGraphControl.IsShowPointValues = true;
+            zedGraphControl.PointValueEvent -= new ZedGraphControl.PointValueHandler(OverfillText);
             zedGraphControl.PointValueEvent += new ZedGraphControl.PointValueHandler(OverfillText);
+            zedGraphControl.ContextMenuBuilder -= new ZedGraphControl.ContextMenuBuilderEventHandler(SetContextMenu);
             zedGraphControl.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(SetContextMenu);
 
             pane.Chart.Fill = new Fill(Color.White, Color.LightGray, 45.0f);

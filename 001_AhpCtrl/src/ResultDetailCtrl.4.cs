@@ -174,7 +174,9 @@ namespace AhpCtrl
         {
             ZedGraph.GraphPane myPane = gNNL56Z3Yk.GraphPane;
             gNNL56Z3Yk.IsShowPointValues = true;
+            gNNL56Z3Yk.PointValueEvent -= new ZedGraphControl.PointValueHandler(MZedGraphControl_PointValueEvent);
             gNNL56Z3Yk.PointValueEvent += new ZedGraphControl.PointValueHandler(MZedGraphControl_PointValueEvent);
+            gNNL56Z3Yk.ContextMenuBuilder -= new ZedGraphControl.ContextMenuBuilderEventHandler(MyZedGraphControl_ContextMenuBuilder);
             gNNL56Z3Yk.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(MyZedGraphControl_ContextMenuBuilder);
 
             myPane.Chart.Fill = new ZedGraph.Fill(Color.White, Color.LightGray, 45.0F);

@@ -208,8 +208,11 @@ namespace OblaNex
             paneMain.Chart.Fill = new Fill(Color.White, Color.LightGray, 45.0f);
 
             zedGraphControl.IsShowPointValues = true;
+            zedGraphControl.PointValueEvent -= new ZedGraphControl.PointValueHandler(MyPointValueHandler);
             zedGraphControl.PointValueEvent += new ZedGraphControl.PointValueHandler(MyPointValueHandler);
+            zedGraphControl.ContextMenuBuilder -= new ZedGraphControl.ContextMenuBuilderEventHandler(MyContextMenuBuilder);
             zedGraphControl.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(MyContextMenuBuilder);
+            zedGraphControl.ZoomEvent -= new ZedGraphControl.ZoomEventHandler(ZoomEvent);
             zedGraphControl.ZoomEvent += new ZedGraphControl.ZoomEventHandler(ZoomEvent);
 
 
