@@ -1,6 +1,6 @@
 /*
- * The designer helpers that InitializeComponent (MatrixInput.8.cs) calls and no file held: each
- * sets one property, adds one child or one handler, in the style of the helpers in MatrixInput.9.cs.
+ * The designer helpers that InitializeComponent (MatrixInput.Designer.cs) calls and no file held: each
+ * sets one property, adds one child or one handler, in the style of the helpers in MatrixInput.Wrappers.cs.
  */
 using System;
 using System.ComponentModel;
