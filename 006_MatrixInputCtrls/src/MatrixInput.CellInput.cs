@@ -127,7 +127,7 @@ namespace MatrixInputCtrls
 
             pair = (ShapeInfoPair)GetSubItemTag(currentSubItem);
 
-            if (inplaceEditEnabled)   //模糊数值输入
+            if (isFuzzy)   //模糊数值输入
             {
                 int result;
                 int lowerVal;
@@ -218,7 +218,7 @@ namespace MatrixInputCtrls
 
             pair = (ShapeInfoPair)GetSubItemTag(currentSubItem);
             SetPairDirectValue(pair, false);
-            RaiseValueChanged(lastStamp, GetFormerId(pair), GetLatterId(pair), GetScaleValue(compareScale), -1, -1);
+            RaiseValueChanged(upperShapeId, GetFormerId(pair), GetLatterId(pair), GetScaleValue(compareScale), -1, -1);
 
             return false;
         }
@@ -289,7 +289,7 @@ namespace MatrixInputCtrls
 
             pair = (ShapeInfoPair)GetSubItemTag(currentSubItem);
             SetPairDirectValue(pair, false);
-            RaiseValueChanged(lastStamp, GetFormerId(pair), GetLatterId(pair), GetFuzzyValue(fuzzyScaleCtrl), GetFuzzyLowerValue(fuzzyScaleCtrl), GetFuzzyUpperValue(fuzzyScaleCtrl));
+            RaiseValueChanged(upperShapeId, GetFormerId(pair), GetLatterId(pair), GetFuzzyValue(fuzzyScaleCtrl), GetFuzzyLowerValue(fuzzyScaleCtrl), GetFuzzyUpperValue(fuzzyScaleCtrl));
 
             return false;
         }

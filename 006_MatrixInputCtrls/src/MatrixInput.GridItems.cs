@@ -20,8 +20,8 @@ namespace MatrixInputCtrls
 		
 		public long UpperShapeID
 		{
-			get{return this.lastStamp;}
-			set{this.lastStamp=value;}
+			get{return this.upperShapeId;}
+			set{this.upperShapeId=value;}
 		}
 		
         private void ResizeColumns()
@@ -139,7 +139,7 @@ namespace MatrixInputCtrls
             for (i = 1; i < GetCollectionCount(GetListColumns(this.itemList)); i++)
                 if (!isInplaceEdit)
                     SetColumnEmbeddedType(GetColumnAt(GetListColumns(this.itemList), i), GLActivatedEmbeddedTypes.None);
-                else if (this.inplaceEditEnabled)
+                else if (this.isFuzzy)
                     SetColumnEmbeddedType(GetColumnAt(GetListColumns(this.itemList), i), GLActivatedEmbeddedTypes.ComboBox);
                 else
                     SetColumnEmbeddedType(GetColumnAt(GetListColumns(this.itemList), i), GLActivatedEmbeddedTypes.TextBox);
@@ -168,13 +168,13 @@ namespace MatrixInputCtrls
             for (i = 0; i < GetArrayListCount(this.gridItems); i++)
             {
                 rowItem = (MatrixItem)GetArrayListItem(this.gridItems, i);
-                if (this.inplaceEditEnabled)
+                if (this.isFuzzy)
                     col = (GLColumn)AddColumn(GetListColumns(this.itemList), GetShapeText(rowItem), 99, HorizontalAlignment.Center);
                 else
                     col = (GLColumn)AddColumn(GetListColumns(this.itemList), GetShapeText(rowItem), 66, HorizontalAlignment.Center);
                 if (this.isInplaceEdit)
                 {
-                    if (this.inplaceEditEnabled)
+                    if (this.isFuzzy)
                         SetColumnEmbeddedType(col, GLActivatedEmbeddedTypes.ComboBox);
                     else
                         SetColumnEmbeddedType(col, GLActivatedEmbeddedTypes.TextBox);

@@ -26,7 +26,7 @@ namespace MatrixInputCtrls
                     ToastNotification.Show(this, "力度调整不能为零!", null, 6666, eToastGlowColor.Red, eToastPosition.TopCenter);
                     itemList.Items[e.Row].SubItems[e.Column].Text = m_saveString;
                     ShapeInfoPair currentPair = (ShapeInfoPair)currentSubItem.Tag;
-                    DoInplaceEditValueChanged(lastStamp, currentPair.FormerID, currentPair.LatterID, m_saveString);
+                    DoInplaceEditValueChanged(upperShapeId, currentPair.FormerID, currentPair.LatterID, m_saveString);
                     compareScale.Enabled = true;
                     return false;
                 }
@@ -55,7 +55,7 @@ namespace MatrixInputCtrls
                     {
                         itemList.Items[e.Row].SubItems[e.Column].Text = m_saveString;
                         ShapeInfoPair resetPair = (ShapeInfoPair)currentSubItem.Tag;
-                        DoInplaceEditValueChanged(lastStamp, resetPair.FormerID, resetPair.LatterID, m_saveString);
+                        DoInplaceEditValueChanged(upperShapeId, resetPair.FormerID, resetPair.LatterID, m_saveString);
                     }
                     catch (System.Exception)
                     {
@@ -69,7 +69,7 @@ namespace MatrixInputCtrls
             }
 
             ShapeInfoPair pair = (ShapeInfoPair)currentSubItem.Tag;
-            DoInplaceEditValueChanged(lastStamp, pair.FormerID, pair.LatterID, sNewValue);
+            DoInplaceEditValueChanged(upperShapeId, pair.FormerID, pair.LatterID, sNewValue);
             compareScale.Enabled = true;
 
             return false;

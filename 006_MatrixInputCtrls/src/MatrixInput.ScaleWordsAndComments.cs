@@ -124,7 +124,7 @@ namespace MatrixInputCtrls
             {
                 detailTextBox.Visible = false;
                 valueTextBox.Visible = false;
-                if (currentValue == "数值型矩阵")
+                if (cultureName == "数值型矩阵")
                 {
                     actionButton.Text = "业务描述";
                 }
@@ -139,7 +139,7 @@ namespace MatrixInputCtrls
             {
                 detailTextBox.Visible = true;
                 valueTextBox.Visible = true;
-                if (currentValue == "数值型矩阵")
+                if (cultureName == "数值型矩阵")
                 {
                     actionButton.Text = "数值";
                 }
@@ -169,7 +169,7 @@ namespace MatrixInputCtrls
             {
                 detailTextBox.Visible = false;
                 valueTextBox.Visible = false;
-                if (currentValue == "数值型矩阵")
+                if (cultureName == "数值型矩阵")
                 {
                     actionButton.Text = "业务描述";
                 }
@@ -184,7 +184,7 @@ namespace MatrixInputCtrls
             {
                 detailTextBox.Visible = true;
                 valueTextBox.Visible = true;
-                if (currentValue == "数值型矩阵")
+                if (cultureName == "数值型矩阵")
                 {
                     actionButton.Text = "数值";
                 }

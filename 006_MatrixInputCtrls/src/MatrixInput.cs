@@ -17,13 +17,13 @@ namespace MatrixInputCtrls
     /// </summary>
     public partial class MatrixInput : UserControl
     {
-        private long lastStamp;
+        private long upperShapeId;
         private ArrayList gridItems;
         private Color activeColor = Color.DarkGray;
         private Color errorColor = Color.FromArgb(255, 255, 97, 0);
         private Color focusColor = Color.FromArgb(150, 255, 97, 0);
         private Color disabledColor = Color.FromArgb(50, 255, 97, 0);
-        private string currentValue = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
+        private string cultureName = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
         private ValueChanged valueChangedHandler;
         private InplaceEditValueChanged inplaceEditValueChangedHandler;
         private int itemCount = -1;
@@ -63,17 +63,17 @@ namespace MatrixInputCtrls
             set { this.currentSubItem = value; }
         }
 
-        private bool inplaceEditEnabled = false;
+        private bool isFuzzy = false;
         /// <summary>
         /// 是否是模糊判断矩阵.
         /// </summary>
         public bool IsFuzzy
         {
-            get { return this.inplaceEditEnabled; }
+            get { return this.isFuzzy; }
             set 
             {
-                this.inplaceEditEnabled = value;
-                if (this.inplaceEditEnabled)
+                this.isFuzzy = value;
+                if (this.isFuzzy)
                 {
                     this.compareScale.Visible = false;     // 比例标度控制器
                     this.fuzzyScaleCtrl.Visible = true;
@@ -95,8 +95,8 @@ namespace MatrixInputCtrls
         {
             InitializeComponent();
             this.comboBox.SelectedIndex = 0;
-            this.currentValue = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
-            if (TextEquals(this.currentValue, GetRowByIndex(144)))
+            this.cultureName = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
+            if (TextEquals(this.cultureName, GetRowByIndex(144)))
             {
                 SetControlText(this.actionButton, GetRowByIndex(3066));
             }
@@ -113,7 +113,7 @@ namespace MatrixInputCtrls
 
         private void FillComboItems()
         {
-            if (TextEquals(this.currentValue, GetRowByIndex(144)))
+            if (TextEquals(this.cultureName, GetRowByIndex(144)))
             {
                 SetControlText(this.actionButton, GetRowByIndex(3066));
                 SetComboItemText(this.extremeItem, GetRowByIndex(3114));
@@ -139,8 +139,8 @@ namespace MatrixInputCtrls
         {
             InitializeComponent();
             this.comboBox.SelectedIndex = 0;
-            this.currentValue = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
-            if (TextEquals(this.currentValue, GetRowByIndex(144)))
+            this.cultureName = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
+            if (TextEquals(this.cultureName, GetRowByIndex(144)))
             {
                 SetControlText(this.actionButton, GetRowByIndex(3066));
             }
@@ -152,8 +152,8 @@ namespace MatrixInputCtrls
             FillComboItems();
             this.gridItems = new ArrayList();
 
-            this.inplaceEditEnabled = isFuzzy;
-            if (this.inplaceEditEnabled)
+            this.isFuzzy = isFuzzy;
+            if (this.isFuzzy)
             {
                 this.fuzzyScaleCtrl.Visible = true;
                 this.compareScale.Visible = false;     // 比例标度控制器
