@@ -42,7 +42,7 @@ namespace MatrixInputCtrls
                             SetSubItemReadonly(subItem, isReadonly);
                             if (isReadonly)
                             {
-                                SetSubItemBackColor(subItem, activeColor);
+                                SetSubItemBackColor(subItem, readonlyBackColor);
                             }
 
                             if (isDirect)

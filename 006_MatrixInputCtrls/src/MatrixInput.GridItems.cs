@@ -48,9 +48,9 @@ namespace MatrixInputCtrls
                     subItem = GetSubItemAt(GetItemSubItems(GetItemAt(GetListItems(this.itemList), i)), (j + 1));
                     SetSubItemShowUnderLine(subItem, false);
                     if (IsSubItemReadonly(subItem))
-                        SetSubItemBackColor(subItem, this.activeColor);
+                        SetSubItemBackColor(subItem, this.readonlyBackColor);
                     else
-                        SetSubItemBackColor(subItem, this.highlightColor);
+                        SetSubItemBackColor(subItem, this.valueBackColor);
                 }
         }
 		
@@ -102,35 +102,35 @@ namespace MatrixInputCtrls
                     if ((i == row1) && (j == col1) && bRel1)
                     {
                         SetSubItemShowUnderLine(subItem, true);
-                        SetSubItemBackColor(subItem, this.errorColor);
-                        SetSubItemUnderLineColor(subItem, this.errorColor);
+                        SetSubItemBackColor(subItem, this.maxInfluencedColor1);
+                        SetSubItemUnderLineColor(subItem, this.maxInfluencedColor1);
                     }
                     else if ((i == row2) && (j == col2) && bRel2)
                     {
                         SetSubItemShowUnderLine(subItem, true);
-                        SetSubItemBackColor(subItem, this.focusColor);
-                        SetSubItemUnderLineColor(subItem, this.focusColor);
+                        SetSubItemBackColor(subItem, this.maxInfluencedColor2);
+                        SetSubItemUnderLineColor(subItem, this.maxInfluencedColor2);
                     }
                     else if ((i == row3) && (j == col3) && bNotRel)
                     {
                         SetSubItemShowUnderLine(subItem, true);
-                        SetSubItemBackColor(subItem, this.disabledColor);
-                        SetSubItemUnderLineColor(subItem, this.disabledColor);
+                        SetSubItemBackColor(subItem, this.maxInfluencedColor3);
+                        SetSubItemUnderLineColor(subItem, this.maxInfluencedColor3);
                     }
                     else
                     {
                         SetSubItemShowUnderLine(subItem, false);
                         if (IsSubItemReadonly(subItem))
-                            SetSubItemBackColor(subItem, this.activeColor);
+                            SetSubItemBackColor(subItem, this.readonlyBackColor);
                         else
-                            SetSubItemBackColor(subItem, this.highlightColor);
+                            SetSubItemBackColor(subItem, this.valueBackColor);
                     }
                 }
         }
 		
 		public void SetMaxNormalItem(int row,int col)
 		{
-			SetSubItemBackColor(GetSubItemAt(GetItemSubItems(GetItemAt(GetListItems(this.itemList),row)),col),this.errorColor);
+			SetSubItemBackColor(GetSubItemAt(GetItemSubItems(GetItemAt(GetListItems(this.itemList),row)),col),this.maxInfluencedColor1);
 		}
 		
         public void SetListItemInplaceEdit(bool isInplaceEdit)
@@ -203,9 +203,9 @@ namespace MatrixInputCtrls
                         sText = "";
                     subItem = (GLSubItem)AddSubItem(GetItemSubItems(GetItemAt(GetListItems(this.itemList), i)), sText);
                     if (i < j)
-                        SetSubItemBackColor(subItem, this.highlightColor);
+                        SetSubItemBackColor(subItem, this.valueBackColor);
                     else
-                        SetSubItemBackColor(subItem, this.errorColor2);
+                        SetSubItemBackColor(subItem, this.valueNoInputBackColor);
                     SetSubItemTag(subItem, ss);
                 }
 		}

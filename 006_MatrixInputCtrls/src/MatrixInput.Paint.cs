@@ -61,26 +61,26 @@ namespace MatrixInputCtrls
                     if (row == firstColumn && col == editColumnIndex && showError)
                     {
                         subItem.ShowUnderLine = true;
-                        subItem.BackColor = errorColor;
-                        subItem.UnderLineColor = errorColor;
+                        subItem.BackColor = maxInfluencedColor1;
+                        subItem.UnderLineColor = maxInfluencedColor1;
                     }
                     else if (row == hoverRowIndex && col == anchorIndex && showFocus)
                     {
                         subItem.ShowUnderLine = true;
-                        subItem.BackColor = focusColor;
-                        subItem.UnderLineColor = focusColor;
+                        subItem.BackColor = maxInfluencedColor2;
+                        subItem.UnderLineColor = maxInfluencedColor2;
                     }
                     else if (row == columnCount && col == endIndex && showDisabled)
                     {
                         subItem.ShowUnderLine = true;
-                        subItem.BackColor = disabledColor;
-                        subItem.UnderLineColor = disabledColor;
+                        subItem.BackColor = maxInfluencedColor3;
+                        subItem.UnderLineColor = maxInfluencedColor3;
                     }
                     else
                     {
                         subItem.ShowUnderLine = false;
-                        if (subItem.Readonly) subItem.BackColor = activeColor;
-                        else subItem.BackColor = highlightColor;
+                        if (subItem.Readonly) subItem.BackColor = readonlyBackColor;
+                        else subItem.BackColor = valueBackColor;
                     }
                 }
             }

@@ -19,10 +19,10 @@ namespace MatrixInputCtrls
     {
         private long upperShapeId;
         private ArrayList gridItems;
-        private Color activeColor = Color.DarkGray;
-        private Color errorColor = Color.FromArgb(255, 255, 97, 0);
-        private Color focusColor = Color.FromArgb(150, 255, 97, 0);
-        private Color disabledColor = Color.FromArgb(50, 255, 97, 0);
+        private Color readonlyBackColor = Color.DarkGray;
+        private Color maxInfluencedColor1 = Color.FromArgb(255, 255, 97, 0);
+        private Color maxInfluencedColor2 = Color.FromArgb(150, 255, 97, 0);
+        private Color maxInfluencedColor3 = Color.FromArgb(50, 255, 97, 0);
         private string cultureName = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
         private ValueChanged valueChangedHandler;
         private InplaceEditValueChanged inplaceEditValueChangedHandler;
@@ -219,26 +219,26 @@ namespace MatrixInputCtrls
             set { this.headerBackColor = value; }
         }
 
-        private Color highlightColor = Color.White;
+        private Color valueBackColor = Color.White;
         /// <summary>
         /// 判断矩阵值单元格背景颜色.
         /// </summary>
         [Category("ItemColors"), Description("判断矩阵值单元格背景颜色.")]
         public Color ValueBkgnd
         {
-            get { return highlightColor; }
-            set { this.highlightColor = value; }
+            get { return valueBackColor; }
+            set { this.valueBackColor = value; }
         }
 
-        private Color errorColor2 = Color.DarkGray;
+        private Color valueNoInputBackColor = Color.DarkGray;
         /// <summary>
         /// 禁止输入值的判断矩阵值单元格背景颜色.
         /// </summary>
         [Category("ItemColors"), Description("禁止输入值的判断矩阵值单元格背景颜色.")]
         public Color ValueNoInputBkgnd
         {
-            get { return errorColor2; }
-            set { this.errorColor2 = value; }
+            get { return valueNoInputBackColor; }
+            set { this.valueNoInputBackColor = value; }
         }
 
         private Color headerTextColor = Color.Black;
