@@ -36,12 +36,12 @@ namespace MatrixInputCtrls
             object subItem;
             if (GetCollectionCount(GetListItems(this.itemList)) < len) return;
             if (GetCollectionCount(GetItemSubItems(GetItemAt(GetListItems(this.itemList), 0))) <= len) return;
-            this.firstColumn = -1;
-            this.hoverRowIndex = -1;
-            this.columnCount = -1;
-            this.editColumnIndex = -1;
-            this.anchorIndex = -1;
-            this.endIndex = -1;
+            this.maxRow1 = -1;
+            this.maxRow2 = -1;
+            this.maxRow3 = -1;
+            this.maxCol1 = -1;
+            this.maxCol2 = -1;
+            this.maxCol3 = -1;
             for (i = 0; i < len; i++)
                 for (j = i + 1; j < len; j++)
                 {
@@ -63,12 +63,12 @@ namespace MatrixInputCtrls
             if (GetCollectionCount(GetItemSubItems(GetItemAt(GetListItems(this.itemList), 0))) <= len) return;
 
             this.itemCount = len;
-            this.firstColumn = row1;
-            this.hoverRowIndex = row2;
-            this.columnCount = row3;
-            this.editColumnIndex = col1;
-            this.anchorIndex = col2;
-            this.endIndex = col3;
+            this.maxRow1 = row1;
+            this.maxRow2 = row2;
+            this.maxRow3 = row3;
+            this.maxCol1 = col1;
+            this.maxCol2 = col2;
+            this.maxCol3 = col3;
 
             if (GetListSelectedIndex(this.comboBox) == 0)
             {

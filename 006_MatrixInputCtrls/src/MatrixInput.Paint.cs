@@ -15,40 +15,40 @@ namespace MatrixInputCtrls
         private void PaintMatrix()
         {
             //没有任何需要标记的单元则不处理
-            if (firstColumn < 0 && hoverRowIndex < 0 && columnCount < 0 &&
-                editColumnIndex < 0 && anchorIndex < 0 && endIndex < 0) return;
+            if (maxRow1 < 0 && maxRow2 < 0 && maxRow3 < 0 &&
+                maxCol1 < 0 && maxCol2 < 0 && maxCol3 < 0) return;
 
             //行数或列数不足时不处理
             if (itemList.Items.Count < itemCount) return;
             if (itemList.Items[0].SubItems.Count <= itemCount) return;
 
-            bool showError = false;
-            bool showFocus = false;
-            bool showDisabled = false;
+            bool showFirst = false;
+            bool showSecond = false;
+            bool showThird = false;
 
             if (comboBox.SelectedIndex == 0)
             {
-                showError = true;
-                showFocus = true;
-                showDisabled = true;
+                showFirst = true;
+                showSecond = true;
+                showThird = true;
             }
             if (comboBox.SelectedIndex == 1)
             {
-                showError = true;
-                showFocus = true;
-                showDisabled = false;
+                showFirst = true;
+                showSecond = true;
+                showThird = false;
             }
             if (comboBox.SelectedIndex == 2)
             {
-                showError = true;
-                showFocus = false;
-                showDisabled = false;
+                showFirst = true;
+                showSecond = false;
+                showThird = false;
             }
             if (comboBox.SelectedIndex == 3)
             {
-                showError = false;
-                showFocus = false;
-                showDisabled = false;
+                showFirst = false;
+                showSecond = false;
+                showThird = false;
             }
 
             int count = itemCount;
@@ -58,19 +58,19 @@ namespace MatrixInputCtrls
                 {
                     var subItem = itemList.Items[row].SubItems[col + 1];
 
-                    if (row == firstColumn && col == editColumnIndex && showError)
+                    if (row == maxRow1 && col == maxCol1 && showFirst)
                     {
                         subItem.ShowUnderLine = true;
                         subItem.BackColor = maxInfluencedColor1;
                         subItem.UnderLineColor = maxInfluencedColor1;
                     }
-                    else if (row == hoverRowIndex && col == anchorIndex && showFocus)
+                    else if (row == maxRow2 && col == maxCol2 && showSecond)
                     {
                         subItem.ShowUnderLine = true;
                         subItem.BackColor = maxInfluencedColor2;
                         subItem.UnderLineColor = maxInfluencedColor2;
                     }
-                    else if (row == columnCount && col == endIndex && showDisabled)
+                    else if (row == maxRow3 && col == maxCol3 && showThird)
                     {
                         subItem.ShowUnderLine = true;
                         subItem.BackColor = maxInfluencedColor3;

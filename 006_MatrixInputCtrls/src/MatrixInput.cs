@@ -27,12 +27,12 @@ namespace MatrixInputCtrls
         private ValueChanged valueChangedHandler;
         private InplaceEditValueChanged inplaceEditValueChangedHandler;
         private int itemCount = -1;
-        private int firstColumn = -1;
-        private int hoverRowIndex = -1;
-        private int columnCount = -1;
-        private int editColumnIndex = -1;
-        private int anchorIndex = -1;
-        private int endIndex = -1;
+        private int maxRow1 = -1;
+        private int maxRow2 = -1;
+        private int maxRow3 = -1;
+        private int maxCol1 = -1;
+        private int maxCol2 = -1;
+        private int maxCol3 = -1;
         private bool isDirty;
 
         private IContainer components;
