@@ -113,8 +113,8 @@ namespace MatrixInputCtrls
                 SetScaleItem2Text(compareScale, GetLatterText(pair));
                 SetScaleItem1Comment(compareScale, GetFormerComment(pair));
                 SetScaleItem2Comment(compareScale, GetLatterComment(pair));
-                SetControlText(detailTextBox, ConcatThreeStrings(GetFormerText(pair), GetRowByIndex(3444), GetFormerComment(pair)));
-                SetControlText(valueTextBox, ConcatThreeStrings(GetLatterText(pair), GetRowByIndex(3444), GetLatterComment(pair)));
+                SetControlText(formerCommentTextBox, ConcatThreeStrings(GetFormerText(pair), GetRowByIndex(3444), GetFormerComment(pair)));
+                SetControlText(latterCommentTextBox, ConcatThreeStrings(GetLatterText(pair), GetRowByIndex(3444), GetLatterComment(pair)));
                 return;
             }
 
@@ -177,8 +177,8 @@ namespace MatrixInputCtrls
             SetScaleItem2Text(compareScale, GetLatterText(pair));
             SetScaleItem1Comment(compareScale, GetFormerComment(pair));
             SetScaleItem2Comment(compareScale, GetLatterComment(pair));
-            SetControlText(detailTextBox, ConcatThreeStrings(GetScaleItem1Text(compareScale), GetRowByIndex(3444), GetScaleItem1Comment(compareScale)));
-            SetControlText(valueTextBox, ConcatThreeStrings(GetScaleItem2Text(compareScale), GetRowByIndex(3444), GetScaleItem2Comment(compareScale)));
+            SetControlText(formerCommentTextBox, ConcatThreeStrings(GetScaleItem1Text(compareScale), GetRowByIndex(3444), GetScaleItem1Comment(compareScale)));
+            SetControlText(latterCommentTextBox, ConcatThreeStrings(GetScaleItem2Text(compareScale), GetRowByIndex(3444), GetScaleItem2Comment(compareScale)));
             SetScaleValue(compareScale, ParseInputCode((string)TrimText(GetSubItemText(currentSubItem))));
 
             if (IsSubItemReadonly(currentSubItem))

@@ -109,46 +109,46 @@ namespace MatrixInputCtrls
 
         public void ShowComment()
         {
-            detailTextBox.Visible = true;
-            valueTextBox.Visible = true;
-            actionButton.Text = "数值";
+            formerCommentTextBox.Visible = true;
+            latterCommentTextBox.Visible = true;
+            commentButton.Text = "数值";
 
-            isDirty = true;
+            isCommentShown = true;
         }
         #endregion
         
         #region Events handling
-        private void OnInputChanged(object e, EventArgs o)
+        private void OnCommentButtonClick(object e, EventArgs o)
         {
-            if (isDirty)
+            if (isCommentShown)
             {
-                detailTextBox.Visible = false;
-                valueTextBox.Visible = false;
+                formerCommentTextBox.Visible = false;
+                latterCommentTextBox.Visible = false;
                 if (cultureName == "数值型矩阵")
                 {
-                    actionButton.Text = "业务描述";
+                    commentButton.Text = "业务描述";
                 }
                 else
                 {
-                    actionButton.Text = "文本业务描述";
+                    commentButton.Text = "文本业务描述";
                 }
 
-                isDirty = false;
+                isCommentShown = false;
             }
             else
             {
-                detailTextBox.Visible = true;
-                valueTextBox.Visible = true;
+                formerCommentTextBox.Visible = true;
+                latterCommentTextBox.Visible = true;
                 if (cultureName == "数值型矩阵")
                 {
-                    actionButton.Text = "数值";
+                    commentButton.Text = "数值";
                 }
                 else
                 {
-                    actionButton.Text = "文本数值";
+                    commentButton.Text = "文本数值";
                 }
 
-                isDirty = true;
+                isCommentShown = true;
             }
         }
 
@@ -165,43 +165,43 @@ namespace MatrixInputCtrls
 
         private bool HandleItemLabelClicked(object e, ItemLabelClickedEventArgs o)
         {
-            if (isDirty)
+            if (isCommentShown)
             {
-                detailTextBox.Visible = false;
-                valueTextBox.Visible = false;
+                formerCommentTextBox.Visible = false;
+                latterCommentTextBox.Visible = false;
                 if (cultureName == "数值型矩阵")
                 {
-                    actionButton.Text = "业务描述";
+                    commentButton.Text = "业务描述";
                 }
                 else
                 {
-                    actionButton.Text = "文本业务描述";
+                    commentButton.Text = "文本业务描述";
                 }
 
-                isDirty = false;
+                isCommentShown = false;
             }
             else
             {
-                detailTextBox.Visible = true;
-                valueTextBox.Visible = true;
+                formerCommentTextBox.Visible = true;
+                latterCommentTextBox.Visible = true;
                 if (cultureName == "数值型矩阵")
                 {
-                    actionButton.Text = "数值";
+                    commentButton.Text = "数值";
                 }
                 else
                 {
-                    actionButton.Text = "文本数值";
+                    commentButton.Text = "文本数值";
                 }
 
-                isDirty = true;
+                isCommentShown = true;
             }
             return false;
         }
 
         public void CleanCommentText()
         {
-            detailTextBox.Text = "";
-            valueTextBox.Text = "";
+            formerCommentTextBox.Text = "";
+            latterCommentTextBox.Text = "";
         }
         #endregion
     }

@@ -33,7 +33,7 @@ namespace MatrixInputCtrls
         private int maxCol1 = -1;
         private int maxCol2 = -1;
         private int maxCol3 = -1;
-        private bool isDirty;
+        private bool isCommentShown;
 
         private IContainer components;
         private CompareScaleCtrl compareScale;
@@ -42,10 +42,10 @@ namespace MatrixInputCtrls
         private GlacialList itemList;
         private Label directValueNoticeLabel;
         private CompareScaleFuzzyCtrl fuzzyScaleCtrl;
-        private ButtonX actionButton;
+        private ButtonX commentButton;
         private TableLayoutPanel tableLayoutPanel;
-        private TextBoxX valueTextBox;
-        private TextBoxX detailTextBox;
+        private TextBoxX latterCommentTextBox;
+        private TextBoxX formerCommentTextBox;
         private ComboBoxEx comboBox;
         private ComboItem extremeItem;
         private ComboItem secondItem;
@@ -98,11 +98,11 @@ namespace MatrixInputCtrls
             this.cultureName = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
             if (TextEquals(this.cultureName, GetRowByIndex(144)))
             {
-                SetControlText(this.actionButton, GetRowByIndex(3066));
+                SetControlText(this.commentButton, GetRowByIndex(3066));
             }
             else
             {
-                SetControlText(this.actionButton, GetRowByIndex(3086));
+                SetControlText(this.commentButton, GetRowByIndex(3086));
             }
 
             FillComboItems();
@@ -115,7 +115,7 @@ namespace MatrixInputCtrls
         {
             if (TextEquals(this.cultureName, GetRowByIndex(144)))
             {
-                SetControlText(this.actionButton, GetRowByIndex(3066));
+                SetControlText(this.commentButton, GetRowByIndex(3066));
                 SetComboItemText(this.extremeItem, GetRowByIndex(3114));
                 SetComboItemText(this.absoluteItem, GetRowByIndex(3140));
                 SetComboItemText(this.secondItem, GetRowByIndex(3166));
@@ -123,7 +123,7 @@ namespace MatrixInputCtrls
             }
             else
             {
-                SetControlText(this.actionButton, GetRowByIndex(3086));
+                SetControlText(this.commentButton, GetRowByIndex(3086));
                 SetComboItemText(this.extremeItem, GetRowByIndex(3214));
                 SetComboItemText(this.absoluteItem, GetRowByIndex(3280));
                 SetComboItemText(this.secondItem, GetRowByIndex(3342));
@@ -142,11 +142,11 @@ namespace MatrixInputCtrls
             this.cultureName = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
             if (TextEquals(this.cultureName, GetRowByIndex(144)))
             {
-                SetControlText(this.actionButton, GetRowByIndex(3066));
+                SetControlText(this.commentButton, GetRowByIndex(3066));
             }
             else
             {
-                SetControlText(this.actionButton, GetRowByIndex(3086));
+                SetControlText(this.commentButton, GetRowByIndex(3086));
             }
 
             FillComboItems();
