@@ -7,9 +7,9 @@ namespace MatrixInputCtrls
 {
 	public partial class MatrixInput : System.Windows.Forms.UserControl
 	{
-		internal void DoInplaceEditValueChanged(long e1,long e2,long weight,string val)
+		internal void DoInplaceEditValueChanged(long upperId,long id1,long id2,string relative)
 		{
-			if(this.inplaceEditValueChangedHandler!=null)InvokeInplaceEditValueChanged(this.inplaceEditValueChangedHandler,this,new MatrixInputInplaceEditValueChangedEventArgs(e1,e2,weight,val));
+			if(this.inplaceEditValueChangedHandler!=null)InvokeInplaceEditValueChanged(this.inplaceEditValueChangedHandler,this,new MatrixInputInplaceEditValueChangedEventArgs(upperId,id1,id2,relative));
 		}
 		
 		public string GoalText
@@ -24,7 +24,7 @@ namespace MatrixInputCtrls
 			set{this.upperShapeId=value;}
 		}
 		
-        private void ResizeColumns()
+        private void ClearList()
         {
             ClearCollection(GetListItems(this.itemList));
             ClearColumns(GetListColumns(this.itemList));
@@ -154,7 +154,7 @@ namespace MatrixInputCtrls
 			MatrixItem rowItem, colItem;
 			string sText;
 			
-            this.ResizeColumns();
+            this.ClearList();
            
 			SetScaleItem1Text(this.compareScale,"");
 			SetScaleItem2Text(this.compareScale,"");

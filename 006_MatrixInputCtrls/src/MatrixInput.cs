@@ -297,10 +297,10 @@ namespace MatrixInputCtrls
             }
         }
 
-        internal void RaiseValueChanged(long begin, long end, long val, int rowEnd, int colBegin = -1,
-                        int colEnd = -1)
+        internal void RaiseValueChanged(long upperId, long id1, long id2, int relative, int lowerValue = -1,
+                        int upperValue = -1)
         {
-            if (valueChangedHandler != null) valueChangedHandler(this, new MatrixInputValueChangedEventArgs(begin, end, val, rowEnd, colBegin, colEnd));
+            if (valueChangedHandler != null) valueChangedHandler(this, new MatrixInputValueChangedEventArgs(upperId, id1, id2, relative, lowerValue, upperValue));
         }
 
         /// <summary>
