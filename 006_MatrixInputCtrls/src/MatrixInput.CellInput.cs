@@ -139,7 +139,7 @@ namespace MatrixInputCtrls
 
                 try
                 {
-                    result = ParseRecord((string)TrimText(GetSubItemText(currentSubItem)), out lowerVal, out absoluteVal, out upperVal);
+                    result = ParseFuzzyLevels((string)TrimText(GetSubItemText(currentSubItem)), out lowerVal, out absoluteVal, out upperVal);
                 }
                 catch (Exception ex)
                 {

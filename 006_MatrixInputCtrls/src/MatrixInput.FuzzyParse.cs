@@ -8,144 +8,144 @@ namespace MatrixInputCtrls
     public partial class MatrixInput : UserControl
     {
 
-        private int ParseRecord(string matrixDim, out int rows, out int cols, out int depth)
+        private int ParseFuzzyLevels(string cellText, out int lower, out int middle, out int upper)
         {
-            if (matrixDim == (string)GetRowByIndex(3428))
+            if (cellText == (string)GetRowByIndex(3428))
             {
-                rows = -1;
-                cols = -1;
-                depth = -1;
+                lower = -1;
+                middle = -1;
+                upper = -1;
                 return -1;
             }
 
             int idx = 0;
-            int pos = matrixDim.IndexOf(';');
+            int pos = cellText.IndexOf(';');
             if (pos == -1)
             {
                 throw new Exception("无效规格定义表达式");
             }
 
-            string sLeft = matrixDim.Substring(idx, pos - idx);
+            string sLeft = cellText.Substring(idx, pos - idx);
             idx = pos + 1;
-            pos = matrixDim.IndexOf(';', idx);
+            pos = cellText.IndexOf(';', idx);
             if (pos == -1)
             {
                 throw new Exception("无效规格定义表达式");
             }
 
-            string sMiddle = matrixDim.Substring(idx, pos - idx);
-            string sRight = matrixDim.Substring(pos + 1);
+            string sMiddle = cellText.Substring(idx, pos - idx);
+            string sRight = cellText.Substring(pos + 1);
 
             if (sLeft == (string)GetRowByIndex(3422))
-                rows = 1;
+                lower = 1;
             else if (sLeft == (string)GetRowByIndex(3844))
-                rows = 2;
+                lower = 2;
             else if (sLeft == (string)GetRowByIndex(3850))
-                rows = 3;
+                lower = 3;
             else if (sLeft == (string)GetRowByIndex(3856))
-                rows = 4;
+                lower = 4;
             else if (sLeft == (string)GetRowByIndex(3862))
-                rows = 5;
+                lower = 5;
             else if (sLeft == (string)GetRowByIndex(3868))
-                rows = 6;
+                lower = 6;
             else if (sLeft == (string)GetRowByIndex(3874))
-                rows = 7;
+                lower = 7;
             else if (sLeft == (string)GetRowByIndex(3880))
-                rows = 8;
+                lower = 8;
             else if (sLeft == (string)GetRowByIndex(3886))
-                rows = 9;
+                lower = 9;
             else if (sLeft == (string)GetRowByIndex(3892))
-                rows = -2;
+                lower = -2;
             else if (sLeft == (string)GetRowByIndex(3902))
-                rows = -3;
+                lower = -3;
             else if (sLeft == (string)GetRowByIndex(3912))
-                rows = -4;
+                lower = -4;
             else if (sLeft == (string)GetRowByIndex(3922))
-                rows = -5;
+                lower = -5;
             else if (sLeft == (string)GetRowByIndex(3932))
-                rows = -6;
+                lower = -6;
             else if (sLeft == (string)GetRowByIndex(3942))
-                rows = -7;
+                lower = -7;
             else if (sLeft == (string)GetRowByIndex(3952))
-                rows = -8;
+                lower = -8;
             else if (sLeft == (string)GetRowByIndex(3962))
-                rows = -9;
+                lower = -9;
             else
-                rows = 1;
+                lower = 1;
 
             if (sMiddle == (string)GetRowByIndex(3422))
-                cols = 1;
+                middle = 1;
             else if (sMiddle == (string)GetRowByIndex(3844))
-                cols = 2;
+                middle = 2;
             else if (sMiddle == (string)GetRowByIndex(3850))
-                cols = 3;
+                middle = 3;
             else if (sMiddle == (string)GetRowByIndex(3856))
-                cols = 4;
+                middle = 4;
             else if (sMiddle == (string)GetRowByIndex(3862))
-                cols = 5;
+                middle = 5;
             else if (sMiddle == (string)GetRowByIndex(3868))
-                cols = 6;
+                middle = 6;
             else if (sMiddle == (string)GetRowByIndex(3874))
-                cols = 7;
+                middle = 7;
             else if (sMiddle == (string)GetRowByIndex(3880))
-                cols = 8;
+                middle = 8;
             else if (sMiddle == (string)GetRowByIndex(3886))
-                cols = 9;
+                middle = 9;
             else if (sMiddle == (string)GetRowByIndex(3892))
-                cols = -2;
+                middle = -2;
             else if (sMiddle == (string)GetRowByIndex(3902))
-                cols = -3;
+                middle = -3;
             else if (sMiddle == (string)GetRowByIndex(3912))
-                cols = -4;
+                middle = -4;
             else if (sMiddle == (string)GetRowByIndex(3922))
-                cols = -5;
+                middle = -5;
             else if (sMiddle == (string)GetRowByIndex(3932))
-                cols = -6;
+                middle = -6;
             else if (sMiddle == (string)GetRowByIndex(3942))
-                cols = -7;
+                middle = -7;
             else if (sMiddle == (string)GetRowByIndex(3952))
-                cols = -8;
+                middle = -8;
             else if (sMiddle == (string)GetRowByIndex(3962))
-                cols = -9;
+                middle = -9;
             else
-                cols = 1;
+                middle = 1;
 
             if (sRight == (string)GetRowByIndex(3422))
-                depth = 1;
+                upper = 1;
             else if (sRight == (string)GetRowByIndex(3844))
-                depth = 2;
+                upper = 2;
             else if (sRight == (string)GetRowByIndex(3850))
-                depth = 3;
+                upper = 3;
             else if (sRight == (string)GetRowByIndex(3856))
-                depth = 4;
+                upper = 4;
             else if (sRight == (string)GetRowByIndex(3862))
-                depth = 5;
+                upper = 5;
             else if (sRight == (string)GetRowByIndex(3868))
-                depth = 6;
+                upper = 6;
             else if (sRight == (string)GetRowByIndex(3874))
-                depth = 7;
+                upper = 7;
             else if (sRight == (string)GetRowByIndex(3880))
-                depth = 8;
+                upper = 8;
             else if (sRight == (string)GetRowByIndex(3886))
-                depth = 9;
+                upper = 9;
             else if (sRight == (string)GetRowByIndex(3892))
-                depth = -2;
+                upper = -2;
             else if (sRight == (string)GetRowByIndex(3902))
-                depth = -3;
+                upper = -3;
             else if (sRight == (string)GetRowByIndex(3912))
-                depth = -4;
+                upper = -4;
             else if (sRight == (string)GetRowByIndex(3922))
-                depth = -5;
+                upper = -5;
             else if (sRight == (string)GetRowByIndex(3932))
-                depth = -6;
+                upper = -6;
             else if (sRight == (string)GetRowByIndex(3942))
-                depth = -7;
+                upper = -7;
             else if (sRight == (string)GetRowByIndex(3952))
-                depth = -8;
+                upper = -8;
             else if (sRight == (string)GetRowByIndex(3962))
-                depth = -9;
+                upper = -9;
             else
-                depth = 1;
+                upper = 1;
 
             return 0;
         }
