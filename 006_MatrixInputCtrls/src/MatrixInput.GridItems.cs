@@ -169,9 +169,9 @@ namespace MatrixInputCtrls
             {
                 rowItem = (MatrixItem)GetArrayListItem(this.gridItems, i);
                 if (this.isFuzzy)
-                    col = (GLColumn)AddColumn(GetListColumns(this.itemList), GetShapeText(rowItem), 99, HorizontalAlignment.Center);
+                    col = (GLColumn)AddColumn(GetListColumns(this.itemList), GetShapeText(rowItem), ListControlValues.FuzzyWidth, HorizontalAlignment.Center);
                 else
-                    col = (GLColumn)AddColumn(GetListColumns(this.itemList), GetShapeText(rowItem), 66, HorizontalAlignment.Center);
+                    col = (GLColumn)AddColumn(GetListColumns(this.itemList), GetShapeText(rowItem), ListControlValues.Width, HorizontalAlignment.Center);
                 if (this.isInplaceEdit)
                 {
                     if (this.isFuzzy)
