@@ -420,7 +420,7 @@ namespace MatrixInputCtrls
                 if (e.Item.Tag == null)
                     return;
 
-                lastItem = (ListViewItem)(e.Item);
+                lastItem = e.Item;
                 compareScaleFuzzyCtrl.Visible = false;
 
                 Rectangle r = e.Item.SubItems[1].Bounds;
@@ -461,7 +461,7 @@ namespace MatrixInputCtrls
                 if (e.Item.Tag == null)
                     return;
 
-                lastItem = (ListViewItem)(e.Item);
+                lastItem = e.Item;
                 compareScaleCtrl.Visible = false;
 
                 Rectangle r = e.Item.SubItems[1].Bounds;
@@ -538,11 +538,10 @@ namespace MatrixInputCtrls
         {
             if (!e.isGlide)
             {
-                string s = GetRelativeText(compareScaleFuzzyCtrl.Value);
-                ((ListViewItem.ListViewSubItem)(((ListViewItem)lastItem).SubItems[1])).Text = s;
+                lastItem.SubItems[1].Text = GetRelativeText(compareScaleFuzzyCtrl.Value);
                 compareScaleFuzzyCtrl.Visible = false;
-                RaiseValueChanged(upperShapeID, ((ShapeInfoPair)(((ListViewItem)lastItem).Tag)).FormerID,
-                    ((ShapeInfoPair)(((ListViewItem)lastItem).Tag)).LatterID, compareScaleFuzzyCtrl.Value, 
+                RaiseValueChanged(upperShapeID, ((ShapeInfoPair)lastItem.Tag).FormerID,
+                    ((ShapeInfoPair)lastItem.Tag).LatterID, compareScaleFuzzyCtrl.Value, 
                     compareScaleFuzzyCtrl.LowerValue, compareScaleFuzzyCtrl.UpperValue);
             }
             return false;
@@ -558,11 +557,10 @@ namespace MatrixInputCtrls
         {
             if (!e.isGlide)
             {
-                string s = GetRelativeText(compareScaleCtrl.Value);
-                ((ListViewItem.ListViewSubItem)(((ListViewItem)lastItem).SubItems[1])).Text = s;
+                lastItem.SubItems[1].Text = GetRelativeText(compareScaleCtrl.Value);
                 compareScaleCtrl.Visible = false;
-                RaiseValueChanged(upperShapeID, ((ShapeInfoPair)(((ListViewItem)lastItem).Tag)).FormerID,
-                    ((ShapeInfoPair)(((ListViewItem)lastItem).Tag)).LatterID, compareScaleCtrl.Value, -1, -1);
+                RaiseValueChanged(upperShapeID, ((ShapeInfoPair)lastItem.Tag).FormerID,
+                    ((ShapeInfoPair)lastItem.Tag).LatterID, compareScaleCtrl.Value, -1, -1);
             }
             return false;
         }
