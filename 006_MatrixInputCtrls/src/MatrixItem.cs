@@ -103,8 +103,8 @@ namespace MatrixInputCtrls
     {
         private long _formerSpID;
         private long _latterSpID;
-        private string _formerT;
-        private string _latterT;
+        private string _formerText;
+        private string _latterText;
         private string _formerComment;
         private string _latterComment;
         private bool _isdirectValue;
@@ -113,8 +113,8 @@ namespace MatrixInputCtrls
         {
             _formerSpID = 0;
             _latterSpID = 0;
-            _formerT = "";
-            _latterT = "";
+            _formerText = "";
+            _latterText = "";
             _formerComment = "";
             _latterComment = "";
         }
@@ -124,22 +124,22 @@ namespace MatrixInputCtrls
         /// </summary>
         /// <param name="former">前置样式ID</param>
         /// <param name="latter">后置样式ID</param>
-        /// <param name="formerT">前置样式文本</param>
-        /// <param name="latterT">后置样式文本</param>
+        /// <param name="formerText">前置样式文本</param>
+        /// <param name="latterText">后置样式文本</param>
         /// <param name="isDirectValue">是否直接取值</param>
         /// <param name="formerComment">前置批注</param>
         /// <param name="latterComment">后置批注</param>
-        public ShapeInfoPair(long former, long latter, string formerT,
-            string latterT, bool isDirectValue = false, string formerComment = "",
+        public ShapeInfoPair(long former, long latter, string formerText,
+            string latterText, bool isDirectValue = false, string formerComment = "",
                 string latterComment = "")
         {
             FormerID = former;
 
             LatterID = latter;
 
-            FormerText = formerT;
+            FormerText = formerText;
 
-            LatterText = latterT;
+            LatterText = latterText;
 
             IsDirectValue = isDirectValue;
 
@@ -185,11 +185,11 @@ namespace MatrixInputCtrls
         {
             get
             {
-                return _formerT;
+                return _formerText;
             }
             set
             {
-                _formerT = value;
+                _formerText = value;
             }
         }
 
@@ -200,11 +200,11 @@ namespace MatrixInputCtrls
         {
             get
             {
-                return _latterT;
+                return _latterText;
             }
             set
             {
-                _latterT = value;
+                _latterText = value;
             }
         }
 
