@@ -10,9 +10,9 @@ namespace MatrixInputCtrls
     public partial class MatrixInput : UserControl
     {
         #region private
-        private int ParseInputCode(string e)
+        private int ParseInputCode(string text)
         {
-            switch (e)
+            switch (text)
             {
                 case "相同":
                     return 1;
@@ -50,12 +50,12 @@ namespace MatrixInputCtrls
                     return -9;
             }
             int code;   // the cells hold the scale's value as a number (SetGridItemValue, OnCompareScaleValueChanged)
-            return int.TryParse(e, out code) && (code >= 1 && code <= 9 || code >= -9 && code <= -2) ? code : 1;
+            return int.TryParse(text, out code) && (code >= 1 && code <= 9 || code >= -9 && code <= -2) ? code : 1;
         }
 
-        private string FormatInputCode(int e)
+        private string FormatInputCode(int value)
         {
-            switch (e)
+            switch (value)
             {
                 case 1:
                     return "相同";
@@ -118,7 +118,7 @@ namespace MatrixInputCtrls
         #endregion
         
         #region Events handling
-        private void OnCommentButtonClick(object e, EventArgs o)
+        private void OnCommentButtonClick(object sender, EventArgs e)
         {
             if (isCommentShown)
             {
@@ -152,7 +152,7 @@ namespace MatrixInputCtrls
             }
         }
 
-        private void OnRepaintRequested(object e, EventArgs o)
+        private void OnRepaintRequested(object sender, EventArgs e)
         {
             try
             {
@@ -163,7 +163,7 @@ namespace MatrixInputCtrls
             }
         }
 
-        private bool HandleItemLabelClicked(object e, ItemLabelClickedEventArgs o)
+        private bool HandleItemLabelClicked(object sender, ItemLabelClickedEventArgs e)
         {
             if (isCommentShown)
             {
