@@ -20,8 +20,7 @@ namespace MatrixInputCtrls
             string sNewValue = null;
             try
             {
-                double temp = Convert.ToDouble(e.Value.Trim());
-                if (temp - 0.000001 < 0)
+                if (Convert.ToDouble(e.Value.Trim()) - 0.000001 < 0)
                 {
                     ToastNotification.Show(this, "力度调整不能为零!", null, 6666, eToastGlowColor.Red, eToastPosition.TopCenter);
                     itemList.Items[e.Row].SubItems[e.Column].Text = m_saveString;

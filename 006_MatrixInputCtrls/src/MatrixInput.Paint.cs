@@ -51,10 +51,9 @@ namespace MatrixInputCtrls
                 showThird = false;
             }
 
-            int count = itemCount;
-            for (int row = 0; row < count; ++row)
+            for (int row = 0; row < itemCount; ++row)
             {
-                for (int col = row + 1; col < count; ++col)
+                for (int col = row + 1; col < itemCount; ++col)
                 {
                     var subItem = itemList.Items[row].SubItems[col + 1];
 
