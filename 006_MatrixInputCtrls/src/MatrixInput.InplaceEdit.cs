@@ -76,73 +76,73 @@ namespace MatrixInputCtrls
 
         private int ClassifyScore(string value)
         {
-            double width = 0;
-            width = Convert.ToDouble(value);
-            if (double.IsNaN(width))
+            double ratio = 0;
+            ratio = Convert.ToDouble(value);
+            if (double.IsNaN(ratio))
             {
                 return 1;
             }
-            if (width < 0.118)
+            if (ratio < 0.118)
             {
                 return -9;
             }
-            else if (width >= 0.118 && width < 0.133)
+            else if (ratio >= 0.118 && ratio < 0.133)
             {
                 return -8;
             }
-            else if (width >= 0.133 && width < 0.155)
+            else if (ratio >= 0.133 && ratio < 0.155)
             {
                 return -7;
             }
-            else if (width >= 0.155 && width < 0.19)
+            else if (ratio >= 0.155 && ratio < 0.19)
             {
                 return -6;
             }
-            else if (width >= 0.19 && width < 0.225)
+            else if (ratio >= 0.19 && ratio < 0.225)
             {
                 return -5;
             }
-            else if (width >= 0.225 && width < 0.29)
+            else if (ratio >= 0.225 && ratio < 0.29)
             {
                 return -4;
             }
-            else if (width >= 0.29 && width < 0.41)
+            else if (ratio >= 0.29 && ratio < 0.41)
             {
                 return -3;
             }
-            else if (width >= 0.41 && width < 0.75)
+            else if (ratio >= 0.41 && ratio < 0.75)
             {
                 return -2;
             }
-            else if (width >= 0.75 && width < 1.5)
+            else if (ratio >= 0.75 && ratio < 1.5)
             {
                 return 1;
             }
-            else if (width >= 1.5 && width < 2.5)
+            else if (ratio >= 1.5 && ratio < 2.5)
             {
                 return 2;
             }
-            else if (width >= 2.5 && width < 3.5)
+            else if (ratio >= 2.5 && ratio < 3.5)
             {
                 return 3;
             }
-            else if (width >= 3.5 && width < 4.5)
+            else if (ratio >= 3.5 && ratio < 4.5)
             {
                 return 4;
             }
-            else if (width >= 4.5 && width < 5.5)
+            else if (ratio >= 4.5 && ratio < 5.5)
             {
                 return 5;
             }
-            else if (width >= 5.5 && width < 6.5)
+            else if (ratio >= 5.5 && ratio < 6.5)
             {
                 return 6;
             }
-            else if (width >= 6.5 && width < 7.5)
+            else if (ratio >= 6.5 && ratio < 7.5)
             {
                 return 7;
             }
-            else if (width >= 7.5 && width < 8.5)
+            else if (ratio >= 7.5 && ratio < 8.5)
             {
                 return 8;
             }
