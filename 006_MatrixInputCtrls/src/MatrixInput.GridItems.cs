@@ -56,7 +56,7 @@ namespace MatrixInputCtrls
 		
         public void SetMaxInfluencedItem(int row1, int col1, int row2, int col2, int row3, int col3, int len)
         {
-            bool bRel1 = false, bRel2 = false, bNotRel = false;
+            bool showFirst = false, showSecond = false, showThird = false;
             int i, j;
             object subItem;
             if (GetCollectionCount(GetListItems(this.itemList)) < len) return;
@@ -72,46 +72,46 @@ namespace MatrixInputCtrls
 
             if (GetListSelectedIndex(this.comboBox) == 0)
             {
-                bRel1 = true;
-                bRel2 = true;
-                bNotRel = true;
+                showFirst = true;
+                showSecond = true;
+                showThird = true;
             }
             if (GetListSelectedIndex(this.comboBox) == 1)
             {
-                bRel1 = true;
-                bRel2 = true;
-                bNotRel = false;
+                showFirst = true;
+                showSecond = true;
+                showThird = false;
             }
             if (GetListSelectedIndex(this.comboBox) == 2)
             {
-                bRel1 = true;
-                bRel2 = false;
-                bNotRel = false;
+                showFirst = true;
+                showSecond = false;
+                showThird = false;
             }
             if (GetListSelectedIndex(this.comboBox) == 3)
             {
-                bRel1 = false;
-                bRel2 = false;
-                bNotRel = false;
+                showFirst = false;
+                showSecond = false;
+                showThird = false;
             }
 
             for (i = 0; i < len; i++)
                 for (j = i + 1; j < len; j++)
                 {
                     subItem = GetSubItemAt(GetItemSubItems(GetItemAt(GetListItems(this.itemList), i)), (j + 1));
-                    if ((i == row1) && (j == col1) && bRel1)
+                    if ((i == row1) && (j == col1) && showFirst)
                     {
                         SetSubItemShowUnderLine(subItem, true);
                         SetSubItemBackColor(subItem, this.maxInfluencedColor1);
                         SetSubItemUnderLineColor(subItem, this.maxInfluencedColor1);
                     }
-                    else if ((i == row2) && (j == col2) && bRel2)
+                    else if ((i == row2) && (j == col2) && showSecond)
                     {
                         SetSubItemShowUnderLine(subItem, true);
                         SetSubItemBackColor(subItem, this.maxInfluencedColor2);
                         SetSubItemUnderLineColor(subItem, this.maxInfluencedColor2);
                     }
-                    else if ((i == row3) && (j == col3) && bNotRel)
+                    else if ((i == row3) && (j == col3) && showThird)
                     {
                         SetSubItemShowUnderLine(subItem, true);
                         SetSubItemBackColor(subItem, this.maxInfluencedColor3);
