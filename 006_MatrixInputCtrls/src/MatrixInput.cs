@@ -17,23 +17,23 @@ namespace MatrixInputCtrls
     /// </summary>
     public partial class MatrixInput : UserControl
     {
-        private long lastStamp;
+        private long upperShapeId;
         private ArrayList gridItems;
-        private Color activeColor = Color.DarkGray;
-        private Color errorColor = Color.FromArgb(255, 255, 97, 0);
-        private Color focusColor = Color.FromArgb(150, 255, 97, 0);
-        private Color disabledColor = Color.FromArgb(50, 255, 97, 0);
-        private string currentValue = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
+        private Color readonlyBackColor = Color.DarkGray;
+        private Color maxInfluencedColor1 = Color.FromArgb(255, 255, 97, 0);
+        private Color maxInfluencedColor2 = Color.FromArgb(150, 255, 97, 0);
+        private Color maxInfluencedColor3 = Color.FromArgb(50, 255, 97, 0);
+        private string cultureName = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
         private ValueChanged valueChangedHandler;
         private InplaceEditValueChanged inplaceEditValueChangedHandler;
         private int itemCount = -1;
-        private int firstColumn = -1;
-        private int hoverRowIndex = -1;
-        private int columnCount = -1;
-        private int editColumnIndex = -1;
-        private int anchorIndex = -1;
-        private int endIndex = -1;
-        private bool isDirty;
+        private int maxRow1 = -1;
+        private int maxRow2 = -1;
+        private int maxRow3 = -1;
+        private int maxCol1 = -1;
+        private int maxCol2 = -1;
+        private int maxCol3 = -1;
+        private bool isCommentShown;
 
         private IContainer components;
         private CompareScaleCtrl compareScale;
@@ -42,10 +42,10 @@ namespace MatrixInputCtrls
         private GlacialList itemList;
         private Label directValueNoticeLabel;
         private CompareScaleFuzzyCtrl fuzzyScaleCtrl;
-        private ButtonX actionButton;
+        private ButtonX commentButton;
         private TableLayoutPanel tableLayoutPanel;
-        private TextBoxX valueTextBox;
-        private TextBoxX detailTextBox;
+        private TextBoxX latterCommentTextBox;
+        private TextBoxX formerCommentTextBox;
         private ComboBoxEx comboBox;
         private ComboItem extremeItem;
         private ComboItem secondItem;
@@ -63,17 +63,17 @@ namespace MatrixInputCtrls
             set { this.currentSubItem = value; }
         }
 
-        private bool inplaceEditEnabled = false;
+        private bool isFuzzy = false;
         /// <summary>
         /// 是否是模糊判断矩阵.
         /// </summary>
         public bool IsFuzzy
         {
-            get { return this.inplaceEditEnabled; }
+            get { return this.isFuzzy; }
             set 
             {
-                this.inplaceEditEnabled = value;
-                if (this.inplaceEditEnabled)
+                this.isFuzzy = value;
+                if (this.isFuzzy)
                 {
                     this.compareScale.Visible = false;     // 比例标度控制器
                     this.fuzzyScaleCtrl.Visible = true;
@@ -95,14 +95,14 @@ namespace MatrixInputCtrls
         {
             InitializeComponent();
             this.comboBox.SelectedIndex = 0;
-            this.currentValue = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
-            if (TextEquals(this.currentValue, GetRowByIndex(144)))
+            this.cultureName = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
+            if (TextEquals(this.cultureName, GetRowByIndex(144)))
             {
-                SetControlText(this.actionButton, GetRowByIndex(3066));
+                SetControlText(this.commentButton, GetRowByIndex(3066));
             }
             else
             {
-                SetControlText(this.actionButton, GetRowByIndex(3086));
+                SetControlText(this.commentButton, GetRowByIndex(3086));
             }
 
             FillComboItems();
@@ -113,9 +113,9 @@ namespace MatrixInputCtrls
 
         private void FillComboItems()
         {
-            if (TextEquals(this.currentValue, GetRowByIndex(144)))
+            if (TextEquals(this.cultureName, GetRowByIndex(144)))
             {
-                SetControlText(this.actionButton, GetRowByIndex(3066));
+                SetControlText(this.commentButton, GetRowByIndex(3066));
                 SetComboItemText(this.extremeItem, GetRowByIndex(3114));
                 SetComboItemText(this.absoluteItem, GetRowByIndex(3140));
                 SetComboItemText(this.secondItem, GetRowByIndex(3166));
@@ -123,7 +123,7 @@ namespace MatrixInputCtrls
             }
             else
             {
-                SetControlText(this.actionButton, GetRowByIndex(3086));
+                SetControlText(this.commentButton, GetRowByIndex(3086));
                 SetComboItemText(this.extremeItem, GetRowByIndex(3214));
                 SetComboItemText(this.absoluteItem, GetRowByIndex(3280));
                 SetComboItemText(this.secondItem, GetRowByIndex(3342));
@@ -139,21 +139,21 @@ namespace MatrixInputCtrls
         {
             InitializeComponent();
             this.comboBox.SelectedIndex = 0;
-            this.currentValue = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
-            if (TextEquals(this.currentValue, GetRowByIndex(144)))
+            this.cultureName = Thread.CurrentThread.CurrentUICulture.Name.ToLower();
+            if (TextEquals(this.cultureName, GetRowByIndex(144)))
             {
-                SetControlText(this.actionButton, GetRowByIndex(3066));
+                SetControlText(this.commentButton, GetRowByIndex(3066));
             }
             else
             {
-                SetControlText(this.actionButton, GetRowByIndex(3086));
+                SetControlText(this.commentButton, GetRowByIndex(3086));
             }
 
             FillComboItems();
             this.gridItems = new ArrayList();
 
-            this.inplaceEditEnabled = isFuzzy;
-            if (this.inplaceEditEnabled)
+            this.isFuzzy = isFuzzy;
+            if (this.isFuzzy)
             {
                 this.fuzzyScaleCtrl.Visible = true;
                 this.compareScale.Visible = false;     // 比例标度控制器
@@ -219,26 +219,26 @@ namespace MatrixInputCtrls
             set { this.headerBackColor = value; }
         }
 
-        private Color highlightColor = Color.White;
+        private Color valueBackColor = Color.White;
         /// <summary>
         /// 判断矩阵值单元格背景颜色.
         /// </summary>
         [Category("ItemColors"), Description("判断矩阵值单元格背景颜色.")]
         public Color ValueBkgnd
         {
-            get { return highlightColor; }
-            set { this.highlightColor = value; }
+            get { return valueBackColor; }
+            set { this.valueBackColor = value; }
         }
 
-        private Color errorColor2 = Color.DarkGray;
+        private Color valueNoInputBackColor = Color.DarkGray;
         /// <summary>
         /// 禁止输入值的判断矩阵值单元格背景颜色.
         /// </summary>
         [Category("ItemColors"), Description("禁止输入值的判断矩阵值单元格背景颜色.")]
         public Color ValueNoInputBkgnd
         {
-            get { return errorColor2; }
-            set { this.errorColor2 = value; }
+            get { return valueNoInputBackColor; }
+            set { this.valueNoInputBackColor = value; }
         }
 
         private Color headerTextColor = Color.Black;
@@ -297,10 +297,10 @@ namespace MatrixInputCtrls
             }
         }
 
-        internal void RaiseValueChanged(long begin, long end, long val, int rowEnd, int colBegin = -1,
-                        int colEnd = -1)
+        internal void RaiseValueChanged(long upperId, long id1, long id2, int relative, int lowerValue = -1,
+                        int upperValue = -1)
         {
-            if (valueChangedHandler != null) valueChangedHandler(this, new MatrixInputValueChangedEventArgs(begin, end, val, rowEnd, colBegin, colEnd));
+            if (valueChangedHandler != null) valueChangedHandler(this, new MatrixInputValueChangedEventArgs(upperId, id1, id2, relative, lowerValue, upperValue));
         }
 
         /// <summary>

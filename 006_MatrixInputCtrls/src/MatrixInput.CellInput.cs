@@ -42,7 +42,7 @@ namespace MatrixInputCtrls
                             SetSubItemReadonly(subItem, isReadonly);
                             if (isReadonly)
                             {
-                                SetSubItemBackColor(subItem, activeColor);
+                                SetSubItemBackColor(subItem, readonlyBackColor);
                             }
 
                             if (isDirect)
@@ -113,8 +113,8 @@ namespace MatrixInputCtrls
                 SetScaleItem2Text(compareScale, GetLatterText(pair));
                 SetScaleItem1Comment(compareScale, GetFormerComment(pair));
                 SetScaleItem2Comment(compareScale, GetLatterComment(pair));
-                SetControlText(detailTextBox, ConcatThreeStrings(GetFormerText(pair), GetRowByIndex(3444), GetFormerComment(pair)));
-                SetControlText(valueTextBox, ConcatThreeStrings(GetLatterText(pair), GetRowByIndex(3444), GetLatterComment(pair)));
+                SetControlText(formerCommentTextBox, ConcatThreeStrings(GetFormerText(pair), GetRowByIndex(3444), GetFormerComment(pair)));
+                SetControlText(latterCommentTextBox, ConcatThreeStrings(GetLatterText(pair), GetRowByIndex(3444), GetLatterComment(pair)));
                 return;
             }
 
@@ -127,7 +127,7 @@ namespace MatrixInputCtrls
 
             pair = (ShapeInfoPair)GetSubItemTag(currentSubItem);
 
-            if (inplaceEditEnabled)   //模糊数值输入
+            if (isFuzzy)   //模糊数值输入
             {
                 int result;
                 int lowerVal;
@@ -139,7 +139,7 @@ namespace MatrixInputCtrls
 
                 try
                 {
-                    result = ParseRecord((string)TrimText(GetSubItemText(currentSubItem)), out lowerVal, out absoluteVal, out upperVal);
+                    result = ParseFuzzyLevels((string)TrimText(GetSubItemText(currentSubItem)), out lowerVal, out absoluteVal, out upperVal);
                 }
                 catch (Exception ex)
                 {
@@ -177,8 +177,8 @@ namespace MatrixInputCtrls
             SetScaleItem2Text(compareScale, GetLatterText(pair));
             SetScaleItem1Comment(compareScale, GetFormerComment(pair));
             SetScaleItem2Comment(compareScale, GetLatterComment(pair));
-            SetControlText(detailTextBox, ConcatThreeStrings(GetScaleItem1Text(compareScale), GetRowByIndex(3444), GetScaleItem1Comment(compareScale)));
-            SetControlText(valueTextBox, ConcatThreeStrings(GetScaleItem2Text(compareScale), GetRowByIndex(3444), GetScaleItem2Comment(compareScale)));
+            SetControlText(formerCommentTextBox, ConcatThreeStrings(GetScaleItem1Text(compareScale), GetRowByIndex(3444), GetScaleItem1Comment(compareScale)));
+            SetControlText(latterCommentTextBox, ConcatThreeStrings(GetScaleItem2Text(compareScale), GetRowByIndex(3444), GetScaleItem2Comment(compareScale)));
             SetScaleValue(compareScale, ParseInputCode((string)TrimText(GetSubItemText(currentSubItem))));
 
             if (IsSubItemReadonly(currentSubItem))
@@ -218,7 +218,7 @@ namespace MatrixInputCtrls
 
             pair = (ShapeInfoPair)GetSubItemTag(currentSubItem);
             SetPairDirectValue(pair, false);
-            RaiseValueChanged(lastStamp, GetFormerId(pair), GetLatterId(pair), GetScaleValue(compareScale), -1, -1);
+            RaiseValueChanged(upperShapeId, GetFormerId(pair), GetLatterId(pair), GetScaleValue(compareScale), -1, -1);
 
             return false;
         }
@@ -289,7 +289,7 @@ namespace MatrixInputCtrls
 
             pair = (ShapeInfoPair)GetSubItemTag(currentSubItem);
             SetPairDirectValue(pair, false);
-            RaiseValueChanged(lastStamp, GetFormerId(pair), GetLatterId(pair), GetFuzzyValue(fuzzyScaleCtrl), GetFuzzyLowerValue(fuzzyScaleCtrl), GetFuzzyUpperValue(fuzzyScaleCtrl));
+            RaiseValueChanged(upperShapeId, GetFormerId(pair), GetLatterId(pair), GetFuzzyValue(fuzzyScaleCtrl), GetFuzzyLowerValue(fuzzyScaleCtrl), GetFuzzyUpperValue(fuzzyScaleCtrl));
 
             return false;
         }

@@ -7,9 +7,9 @@ namespace MatrixInputCtrls
 {
 	public partial class MatrixInput : System.Windows.Forms.UserControl
 	{
-		internal void DoInplaceEditValueChanged(long e1,long e2,long weight,string val)
+		internal void DoInplaceEditValueChanged(long upperId,long id1,long id2,string relative)
 		{
-			if(this.inplaceEditValueChangedHandler!=null)InvokeInplaceEditValueChanged(this.inplaceEditValueChangedHandler,this,new MatrixInputInplaceEditValueChangedEventArgs(e1,e2,weight,val));
+			if(this.inplaceEditValueChangedHandler!=null)InvokeInplaceEditValueChanged(this.inplaceEditValueChangedHandler,this,new MatrixInputInplaceEditValueChangedEventArgs(upperId,id1,id2,relative));
 		}
 		
 		public string GoalText
@@ -20,11 +20,11 @@ namespace MatrixInputCtrls
 		
 		public long UpperShapeID
 		{
-			get{return this.lastStamp;}
-			set{this.lastStamp=value;}
+			get{return this.upperShapeId;}
+			set{this.upperShapeId=value;}
 		}
 		
-        private void ResizeColumns()
+        private void ClearList()
         {
             ClearCollection(GetListItems(this.itemList));
             ClearColumns(GetListColumns(this.itemList));
@@ -36,101 +36,101 @@ namespace MatrixInputCtrls
             object subItem;
             if (GetCollectionCount(GetListItems(this.itemList)) < len) return;
             if (GetCollectionCount(GetItemSubItems(GetItemAt(GetListItems(this.itemList), 0))) <= len) return;
-            this.firstColumn = -1;
-            this.hoverRowIndex = -1;
-            this.columnCount = -1;
-            this.editColumnIndex = -1;
-            this.anchorIndex = -1;
-            this.endIndex = -1;
+            this.maxRow1 = -1;
+            this.maxRow2 = -1;
+            this.maxRow3 = -1;
+            this.maxCol1 = -1;
+            this.maxCol2 = -1;
+            this.maxCol3 = -1;
             for (i = 0; i < len; i++)
                 for (j = i + 1; j < len; j++)
                 {
                     subItem = GetSubItemAt(GetItemSubItems(GetItemAt(GetListItems(this.itemList), i)), (j + 1));
                     SetSubItemShowUnderLine(subItem, false);
                     if (IsSubItemReadonly(subItem))
-                        SetSubItemBackColor(subItem, this.activeColor);
+                        SetSubItemBackColor(subItem, this.readonlyBackColor);
                     else
-                        SetSubItemBackColor(subItem, this.highlightColor);
+                        SetSubItemBackColor(subItem, this.valueBackColor);
                 }
         }
 		
         public void SetMaxInfluencedItem(int row1, int col1, int row2, int col2, int row3, int col3, int len)
         {
-            bool bRel1 = false, bRel2 = false, bNotRel = false;
+            bool showFirst = false, showSecond = false, showThird = false;
             int i, j;
             object subItem;
             if (GetCollectionCount(GetListItems(this.itemList)) < len) return;
             if (GetCollectionCount(GetItemSubItems(GetItemAt(GetListItems(this.itemList), 0))) <= len) return;
 
             this.itemCount = len;
-            this.firstColumn = row1;
-            this.hoverRowIndex = row2;
-            this.columnCount = row3;
-            this.editColumnIndex = col1;
-            this.anchorIndex = col2;
-            this.endIndex = col3;
+            this.maxRow1 = row1;
+            this.maxRow2 = row2;
+            this.maxRow3 = row3;
+            this.maxCol1 = col1;
+            this.maxCol2 = col2;
+            this.maxCol3 = col3;
 
             if (GetListSelectedIndex(this.comboBox) == 0)
             {
-                bRel1 = true;
-                bRel2 = true;
-                bNotRel = true;
+                showFirst = true;
+                showSecond = true;
+                showThird = true;
             }
             if (GetListSelectedIndex(this.comboBox) == 1)
             {
-                bRel1 = true;
-                bRel2 = true;
-                bNotRel = false;
+                showFirst = true;
+                showSecond = true;
+                showThird = false;
             }
             if (GetListSelectedIndex(this.comboBox) == 2)
             {
-                bRel1 = true;
-                bRel2 = false;
-                bNotRel = false;
+                showFirst = true;
+                showSecond = false;
+                showThird = false;
             }
             if (GetListSelectedIndex(this.comboBox) == 3)
             {
-                bRel1 = false;
-                bRel2 = false;
-                bNotRel = false;
+                showFirst = false;
+                showSecond = false;
+                showThird = false;
             }
 
             for (i = 0; i < len; i++)
                 for (j = i + 1; j < len; j++)
                 {
                     subItem = GetSubItemAt(GetItemSubItems(GetItemAt(GetListItems(this.itemList), i)), (j + 1));
-                    if ((i == row1) && (j == col1) && bRel1)
+                    if ((i == row1) && (j == col1) && showFirst)
                     {
                         SetSubItemShowUnderLine(subItem, true);
-                        SetSubItemBackColor(subItem, this.errorColor);
-                        SetSubItemUnderLineColor(subItem, this.errorColor);
+                        SetSubItemBackColor(subItem, this.maxInfluencedColor1);
+                        SetSubItemUnderLineColor(subItem, this.maxInfluencedColor1);
                     }
-                    else if ((i == row2) && (j == col2) && bRel2)
+                    else if ((i == row2) && (j == col2) && showSecond)
                     {
                         SetSubItemShowUnderLine(subItem, true);
-                        SetSubItemBackColor(subItem, this.focusColor);
-                        SetSubItemUnderLineColor(subItem, this.focusColor);
+                        SetSubItemBackColor(subItem, this.maxInfluencedColor2);
+                        SetSubItemUnderLineColor(subItem, this.maxInfluencedColor2);
                     }
-                    else if ((i == row3) && (j == col3) && bNotRel)
+                    else if ((i == row3) && (j == col3) && showThird)
                     {
                         SetSubItemShowUnderLine(subItem, true);
-                        SetSubItemBackColor(subItem, this.disabledColor);
-                        SetSubItemUnderLineColor(subItem, this.disabledColor);
+                        SetSubItemBackColor(subItem, this.maxInfluencedColor3);
+                        SetSubItemUnderLineColor(subItem, this.maxInfluencedColor3);
                     }
                     else
                     {
                         SetSubItemShowUnderLine(subItem, false);
                         if (IsSubItemReadonly(subItem))
-                            SetSubItemBackColor(subItem, this.activeColor);
+                            SetSubItemBackColor(subItem, this.readonlyBackColor);
                         else
-                            SetSubItemBackColor(subItem, this.highlightColor);
+                            SetSubItemBackColor(subItem, this.valueBackColor);
                     }
                 }
         }
 		
 		public void SetMaxNormalItem(int row,int col)
 		{
-			SetSubItemBackColor(GetSubItemAt(GetItemSubItems(GetItemAt(GetListItems(this.itemList),row)),col),this.errorColor);
+			SetSubItemBackColor(GetSubItemAt(GetItemSubItems(GetItemAt(GetListItems(this.itemList),row)),col),this.maxInfluencedColor1);
 		}
 		
         public void SetListItemInplaceEdit(bool isInplaceEdit)
@@ -139,7 +139,7 @@ namespace MatrixInputCtrls
             for (i = 1; i < GetCollectionCount(GetListColumns(this.itemList)); i++)
                 if (!isInplaceEdit)
                     SetColumnEmbeddedType(GetColumnAt(GetListColumns(this.itemList), i), GLActivatedEmbeddedTypes.None);
-                else if (this.inplaceEditEnabled)
+                else if (this.isFuzzy)
                     SetColumnEmbeddedType(GetColumnAt(GetListColumns(this.itemList), i), GLActivatedEmbeddedTypes.ComboBox);
                 else
                     SetColumnEmbeddedType(GetColumnAt(GetListColumns(this.itemList), i), GLActivatedEmbeddedTypes.TextBox);
@@ -154,7 +154,7 @@ namespace MatrixInputCtrls
 			MatrixItem rowItem, colItem;
 			string sText;
 			
-            this.ResizeColumns();
+            this.ClearList();
            
 			SetScaleItem1Text(this.compareScale,"");
 			SetScaleItem2Text(this.compareScale,"");
@@ -168,13 +168,13 @@ namespace MatrixInputCtrls
             for (i = 0; i < GetArrayListCount(this.gridItems); i++)
             {
                 rowItem = (MatrixItem)GetArrayListItem(this.gridItems, i);
-                if (this.inplaceEditEnabled)
-                    col = (GLColumn)AddColumn(GetListColumns(this.itemList), GetShapeText(rowItem), 99, HorizontalAlignment.Center);
+                if (this.isFuzzy)
+                    col = (GLColumn)AddColumn(GetListColumns(this.itemList), GetShapeText(rowItem), ListControlValues.FuzzyWidth, HorizontalAlignment.Center);
                 else
-                    col = (GLColumn)AddColumn(GetListColumns(this.itemList), GetShapeText(rowItem), 66, HorizontalAlignment.Center);
+                    col = (GLColumn)AddColumn(GetListColumns(this.itemList), GetShapeText(rowItem), ListControlValues.Width, HorizontalAlignment.Center);
                 if (this.isInplaceEdit)
                 {
-                    if (this.inplaceEditEnabled)
+                    if (this.isFuzzy)
                         SetColumnEmbeddedType(col, GLActivatedEmbeddedTypes.ComboBox);
                     else
                         SetColumnEmbeddedType(col, GLActivatedEmbeddedTypes.TextBox);
@@ -203,9 +203,9 @@ namespace MatrixInputCtrls
                         sText = "";
                     subItem = (GLSubItem)AddSubItem(GetItemSubItems(GetItemAt(GetListItems(this.itemList), i)), sText);
                     if (i < j)
-                        SetSubItemBackColor(subItem, this.highlightColor);
+                        SetSubItemBackColor(subItem, this.valueBackColor);
                     else
-                        SetSubItemBackColor(subItem, this.errorColor2);
+                        SetSubItemBackColor(subItem, this.valueNoInputBackColor);
                     SetSubItemTag(subItem, ss);
                 }
 		}

@@ -10,9 +10,9 @@ namespace MatrixInputCtrls
     public partial class MatrixInput : UserControl
     {
         #region private
-        private int ParseInputCode(string e)
+        private int ParseInputCode(string text)
         {
-            switch (e)
+            switch (text)
             {
                 case "相同":
                     return 1;
@@ -50,12 +50,12 @@ namespace MatrixInputCtrls
                     return -9;
             }
             int code;   // the cells hold the scale's value as a number (SetGridItemValue, OnCompareScaleValueChanged)
-            return int.TryParse(e, out code) && (code >= 1 && code <= 9 || code >= -9 && code <= -2) ? code : 1;
+            return int.TryParse(text, out code) && (code >= 1 && code <= 9 || code >= -9 && code <= -2) ? code : 1;
         }
 
-        private string FormatInputCode(int e)
+        private string FormatInputCode(int value)
         {
-            switch (e)
+            switch (value)
             {
                 case 1:
                     return "相同";
@@ -109,50 +109,50 @@ namespace MatrixInputCtrls
 
         public void ShowComment()
         {
-            detailTextBox.Visible = true;
-            valueTextBox.Visible = true;
-            actionButton.Text = "数值";
+            formerCommentTextBox.Visible = true;
+            latterCommentTextBox.Visible = true;
+            commentButton.Text = "数值";
 
-            isDirty = true;
+            isCommentShown = true;
         }
         #endregion
         
         #region Events handling
-        private void OnInputChanged(object e, EventArgs o)
+        private void OnCommentButtonClick(object sender, EventArgs e)
         {
-            if (isDirty)
+            if (isCommentShown)
             {
-                detailTextBox.Visible = false;
-                valueTextBox.Visible = false;
-                if (currentValue == "数值型矩阵")
+                formerCommentTextBox.Visible = false;
+                latterCommentTextBox.Visible = false;
+                if (cultureName == "数值型矩阵")
                 {
-                    actionButton.Text = "业务描述";
+                    commentButton.Text = "业务描述";
                 }
                 else
                 {
-                    actionButton.Text = "文本业务描述";
+                    commentButton.Text = "文本业务描述";
                 }
 
-                isDirty = false;
+                isCommentShown = false;
             }
             else
             {
-                detailTextBox.Visible = true;
-                valueTextBox.Visible = true;
-                if (currentValue == "数值型矩阵")
+                formerCommentTextBox.Visible = true;
+                latterCommentTextBox.Visible = true;
+                if (cultureName == "数值型矩阵")
                 {
-                    actionButton.Text = "数值";
+                    commentButton.Text = "数值";
                 }
                 else
                 {
-                    actionButton.Text = "文本数值";
+                    commentButton.Text = "文本数值";
                 }
 
-                isDirty = true;
+                isCommentShown = true;
             }
         }
 
-        private void OnRepaintRequested(object e, EventArgs o)
+        private void OnRepaintRequested(object sender, EventArgs e)
         {
             try
             {
@@ -163,45 +163,45 @@ namespace MatrixInputCtrls
             }
         }
 
-        private bool HandleItemLabelClicked(object e, ItemLabelClickedEventArgs o)
+        private bool HandleItemLabelClicked(object sender, ItemLabelClickedEventArgs e)
         {
-            if (isDirty)
+            if (isCommentShown)
             {
-                detailTextBox.Visible = false;
-                valueTextBox.Visible = false;
-                if (currentValue == "数值型矩阵")
+                formerCommentTextBox.Visible = false;
+                latterCommentTextBox.Visible = false;
+                if (cultureName == "数值型矩阵")
                 {
-                    actionButton.Text = "业务描述";
+                    commentButton.Text = "业务描述";
                 }
                 else
                 {
-                    actionButton.Text = "文本业务描述";
+                    commentButton.Text = "文本业务描述";
                 }
 
-                isDirty = false;
+                isCommentShown = false;
             }
             else
             {
-                detailTextBox.Visible = true;
-                valueTextBox.Visible = true;
-                if (currentValue == "数值型矩阵")
+                formerCommentTextBox.Visible = true;
+                latterCommentTextBox.Visible = true;
+                if (cultureName == "数值型矩阵")
                 {
-                    actionButton.Text = "数值";
+                    commentButton.Text = "数值";
                 }
                 else
                 {
-                    actionButton.Text = "文本数值";
+                    commentButton.Text = "文本数值";
                 }
 
-                isDirty = true;
+                isCommentShown = true;
             }
             return false;
         }
 
         public void CleanCommentText()
         {
-            detailTextBox.Text = "";
-            valueTextBox.Text = "";
+            formerCommentTextBox.Text = "";
+            latterCommentTextBox.Text = "";
         }
         #endregion
     }
