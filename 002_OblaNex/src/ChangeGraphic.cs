@@ -98,7 +98,7 @@ namespace OblaNex
         {
 
 
-            GraphPane pane = (GraphPane)zedGraphControl.GraphPane;
+            GraphPane pane = zedGraphControl.GraphPane;
             // Moves the last curve in the list. After a ReDraw without change points that is the
             // red line at oriValue; otherwise it is the last change point line. Only its first two
             // points are rewritten, so they span Y 0 to 1 at newValue. An empty pane leaves
@@ -283,7 +283,7 @@ namespace OblaNex
         {
             // Returns the pane the control displays, not a copy, so a caller's changes appear
             // after the next AxisChange or repaint.
-            return (GraphPane)zedGraphControl.GraphPane;
+            return zedGraphControl.GraphPane;
 
         }
 

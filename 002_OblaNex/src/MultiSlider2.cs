@@ -134,7 +134,7 @@ namespace OblaNex
             // order of initItems: the first bar shows the last input item.
             for (i = initItems.Count - 1; i >= 0; i--)
             {
-                slider = new ZSliderItem2((long)initItems[i].ID, initItems[i].Value, initItems[i].LabelText);
+                slider = new ZSliderItem2(initItems[i].ID, initItems[i].Value, initItems[i].LabelText);
                 m_sliders.Add(slider);
                 totalValue += slider.Value;
             }

@@ -62,9 +62,9 @@ namespace OblaNex
             try
             {
                 // Fields come back in the order Write used, and every field is replaced.
-                text = (string)br.ReadString();
-                val = (double)br.ReadDouble();
-                shapeID = (Int64)br.ReadInt64();
+                text = br.ReadString();
+                val = br.ReadDouble();
+                shapeID = br.ReadInt64();
             }
             catch (Exception ex)
             {
