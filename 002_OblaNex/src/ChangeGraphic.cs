@@ -232,9 +232,9 @@ namespace OblaNex
             list_line.Add(x, y);
             x = oriValue; y = 1;
             list_line.Add(x, y);
-            var redCurve = paneMain.AddCurve("", list_line, Color.Black, SymbolType.None);
-            redCurve.Symbol.Fill = new Fill(Color.White);
-            redCurve.Line.Width = 0.5f;
+            var blackCurve = paneMain.AddCurve("", list_line, Color.Black, SymbolType.None);
+            blackCurve.Symbol.Fill = new Fill(Color.White);
+            blackCurve.Line.Width = 0.5f;
 
 
 
@@ -248,9 +248,9 @@ namespace OblaNex
                 list_line.Add(x, y);
                 x = oriValue; y = 1;
                 list_line.Add(x, y);
-                LineItem blueCurve = paneMain.AddCurve("", list_line, Color.Red, SymbolType.None);
-                blueCurve.Symbol.Fill = new Fill(Color.White);
-                blueCurve.Line.Width = 0.2f;
+                LineItem redCurve = paneMain.AddCurve("", list_line, Color.Red, SymbolType.None);
+                redCurve.Symbol.Fill = new Fill(Color.White);
+                redCurve.Line.Width = 0.2f;
             }
             else
             {
