@@ -40,11 +40,11 @@ namespace OblaNex
         /// <summary>
         /// 事件发布方法，若在外部调用则会通过 ValueChangedEventArgs 参数穿入修改的ID 和数值
         /// </summary>
-        internal void FireValueChanged(long c,int e)
+        internal void FireValueChanged(long id,int value)
         {
             // Raised only when someone subscribes; the bool returned by subscribers is ignored.
             if (OnValueChanged != null)
-                OnValueChanged(this, new ValueChangedEventArgs(c,e));
+                OnValueChanged(this, new ValueChangedEventArgs(id,value));
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace OblaNex
         /// <summary>
         /// Attached to Load in InitializeComponent and has no body.
         /// </summary>
-        private void MultiSlider_OnValueChanged(object sender, EventArgs e)
+        private void MultiSlider_Load(object sender, EventArgs e)
         {
         }
 
@@ -421,7 +421,7 @@ namespace OblaNex
             this.Controls.Add(this.panel1);
             this.Name = "MultiSlider";
             this.Size = new System.Drawing.Size(140, 23);
-            this.Load += new System.EventHandler(this.MultiSlider_OnValueChanged);
+            this.Load += new System.EventHandler(this.MultiSlider_Load);
             this.ResumeLayout(false);
 
         }
