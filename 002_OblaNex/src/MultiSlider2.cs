@@ -81,7 +81,7 @@ namespace OblaNex
         /// Set while the handler writes the other bars' values, so any PointerValueChanged raised
         /// by those writes returns at once instead of rescaling again.
         /// </summary>
-        bool m_temporaryToAdd;
+        bool m_updatingPointers;
         /// <summary>
         /// Bounds for every item value and for the sum. TotalMax matches the scale's MaxValue of 1.
         /// </summary>
@@ -93,7 +93,7 @@ namespace OblaNex
         /// <summary>
         /// Separator placed between an item's LabelText and its percentage in each caption.
         /// </summary>
-        private string  displayMode = "：";
+        private string  labelSeparator = "：";
         
         public MultiSlider2()
         {
@@ -203,10 +203,10 @@ namespace OblaNex
 
             // Fully transparent fill given to every caption's tick mark, so the captions show no
             // marker.
-            GradientFillColor colorvv = new GradientFillColor();
-            colorvv.BorderColor = System.Drawing.Color.Transparent;
-            colorvv.Color1 = System.Drawing.Color.Transparent;
-            colorvv.Color2 = System.Drawing.Color.Transparent;
+            GradientFillColor transparentFill = new GradientFillColor();
+            transparentFill.BorderColor = System.Drawing.Color.Transparent;
+            transparentFill.Color1 = System.Drawing.Color.Transparent;
+            transparentFill.Color2 = System.Drawing.Color.Transparent;
             
             this.gaugeControl.LinearScales[0].Labels.Layout.Font = new Font("黑体", m_textSize, FontStyle.Regular);
 
@@ -225,12 +225,12 @@ namespace OblaNex
                 cLabel.Value = 0.5;
                 // The "p" format shows the value as a percentage in the current culture, so 0.25
                 // appears as 25.00 % or similar.
-                cLabel.Text = m_sliders[i].LabelText + displayMode + m_sliders[i].Value.ToString("p");
+                cLabel.Text = m_sliders[i].LabelText + labelSeparator + m_sliders[i].Value.ToString("p");
                 cLabel.Tag = m_sliders[i].ID;
 
 
                 //刻度样式
-                cLabel.TickMark.Layout.FillColor = colorvv;
+                cLabel.TickMark.Layout.FillColor = transparentFill;
                 cLabel.TickMark.Layout.Length = 0.01F;  //设定刻度的长度占整个仪表半径的百分比。取值：0 ~ 1。
                 cLabel.TickMark.Layout.Placement = DevComponents.Instrumentation.DisplayPlacement.Near;
                 cLabel.TickMark.Layout.ScaleOffset = -0.765f;
@@ -269,7 +269,7 @@ namespace OblaNex
                 return;
             }
 
-            if (m_temporaryToAdd)
+            if (m_updatingPointers)
             {
                 return;
             }
@@ -350,10 +350,10 @@ namespace OblaNex
                 ptr = GetPointerById(m_sliders[i].ID);
                 if (ptr != null)
                 {
-                    m_temporaryToAdd = true;
+                    m_updatingPointers = true;
                     ptr.Value = m_sliders[i].Value;
                     SetItemLabel(m_sliders[i]);
-                    m_temporaryToAdd = false;
+                    m_updatingPointers = false;
                 }
             }
 
@@ -363,11 +363,11 @@ namespace OblaNex
 
         private void SetItemLabel(ZSliderItem2 item)
         {
-            foreach (GaugeCustomLabel var in this.gaugeControl.LinearScales[0].CustomLabels)
+            foreach (GaugeCustomLabel customLabel in this.gaugeControl.LinearScales[0].CustomLabels)
             {
-                if ((long)var.Tag == item.ID)
+                if ((long)customLabel.Tag == item.ID)
                 {
-                    var.Text = item.LabelText + displayMode + item.Value.ToString("p");
+                    customLabel.Text = item.LabelText + labelSeparator + item.Value.ToString("p");
                 }
             }
         }
