@@ -113,15 +113,15 @@ namespace OblaNex
 
             //每条线不同颜色，不同标记
             myPane.CurveList.Clear();
-            int x = 0, y = 0;
+            int symbolIndex = 0, colorIndex = 0;
             for (i = 0; i < lists.Count; i++)
             {
-                x = i % symbolTypes.Count;
+                symbolIndex = i % symbolTypes.Count;
                 // Symbols run forward and colours run backward. With 3 curves and 5 colours, curve
                 // 0 gets colour 2 and curve 2 gets colour 0.
-                y = (lists.Count - 1 - i) % colorList.Count;
+                colorIndex = (lists.Count - 1 - i) % colorList.Count;
                 LineItem curve = myPane.AddCurve(
-                    weightsToGoal[i].Text, lists[i], colorList[y], symbolTypes[x]);
+                    weightsToGoal[i].Text, lists[i], colorList[colorIndex], symbolTypes[symbolIndex]);
 
                 curve.Symbol.Fill = new Fill(Color.White);
                 curve.Line.Width = 2.0F;
@@ -135,7 +135,7 @@ namespace OblaNex
             float currentCoordinateX = 0.0F;
             float reviseValueForXAxis = -0.0f;
             float fontSize = 12.0f;
-            float reviseValueY = 0.06f; 
+            float goalLabelShiftX = 0.06f; 
             TextObj text = null;
             for (i = 0; i < loweridStrs.Count; i++)
             {
@@ -158,7 +158,7 @@ namespace OblaNex
             // column on the right edge. Subtracting 0.06 moves it to 0.94 so the left-aligned text
             // begins inside the chart.
             currentCoordinateX = startx + (1.0f / loweridStrs.Count) * i + reviseValueForXAxis;
-            currentCoordinateX -= reviseValueY;//介于两次统计间的名称标示
+            currentCoordinateX -= goalLabelShiftX;//介于两次统计间的名称标示
             text = new TextObj(OblaNexConsts.StatisticsNamePerformance, 
                 currentCoordinateX, coordinate, CoordType.ChartFraction,
                AlignH.Left, AlignV.Bottom);
@@ -220,13 +220,13 @@ namespace OblaNex
         /// <summary>
         /// 查找ShapeID相同的项，返回其索引，未找到返回-1
         /// </summary>
-        int SameID(long c, List<ResultItem> e)
+        int SameID(long shapeID, List<ResultItem> items)
         {
             // A linear scan that returns the first match, so with duplicate ShapeIDs only the
             // earliest entry is ever plotted.
-            for (int i = 0; i < e.Count; i++)
+            for (int i = 0; i < items.Count; i++)
             {
-                if (c == e[i].ShapeID)
+                if (shapeID == items[i].ShapeID)
                     return i;
             }
             return -1;
