@@ -5,7 +5,7 @@
  * column charts from the item count, and draws the selected tab's chart through RefreshChart,
  * _CreateChart and AddCHartSeries. Only the chart on the selected tab is built. Changing tabs,
  * toggling a menu item or choosing the redraw item rebuilds it from displayResults, using the
- * showSuggestValue and displayResultVal flags. Resizing repeats the sizing but does not redraw.
+ * sortByValue and displayResultVal flags. Resizing repeats the sizing but does not redraw.
  */
 using System;
 using System.Collections;
@@ -28,7 +28,7 @@ namespace OblaNex {
         /// Set by Results to the largest item Value, and 1.0 before that. It scales the BarColor
         /// alpha and sets the end of the bar chart's axis range.
         /// </summary>
-        double min;
+        double maxValue;
         string goalText;
         /// <summary>
         /// Holds the ResultCtrl instances this control owns; Clean and Dispose dispose them.
@@ -40,7 +40,7 @@ namespace OblaNex {
         /// Sort switch passed to RefreshChart. Results resets it to false, and the sort menu item
         /// sets it.
         /// </summary>
-        bool showSuggestValue = false;
+        bool sortByValue = false;
         /// <summary>
         /// Controls whether bar and column labels are drawn. It starts true, matching the menu item
         /// that starts checked.
@@ -80,8 +80,8 @@ namespace OblaNex {
         #region public member
         /// <summary>
         /// Stores the color. When results is set, each text control gets a background with alpha 30
-        /// + 70 × Value / min: with min 0.5, a Value of 0.25 gets alpha 65 and a Value of 0.5 gets
-        /// alpha 100.
+        /// + 70 × Value / maxValue: with maxValue 0.5, a Value of 0.25 gets alpha 65 and a Value of
+        /// 0.5 gets alpha 100.
         /// </summary>
         public Color BarColor {
             get {
@@ -91,7 +91,7 @@ namespace OblaNex {
                 this.barColor = value;
                 if (this.results != null) {
                     for (int i = 0; i < this.textCtrls.Count; i++) {
-                        ((ResultCtrl)this.textCtrls[i]).BarBkgnd = Color.FromArgb(30 + (int)(70d * ((ResultItem)this.results[i]).Value / this.min), this.barColor);
+                        ((ResultCtrl)this.textCtrls[i]).BarBkgnd = Color.FromArgb(30 + (int)(70d * ((ResultItem)this.results[i]).Value / this.maxValue), this.barColor);
                     }
                 }
             }
@@ -117,7 +117,7 @@ namespace OblaNex {
         /// </summary>
         public ResultViewCtrl() {
             this._language = System.Threading.Thread.CurrentThread.CurrentUICulture.Name.ToLower();
-            this.min = 1.0;
+            this.maxValue = 1.0;
             this.goalText = "";
             this.textCtrls = new ArrayList(9);
             // Palette that AddCHartSeries walks point by point. It holds 18 entries, so the list
@@ -188,12 +188,12 @@ namespace OblaNex {
         public ArrayList Results {
             set {
                 this.displayResults = new List<ResultItem>(value.Count);
-                // Keeps the largest Value: for 0.2, 0.5 and 0.3, min ends at 0.5.
-                this.min = ((ResultItem)value[0]).Value;
+                // Keeps the largest Value: for 0.2, 0.5 and 0.3, maxValue ends at 0.5.
+                this.maxValue = ((ResultItem)value[0]).Value;
                 for (int i = 0; i < value.Count; i++) {
                     this.displayResults.Add((ResultItem)value[i]);
-                    if (this.min < ((ResultItem)value[i]).Value) {
-                        this.min = ((ResultItem)value[i]).Value;
+                    if (this.maxValue < ((ResultItem)value[i]).Value) {
+                        this.maxValue = ((ResultItem)value[i]).Value;
                     }
                 }
                 // If every bar fits at 50 px, the bar chart fills its panel. Otherwise, for
@@ -222,7 +222,7 @@ namespace OblaNex {
                 // The sort flag is reset before drawing, so new data always starts unsorted; the
                 // menu's sort check is resynced the next time the menu opens.
                 this.Clean();
-                this.showSuggestValue = false;
+                this.sortByValue = false;
                 // Zoom is reset on all three charts, not only the one about to be redrawn.
                 this.chartCtrl1.ZoomFactorX = 1d;
                 this.chartCtrl1.ZoomFactorY = 1d;
@@ -230,7 +230,7 @@ namespace OblaNex {
                 this.chartCtrl2.ZoomFactorY = 1d;
                 this.chartCtrl3.ZoomFactorX = 1d;
                 this.chartCtrl3.ZoomFactorY = 1d;
-                this.RefreshChart(this.showSuggestValue);
+                this.RefreshChart(this.sortByValue);
             }
         }
         #endregion
@@ -303,9 +303,9 @@ namespace OblaNex {
         }
 
         /// <summary>
-        /// Rebuilds one chart from displayResults; blenddy becomes the series' SortPoints setting.
+        /// Rebuilds one chart from displayResults; sort becomes the series' SortPoints setting.
         /// </summary>
-        private void _CreateChart(ResultChartType chartType, bool blenddy) {
+        private void _CreateChart(ResultChartType chartType, bool sort) {
             ChartControl chartCtrl;
             switch (chartType) {
                 case ResultChartType.Bar:
@@ -353,7 +353,7 @@ namespace OblaNex {
             // with steps of 0.1. For a largest value of 0.5 that is 0 to 0.53.
             chartCtrl.PrimaryXAxis.RangeType = ChartAxisRangeType.Set;
             if (chartType == ResultChartType.Bar) {
-                chartCtrl.PrimaryXAxis.Range = new MinMaxInfo(0, this.min + 0.03, 0.1);
+                chartCtrl.PrimaryXAxis.Range = new MinMaxInfo(0, this.maxValue + 0.03, 0.1);
             }
             index1 = 0;
             vals.Clear();
@@ -366,16 +366,16 @@ namespace OblaNex {
                 case ResultChartType.Bar:
                     // index1 stays 0, so colors[0] is passed; AddCHartSeries colors each point
                     // from the palette itself.
-                    this.AddCHartSeries(chartCtrl, cates, vals, this.colors[index1], ChartSeriesType.Bar, blenddy);
+                    this.AddCHartSeries(chartCtrl, cates, vals, this.colors[index1], ChartSeriesType.Bar, sort);
                     break;
                 case ResultChartType.Column:
-                    this.AddCHartSeries(chartCtrl, cates, vals, this.colors[index1], ChartSeriesType.Column, blenddy);
+                    this.AddCHartSeries(chartCtrl, cates, vals, this.colors[index1], ChartSeriesType.Column, sort);
                     break;
                 case ResultChartType.Pie:
-                    this.AddCHartSeries(chartCtrl, cates, vals, this.colors[index1], ChartSeriesType.Pie, blenddy);
+                    this.AddCHartSeries(chartCtrl, cates, vals, this.colors[index1], ChartSeriesType.Pie, sort);
                     break;
                 default:
-                    this.AddCHartSeries(chartCtrl, cates, vals, this.colors[index1], ChartSeriesType.Bar, blenddy);
+                    this.AddCHartSeries(chartCtrl, cates, vals, this.colors[index1], ChartSeriesType.Bar, sort);
                     break;
             }
             chartCtrl.Redraw(true);
@@ -398,7 +398,7 @@ namespace OblaNex {
 		/// Builds one series with a point per item and adds it to c. cates and val must be the same
 		/// length and aligned by index.
 		/// </summary>
-		private void AddCHartSeries(ChartControl c, List<string> cates, List<double> val,Color color,ChartSeriesType type, bool blenddy) {
+		private void AddCHartSeries(ChartControl c, List<string> cates, List<double> val,Color color,ChartSeriesType type, bool sort) {
 		  ChartSeries series = new ChartSeries();
           for (int i = 0; i < val.Count; i++)
           {
@@ -491,7 +491,7 @@ namespace OblaNex {
           }
           // With true, points are ordered by Y value, smallest first; with false, they keep the
           // order of displayResults.
-          series.SortPoints = blenddy;
+          series.SortPoints = sort;
           series.SortOrder = ChartSeriesSortingOrder.Ascending;
           series.SortBy = ChartSeriesSortingType.Y;
 		  c.Series.Add(series);
@@ -511,7 +511,7 @@ namespace OblaNex {
             this.chartCtrl2.ZoomFactorY = 1.0;
             this.chartCtrl3.ZoomFactorX = 1.0;
             this.chartCtrl3.ZoomFactorY = 1.0;
-            this.RefreshChart(this.showSuggestValue);
+            this.RefreshChart(this.sortByValue);
         }
         /// <summary>
         /// When licType is 0, the reminder box comes first, and a true result from it ends the
@@ -563,15 +563,15 @@ namespace OblaNex {
         }
         /// <summary>
         /// CheckOnClick has already flipped Checked when Click fires, so Checked holds the new
-        /// state. It is copied into showSuggestValue and the current chart is redrawn.
+        /// state. It is copied into sortByValue and the current chart is redrawn.
         /// </summary>
         private void sortToolStripMenuItem_Click(object sender, EventArgs e) {
             if (this.sortToolStripMenuItem.Checked) {
-                this.showSuggestValue = true;
+                this.sortByValue = true;
             } else {
-                this.showSuggestValue = false;
+                this.sortByValue = false;
             }
-            this.RefreshChart(this.showSuggestValue);
+            this.RefreshChart(this.sortByValue);
         }
         /// <summary>
         /// Same pattern for value labels; the pie ignores displayResultVal, and its tab hides this
@@ -583,7 +583,7 @@ namespace OblaNex {
             } else {
                 this.displayResultVal = false;
             }
-            this.RefreshChart(this.showSuggestValue);
+            this.RefreshChart(this.sortByValue);
         }
         /// <summary>
         /// One menu serves all three charts, so its check marks are reloaded from the fields each
@@ -591,7 +591,7 @@ namespace OblaNex {
         /// hidden.
         /// </summary>
         private void contextMenuStrip1_Opening(object sender, System.ComponentModel.CancelEventArgs e) {
-            this.sortToolStripMenuItem.Checked = this.showSuggestValue;
+            this.sortToolStripMenuItem.Checked = this.sortByValue;
             if (this.tabControl1.SelectedTabIndex == 2) {
                 this.displayValueToolStripMenuItem.Visible = false;
                 this.refreshToolStripMenuItem.Visible = false;
@@ -606,7 +606,7 @@ namespace OblaNex {
         /// Rebuilds the current chart with the current flags, which also resets its zoom.
         /// </summary>
         private void refreshToolStripMenuItem_Click(object sender, EventArgs e) {
-            this.RefreshChart(this.showSuggestValue);
+            this.RefreshChart(this.sortByValue);
         }
 
         /// <summary>
