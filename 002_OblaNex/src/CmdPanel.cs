@@ -3,8 +3,8 @@
  * OnPaint builds rounded-rectangle paths with DrawArc and DrawArc2. Both write the shared
  * _graphPath, _oRR and corner-cursor fields, so each path must be drawn before the next call
  * replaces it. The colour on screen lives in _R, _G and _B. Mouse enter and leave set the fade
- * direction in _ct and start a timer. Each tick steps those channels toward the hover or idle
- * colour and repaints, and the timer stops once the target is reached.
+ * direction in _fadeDirection and start a timer. Each tick steps those channels toward the hover
+ * or idle colour and repaints, and the timer stops once the target is reached.
  */
 using System;
 using System.Drawing;
@@ -32,7 +32,7 @@ namespace OblaNex
 		private int _cx;
 		private int _cy;
 		private GraphicsPath _graphPath;
-		private int _ct;
+		private int _fadeDirection;
 		/// <summary>
 		/// Channels of the colour currently painted; the timer moves them between _BaseColor and
 		/// _BaseColorOn.
@@ -43,13 +43,13 @@ namespace OblaNex
 		private Color _BaseColor=Color.FromArgb(215,227,242);
 		private Color _BaseColorOn=Color.FromArgb(215,227,242);
 		/// <summary>
-		/// Largest step a channel moves per tick; _Flash, _FlashAdd and _FlashAdd1 hold the step
+		/// Largest step a channel moves per tick; _stepR, _stepG and _stepB hold the step
 		/// chosen for R, G and B.
 		/// </summary>
-		private int _He;
-		private int _Flash;
-		private int _FlashAdd;
-		private int _FlashAdd1;
+		private int _speed;
+		private int _stepR;
+		private int _stepG;
+		private int _stepB;
 		private int _al;
 		private int _Opacity;
 		private string _Caption="";
@@ -68,10 +68,10 @@ namespace OblaNex
 			_B=242;
 			_BaseColor=Color.FromArgb(215,227,242);
 			_BaseColorOn=Color.FromArgb(215,227,242);
-			_He=8;
-			_Flash=1;
-			_FlashAdd=1;
-			_FlashAdd1=1;
+			_speed=8;
+			_stepR=1;
+			_stepG=1;
+			_stepB=1;
 			_Opacity=255;
 			_Caption="";
 			_TimerColor=new Timer();
@@ -137,10 +137,10 @@ namespace OblaNex
         public int Speed
 		{
 			get {
-				return _He;
+				return _speed;
 			}
 			set {
-				_He = value;
+				_speed = value;
 			}
 		}
 
@@ -227,7 +227,7 @@ namespace OblaNex
 			Point point=PointToClient(Cursor.Position);
 			if (point.X>0|point.X<Width|point.Y>0|point.Y<Height)
 			{
-				_ct=0;
+				_fadeDirection=0;
 				_TimerColor.Start();
 			}
 			base.OnMouseEnter(e);
@@ -243,7 +243,7 @@ namespace OblaNex
 			// it has merely moved onto a child control.
 			if (point.X<0|point.X>=Width|point.Y<0|point.Y>=Height)
 			{
-				_ct=1;
+				_fadeDirection=1;
 				_TimerColor.Start();
 			}
 			base.OnMouseLeave(e);
@@ -312,58 +312,58 @@ namespace OblaNex
 		
 		private void TimerColor_Tick(object sender, EventArgs e)
 		{
-			if (_ct == 0)
+			if (_fadeDirection == 0)
 			{
-				// A channel within _He of its target moves by 1, otherwise by _He, so it never
-				// overshoots; for example 215 to 255 with _He 8 takes five steps of 8, while a gap
-				// of 13 takes one step of 8 and then five steps of 1.
-				if (Math.Abs(_BaseColorOn.R - _R) <= _He)
+				// A channel within _speed of its target moves by 1, otherwise by _speed, so it
+				// never overshoots; for example 215 to 255 with _speed 8 takes five steps of 8,
+				// while a gap of 13 takes one step of 8 and then five steps of 1.
+				if (Math.Abs(_BaseColorOn.R - _R) <= _speed)
 				{
-					_Flash = 1;
+					_stepR = 1;
 				}
 				else
 				{
-					_Flash = _He;
+					_stepR = _speed;
 				}
-				if (Math.Abs(_BaseColorOn.G - _G) <= _He)
+				if (Math.Abs(_BaseColorOn.G - _G) <= _speed)
 				{
-					_FlashAdd = 1;
-				}
-				else
-				{
-					_FlashAdd = _He;
-				}
-				if (Math.Abs(_BaseColorOn.B - _B) <= _He)
-				{
-					_FlashAdd1 = 1;
+					_stepG = 1;
 				}
 				else
 				{
-					_FlashAdd1 = _He;
+					_stepG = _speed;
+				}
+				if (Math.Abs(_BaseColorOn.B - _B) <= _speed)
+				{
+					_stepB = 1;
+				}
+				else
+				{
+					_stepB = _speed;
 				}
 				if (_BaseColorOn.R < _R)
 				{
-					_R -= _Flash;
+					_R -= _stepR;
 				}
 				else if (_BaseColorOn.R > _R)
 				{
-					_R += _Flash;
+					_R += _stepR;
 				}
 				if (_BaseColorOn.G < _G)
 				{
-					_G -= _FlashAdd;
+					_G -= _stepG;
 				}
 				else if (_BaseColorOn.G > _G)
 				{
-					_G += _FlashAdd;
+					_G += _stepG;
 				}
 				if (_BaseColorOn.B < _B)
 				{
-					_B -= _FlashAdd1;
+					_B -= _stepB;
 				}
 				else if (_BaseColorOn.B > _B)
 				{
-					_B += _FlashAdd1;
+					_B += _stepB;
 				}
 				// The painted colour only changes on Refresh, so the last step is painted before
 				// stopping.
@@ -377,57 +377,57 @@ namespace OblaNex
 					Refresh();
 				}
 			}
-			else if (_ct == 1)
+			else if (_fadeDirection == 1)
 			{
-				// Uses >= instead of <=, so a gap of exactly _He is covered in a single step
+				// Uses >= instead of <=, so a gap of exactly _speed is covered in a single step
 				// toward the idle colour.
-				if (Math.Abs(_BaseColor.R - _R) >= _He)
+				if (Math.Abs(_BaseColor.R - _R) >= _speed)
 				{
-					_Flash = _He;
+					_stepR = _speed;
 				}
 				else
 				{
-					_Flash = 1;
+					_stepR = 1;
 				}
-				if (Math.Abs(_BaseColor.G - _G) >= _He)
+				if (Math.Abs(_BaseColor.G - _G) >= _speed)
 				{
-					_FlashAdd = _He;
-				}
-				else
-				{
-					_FlashAdd = 1;
-				}
-				if (Math.Abs(_BaseColor.B - _B) >= _He)
-				{
-					_FlashAdd1 = _He;
+					_stepG = _speed;
 				}
 				else
 				{
-					_FlashAdd1 = 1;
+					_stepG = 1;
+				}
+				if (Math.Abs(_BaseColor.B - _B) >= _speed)
+				{
+					_stepB = _speed;
+				}
+				else
+				{
+					_stepB = 1;
 				}
 				if (_BaseColor.R < _R)
 				{
-					_R -= _Flash;
+					_R -= _stepR;
 				}
 				else if (_BaseColor.R > _R)
 				{
-					_R += _Flash;
+					_R += _stepR;
 				}
 				if (_BaseColor.G < _G)
 				{
-					_G -= _FlashAdd;
+					_G -= _stepG;
 				}
 				else if (_BaseColor.G > _G)
 				{
-					_G += _FlashAdd;
+					_G += _stepG;
 				}
 				if (_BaseColor.B < _B)
 				{
-					_B -= _FlashAdd1;
+					_B -= _stepB;
 				}
 				else if (_BaseColor.B > _B)
 				{
-					_B += _FlashAdd1;
+					_B += _stepB;
 				}
 				if (_BaseColor.ToArgb() == Color.FromArgb(_R, _G, _B).ToArgb())
 				{
