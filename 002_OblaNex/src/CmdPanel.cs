@@ -1,7 +1,7 @@
 /*
  * Draws a panel as a rounded, glossy button with a centred caption, and fades its colour on hover.
  * OnPaint builds rounded-rectangle paths with DrawArc and DrawArc2. Both write the shared
- * _graphPath, _oRR and corner-cursor fields, so each path must be drawn before the next call
+ * _graphPath, _inset and corner-cursor fields, so each path must be drawn before the next call
  * replaces it. The colour on screen lives in _R, _G and _B. Mouse enter and leave set the fade
  * direction in _fadeDirection and start a timer. Each tick steps those channels toward the hover
  * or idle colour and repaints, and the timer stops once the target is reached.
@@ -20,15 +20,15 @@ namespace OblaNex
 		private int _width;
 		private int _height;
 		/// <summary>
-		/// Diameter of each corner arc; _nRR is the sweep of each arc in degrees and _al its start
-		/// angle.
+		/// Diameter of each corner arc; _arcSweep is the sweep of each arc in degrees and _arcAngle
+		/// its start angle.
 		/// </summary>
-		private int _RR;
+		private int _arcSize;
 		/// <summary>
 		/// Inset of the outline in pixels; OnPaint resets it and each DrawArc call grows it by one.
 		/// </summary>
-		private int _oRR;
-		private int _nRR;
+		private int _inset;
+		private int _arcSweep;
 		private int _cx;
 		private int _cy;
 		private GraphicsPath _graphPath;
@@ -50,7 +50,7 @@ namespace OblaNex
 		private int _stepR;
 		private int _stepG;
 		private int _stepB;
-		private int _al;
+		private int _arcAngle;
 		private int _Opacity;
 		private string _Caption="";
 		private Timer _TimerColor;
@@ -59,10 +59,10 @@ namespace OblaNex
         /// CmdPanel 构造函数.
         /// </summary>
         public CmdPanel() : base(){
-			_RR=2;
-			_al=180;
-			_nRR=90;
-			_oRR=-1;
+			_arcSize=2;
+			_arcAngle=180;
+			_arcSweep=90;
+			_inset=-1;
 			_R=215;
 			_G=227;
 			_B=242;
@@ -185,10 +185,10 @@ namespace OblaNex
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
 			_cx=_x;
 			_cy=_y;
-			_al=180;
+			_arcAngle=180;
 			// DrawArc adds one before building, so the three outlines below are inset by 1, 2 and
 			// 3 pixels, and the fills use an inset of 3.
-			_oRR=0;
+			_inset=0;
 			DrawArc();
 			e.Graphics.DrawPath(pen,_graphPath);
 			DrawArc();
@@ -256,58 +256,58 @@ namespace OblaNex
 		{
 			_cx=_x;
 			_cy=_y;
-			_al=180;
-			_oRR++;
+			_arcAngle=180;
+			_inset++;
 			if (_graphPath!=null) _graphPath.Dispose();
 			_graphPath=new GraphicsPath();
 			// Arcs run clockwise from the top-left corner at start angles 180, 270, 360, 450 and
 			// 540; the fifth repeats the first corner and closes the outline.
-			_graphPath.AddArc(_cx+_oRR, _cy+_oRR, _RR, _RR, _al, _nRR);
+			_graphPath.AddArc(_cx+_inset, _cy+_inset, _arcSize, _arcSize, _arcAngle, _arcSweep);
 
-            _al += 90;
+            _arcAngle += 90;
             _cx += _width;
-			_graphPath.AddArc(_cx-_oRR, _cy+_oRR, _RR, _RR, _al, _nRR);
+			_graphPath.AddArc(_cx-_inset, _cy+_inset, _arcSize, _arcSize, _arcAngle, _arcSweep);
 
-            _al += 90;
+            _arcAngle += 90;
             _cy += _height;
-			_graphPath.AddArc(_cx-_oRR, _cy-_oRR, _RR, _RR, _al, _nRR);
+			_graphPath.AddArc(_cx-_inset, _cy-_inset, _arcSize, _arcSize, _arcAngle, _arcSweep);
 
-            _al += 90;
+            _arcAngle += 90;
             _cx -= _width;
-			_graphPath.AddArc(_cx+_oRR, _cy-_oRR, _RR, _RR, _al, _nRR);
+			_graphPath.AddArc(_cx+_inset, _cy-_inset, _arcSize, _arcSize, _arcAngle, _arcSweep);
 
-            _al += 90;
+            _arcAngle += 90;
             _cy -= _height;
-			_graphPath.AddArc(_cx+_oRR, _cy+_oRR, _RR, _RR, _al, _nRR);
+			_graphPath.AddArc(_cx+_inset, _cy+_inset, _arcSize, _arcSize, _arcAngle, _arcSweep);
 		}
 
         /// <summary>
         /// 画偏移圆角.
         /// </summary>
-        public void DrawArc2(int OF_Y, int SW_Y)
+        public void DrawArc2(int offsetY, int bandHeight)
         {
             _cx = _x;
-            _cy = _y + OF_Y;
-            _al = 180;
+            _cy = _y + offsetY;
+            _arcAngle = 180;
             if (_graphPath != null) _graphPath.Dispose();
             _graphPath = new GraphicsPath();
-            _graphPath.AddArc(_cx + _oRR, _cy + _oRR, _RR, _RR, _al, _nRR);
+            _graphPath.AddArc(_cx + _inset, _cy + _inset, _arcSize, _arcSize, _arcAngle, _arcSweep);
 
-            _al += 90;
+            _arcAngle += 90;
             _cx += _width;
-            _graphPath.AddArc(_cx - _oRR, _cy + _oRR, _RR, _RR, _al, _nRR);
+            _graphPath.AddArc(_cx - _inset, _cy + _inset, _arcSize, _arcSize, _arcAngle, _arcSweep);
 
-            _al += 90;
-            _cy += SW_Y;
-            _graphPath.AddArc(_cx - _oRR, _cy - _oRR, _RR, _RR, _al, _nRR);
+            _arcAngle += 90;
+            _cy += bandHeight;
+            _graphPath.AddArc(_cx - _inset, _cy - _inset, _arcSize, _arcSize, _arcAngle, _arcSweep);
 
-            _al += 90;
+            _arcAngle += 90;
             _cx -= _width;
-            _graphPath.AddArc(_cx + _oRR, _cy - _oRR, _RR, _RR, _al, _nRR);
+            _graphPath.AddArc(_cx + _inset, _cy - _inset, _arcSize, _arcSize, _arcAngle, _arcSweep);
 
-            _al += 90;
-            _cy -= SW_Y;
-            _graphPath.AddArc(_cx + _oRR, _cy + _oRR, _RR, _RR, _al, _nRR);
+            _arcAngle += 90;
+            _cy -= bandHeight;
+            _graphPath.AddArc(_cx + _inset, _cy + _inset, _arcSize, _arcSize, _arcAngle, _arcSweep);
         }
 		
 		private void TimerColor_Tick(object sender, EventArgs e)
