@@ -75,10 +75,10 @@ namespace FuzzyComprehensiveEvaluation.Model
                     List<TextValuePair> wm = new List<TextValuePair>(count3);
                     for (int jj = 0; jj < count3; jj++)
                     {
-                        object oo = node3.ChildNodes[jj];
-                        long fid = Convert.ToInt64(((XmlNode)oo).Attributes["itemid"].Value.Trim());
-                        string fname = ((XmlNode)oo).Attributes["name"].Value.Trim();
-                        double fvalue = Convert.ToDouble(((XmlNode)oo).Attributes["weight"].Value.Trim());
+                        XmlNode itemNode = node3.ChildNodes[jj];
+                        long fid = Convert.ToInt64(itemNode.Attributes["itemid"].Value.Trim());
+                        string fname = itemNode.Attributes["name"].Value.Trim();
+                        double fvalue = Convert.ToDouble(itemNode.Attributes["weight"].Value.Trim());
                         TextValuePair fct = new TextValuePair(fid, fname, fvalue);
                         wm.Add(fct);
                     }
