@@ -258,9 +258,6 @@ namespace FuzzyComprehensiveEvaluation.Model
         //计算测评结果
         public List<FCEResult> CalcFCE()
         {
-            int ndim = this.vectors.Count;
-            int nlv = this.lvs.Count;
-
             if (this.testees.Count <= 0)
             {
                 return null;
