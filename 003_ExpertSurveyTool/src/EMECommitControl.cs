@@ -101,7 +101,7 @@ namespace ExpertSurveyTool
                 return;
             }
 
-            string temp = Path.GetTempPath() + "ES_" + tbName.Text + ".es";
+            string zipFilePathName = Path.GetTempPath() + "ES_" + tbName.Text + ".es";
             if (!ahpctrl.Save(tbName.Text.Trim(), "", ""))
             {
                 MessageBoxEx.Show(this, "数据提交失败！\n由于文件系统错误，保存数据失败！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -110,7 +110,7 @@ namespace ExpertSurveyTool
             }
             try
             {
-                Common.Zip.CreateZipFile(new string[] { filePathName }, temp);
+                Common.Zip.CreateZipFile(new string[] { filePathName }, zipFilePathName);
             }
             catch (Exception)
             {
@@ -122,7 +122,7 @@ namespace ExpertSurveyTool
 
             try
             {
-                SendMail(lbSendtoEmail.Text.Trim(), Consts.EWEmailAddress, tbName.Text.Trim(), lbSubject.Text.Trim(), tbMailBody.Text.Trim(), temp, Consts.EWLogin, Consts.EWPwd);
+                SendMail(lbSendtoEmail.Text.Trim(), Consts.EWEmailAddress, tbName.Text.Trim(), lbSubject.Text.Trim(), tbMailBody.Text.Trim(), zipFilePathName, Consts.EWLogin, Consts.EWPwd);
                 MessageBoxEx.Show(this, "数据已发送！", "信息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 isOK = true;
             }
@@ -144,13 +144,13 @@ namespace ExpertSurveyTool
             mail.IsBodyHtml = true;
             mail.BodyEncoding = System.Text.Encoding.UTF8;  //邮件内容编码  
 
-            System.Net.Mail.Attachment d = new System.Net.Mail.Attachment(attachmentFilePathName);//添加附件
-            d.Name = Path.GetFileName(attachmentFilePathName);
-            d.NameEncoding = System.Text.Encoding.UTF8;
-            d.TransferEncoding = System.Net.Mime.TransferEncoding.Base64;
-            d.ContentDisposition.Inline = true;
-            d.ContentDisposition.DispositionType = "inline";
-            mail.Attachments.Add(d);
+            System.Net.Mail.Attachment attachment = new System.Net.Mail.Attachment(attachmentFilePathName);//添加附件
+            attachment.Name = Path.GetFileName(attachmentFilePathName);
+            attachment.NameEncoding = System.Text.Encoding.UTF8;
+            attachment.TransferEncoding = System.Net.Mime.TransferEncoding.Base64;
+            attachment.ContentDisposition.Inline = true;
+            attachment.ContentDisposition.DispositionType = "inline";
+            mail.Attachments.Add(attachment);
 
             System.Net.Mail.SmtpClient smtpclient = new System.Net.Mail.SmtpClient();
 
