@@ -73,131 +73,131 @@ namespace OblaNex
             resources.ApplyResources(this.lbl4, "lbl4");
             this.lbl4.ForeColor = System.Drawing.Color.Blue;
             this.lbl4.Name = "lbl4";
-            this.lbl4.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.lbl4.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // label3
             // 
             resources.ApplyResources(this.label3, "label3");
             this.label3.Name = "label3";
-            this.label3.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.label3.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // label5
             // 
             resources.ApplyResources(this.label5, "label5");
             this.label5.Name = "label5";
-            this.label5.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.label5.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // lbl5
             // 
             resources.ApplyResources(this.lbl5, "lbl5");
             this.lbl5.ForeColor = System.Drawing.Color.Red;
             this.lbl5.Name = "lbl5";
-            this.lbl5.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.lbl5.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // label4
             // 
             resources.ApplyResources(this.label4, "label4");
             this.label4.ForeColor = System.Drawing.Color.Firebrick;
             this.label4.Name = "label4";
-            this.label4.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.label4.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // label6
             // 
             resources.ApplyResources(this.label6, "label6");
             this.label6.ForeColor = System.Drawing.Color.PaleVioletRed;
             this.label6.Name = "label6";
-            this.label6.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.label6.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // lbl6
             // 
             resources.ApplyResources(this.lbl6, "lbl6");
             this.lbl6.ForeColor = System.Drawing.Color.MediumPurple;
             this.lbl6.Name = "lbl6";
-            this.lbl6.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.lbl6.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // label15
             // 
             resources.ApplyResources(this.label15, "label15");
             this.label15.ForeColor = System.Drawing.Color.Firebrick;
             this.label15.Name = "label15";
-            this.label15.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.label15.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // Scale9
             // 
             resources.ApplyResources(this.Scale9, "Scale9");
             this.Scale9.ForeColor = System.Drawing.Color.Red;
             this.Scale9.Name = "Scale9";
-            this.Scale9.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.Scale9.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // backgroundPl9
             // 
             this.backgroundPl9.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.backgroundPl9, "backgroundPl9");
             this.backgroundPl9.Name = "backgroundPl9";
-            this.backgroundPl9.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.backgroundPl9.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // backgroundPl8
             // 
             this.backgroundPl8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.backgroundPl8, "backgroundPl8");
             this.backgroundPl8.Name = "backgroundPl8";
-            this.backgroundPl8.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.backgroundPl8.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // backgroundPl7
             // 
             this.backgroundPl7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.backgroundPl7, "backgroundPl7");
             this.backgroundPl7.Name = "backgroundPl7";
-            this.backgroundPl7.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.backgroundPl7.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // BackgroundPl6
             // 
             this.BackgroundPl6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.BackgroundPl6, "BackgroundPl6");
             this.BackgroundPl6.Name = "BackgroundPl6";
-            this.BackgroundPl6.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.BackgroundPl6.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // BackgroundPl5
             // 
             this.BackgroundPl5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.BackgroundPl5, "BackgroundPl5");
             this.BackgroundPl5.Name = "BackgroundPl5";
-            this.BackgroundPl5.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.BackgroundPl5.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // BackgroundPl4
             // 
             this.BackgroundPl4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.BackgroundPl4, "BackgroundPl4");
             this.BackgroundPl4.Name = "BackgroundPl4";
-            this.BackgroundPl4.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.BackgroundPl4.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // BackgroundPl3
             // 
             this.BackgroundPl3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.BackgroundPl3, "BackgroundPl3");
             this.BackgroundPl3.Name = "BackgroundPl3";
-            this.BackgroundPl3.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.BackgroundPl3.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // BackgroundPl2
             // 
             this.BackgroundPl2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             resources.ApplyResources(this.BackgroundPl2, "BackgroundPl2");
             this.BackgroundPl2.Name = "BackgroundPl2";
-            this.BackgroundPl2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.BackgroundPl2.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // label20
             // 
             resources.ApplyResources(this.label20, "label20");
             this.label20.ForeColor = System.Drawing.Color.PaleVioletRed;
             this.label20.Name = "label20";
-            this.label20.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.label20.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // Scale1
             // 
             resources.ApplyResources(this.Scale1, "Scale1");
             this.Scale1.ForeColor = System.Drawing.Color.MediumPurple;
             this.Scale1.Name = "Scale1";
-            this.Scale1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.Scale1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             // 
             // backgroundPl1
             // 
@@ -290,7 +290,7 @@ namespace OblaNex
             this.swCtrl.upperTrackerBorderColor = System.Drawing.Color.Black;
             this.swCtrl.UpperTrackerValue = 16;
             this.swCtrl.Value = 8;
-            this.swCtrl.ValueChanged += new GradientControlsX.ColorTrackBarX.ValueChangedEventHandler(this.swCtrl1_ValueChanged);
+            this.swCtrl.ValueChanged += new GradientControlsX.ColorTrackBarX.ValueChangedEventHandler(this.swCtrl_ValueChanged);
             this.swCtrl.KeyUp += new System.Windows.Forms.KeyEventHandler(this.swCtrl_KeyUp);
             // 
             // CompareScaleFuzzyCtrl
@@ -334,7 +334,7 @@ namespace OblaNex
             this.Load += new System.EventHandler(this.CompareScaleFuzzyCtrl_Load);
             this.EnabledChanged += new System.EventHandler(this.CompareScaleFuzzyCtrl_EnabledChanged);
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.swCtrl_KeyUp);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.btnUnknowScale1_Click);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.scale_MouseUp);
             this.ResumeLayout(false);
             this.PerformLayout();
 

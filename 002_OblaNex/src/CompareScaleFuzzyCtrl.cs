@@ -463,7 +463,7 @@ namespace OblaNex
                 valueChanged(this, new ValueChangedEventArgs(value, isGlide));
         }
 
-        private void btnUnknowScale1_Click(object sender, MouseEventArgs e)
+        private void scale_MouseUp(object sender, MouseEventArgs e)
         {
             int scale;
             // Mouse-ups on the scale labels, the panels and the control itself come here. Only the
@@ -506,7 +506,7 @@ namespace OblaNex
             OnValueChange(value, false);
         }
 
-        private void swCtrl1_ValueChanged(object sender, EventArgs e)
+        private void swCtrl_ValueChanged(object sender, EventArgs e)
         {
             Size normalSize, selectedSize;
             Font normalFont, selectedFont;
