@@ -148,7 +148,7 @@ namespace OblaNex
         /// Save the last index under the mouse,
         /// so the list is only repainted when it changes.
         /// </summary>
-        private int lastSelectedIndex = -1;
+        private int lastMouseIndex = -1;
 
         /// <summary>
         /// Save the current mouse index.
@@ -261,7 +261,7 @@ namespace OblaNex
             // draw handler, so the repaint shows no highlighted rows.
             this.rcdLabel.Text = "0";
             mouseIndex = -1;
-            this.lastSelectedIndex = -1;
+            this.lastMouseIndex = -1;
             this.myListBox.Invalidate();
         }
         #endregion
@@ -281,12 +281,12 @@ namespace OblaNex
             this.mouseIndex = index;
             // Skipping unchanged indexes avoids repainting the whole list on every small pointer
             // move within one row.
-            if(this.mouseIndex == this.lastSelectedIndex)
+            if(this.mouseIndex == this.lastMouseIndex)
             {
                 return;
             }
 
-            this.lastSelectedIndex = this.mouseIndex;
+            this.lastMouseIndex = this.mouseIndex;
             // The counter is the zero-based index plus one. For example, with the pointer over row
             // 2 it reads "3", because rows 0 to 2 would be applied; off the rows it reads "0".
             this.rcdLabel.Text = (this.mouseIndex + 1).ToString();
@@ -303,7 +303,7 @@ namespace OblaNex
              // Hover state is cleared before the host is notified, so the list starts
              // unhighlighted the next time it is shown.
              this.mouseIndex = -1;
-             this.lastSelectedIndex = -1;
+             this.lastMouseIndex = -1;
              // The reported position is the list box's SelectedIndex, not mouseIndex.
              this.FireSelectedChangedEvent(this.myListBox.SelectedIndex);
          }
