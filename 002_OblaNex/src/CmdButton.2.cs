@@ -22,10 +22,10 @@ namespace OblaNex
         private Timer timer = new Timer();
         /// <summary>
         /// Image slots behind img_on, img_click and img_back; fades use img_online and
-        /// img_background, and presses use img_leave.
+        /// img_background, and presses use img_pressed.
         /// </summary>
         private Image img_online;
-        private Image img_leave;
+        private Image img_pressed;
         private Image img_background;
         private Image image;
         private Image img_backup;
@@ -82,11 +82,11 @@ namespace OblaNex
         {
             get
             {
-                return img_leave;
+                return img_pressed;
             }
             set
             {
-                img_leave=value;
+                img_pressed=value;
             }
         }
 
@@ -258,7 +258,7 @@ namespace OblaNex
         protected override void OnMouseDown(MouseEventArgs mevent)
         { 
             // The pressed image appears immediately, with no fade.
-            this.BackgroundImage=img_leave;
+            this.BackgroundImage=img_pressed;
             base.OnMouseDown(mevent);
         }
 

@@ -23,10 +23,10 @@ namespace OblaNex
         private Timer timer = new Timer();
         /// <summary>
         /// Backing stores for the hover, pressed and left background images; PaintBackground reads
-        /// img_online and img_background, and the mouse-down handler reads img_leave.
+        /// img_online and img_background, and the mouse-down handler reads img_pressed.
         /// </summary>
         private Image img_online;
-        private Image img_leave;
+        private Image img_pressed;
         private Image img_background;
         private Image image;
         private Image img_backup;
@@ -83,11 +83,11 @@ namespace OblaNex
         {
             get
             {
-                return img_leave;
+                return img_pressed;
             }
             set
             {
-                img_leave=value;
+                img_pressed=value;
             }
         }
 
@@ -265,7 +265,7 @@ namespace OblaNex
         { 
             // Shows the pressed image directly; if a fade is still running, its next tick replaces
             // this background.
-            this.BackgroundImage=img_leave;
+            this.BackgroundImage=img_pressed;
             base.OnMouseDown(mevent);
         }
 
