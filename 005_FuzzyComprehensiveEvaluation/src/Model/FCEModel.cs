@@ -348,7 +348,7 @@ namespace FuzzyComprehensiveEvaluation.Model
                     Score s = expertScoreList[k].Scores[j];
 
                     //当前备选方案已评估,计数
-                    if (!IsNotming(s))
+                    if (!IsNothing(s))
                     {
                         M[j]++;
                     }
@@ -396,7 +396,7 @@ namespace FuzzyComprehensiveEvaluation.Model
         /// </summary>
         /// <param name="score"></param>
         /// <returns></returns>
-        private bool IsNotming(Score score)
+        private bool IsNothing(Score score)
         {
             bool[] b = score.Term;
             for (int i = 0; i < score.Term.Length; i++)
@@ -475,7 +475,7 @@ namespace FuzzyComprehensiveEvaluation.Model
                 foreach (Score score in expertScore.Scores)
                 {
                     //当前备选方案已评估,计数
-                    if (!IsNotming(score))
+                    if (!IsNothing(score))
                     {
                         M[index]++;
                     }
