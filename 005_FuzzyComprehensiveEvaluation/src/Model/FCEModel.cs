@@ -325,12 +325,12 @@ namespace FuzzyComprehensiveEvaluation.Model
             Evaluation e = null;//评价对象
             double[][] evaM; //综合评价矩阵
 
-            int[] M = new int[testee.ExaminerScores[0].Scores.Length];
+            int[] scorerCounts = new int[testee.ExaminerScores[0].Scores.Length];
 
-            //初始化M数组
-            for (int i = 0; i < M.Length; i++)
+            //初始化scorerCounts数组
+            for (int i = 0; i < scorerCounts.Length; i++)
             {
-                M[i] = 0;
+                scorerCounts[i] = 0;
             }
 
             /***计算出综合评价矩阵***/
@@ -350,7 +350,7 @@ namespace FuzzyComprehensiveEvaluation.Model
                     //当前备选方案已评估,计数
                     if (!IsNothing(s))
                     {
-                        M[j]++;
+                        scorerCounts[j]++;
                     }
                     e.AddTerm(s.Term);
                 }
@@ -358,7 +358,7 @@ namespace FuzzyComprehensiveEvaluation.Model
                 eve.AddEva(e);
             }
 
-            evaM = eve.CalcEvaMatrix(M);
+            evaM = eve.CalcEvaMatrix(scorerCounts);
 
             //权重
             weight = new double[this.vectors.Count];
@@ -455,12 +455,12 @@ namespace FuzzyComprehensiveEvaluation.Model
 
             /***计算出综合评价矩阵***/
 
-            int[] M = new int[testee.ExaminerScores[0].Scores.Length];
+            int[] scorerCounts = new int[testee.ExaminerScores[0].Scores.Length];
 
-            //初始化M数组
-            for (int i = 0; i < M.Length; i++)
+            //初始化scorerCounts数组
+            for (int i = 0; i < scorerCounts.Length; i++)
             {
-                M[i] = 0;
+                scorerCounts[i] = 0;
             }
 
             //部分专家/全部专家
@@ -477,7 +477,7 @@ namespace FuzzyComprehensiveEvaluation.Model
                     //当前备选方案已评估,计数
                     if (!IsNothing(score))
                     {
-                        M[index]++;
+                        scorerCounts[index]++;
                     }
                     e.AddTerm(score.Term);
                     index++;
@@ -486,7 +486,7 @@ namespace FuzzyComprehensiveEvaluation.Model
                 eve.AddEva(e);
             }
 
-            evaM = eve.CalcEvaMatrix(M);
+            evaM = eve.CalcEvaMatrix(scorerCounts);
 
             //评价等级值
             weight = new double[this.lvs.Count];
