@@ -395,10 +395,10 @@ namespace OblaNex {
             chartCtrl.Redraw(true);
         }
 		/// <summary>
-		/// Builds one series with a point per item and adds it to c. cates and val must be the same
-		/// length and aligned by index.
+		/// Builds one series with a point per item and adds it to chartCtrl. cates and val must be the
+		/// same length and aligned by index.
 		/// </summary>
-		private void AddCHartSeries(ChartControl c, List<string> cates, List<double> val,Color color,ChartSeriesType type, bool sort) {
+		private void AddCHartSeries(ChartControl chartCtrl, List<string> cates, List<double> val,Color color,ChartSeriesType type, bool sort) {
 		  ChartSeries series = new ChartSeries();
           for (int i = 0; i < val.Count; i++)
           {
@@ -464,13 +464,13 @@ namespace OblaNex {
           if (type == ChartSeriesType.Bar)
           {
               series.Style.DisplayText = this.displayResultVal;
-              c.Legend.Visible = false;
+              chartCtrl.Legend.Visible = false;
               series.Style.Border.Color = Color.Transparent;
           }
           else if (type == ChartSeriesType.Column)
           {
               series.Style.DisplayText = this.displayResultVal;
-              c.Legend.Visible = false;
+              chartCtrl.Legend.Visible = false;
               series.Style.Border.Color = Color.Transparent;
           }
           else if (type == ChartSeriesType.Pie)
@@ -480,13 +480,13 @@ namespace OblaNex {
               series.ConfigItems.PieItem.LabelStyle = ChartAccumulationLabelStyle.OutsideInColumn;
               series.OptimizePiePointPositions = true;
               series.Style.DisplayText = true;
-              c.Legend.Visible = false;
+              chartCtrl.Legend.Visible = false;
               series.Style.Border.Color = Color.Transparent;
           }
           else
           {
               series.Style.DisplayText = this.displayResultVal;
-              c.Legend.Visible = false;
+              chartCtrl.Legend.Visible = false;
               series.Style.Border.Color = Color.Transparent;
           }
           // With true, points are ordered by Y value, smallest first; with false, they keep the
@@ -494,7 +494,7 @@ namespace OblaNex {
           series.SortPoints = sort;
           series.SortOrder = ChartSeriesSortingOrder.Ascending;
           series.SortBy = ChartSeriesSortingType.Y;
-		  c.Series.Add(series);
+		  chartCtrl.Series.Add(series);
 		}
 
         #endregion
