@@ -32,9 +32,9 @@ namespace FuzzyComprehensiveEvaluation
         /// <returns>评价矩阵</returns>
         public double[][] CalcEvaMatrix(int[] scoreNumberOfEachItem = null)
         {
-            //树的size
-            long treeSize = mEvaData.Count;
-            if (treeSize <= 0)
+            //评价个数
+            long evaCount = mEvaData.Count;
+            if (evaCount <= 0)
                 return null;
 
             //项目个数
@@ -51,7 +51,7 @@ namespace FuzzyComprehensiveEvaluation
             {
                 for(var j = 0; j < levelNumber; j++)
                 {
-                    for(var k = 0; k < treeSize; k++)
+                    for(var k = 0; k < evaCount; k++)
                     {
                        //若打了分，则打分次数+1
                        if(mEvaData[k].Terms[i][j] == true)
@@ -101,13 +101,13 @@ namespace FuzzyComprehensiveEvaluation
                 return null;
 
             //评价矩阵的列数
-            int termCount = evaMatrix[0].Length;
+            int columnCount = evaMatrix[0].Length;
 
             //初始化综合评价向量为0
-            double[] vector = new double[termCount];
+            double[] vector = new double[columnCount];
 
             //遍历每一项,weight[i]的加权累加
-            for(var j = 0; j < termCount; j++)
+            for(var j = 0; j < columnCount; j++)
             {
                 double tmp = 0;
                 for(var i = 0; i < weights.Length; i++)
