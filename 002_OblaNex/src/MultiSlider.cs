@@ -214,8 +214,8 @@ namespace OblaNex
         /// <param name="text">需要构建的子滑块标签</param>
         public void AddSilderItem(long id,int val,string text)
         {
-            ZSilderItem temp = new ZSilderItem(id, val, text);
-            silderItems.Add(temp);
+            ZSilderItem item = new ZSilderItem(id, val, text);
+            silderItems.Add(item);
         }
 
         /// <summary>
@@ -244,26 +244,26 @@ namespace OblaNex
                 throw new Exception("子项数量与子滑块数量不一致，请检查子项设置");
 
             int x;
-            ZSilder temp = null;
+            ZSilder silderCtrl = null;
             for (x = 0; x < number; x++)
             {
-                temp = new ZSilder();
-                panel1.Controls.Add(temp);
-                temp.Size = new System.Drawing.Size(360, 24);
-                temp.ID = silderItems[x].ID;
-                temp.LabelText = silderItems[x].LabelText.Trim();
+                silderCtrl = new ZSilder();
+                panel1.Controls.Add(silderCtrl);
+                silderCtrl.Size = new System.Drawing.Size(360, 24);
+                silderCtrl.ID = silderItems[x].ID;
+                silderCtrl.LabelText = silderItems[x].LabelText.Trim();
                 // Rows are stacked 27 pixels apart: row 0 at y=0, row 1 at y=27, row 2 at y=54.
-                temp.Location = new System.Drawing.Point(0, (temp.Height + 3) * x);
-                temp.MaxSilderValue = max;
-                temp.MinSilderValue = min;
-                temp.Name = "ZSilder" + x.ToString();
-                temp.SilderStep = step;
-                temp.TabIndex = 100 + x;
-                temp.Value = silderItems[x].Value;
-                silderCtrls.Add(temp);
+                silderCtrl.Location = new System.Drawing.Point(0, (silderCtrl.Height + 3) * x);
+                silderCtrl.MaxSilderValue = max;
+                silderCtrl.MinSilderValue = min;
+                silderCtrl.Name = "ZSilder" + x.ToString();
+                silderCtrl.SilderStep = step;
+                silderCtrl.TabIndex = 100 + x;
+                silderCtrl.Value = silderItems[x].Value;
+                silderCtrls.Add(silderCtrl);
                 // Subscribed after Value is set, so the initial assignment is not passed to the
                 // change handler through this subscription.
-                temp.OnValueChanged += new ZSilder.ValueChanged(silder_OnValueChanged);
+                silderCtrl.OnValueChanged += new ZSilder.ValueChanged(silder_OnValueChanged);
             }
 
             //计算值的总和
@@ -332,11 +332,11 @@ namespace OblaNex
 
             for (j = 0; j < silderItems.Count; j++)
             {
-                ZSilderItem temp = silderItems[j];
-                if (temp.ID == e.ID)
+                ZSilderItem item = silderItems[j];
+                if (item.ID == e.ID)
                 {
                     // The moved item takes the new value as reported, with no snapping.
-                    temp.Value = e.Value;
+                    item.Value = e.Value;
                     continue;
                 }
                 // If every other item is at the minimum, their current values give no useful
@@ -345,24 +345,24 @@ namespace OblaNex
                 // gain 25000 and 75000. The cast to int truncates, so the total can drift by a few
                 // units.
                 if (othersAtMin)
-                    temp.Value += (int)(differ * ((double)temp.OriValue / (double)sumOfOri));
+                    item.Value += (int)(differ * ((double)item.OriValue / (double)sumOfOri));
                 else
-                    temp.Value += (int)(differ * ((double)temp.Value / (double)sumOfValue));
+                    item.Value += (int)(differ * ((double)item.Value / (double)sumOfValue));
 
                 // Values within 100 of either limit snap to that limit. For example, 999950
                 // becomes maxOfSilder and 80 becomes minOfSilder when the minimum is 0. This can
                 // also move the total off max minus min.
-                if (temp.Value > (maxOfSilder - 100))
+                if (item.Value > (maxOfSilder - 100))
                 {
-                    temp.Value = maxOfSilder;
+                    item.Value = maxOfSilder;
                 }
-                if (temp.Value < minOfSilder + 100)
+                if (item.Value < minOfSilder + 100)
                 {
-                    temp.Value = minOfSilder;
+                    item.Value = minOfSilder;
                 }
                 // Relies on silderCtrls[j] belonging to silderItems[j], which holds because
                 // CreateSilders adds them in the same order.
-                silderCtrls[j].Value = temp.Value;
+                silderCtrls[j].Value = item.Value;
             }
 
             // Reports only the moved slider's ID and value, not the adjusted ones, and the handler
