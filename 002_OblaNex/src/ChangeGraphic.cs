@@ -98,7 +98,7 @@ namespace OblaNex
         {
 
 
-            GraphPane pane = (GraphPane)zedGraphControl.GraphPane;
+            GraphPane pane = zedGraphControl.GraphPane;
             // Moves the last curve in the list. After a ReDraw without change points that is the
             // red line at oriValue; otherwise it is the last change point line. Only its first two
             // points are rewritten, so they span Y 0 to 1 at newValue. An empty pane leaves
@@ -232,9 +232,9 @@ namespace OblaNex
             list_line.Add(x, y);
             x = oriValue; y = 1;
             list_line.Add(x, y);
-            var redCurve = paneMain.AddCurve("", list_line, Color.Black, SymbolType.None);
-            redCurve.Symbol.Fill = new Fill(Color.White);
-            redCurve.Line.Width = 0.5f;
+            var blackCurve = paneMain.AddCurve("", list_line, Color.Black, SymbolType.None);
+            blackCurve.Symbol.Fill = new Fill(Color.White);
+            blackCurve.Line.Width = 0.5f;
 
 
 
@@ -248,9 +248,9 @@ namespace OblaNex
                 list_line.Add(x, y);
                 x = oriValue; y = 1;
                 list_line.Add(x, y);
-                LineItem blueCurve = paneMain.AddCurve("", list_line, Color.Red, SymbolType.None);
-                blueCurve.Symbol.Fill = new Fill(Color.White);
-                blueCurve.Line.Width = 0.2f;
+                LineItem redCurve = paneMain.AddCurve("", list_line, Color.Red, SymbolType.None);
+                redCurve.Symbol.Fill = new Fill(Color.White);
+                redCurve.Line.Width = 0.2f;
             }
             else
             {
@@ -283,7 +283,7 @@ namespace OblaNex
         {
             // Returns the pane the control displays, not a copy, so a caller's changes appear
             // after the next AxisChange or repaint.
-            return (GraphPane)zedGraphControl.GraphPane;
+            return zedGraphControl.GraphPane;
 
         }
 

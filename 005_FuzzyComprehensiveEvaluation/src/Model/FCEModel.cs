@@ -258,9 +258,6 @@ namespace FuzzyComprehensiveEvaluation.Model
         //计算测评结果
         public List<FCEResult> CalcFCE()
         {
-            int ndim = this.vectors.Count;
-            int nlv = this.lvs.Count;
-
             if (this.testees.Count <= 0)
             {
                 return null;
@@ -328,12 +325,12 @@ namespace FuzzyComprehensiveEvaluation.Model
             Evaluation e = null;//评价对象
             double[][] evaM; //综合评价矩阵
 
-            int[] M = new int[testee.ExaminerScores[0].Scores.Length];
+            int[] scorerCounts = new int[testee.ExaminerScores[0].Scores.Length];
 
-            //初始化M数组
-            for (int i = 0; i < M.Length; i++)
+            //初始化scorerCounts数组
+            for (int i = 0; i < scorerCounts.Length; i++)
             {
-                M[i] = 0;
+                scorerCounts[i] = 0;
             }
 
             /***计算出综合评价矩阵***/
@@ -351,9 +348,9 @@ namespace FuzzyComprehensiveEvaluation.Model
                     Score s = expertScoreList[k].Scores[j];
 
                     //当前备选方案已评估,计数
-                    if (!IsNotming(s))
+                    if (!IsNothing(s))
                     {
-                        M[j]++;
+                        scorerCounts[j]++;
                     }
                     e.AddTerm(s.Term);
                 }
@@ -361,7 +358,7 @@ namespace FuzzyComprehensiveEvaluation.Model
                 eve.AddEva(e);
             }
 
-            evaM = eve.CalcEvaMatrix(M);
+            evaM = eve.CalcEvaMatrix(scorerCounts);
 
             //权重
             weight = new double[this.vectors.Count];
@@ -399,7 +396,7 @@ namespace FuzzyComprehensiveEvaluation.Model
         /// </summary>
         /// <param name="score"></param>
         /// <returns></returns>
-        private bool IsNotming(Score score)
+        private bool IsNothing(Score score)
         {
             bool[] b = score.Term;
             for (int i = 0; i < score.Term.Length; i++)
@@ -458,12 +455,12 @@ namespace FuzzyComprehensiveEvaluation.Model
 
             /***计算出综合评价矩阵***/
 
-            int[] M = new int[testee.ExaminerScores[0].Scores.Length];
+            int[] scorerCounts = new int[testee.ExaminerScores[0].Scores.Length];
 
-            //初始化M数组
-            for (int i = 0; i < M.Length; i++)
+            //初始化scorerCounts数组
+            for (int i = 0; i < scorerCounts.Length; i++)
             {
-                M[i] = 0;
+                scorerCounts[i] = 0;
             }
 
             //部分专家/全部专家
@@ -478,9 +475,9 @@ namespace FuzzyComprehensiveEvaluation.Model
                 foreach (Score score in expertScore.Scores)
                 {
                     //当前备选方案已评估,计数
-                    if (!IsNotming(score))
+                    if (!IsNothing(score))
                     {
-                        M[index]++;
+                        scorerCounts[index]++;
                     }
                     e.AddTerm(score.Term);
                     index++;
@@ -489,7 +486,7 @@ namespace FuzzyComprehensiveEvaluation.Model
                 eve.AddEva(e);
             }
 
-            evaM = eve.CalcEvaMatrix(M);
+            evaM = eve.CalcEvaMatrix(scorerCounts);
 
             //评价等级值
             weight = new double[this.lvs.Count];
