@@ -13,7 +13,7 @@ using AhpCtrl.Interface;
 namespace AhpCtrl
 {
     // The control's designer code and the small accessors its obfuscated pieces call are not in the repository:
-    // written from the constructor and the pieces (.cs, .3, .4, .6, .7, .8, .9). Texts the pieces ask for by a
+    // written from the constructor and the other built pieces. Texts the pieces ask for by a
     // nameless accessor have no table here and are empty.
     public partial class MatrixCheckCtrl : DevComponents.DotNetBar.Controls.SlidePanel
     {
