@@ -181,7 +181,7 @@ namespace Tests
 
                     // the experts, and the failing matrices (the consistent expert A has none) in the five tabs
                     Control[] all = All(ctrl).ToArray();
-                    ItemPanel experts = all.OfType<ItemPanel>().Single(p => p.Name == "RhFOHQ3fO1");
+                    ItemPanel experts = all.OfType<ItemPanel>().Single(p => p.Name == "panelExperts");
                     Assert.Equal(new[] { "expert A", "expert B", "expert C" }, experts.Items.Cast<ButtonItem>().Select(b => b.Text));
                     List<ButtonItem> items = all.OfType<ItemPanel>().Where(p => p.Parent is TabControlPanel).SelectMany(p => p.Items.Cast<ButtonItem>()).ToList();
                     List<MatrixCheckResult> listed = items.Select(b => (MatrixCheckResult)b.Tag).ToList();

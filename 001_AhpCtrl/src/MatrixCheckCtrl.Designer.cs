@@ -18,42 +18,42 @@ namespace AhpCtrl
     public partial class MatrixCheckCtrl : DevComponents.DotNetBar.Controls.SlidePanel
     {
         #region 字段
-        private System.ComponentModel.IContainer dNC4k7g5WZ;
-        private Color TZH4QO0oV3, Nmc4T9FU4L, wx04pTK9kR;
-        private int RTs498NMTa, b2Z4rbU1M0, e464A9tA00, SMv4Ei3HQH, qMH4t8npFG, WTv4uUd7x4, SDl4yXB1l6;
-        private double n4A4Y2eftd;
-        private AggregateType Imv4x6nSRf;
-        private bool Sk048ahcH5, AYw4Fp4X3h, fKR4SKJIeH, mSq4jkninb, RbT4Xr3DjM, hHb4eO0VNM, koK4gwUaHa, tgZ4sgPrJQ;
-        private float wJF4Wn4IOx, WhN4J0LTrK, gmq4CtFGas, s7r4vMfY6j;
-        private string p8a4VMV3nv, J6O42w2pEo, bn44of5QxQ, GnZ4RrRXXK, s8g4m1WkJT, vT94isQA5X;
-        private IExpertPanelWindow ogH4lmnxNP;
-        private GraphControl tfQ4GvO5kG;
-        private Doc X9Z4HJD3cE;
-        private JudgeMatrixs H3446oe2sW;
-        private ArrayList MgE4LQjvR2;
-        private ImageList ap84chbGi1;
-        private List<MatrixCheckResult> WYj4bLSgrq;
-        private ListViewGroup eUS40MM9IU;
+        private System.ComponentModel.IContainer components;
+        private Color headerBackColor, cellBackColor, tableHeaderBackground;
+        private int psoPreciseLevel, calcMethod, e464A9tA00, SMv4Ei3HQH, qMH4t8npFG, exportFileType, windowsVersionLevel;
+        private double emPrecision;
+        private AggregateType aggregateType;
+        private bool averageExpertWeight, tableFitToPage, landscapePage, mSq4jkninb, RbT4Xr3DjM, usePsoGlobal, showGroupDecision, exportDirectly;
+        private float exportTopMargin, exportBottomMargin, exportLeftMargin, exportRightMargin;
+        private string pageSize, authorOfExportDoc, subjectOfExportDoc, GnZ4RrRXXK, s8g4m1WkJT, goalNodeText;
+        private IExpertPanelWindow expertPanelWindow;
+        private GraphControl graph;
+        private Doc document;
+        private JudgeMatrixs matrixsToCheck;
+        private ArrayList expertIds;
+        private ImageList rowHeightImages;
+        private List<MatrixCheckResult> checkResults;
+        private ListViewGroup matrixListGroup;
 
         // 计算方法、启用、更新权重
-        private LabelX hx4wpBZIWx, t3tBXliSNh;
+        private LabelX labelCalcMethod, labelCheckCoverage;
         private ItemPanel itemPanelTools;
-        private CheckBoxItem AoQOB3tkKs;
+        private CheckBoxItem checkBoxOnlyInconsistent;
         private ButtonItem FCYwFsuHWB;
-        private ButtonX cFjO3ukjm6, buttonExport;
+        private ButtonX buttonUpdateWeights, buttonExport;
         // 专家页与分组页
-        private SuperTabControl bhRBJwQ31U;
-        private SuperTabItem ghuBvuCLtG, dD1BS9eh7p;
-        private ItemPanel RhFOHQ3fO1, HWxO53vDL7, Q4xBulV1hl;
+        private SuperTabControl tabControlPages;
+        private SuperTabItem tabExpert, tabGroup;
+        private ItemPanel panelExperts, panelExpertMatrices, Q4xBulV1hl;
         // 五个分类页及其矩阵列表
-        private DevComponents.DotNetBar.TabControl mDJwMu9b4F;
-        private TabItem ooqw4PIKd2, B6qNVx04VO, YqxBgH4sTj, HPeDBbDSHZ, zOMZkQvo0A;
-        private ItemPanel WNhwo3ef9i, yOhNSaKWIN, E3bBYpVCS1, YM3D5qw7TO, pRhZ0WyysR;
+        private DevComponents.DotNetBar.TabControl tabControlResults;
+        private TabItem tabIntervalConsistent, tabIntervalInconsistent, tabConsistent, tabAdjusted, tabFailed;
+        private ItemPanel panelIntervalConsistent, panelIntervalInconsistent, panelConsistent, panelAdjusted, panelFailed;
         // 矩阵检查结果: 列表、结论、权重、标题 (五个分类与专家页各一组)
-        private ListView PNQwUhm5mS, M0aaYU4UkQ, NpfDd5ays3, m7pf4eR3rM, sYTNE5mh5X, zStBzaPGZx;
-        private LabelX tkXwhJktX3, D19NCAefLo, YGuBeah6sb, E2bDfr1liq, hK2ZlPtY5I, rqIOfVyxiS;
-        private LabelX QKpBLrp4GE, wPZB8WGb7G, GfQBxEnOsI, a5vBWxhXnf, AQdBAINFeo, thNOZgKacg;
-        private LabelX XFcBExNTIL, WQmBjlZ62C, YcQBmHt2gJ, JT7BR8I1eI, XAMBt1gsg6, QioOU9k9Os;
+        private ListView listIntervalConsistent, listIntervalInconsistent, listConsistent, listAdjusted, listFailed, listExpert;
+        private LabelX labelResultIntervalConsistent, labelResultIntervalInconsistent, labelResultConsistent, labelResultAdjusted, labelResultFailed, labelResultExpert;
+        private LabelX labelWeightIntervalConsistent, labelWeightIntervalInconsistent, labelWeightConsistent, labelWeightAdjusted, labelWeightFailed, labelWeightExpert;
+        private LabelX labelTitleIntervalConsistent, labelTitleIntervalInconsistent, labelTitleConsistent, labelTitleAdjusted, labelTitleFailed, labelTitleExpert;
         #endregion
 
         #region 设计器代码
@@ -79,27 +79,27 @@ namespace AhpCtrl
 
         private void epS4dCT1vc()
         {
-            this.dNC4k7g5WZ = new System.ComponentModel.Container();
-            this.hx4wpBZIWx = new LabelX();
-            this.t3tBXliSNh = new LabelX();
+            this.components = new System.ComponentModel.Container();
+            this.labelCalcMethod = new LabelX();
+            this.labelCheckCoverage = new LabelX();
             this.itemPanelTools = new ItemPanel();
-            this.AoQOB3tkKs = new CheckBoxItem();
+            this.checkBoxOnlyInconsistent = new CheckBoxItem();
             this.FCYwFsuHWB = new ButtonItem();
-            this.cFjO3ukjm6 = new ButtonX();
+            this.buttonUpdateWeights = new ButtonX();
             this.buttonExport = new ButtonX();
-            this.bhRBJwQ31U = new SuperTabControl();
-            this.ghuBvuCLtG = new SuperTabItem();
-            this.dD1BS9eh7p = new SuperTabItem();
-            this.RhFOHQ3fO1 = new ItemPanel();
-            this.HWxO53vDL7 = new ItemPanel();
+            this.tabControlPages = new SuperTabControl();
+            this.tabExpert = new SuperTabItem();
+            this.tabGroup = new SuperTabItem();
+            this.panelExperts = new ItemPanel();
+            this.panelExpertMatrices = new ItemPanel();
             this.Q4xBulV1hl = new ItemPanel();
-            this.mDJwMu9b4F = new DevComponents.DotNetBar.TabControl();
-            TabItem[] tabs = { this.ooqw4PIKd2 = new TabItem(), this.B6qNVx04VO = new TabItem(), this.YqxBgH4sTj = new TabItem(), this.HPeDBbDSHZ = new TabItem(), this.zOMZkQvo0A = new TabItem() };
-            ItemPanel[] panels = { this.WNhwo3ef9i = new ItemPanel(), this.yOhNSaKWIN = new ItemPanel(), this.E3bBYpVCS1 = new ItemPanel(), this.YM3D5qw7TO = new ItemPanel(), this.pRhZ0WyysR = new ItemPanel() };
-            ListView[] lvs = { this.PNQwUhm5mS = new ListView(), this.M0aaYU4UkQ = new ListView(), this.NpfDd5ays3 = new ListView(), this.m7pf4eR3rM = new ListView(), this.sYTNE5mh5X = new ListView(), this.zStBzaPGZx = new ListView() };
-            LabelX[] results = { this.tkXwhJktX3 = new LabelX(), this.D19NCAefLo = new LabelX(), this.YGuBeah6sb = new LabelX(), this.E2bDfr1liq = new LabelX(), this.hK2ZlPtY5I = new LabelX(), this.rqIOfVyxiS = new LabelX() };
-            LabelX[] weights = { this.QKpBLrp4GE = new LabelX(), this.wPZB8WGb7G = new LabelX(), this.GfQBxEnOsI = new LabelX(), this.a5vBWxhXnf = new LabelX(), this.AQdBAINFeo = new LabelX(), this.thNOZgKacg = new LabelX() };
-            LabelX[] titles = { this.XFcBExNTIL = new LabelX(), this.WQmBjlZ62C = new LabelX(), this.YcQBmHt2gJ = new LabelX(), this.JT7BR8I1eI = new LabelX(), this.XAMBt1gsg6 = new LabelX(), this.QioOU9k9Os = new LabelX() };
+            this.tabControlResults = new DevComponents.DotNetBar.TabControl();
+            TabItem[] tabs = { this.tabIntervalConsistent = new TabItem(), this.tabIntervalInconsistent = new TabItem(), this.tabConsistent = new TabItem(), this.tabAdjusted = new TabItem(), this.tabFailed = new TabItem() };
+            ItemPanel[] panels = { this.panelIntervalConsistent = new ItemPanel(), this.panelIntervalInconsistent = new ItemPanel(), this.panelConsistent = new ItemPanel(), this.panelAdjusted = new ItemPanel(), this.panelFailed = new ItemPanel() };
+            ListView[] lvs = { this.listIntervalConsistent = new ListView(), this.listIntervalInconsistent = new ListView(), this.listConsistent = new ListView(), this.listAdjusted = new ListView(), this.listFailed = new ListView(), this.listExpert = new ListView() };
+            LabelX[] results = { this.labelResultIntervalConsistent = new LabelX(), this.labelResultIntervalInconsistent = new LabelX(), this.labelResultConsistent = new LabelX(), this.labelResultAdjusted = new LabelX(), this.labelResultFailed = new LabelX(), this.labelResultExpert = new LabelX() };
+            LabelX[] weights = { this.labelWeightIntervalConsistent = new LabelX(), this.labelWeightIntervalInconsistent = new LabelX(), this.labelWeightConsistent = new LabelX(), this.labelWeightAdjusted = new LabelX(), this.labelWeightFailed = new LabelX(), this.labelWeightExpert = new LabelX() };
+            LabelX[] titles = { this.labelTitleIntervalConsistent = new LabelX(), this.labelTitleIntervalInconsistent = new LabelX(), this.labelTitleConsistent = new LabelX(), this.labelTitleAdjusted = new LabelX(), this.labelTitleFailed = new LabelX(), this.labelTitleExpert = new LabelX() };
             this.SuspendLayout();
             // 
             // 顶部: 计算方法、启用、更新权重、导出
@@ -107,54 +107,54 @@ namespace AhpCtrl
             Panel top = new Panel();
             top.Dock = DockStyle.Top;
             top.Height = 30;
-            this.hx4wpBZIWx.Dock = DockStyle.Left;
-            this.hx4wpBZIWx.Width = 260;
-            this.hx4wpBZIWx.Name = "hx4wpBZIWx";
+            this.labelCalcMethod.Dock = DockStyle.Left;
+            this.labelCalcMethod.Width = 260;
+            this.labelCalcMethod.Name = "labelCalcMethod";
             this.itemPanelTools.Dock = DockStyle.Fill;
             this.itemPanelTools.Name = "itemPanelTools";
-            this.AoQOB3tkKs.Name = "AoQOB3tkKs";
-            this.AoQOB3tkKs.Checked = true;
-            this.AoQOB3tkKs.CheckedChanged += new CheckBoxChangeEventHandler(this.GFN4aRa1Lp);
+            this.checkBoxOnlyInconsistent.Name = "checkBoxOnlyInconsistent";
+            this.checkBoxOnlyInconsistent.Checked = true;
+            this.checkBoxOnlyInconsistent.CheckedChanged += new CheckBoxChangeEventHandler(this.GFN4aRa1Lp);
             this.FCYwFsuHWB.Name = "FCYwFsuHWB";
-            this.itemPanelTools.Items.Add(this.AoQOB3tkKs);
+            this.itemPanelTools.Items.Add(this.checkBoxOnlyInconsistent);
             this.itemPanelTools.Items.Add(this.FCYwFsuHWB);
-            this.cFjO3ukjm6.Dock = DockStyle.Right;
-            this.cFjO3ukjm6.Name = "cFjO3ukjm6";
-            this.cFjO3ukjm6.Text = "更新权重";
-            this.cFjO3ukjm6.Click += new EventHandler(this.btnUpdateWeights_Click);
+            this.buttonUpdateWeights.Dock = DockStyle.Right;
+            this.buttonUpdateWeights.Name = "buttonUpdateWeights";
+            this.buttonUpdateWeights.Text = "更新权重";
+            this.buttonUpdateWeights.Click += new EventHandler(this.btnUpdateWeights_Click);
             this.buttonExport.Dock = DockStyle.Right;
             this.buttonExport.Name = "buttonExport";
             this.buttonExport.Text = "导出";
             this.buttonExport.Click += new EventHandler(delegate (object s, EventArgs e) { this.ExportResults(); });
             top.Controls.Add(this.itemPanelTools);
-            top.Controls.Add(this.hx4wpBZIWx);
-            top.Controls.Add(this.cFjO3ukjm6);
+            top.Controls.Add(this.labelCalcMethod);
+            top.Controls.Add(this.buttonUpdateWeights);
             top.Controls.Add(this.buttonExport);
             // 
             // 专家页: 专家列表、该专家的矩阵、矩阵检查结果
             // 
             SuperTabControlPanel expertPage = new SuperTabControlPanel();
             expertPage.Dock = DockStyle.Fill;
-            this.RhFOHQ3fO1.Dock = DockStyle.Left;
-            this.RhFOHQ3fO1.Width = 140;
-            this.RhFOHQ3fO1.Name = "RhFOHQ3fO1";
-            this.RhFOHQ3fO1.LayoutOrientation = eOrientation.Vertical;
-            this.HWxO53vDL7.Dock = DockStyle.Left;
-            this.HWxO53vDL7.Width = 200;
-            this.HWxO53vDL7.Name = "HWxO53vDL7";
-            this.HWxO53vDL7.LayoutOrientation = eOrientation.Vertical;
+            this.panelExperts.Dock = DockStyle.Left;
+            this.panelExperts.Width = 140;
+            this.panelExperts.Name = "panelExperts";
+            this.panelExperts.LayoutOrientation = eOrientation.Vertical;
+            this.panelExpertMatrices.Dock = DockStyle.Left;
+            this.panelExpertMatrices.Width = 200;
+            this.panelExpertMatrices.Name = "panelExpertMatrices";
+            this.panelExpertMatrices.LayoutOrientation = eOrientation.Vertical;
             expertPage.Controls.Add(ResultView(lvs[5], titles[5], results[5], weights[5]));
-            expertPage.Controls.Add(this.HWxO53vDL7);
-            expertPage.Controls.Add(this.RhFOHQ3fO1);
-            this.ghuBvuCLtG.Name = "ghuBvuCLtG";
-            this.ghuBvuCLtG.AttachedControl = expertPage;
+            expertPage.Controls.Add(this.panelExpertMatrices);
+            expertPage.Controls.Add(this.panelExperts);
+            this.tabExpert.Name = "tabExpert";
+            this.tabExpert.AttachedControl = expertPage;
             // 
             // 分组页: 五个分类页, 每页为矩阵列表与矩阵检查结果
             // 
             SuperTabControlPanel groupPage = new SuperTabControlPanel();
             groupPage.Dock = DockStyle.Fill;
-            this.mDJwMu9b4F.Dock = DockStyle.Fill;
-            this.mDJwMu9b4F.Name = "mDJwMu9b4F";
+            this.tabControlResults.Dock = DockStyle.Fill;
+            this.tabControlResults.Name = "tabControlResults";
             for (int i = 0; i < tabs.Length; i++)
             {
                 TabControlPanel page = new TabControlPanel();
@@ -166,24 +166,24 @@ namespace AhpCtrl
                 page.Controls.Add(panels[i]);
                 page.TabItem = tabs[i];
                 tabs[i].AttachedControl = page;
-                this.mDJwMu9b4F.Controls.Add(page);
-                this.mDJwMu9b4F.Tabs.Add(tabs[i]);
+                this.tabControlResults.Controls.Add(page);
+                this.tabControlResults.Tabs.Add(tabs[i]);
             }
-            this.mDJwMu9b4F.SelectedTabChanged += new TabStrip.SelectedTabChangedEventHandler(this.resultTab_SelectedTabChanged);
-            groupPage.Controls.Add(this.mDJwMu9b4F);
-            this.dD1BS9eh7p.Name = "dD1BS9eh7p";
-            this.dD1BS9eh7p.AttachedControl = groupPage;
-            this.bhRBJwQ31U.Dock = DockStyle.Fill;
-            this.bhRBJwQ31U.Name = "bhRBJwQ31U";
-            this.bhRBJwQ31U.Controls.Add(expertPage);
-            this.bhRBJwQ31U.Controls.Add(groupPage);
-            this.bhRBJwQ31U.Tabs.Add(this.ghuBvuCLtG);
-            this.bhRBJwQ31U.Tabs.Add(this.dD1BS9eh7p);
-            this.bhRBJwQ31U.SelectedTabChanged += new EventHandler<SuperTabStripSelectedTabChangedEventArgs>(this.f6f4PP90yc);
+            this.tabControlResults.SelectedTabChanged += new TabStrip.SelectedTabChangedEventHandler(this.resultTab_SelectedTabChanged);
+            groupPage.Controls.Add(this.tabControlResults);
+            this.tabGroup.Name = "tabGroup";
+            this.tabGroup.AttachedControl = groupPage;
+            this.tabControlPages.Dock = DockStyle.Fill;
+            this.tabControlPages.Name = "tabControlPages";
+            this.tabControlPages.Controls.Add(expertPage);
+            this.tabControlPages.Controls.Add(groupPage);
+            this.tabControlPages.Tabs.Add(this.tabExpert);
+            this.tabControlPages.Tabs.Add(this.tabGroup);
+            this.tabControlPages.SelectedTabChanged += new EventHandler<SuperTabStripSelectedTabChangedEventArgs>(this.f6f4PP90yc);
             // 
             // MatrixCheckCtrl
             // 
-            this.Controls.Add(this.bhRBJwQ31U);
+            this.Controls.Add(this.tabControlPages);
             this.Controls.Add(top);
             this.Size = new Size(900, 600);
             this.Name = "MatrixCheckCtrl";
@@ -273,20 +273,20 @@ namespace AhpCtrl
         /// </summary>
         private void oOuKzoBruG()
         {
-            ItemPanel[] panels = { WNhwo3ef9i, yOhNSaKWIN, E3bBYpVCS1, YM3D5qw7TO, pRhZ0WyysR };
+            ItemPanel[] panels = { panelIntervalConsistent, panelIntervalInconsistent, panelConsistent, panelAdjusted, panelFailed };
             foreach (ItemPanel panel in panels)
             {
                 panel.Items.Clear();
             }
-            RhFOHQ3fO1.Items.Clear();
+            panelExperts.Items.Clear();
 
             // 矩阵列表的列: 元素名、各列判断值、权重
             int columns = 2;
-            for (int i = 0; H3446oe2sW != null && i < H3446oe2sW.Count; i++)
+            for (int i = 0; matrixsToCheck != null && i < matrixsToCheck.Count; i++)
             {
-                columns = Math.Max(columns, H3446oe2sW[i].DimenseOfMatrix + 2);
+                columns = Math.Max(columns, matrixsToCheck[i].DimenseOfMatrix + 2);
             }
-            foreach (ListView lv in new[] { PNQwUhm5mS, M0aaYU4UkQ, NpfDd5ays3, m7pf4eR3rM, sYTNE5mh5X, zStBzaPGZx })
+            foreach (ListView lv in new[] { listIntervalConsistent, listIntervalInconsistent, listConsistent, listAdjusted, listFailed, listExpert })
             {
                 lv.Columns.Clear();
                 for (int i = 0; i < columns; i++)
@@ -295,9 +295,9 @@ namespace AhpCtrl
                 }
             }
 
-            if (koK4gwUaHa)
+            if (showGroupDecision)
             {
-                foreach (Expert ex in X9Z4HJD3cE.Experts)
+                foreach (Expert ex in document.Experts)
                 {
                     if (!ex.Enable || ex.MatrixCalculate == null)
                         continue;
@@ -309,7 +309,7 @@ namespace AhpCtrl
                     item.AutoCheckOnClick = true;
                     item.OptionGroup = "experts";
                     item.Click += new EventHandler(this.c094MhS45q);
-                    RhFOHQ3fO1.Items.Add(item);
+                    panelExperts.Items.Add(item);
 
                     lq54KFb014(ex, true);
                 }
@@ -317,15 +317,15 @@ namespace AhpCtrl
             else
             {
                 Expert whole = new Expert("");
-                whole.MatrixCalculate = H3446oe2sW;
+                whole.MatrixCalculate = matrixsToCheck;
                 lq54KFb014(whole, true);
             }
 
-            ooqw4PIKd2.Visible = WNhwo3ef9i.Items.Count != 0;
-            B6qNVx04VO.Visible = yOhNSaKWIN.Items.Count != 0;
-            YqxBgH4sTj.Visible = E3bBYpVCS1.Items.Count != 0;
-            HPeDBbDSHZ.Visible = YM3D5qw7TO.Items.Count != 0;
-            zOMZkQvo0A.Visible = pRhZ0WyysR.Items.Count != 0;
+            tabIntervalConsistent.Visible = panelIntervalConsistent.Items.Count != 0;
+            tabIntervalInconsistent.Visible = panelIntervalInconsistent.Items.Count != 0;
+            tabConsistent.Visible = panelConsistent.Items.Count != 0;
+            tabAdjusted.Visible = panelAdjusted.Items.Count != 0;
+            tabFailed.Visible = panelFailed.Items.Count != 0;
         }
     }
 }

@@ -16,20 +16,20 @@ namespace AhpCtrl
         //选择专家，展示该专家判断矩阵的一致性检验结果
         private void c094MhS45q(object e, EventArgs l)
         {
-            if (this.RhFOHQ3fO1.Items.Count <= 0)
+            if (this.panelExperts.Items.Count <= 0)
                 return;
 
-            if (this.RhFOHQ3fO1.SelectedItem == null)
+            if (this.panelExperts.SelectedItem == null)
                 return;
 
-            if (this.RhFOHQ3fO1.SelectedItem.Tag == null)
+            if (this.panelExperts.SelectedItem.Tag == null)
                 return;
 
             Expert ex = null;
-            long egs = (long)this.RhFOHQ3fO1.SelectedItem.Tag;
+            long egs = (long)this.panelExperts.SelectedItem.Tag;
 
             //根据专家Id,获取专家对象
-            foreach (Expert exp in this.X9Z4HJD3cE.Experts)
+            foreach (Expert exp in this.document.Experts)
             {
                 if (exp.IDNum == egs)
                 {
@@ -46,10 +46,10 @@ namespace AhpCtrl
 
             this.lq54KFb014(ex, false);
 
-            if (this.HWxO53vDL7.Items.Count > 0)
+            if (this.panelExpertMatrices.Items.Count > 0)
             {
-                (this.HWxO53vDL7.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
-                MatrixCheckResult mcResult = (this.HWxO53vDL7.Items[0] as DevComponents.DotNetBar.ButtonItem).Tag as MatrixCheckResult;
+                (this.panelExpertMatrices.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
+                MatrixCheckResult mcResult = (this.panelExpertMatrices.Items[0] as DevComponents.DotNetBar.ButtonItem).Tag as MatrixCheckResult;
                 this.ShowMatrixCheckResult(mcResult, false);
             }
         }
@@ -64,7 +64,7 @@ namespace AhpCtrl
             DevComponents.DotNetBar.ButtonItem mcresult = null;
 
             if (!isGroup)
-                this.WBF436W6mBsKohaUXe5(this.HWxO53vDL7.Items);
+                this.WBF436W6mBsKohaUXe5(this.panelExpertMatrices.Items);
 
             modeljudgematrixs = ex.MatrixCalculate;
             if (modeljudgematrixs == null)
@@ -77,9 +77,9 @@ namespace AhpCtrl
 
                 //与判断矩阵相关的检验结果
                 MatrixCheckResult m = null;
-                foreach (MatrixCheckResult result in this.WYj4bLSgrq)
+                foreach (MatrixCheckResult result in this.checkResults)
                 {
-                    if (this.koK4gwUaHa)
+                    if (this.showGroupDecision)
                     {
                         if (result.ExpertId != ex.IDNum)
                             continue;
@@ -94,27 +94,27 @@ namespace AhpCtrl
 
                 if (!isGroup)
                 {
-                    currentitempanel = this.HWxO53vDL7;
+                    currentitempanel = this.panelExpertMatrices;
                 }
                 else
                 {
                     if (m.AdjustAlgorithm == MatrixAdjustAlgorithm.IntervalNumber)
                     {
                         if (m.Consistence - 0.1 <= 1e-05)
-                            currentitempanel = this.WNhwo3ef9i;
+                            currentitempanel = this.panelIntervalConsistent;
                         else
-                            currentitempanel = this.yOhNSaKWIN;
+                            currentitempanel = this.panelIntervalInconsistent;
                     }
                     else if (m.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
                     {
                         if (m.AdjustOptimateNumber == 1)
-                            currentitempanel = this.E3bBYpVCS1;
+                            currentitempanel = this.panelConsistent;
                         else
-                            currentitempanel = this.YM3D5qw7TO;
+                            currentitempanel = this.panelAdjusted;
                     }
                     else if (m.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirectionFailed)
                     {
-                        currentitempanel = this.pRhZ0WyysR;
+                        currentitempanel = this.panelFailed;
                     }
                 }
 
@@ -185,7 +185,7 @@ namespace AhpCtrl
                     mcresult.Image = null;
                 }
 
-                if (this.SDl4yXB1l6 == 0)
+                if (this.windowsVersionLevel == 0)
                 {
                     mcresult.HotTrackingStyle = DevComponents.DotNetBar.eHotTrackingStyle.Color;
                 }
@@ -217,12 +217,12 @@ namespace AhpCtrl
         //切换tab页事件
         private void f6f4PP90yc(object e, DevComponents.DotNetBar.SuperTabStripSelectedTabChangedEventArgs l)
         {
-            if (this.AoQOB3tkKs.Checked && this.bhRBJwQ31U.SelectedTabIndex == 0)
+            if (this.checkBoxOnlyInconsistent.Checked && this.tabControlPages.SelectedTabIndex == 0)
             {
-                this.cFjO3ukjm6.Enabled = this.HWxO53vDL7.Enabled;
+                this.buttonUpdateWeights.Enabled = this.panelExpertMatrices.Enabled;
                 return;
             }
-            this.cFjO3ukjm6.Enabled = false;
+            this.buttonUpdateWeights.Enabled = false;
         }
 
         //单击是否定义相同权重
@@ -234,38 +234,38 @@ namespace AhpCtrl
         //刷新显示判断矩阵一致性结果
         private void hbW4hvVgan()
         {
-            this.WYj4bLSgrq = this.GetMatrixCheckResults(this.AoQOB3tkKs.Checked);
+            this.checkResults = this.GetMatrixCheckResults(this.checkBoxOnlyInconsistent.Checked);
             this.oOuKzoBruG();
 
-            if (this.AoQOB3tkKs.Checked && this.bhRBJwQ31U.SelectedTabIndex == 0)
+            if (this.checkBoxOnlyInconsistent.Checked && this.tabControlPages.SelectedTabIndex == 0)
             {
-                this.cFjO3ukjm6.Enabled = this.HWxO53vDL7.Enabled;
+                this.buttonUpdateWeights.Enabled = this.panelExpertMatrices.Enabled;
             }
             else
             {
-                this.cFjO3ukjm6.Enabled = false;
+                this.buttonUpdateWeights.Enabled = false;
             }
 
-            if (this.mDJwMu9b4F.Tabs.Count > 0)
+            if (this.tabControlResults.Tabs.Count > 0)
             {
-                int id = this.mDJwMu9b4F.SelectedTabIndex;
+                int id = this.tabControlResults.SelectedTabIndex;
                 DevComponents.DotNetBar.ItemPanel judgemtcheck = null;
                 switch (id)
                 {
                     case 0:
-                        judgemtcheck = this.WNhwo3ef9i;
+                        judgemtcheck = this.panelIntervalConsistent;
                         break;
                     case 1:
-                        judgemtcheck = this.yOhNSaKWIN;
+                        judgemtcheck = this.panelIntervalInconsistent;
                         break;
                     case 2:
-                        judgemtcheck = this.E3bBYpVCS1;
+                        judgemtcheck = this.panelConsistent;
                         break;
                     case 3:
-                        judgemtcheck = this.YM3D5qw7TO;
+                        judgemtcheck = this.panelAdjusted;
                         break;
                     case 4:
-                        judgemtcheck = this.pRhZ0WyysR;
+                        judgemtcheck = this.panelFailed;
                         break;
                     default:
                         break;
@@ -279,13 +279,13 @@ namespace AhpCtrl
                 }
             }
 
-            if (this.RhFOHQ3fO1.Items.Count > 0)
+            if (this.panelExperts.Items.Count > 0)
             {
-                (this.RhFOHQ3fO1.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
-                this.c094MhS45q(this.RhFOHQ3fO1, null);
+                (this.panelExperts.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
+                this.c094MhS45q(this.panelExperts, null);
             }
 
-            this.RhFOHQ3fO1.Refresh();
+            this.panelExperts.Refresh();
         }
     }
 }

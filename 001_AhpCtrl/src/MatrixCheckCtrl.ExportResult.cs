@@ -531,7 +531,7 @@ namespace AhpCtrl
                         float f2 = GetTextHeight(cell.ToString(), 88);                        
                         row.HeightInPoints = f1 >= f2 ? f1 : f2;
                         Expert expert = null;
-                        foreach (Expert exper in X9Z4HJD3cE.Experts)
+                        foreach (Expert exper in document.Experts)
                         {
                             if (exper.IDNum == mcr.ExpertId)
                             {
@@ -568,9 +568,9 @@ namespace AhpCtrl
                         {
                             Target = MatrixCheckText.MinChanges;
                         }
-                        double pCRBefore = jm.CalWeightinessOri(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
+                        double pCRBefore = jm.CalWeightinessOri(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
                         string strCiPointOri;
-                        if (!hHb4eO0VNM)
+                        if (!usePsoGlobal)
                         {
                             strCiPointOri = jm.LambdaMax.ToString("0.000");
                         }
@@ -578,9 +578,9 @@ namespace AhpCtrl
                         {
                             strCiPointOri = "";
                         }
-                        double pCRAfter = jm.CalWeightiness(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
+                        double pCRAfter = jm.CalWeightiness(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
                         string strCiPointAfter;
-                        if (!hHb4eO0VNM)
+                        if (!usePsoGlobal)
                         {
                             strCiPointAfter = jm.LambdaMax.ToString("0.000");
                         }
@@ -801,7 +801,7 @@ namespace AhpCtrl
                     float f1 = GetTextHeight(cell.ToString(), 38);// 一行38个字，宽度范围内可以摆放的行数
                     float f2 = GetTextHeight(cell.ToString(), 88);
                     row.HeightInPoints = f1 >= f2 ? f1 : f2;
-                    JudgeMatrix jm = H3446oe2sW.GetMatrixByShapeID(mcr.MatrixId);
+                    JudgeMatrix jm = matrixsToCheck.GetMatrixByShapeID(mcr.MatrixId);
                     if (jm == null)
                     {
                         MessageBoxEx.Show(MatrixCheckCtrlText.MatrixNotFound, MessageBoxText.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -824,9 +824,9 @@ namespace AhpCtrl
                     {
                         Target = MatrixCheckText.MinChanges;
                     }
-                    double pCRBefore = jm.CalWeightinessOri(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
+                    double pCRBefore = jm.CalWeightinessOri(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
                     string strCiPointOri;
-                    if (!hHb4eO0VNM)
+                    if (!usePsoGlobal)
                     {
                         strCiPointOri = jm.LambdaMax.ToString("0.000");
                     }
@@ -834,9 +834,9 @@ namespace AhpCtrl
                     {
                         strCiPointOri = "";
                     }
-                    double pCRAfter = jm.CalWeightiness(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
+                    double pCRAfter = jm.CalWeightiness(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
                     string strCiPointAfter;
-                    if(!hHb4eO0VNM)
+                    if(!usePsoGlobal)
                     {
                         strCiPointAfter = jm.LambdaMax.ToString("0.000");
                     }

@@ -27,44 +27,44 @@ namespace AhpCtrl
         private void resultTab_SelectedTabChanged(object sender, TabStripTabChangedEventArgs e)
         {
             ItemPanel panel = null;
-            if (e.NewTab == ooqw4PIKd2)
+            if (e.NewTab == tabIntervalConsistent)
             {
-                if (WNhwo3ef9i.Items.Count > 0)
+                if (panelIntervalConsistent.Items.Count > 0)
                 {
-                    panel = WNhwo3ef9i;
+                    panel = panelIntervalConsistent;
                 }
             }
-            else if (e.NewTab == B6qNVx04VO)
+            else if (e.NewTab == tabIntervalInconsistent)
             {
-                if (yOhNSaKWIN.Items.Count > 0)
+                if (panelIntervalInconsistent.Items.Count > 0)
                 {
-                    panel = yOhNSaKWIN;
+                    panel = panelIntervalInconsistent;
                 }
             }
-            else if (e.NewTab == YqxBgH4sTj)
+            else if (e.NewTab == tabConsistent)
             {
-                if (E3bBYpVCS1.Items.Count > 0)
+                if (panelConsistent.Items.Count > 0)
                 {
-                    panel = E3bBYpVCS1;
+                    panel = panelConsistent;
                 }
             }
-            else if (e.NewTab == HPeDBbDSHZ)
+            else if (e.NewTab == tabAdjusted)
             {
-                if (YM3D5qw7TO.Items.Count > 0)
+                if (panelAdjusted.Items.Count > 0)
                 {
-                    panel = YM3D5qw7TO;
+                    panel = panelAdjusted;
                 }
             }
-            else if (e.NewTab == zOMZkQvo0A)
+            else if (e.NewTab == tabFailed)
             {
-                if (pRhZ0WyysR.Items.Count > 0)
+                if (panelFailed.Items.Count > 0)
                 {
-                    panel = pRhZ0WyysR;
+                    panel = panelFailed;
                 }
             }
-            else if (WNhwo3ef9i.Items.Count > 0)
+            else if (panelIntervalConsistent.Items.Count > 0)
             {
-                panel = WNhwo3ef9i;
+                panel = panelIntervalConsistent;
             }
 
             if (panel == null || panel.Items.Count <= 0)
@@ -88,16 +88,16 @@ namespace AhpCtrl
                 return;
             }
             int num = 0;
-            foreach (Expert val in X9Z4HJD3cE.Experts)
+            foreach (Expert val in document.Experts)
             {
-                foreach (MatrixCheckResult item in WYj4bLSgrq)
+                foreach (MatrixCheckResult item in checkResults)
                 {
                     if (val.IDNum != item.ExpertId)
                     {
                         continue;
                     }
                     val.SyncData(false);
-                    ogH4lmnxNP.UpdateExpertWeight(val.ID, false);
+                    expertPanelWindow.UpdateExpertWeight(val.ID, false);
                     num++;
                     break;
                 }
@@ -115,7 +115,7 @@ namespace AhpCtrl
             saveFileDialog2.InitialDirectory = Directory.GetCurrentDirectory();
             if (saveFileDialog2.ShowDialog() == DialogResult.OK)
             {
-                ExportResult(saveFileDialog2.FileName, WYj4bLSgrq);
+                ExportResult(saveFileDialog2.FileName, checkResults);
             }
         }
     }

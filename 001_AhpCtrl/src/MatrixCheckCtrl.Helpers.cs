@@ -25,7 +25,7 @@ namespace AhpCtrl
         /// <returns></returns>
         public string GetNodeStringByID(long id)
         {
-            foreach (Netron.GraphLib.Shape sh in tfQ4GvO5kG.Shapes)
+            foreach (Netron.GraphLib.Shape sh in graph.Shapes)
             {
                 if (id == sh.ID)
                 {
@@ -219,9 +219,9 @@ namespace AhpCtrl
                 {
                     mcres = new MatrixCheckResultExpertSummary();
                     mcres.ExpertId = mcr.ExpertId;
-                    for (int j = 0; j < X9Z4HJD3cE.Experts.Count; j++)
+                    for (int j = 0; j < document.Experts.Count; j++)
                     {
-                        Expert expert = (Expert)(X9Z4HJD3cE.Experts[j]);
+                        Expert expert = (Expert)(document.Experts[j]);
                         if (expert.IDNum == mcr.ExpertId)
                         {
                             mcres.ExpertName = expert.ID;
@@ -341,35 +341,35 @@ namespace AhpCtrl
             string language = Thread.CurrentThread.CurrentUICulture.Name;
             if (language == "en-US")
             {
-                ghuBvuCLtG.Text = "Tab a";
-                dD1BS9eh7p.Text = "Tab a";
-                ooqw4PIKd2.Text = "Below 0.1, AHP completed";
-                B6qNVx04VO.Text = "0.1 to 0.3, direction optimization completed";
-                YqxBgH4sTj.Text = "Above 0.1, interval number ranking completed";
-                HPeDBbDSHZ.Text = "Above 0.3, direction optimization failed";
-                zOMZkQvo0A.Text = "0.1 to 0.3, direction optimization failed";
-                hx4wpBZIWx.Text = "All consistency checks passed";
-                tkXwhJktX3.Text = "1…";
-                XFcBExNTIL.Text = "Check result statistics, click a matrix in the matrix tree on the left to view it.";
-                QioOU9k9Os.Text = "Check result statistics, click a matrix in the matrix tree on the left to view it.";
-                t3tBXliSNh.Text = "Consistency check coverage 50% - sufficient";
-                AoQOB3tkKs.Text = "Enabled";
+                tabExpert.Text = "Tab a";
+                tabGroup.Text = "Tab a";
+                tabIntervalConsistent.Text = "Below 0.1, AHP completed";
+                tabIntervalInconsistent.Text = "0.1 to 0.3, direction optimization completed";
+                tabConsistent.Text = "Above 0.1, interval number ranking completed";
+                tabAdjusted.Text = "Above 0.3, direction optimization failed";
+                tabFailed.Text = "0.1 to 0.3, direction optimization failed";
+                labelCalcMethod.Text = "All consistency checks passed";
+                labelResultIntervalConsistent.Text = "1…";
+                labelTitleIntervalConsistent.Text = "Check result statistics, click a matrix in the matrix tree on the left to view it.";
+                labelTitleExpert.Text = "Check result statistics, click a matrix in the matrix tree on the left to view it.";
+                labelCheckCoverage.Text = "Consistency check coverage 50% - sufficient";
+                checkBoxOnlyInconsistent.Text = "Enabled";
             }
             else
             {
-                ghuBvuCLtG.Text = "Tab a";
-                dD1BS9eh7p.Text = "Tab a";
-                ooqw4PIKd2.Text = "小于0.1层次分析完成";
-                B6qNVx04VO.Text = "大于0.1小于0.3方向优选完成";
-                YqxBgH4sTj.Text = "大于0.1区间数排序计算完成";
-                HPeDBbDSHZ.Text = "大于0.3方向优选失败";
-                zOMZkQvo0A.Text = "大于0.1小于0.3方向优选失败";
-                hx4wpBZIWx.Text = "所有一致性检查合格";
-                tkXwhJktX3.Text = "1…";
-                XFcBExNTIL.Text = "检查结果统计，请从左侧矩阵编辑树点击矩阵查看。";
-                QioOU9k9Os.Text = "检查结果统计，请从左侧矩阵编辑树点击矩阵查看。";
-                t3tBXliSNh.Text = "一致性检查覆盖率50% - 检查充分";
-                AoQOB3tkKs.Text = "是否启用";
+                tabExpert.Text = "Tab a";
+                tabGroup.Text = "Tab a";
+                tabIntervalConsistent.Text = "小于0.1层次分析完成";
+                tabIntervalInconsistent.Text = "大于0.1小于0.3方向优选完成";
+                tabConsistent.Text = "大于0.1区间数排序计算完成";
+                tabAdjusted.Text = "大于0.3方向优选失败";
+                tabFailed.Text = "大于0.1小于0.3方向优选失败";
+                labelCalcMethod.Text = "所有一致性检查合格";
+                labelResultIntervalConsistent.Text = "1…";
+                labelTitleIntervalConsistent.Text = "检查结果统计，请从左侧矩阵编辑树点击矩阵查看。";
+                labelTitleExpert.Text = "检查结果统计，请从左侧矩阵编辑树点击矩阵查看。";
+                labelCheckCoverage.Text = "一致性检查覆盖率50% - 检查充分";
+                checkBoxOnlyInconsistent.Text = "是否启用";
             }
         }
 
@@ -379,9 +379,9 @@ namespace AhpCtrl
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (dNC4k7g5WZ != null))
+            if (disposing && (components != null))
             {
-                dNC4k7g5WZ.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

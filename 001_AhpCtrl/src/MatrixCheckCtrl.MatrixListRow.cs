@@ -22,11 +22,11 @@ namespace AhpCtrl
             ListViewItem content = default;
             ListViewItem.ListViewSubItem subItem = default;
 
-            if (eUS40MM9IU == null)
+            if (matrixListGroup == null)
             {
-                eUS40MM9IU = new ListViewGroup("", "");
+                matrixListGroup = new ListViewGroup("", "");
 
-                listView.Groups.Add(eUS40MM9IU);
+                listView.Groups.Add(matrixListGroup);
             }
 
             if (cols.Count > 128)
@@ -37,7 +37,7 @@ namespace AhpCtrl
 
             content = listView.Items.Add((string)cols[0]);
             content.UseItemStyleForSubItems = false;
-            content.BackColor = TZH4QO0oV3;
+            content.BackColor = headerBackColor;
 
             for (var i = 1; i < cols.Count; i++)
             {
@@ -45,11 +45,11 @@ namespace AhpCtrl
 
                 if (isFirstRow)
                 {
-                    subItem.BackColor = TZH4QO0oV3;
+                    subItem.BackColor = headerBackColor;
                 }
                 else
                 {
-                    subItem.BackColor = Nmc4T9FU4L;
+                    subItem.BackColor = cellBackColor;
                 }
 
                 if (noAdjustedMarix == null || arrayRowNoAdjustShowFlag == null) continue;
@@ -66,9 +66,9 @@ namespace AhpCtrl
                 }
             }
 
-            content.Group = eUS40MM9IU;
+            content.Group = matrixListGroup;
             content.Tag = dataType;
-            listView.SmallImageList = ap84chbGi1;
+            listView.SmallImageList = rowHeightImages;
 
             #endregion // 方法体
         }
@@ -82,9 +82,9 @@ namespace AhpCtrl
         {
             int i = default;
 
-            for (i = 0; i < MgE4LQjvR2.Count; i++)
+            for (i = 0; i < expertIds.Count; i++)
             {
-                if (string.Equals((string)MgE4LQjvR2[i], name))
+                if (string.Equals((string)expertIds[i], name))
                 {
                 }
                 else

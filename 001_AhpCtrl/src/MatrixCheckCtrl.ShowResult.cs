@@ -36,11 +36,11 @@ namespace AhpCtrl
             object rateDesc;
             int i, j;
 
-            eUS40MM9IU = null;
+            matrixListGroup = null;
 
             if (LVyXtNlPo0g5ISyPdDU(e) > 0L)
             {
-                foreach (Expert f in s82bJul0WWacoeayeof(X9Z4HJD3cE))
+                foreach (Expert f in s82bJul0WWacoeayeof(document))
                 {
                     if (gU7cTrljMeNoFXH3iff(f) != LVyXtNlPo0g5ISyPdDU(e))
                         continue;
@@ -49,9 +49,9 @@ namespace AhpCtrl
                 }
             }
 
-            lv = PNQwUhm5mS;
-            lbl = tkXwhJktX3;
-            lbl1 = QKpBLrp4GE;
+            lv = listIntervalConsistent;
+            lbl = labelResultIntervalConsistent;
+            lbl1 = labelWeightIntervalConsistent;
 
             if (l)
             {
@@ -63,25 +63,25 @@ namespace AhpCtrl
                     }
                     else
                     {
-                        lv = M0aaYU4UkQ;
-                        lbl = D19NCAefLo;
+                        lv = listIntervalInconsistent;
+                        lbl = labelResultIntervalInconsistent;
                         lbl.Text = (string)vrTmKClgtVyWu1qw3ej();
-                        lbl1 = wPZB8WGb7G;
+                        lbl1 = labelWeightIntervalInconsistent;
                     }
                 }
                 else if (kVKKE5lWAp6MMbhAuaO(e) == MatrixAdjustAlgorithm.OptimalDirection)
                 {
                     if (CAyxoWlfsaqt9wbOJTR(e) == 1)
                     {
-                        lv = NpfDd5ays3;
-                        lbl = YGuBeah6sb;
+                        lv = listConsistent;
+                        lbl = labelResultConsistent;
                         lbl.Text = (string)vGt36Hl7sFHad3G4dem();
-                        lbl1 = GfQBxEnOsI;
+                        lbl1 = labelWeightConsistent;
                     }
                     else
                     {
-                        lv = m7pf4eR3rM;
-                        lbl = E2bDfr1liq;
+                        lv = listAdjusted;
+                        lbl = labelResultAdjusted;
                         pairCount = dE6fFSlZl0iYNbdbVSP(e) * (dE6fFSlZl0iYNbdbVSP(e) - 1) / 2;
                         rate = (double)CAyxoWlfsaqt9wbOJTR(e) / pairCount;
                         if (rate < 0.133333)
@@ -91,22 +91,22 @@ namespace AhpCtrl
                         else
                             rateDesc = LEPKx4lLbHbOKtVELvH();
                         lbl.Text = string.Concat(ykFuymlhk2XtWZuafcT(), CAyxoWlfsaqt9wbOJTR(e).ToString(), kgJwI7laIUsuoXBAe58(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
-                        lbl1 = a5vBWxhXnf;
+                        lbl1 = labelWeightAdjusted;
                     }
                 }
                 else if (kVKKE5lWAp6MMbhAuaO(e) == MatrixAdjustAlgorithm.OptimalDirectionFailed)
                 {
-                    lv = sYTNE5mh5X;
-                    lbl = hK2ZlPtY5I;
+                    lv = listFailed;
+                    lbl = labelResultFailed;
                     lbl.Text = (string)G075GClspUvb9h7eVjP();
-                    lbl1 = AQdBAINFeo;
+                    lbl1 = labelWeightFailed;
                 }
             }
             else
             {
-                lv = zStBzaPGZx;
-                lbl = rqIOfVyxiS;
-                lbl1 = thNOZgKacg;
+                lv = listExpert;
+                lbl = labelResultExpert;
+                lbl1 = labelWeightExpert;
                 if (kVKKE5lWAp6MMbhAuaO(e) == MatrixAdjustAlgorithm.IntervalNumber)
                 {
                     if (KVYpwLll9FmBBTj7sDo(e) <= 0.1)
@@ -129,16 +129,16 @@ namespace AhpCtrl
             if (ex != null)
                 judgeMatrixs = (JudgeMatrixs)SQxLVHlR8ESSiEeFKd7(ex);
             else
-                judgeMatrixs = H3446oe2sW;
+                judgeMatrixs = matrixsToCheck;
 
             judgeMatrix = (JudgeMatrix)oyyuGTlSCsZXBOyf4U4(judgeMatrixs, RdRuDPlT6CM85iD3QLT(e));
 
-            XFcBExNTIL.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
-            WQmBjlZ62C.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
-            YcQBmHt2gJ.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
-            JT7BR8I1eI.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
-            XAMBt1gsg6.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
-            QioOU9k9Os.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
+            labelTitleIntervalConsistent.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
+            labelTitleIntervalInconsistent.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
+            labelTitleConsistent.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
+            labelTitleAdjusted.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
+            labelTitleFailed.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
+            labelTitleExpert.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
 
             #region 权重描述
 
@@ -158,10 +158,10 @@ namespace AhpCtrl
                     break;
             }
 
-            w3 = judgeMatrix.CalWeightinessOri(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
-            crText1 = hHb4eO0VNM ? "" : YZ3Vm4ldhtF22QOjumw(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
-            w4 = judgeMatrix.CalWeightiness(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
-            crText2 = hHb4eO0VNM ? "" : YZ3Vm4ldhtF22QOjumw(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
+            w3 = judgeMatrix.CalWeightinessOri(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
+            crText1 = usePsoGlobal ? "" : YZ3Vm4ldhtF22QOjumw(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
+            w4 = judgeMatrix.CalWeightiness(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
+            crText2 = usePsoGlobal ? "" : YZ3Vm4ldhtF22QOjumw(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
             w2 = string.Concat(new object[] { BAcFgclAK9Pyx1P4Rfv(), crText1, PU7PvxWANcBevX39c42(51912), OHD8EIlecOJSaUgvu2D(), crText2 });
 
             if (Math.Abs(w3 - w4) < 1e-06)
@@ -182,10 +182,10 @@ namespace AhpCtrl
             actualValueList = new ArrayList(16);
             isGroupValueList = new ArrayList(16);
 
-            assignedValueList.Add(lUqIjNlFnZpbLSiJ2rc(vloKgplvBtfmGFlK6UF(X9Z4HJD3cE, AVJiw2l4nVN1rD4t6r9(judgeMatrix))));
+            assignedValueList.Add(lUqIjNlFnZpbLSiJ2rc(vloKgplvBtfmGFlK6UF(document, AVJiw2l4nVN1rD4t6r9(judgeMatrix))));
             for (i = 0; i < JjVTYalMQbOaVLFEAfg(judgeMatrix); i++)
             {
-                assignedValueList.Add(lUqIjNlFnZpbLSiJ2rc(vloKgplvBtfmGFlK6UF(X9Z4HJD3cE, mH6VS0lwU9KDZMCcDEP(judgeMatrix, i))));
+                assignedValueList.Add(lUqIjNlFnZpbLSiJ2rc(vloKgplvBtfmGFlK6UF(document, mH6VS0lwU9KDZMCcDEP(judgeMatrix, i))));
             }
             assignedValueList.Add(PU7PvxWANcBevX39c42(51930));
             InsertAMatrixListRow(lv, assignedValueList, true, ListRowDataType.Matrix, null, null);
@@ -199,7 +199,7 @@ namespace AhpCtrl
                 actualValueList.Clear();
                 isGroupValueList.Clear();
 
-                assignedValueList.Add(lUqIjNlFnZpbLSiJ2rc(vloKgplvBtfmGFlK6UF(X9Z4HJD3cE, mH6VS0lwU9KDZMCcDEP(judgeMatrix, i))));
+                assignedValueList.Add(lUqIjNlFnZpbLSiJ2rc(vloKgplvBtfmGFlK6UF(document, mH6VS0lwU9KDZMCcDEP(judgeMatrix, i))));
                 actualValueList.Add("");
                 isGroupValueList.Add(false);
 
@@ -226,7 +226,7 @@ namespace AhpCtrl
                 InsertAMatrixListRow(lv, assignedValueList, false, ListRowDataType.Matrix, actualValueList, isGroupValueList);
 
                 drawSizeList.Add(vlKTi6lUf06L42xJYAs(judgeMatrix, i));
-                drawLabelList.Add((string)vloKgplvBtfmGFlK6UF(X9Z4HJD3cE, mH6VS0lwU9KDZMCcDEP(judgeMatrix, i)));
+                drawLabelList.Add((string)vloKgplvBtfmGFlK6UF(document, mH6VS0lwU9KDZMCcDEP(judgeMatrix, i)));
             }
 
             #endregion

@@ -48,25 +48,25 @@ namespace AhpCtrl
             Int32 preciseLevelPSO, Int32 matrixCalcMethod, Double emPrecise,
             Boolean directExport, Int32 exportType, String goalText)
         {
-            TZH4QO0oV3 = Color.FromArgb(245, 245, 255);
-            Nmc4T9FU4L = Color.FromArgb(255, 255, 255);
-            RTs498NMTa = 2;
-            n4A4Y2eftd = 1e-05;
-            Imv4x6nSRf = AggregateType.MatrixAggregateAri;
-            Sk048ahcH5 = true;
+            headerBackColor = Color.FromArgb(245, 245, 255);
+            cellBackColor = Color.FromArgb(255, 255, 255);
+            psoPreciseLevel = 2;
+            emPrecision = 1e-05;
+            aggregateType = AggregateType.MatrixAggregateAri;
+            averageExpertWeight = true;
             e464A9tA00 = -1;
 
-            wJF4Wn4IOx = 89.86f;
-            WhN4J0LTrK = 89.86f;
-            gmq4CtFGas = 72.0f;
-            s7r4vMfY6j = 72.0f;
+            exportTopMargin = 89.86f;
+            exportBottomMargin = 89.86f;
+            exportLeftMargin = 72.0f;
+            exportRightMargin = 72.0f;
 
-            p8a4VMV3nv = "A4";
-            J6O42w2pEo = "";
-            bn44of5QxQ = "";
+            pageSize = "A4";
+            authorOfExportDoc = "";
+            subjectOfExportDoc = "";
 
-            AYw4Fp4X3h = true;
-            wx04pTK9kR = Color.FromArgb(236, 236, 255);
+            tableFitToPage = true;
+            tableHeaderBackground = Color.FromArgb(236, 236, 255);
 
             SMv4Ei3HQH = 1;
             qMH4t8npFG = 1;
@@ -74,71 +74,71 @@ namespace AhpCtrl
             s8g4m1WkJT = "";
             mSq4jkninb = true;
             RbT4Xr3DjM = true;
-            WTv4uUd7x4 = -1;
+            exportFileType = -1;
 
             epS4dCT1vc();
 
             InitLanguageTexts();
 
-            ogH4lmnxNP = parentWindow;
+            expertPanelWindow = parentWindow;
 
             try
             {
-                SDl4yXB1l6 = GetWindowsVersionLevel();
+                windowsVersionLevel = GetWindowsVersionLevel();
             }
             catch (System.Exception)
             {
-                SDl4yXB1l6 = -1;
+                windowsVersionLevel = -1;
             }
 
-            hHb4eO0VNM = usingPSOglobal;
-            RTs498NMTa = preciseLevelPSO;
-            b2Z4rbU1M0 = matrixCalcMethod;
-            n4A4Y2eftd = emPrecise;
-            tfQ4GvO5kG = graphMain;
-            X9Z4HJD3cE = doc;
-            H3446oe2sW = jms;
-            koK4gwUaHa = isShowGroupDecision;
-            Sk048ahcH5 = isAverageExpertWeight;
-            MgE4LQjvR2 = eids;
-            Imv4x6nSRf = aggType;
+            usePsoGlobal = usingPSOglobal;
+            psoPreciseLevel = preciseLevelPSO;
+            calcMethod = matrixCalcMethod;
+            emPrecision = emPrecise;
+            graph = graphMain;
+            document = doc;
+            matrixsToCheck = jms;
+            showGroupDecision = isShowGroupDecision;
+            averageExpertWeight = isAverageExpertWeight;
+            expertIds = eids;
+            aggregateType = aggType;
 
-            ap84chbGi1 = new ImageList();
+            rowHeightImages = new ImageList();
             System.Drawing.Size v = new System.Drawing.Size(1, 19);
-            ap84chbGi1.ImageSize = v;
+            rowHeightImages.ImageSize = v;
 
-            tgZ4sgPrJQ = directExport;
-            WTv4uUd7x4 = exportType;
+            exportDirectly = directExport;
+            exportFileType = exportType;
 
-            vT94isQA5X = goalText;
+            goalNodeText = goalText;
 
-            XQto97WN63BTXiU0XAu(hx4wpBZIWx, true);
+            XQto97WN63BTXiU0XAu(labelCalcMethod, true);
 
             if (matrixCalcMethod == 0)
             {
-                zZqRQsWD2cBIgqc1AYQ(hx4wpBZIWx, NpmNbWWk5Afw4NwmhFE());
+                zZqRQsWD2cBIgqc1AYQ(labelCalcMethod, NpmNbWWk5Afw4NwmhFE());
             }
             else if (matrixCalcMethod == 1)
             {
-                zZqRQsWD2cBIgqc1AYQ(hx4wpBZIWx, xKcIkjW4JcaDKYAjw2v());
+                zZqRQsWD2cBIgqc1AYQ(labelCalcMethod, xKcIkjW4JcaDKYAjw2v());
             }
             else
             {
-                zZqRQsWD2cBIgqc1AYQ(hx4wpBZIWx, c3c90HWv2vEvevfA6P8());
+                zZqRQsWD2cBIgqc1AYQ(labelCalcMethod, c3c90HWv2vEvevfA6P8());
             }
 
-            WBF436W6mBsKohaUXe5(gol6l6WFvovc6XUUfdu(RhFOHQ3fO1));
+            WBF436W6mBsKohaUXe5(gol6l6WFvovc6XUUfdu(panelExperts));
             WBF436W6mBsKohaUXe5(QR2GyHWwiQbMUY4QXNH(Q4xBulV1hl));
 
             C8IXsnWKAa7aEOLudIV(this, eZZ9GYWMyvAhOyx0vSm());
 
-            WYj4bLSgrq = GetMatrixCheckResults(true);
+            checkResults = GetMatrixCheckResults(true);
 
             InitializeContent();
 
             C8IXsnWKAa7aEOLudIV(this, z9jU4xWHjGNqwixZyXq());
 
-            lwJhgoWUsUyZa18SJIW(cFjO3ukjm6, WeikFVWp8qfs3MvprnW(HWxO53vDL7));
+            lwJhgoWUsUyZa18SJIW(buttonUpdateWeights, WeikFVWp8qfs3MvprnW(panelExpertMatrices));
         }
         #endregion
 
@@ -169,71 +169,71 @@ namespace AhpCtrl
         /// </summary>
         public float ExportTopMargin
         {
-            get { return wJF4Wn4IOx; }
-            set { wJF4Wn4IOx = value; }
+            get { return exportTopMargin; }
+            set { exportTopMargin = value; }
         }
         /// <summary>
         /// 导出时的底部边距
         /// </summary>
         public float ExportBottomMargin
         {
-            get { return WhN4J0LTrK; }
-            set { WhN4J0LTrK = value; }
+            get { return exportBottomMargin; }
+            set { exportBottomMargin = value; }
         }
         /// <summary>
         /// 导出时的左边距
         /// </summary>
         public float ExportLeftMargin
         {
-            get { return gmq4CtFGas; }
-            set { gmq4CtFGas = value; }
+            get { return exportLeftMargin; }
+            set { exportLeftMargin = value; }
         }
         /// <summary>
         /// 导出时的右边距
         /// </summary>
         public float ExportRightMargin
         {
-            get { return s7r4vMfY6j; }
-            set { s7r4vMfY6j = value; }
+            get { return exportRightMargin; }
+            set { exportRightMargin = value; }
         }
         /// <summary>
         /// 目标层的文本
         /// </summary>
         public string GoalText
         {
-            set { vT94isQA5X = value; }
+            set { goalNodeText = value; }
         }
         /// <summary>
         /// 是否横向布局
         /// </summary>
         public bool LandscapePage
         {
-            get { return fKR4SKJIeH; }
-            set { fKR4SKJIeH = value; }
+            get { return landscapePage; }
+            set { landscapePage = value; }
         }
         /// <summary>
         /// 页尺寸
         /// </summary>
         public string PageSize
         {
-            get { return p8a4VMV3nv; }
-            set { p8a4VMV3nv = value; }
+            get { return pageSize; }
+            set { pageSize = value; }
         }
         /// <summary>
         /// 导出文件属性中的作者选项
         /// </summary>
         public string AuthorOfExportDoc
         {
-            get { return J6O42w2pEo; }
-            set { J6O42w2pEo = value; }
+            get { return authorOfExportDoc; }
+            set { authorOfExportDoc = value; }
         }
         /// <summary>
         /// 导出文件属性中的主题选项
         /// </summary>
         public string SubjectOfExportDoc
         {
-            get { return bn44of5QxQ; }
-            set { bn44of5QxQ = value; }
+            get { return subjectOfExportDoc; }
+            set { subjectOfExportDoc = value; }
         }
 
         /// <summary>
@@ -241,16 +241,16 @@ namespace AhpCtrl
         /// </summary>
         public bool TableFitToPage
         {
-            get { return AYw4Fp4X3h; }
-            set { AYw4Fp4X3h = value; }
+            get { return tableFitToPage; }
+            set { tableFitToPage = value; }
         }
         /// <summary>
         /// 标题栏的背景
         /// </summary>
         public Color TableHeaderBKGround
         {
-            get { return wx04pTK9kR; }
-            set { wx04pTK9kR = value; }
+            get { return tableHeaderBackground; }
+            set { tableHeaderBackground = value; }
         }
         #endregion
 
@@ -266,9 +266,9 @@ namespace AhpCtrl
             JudgeMatrixs matrixs = null;
             JudgeMatrix v = null;
 
-            if (!koK4gwUaHa)
+            if (!showGroupDecision)
             {
-                matrixs = H3446oe2sW;
+                matrixs = matrixsToCheck;
                 for (Int32 i = 0; matrixs != null && i < matrixs.Count; ++i)
                 {
                     v = matrixs[i];
@@ -292,7 +292,7 @@ namespace AhpCtrl
                             }
                         }
                         
-                        Double weigthness = v.CalWeightiness(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
+                        Double weigthness = v.CalWeightiness(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
 
                         MatrixCheckResult cr = 
                             v.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection && adjustOptimateNumber == 0 ?
@@ -331,11 +331,11 @@ namespace AhpCtrl
                     }
                 }
             }
-            else if (X9Z4HJD3cE != null)
+            else if (document != null)
             {
-                for (Int32 k = 0; k < X9Z4HJD3cE.Experts.Count; ++k)
+                for (Int32 k = 0; k < document.Experts.Count; ++k)
                 {
-                    Expert ee = (Expert)X9Z4HJD3cE.Experts[k];
+                    Expert ee = (Expert)document.Experts[k];
                     if (ee.Enable)
                     {
                         matrixs = ee.MatrixCalculate;
@@ -364,7 +364,7 @@ namespace AhpCtrl
                                         }
                                     }
 
-                                    Double weigthness = v.CalWeightiness(hHb4eO0VNM, RTs498NMTa, b2Z4rbU1M0, n4A4Y2eftd);
+                                    Double weigthness = v.CalWeightiness(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
 
                                     MatrixCheckResult mcr = v.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection && adjustOptimateNumber == 0 ?
                                         new MatrixCheckResult(ee.IDNum, v.UpperShapeID, GetNodeStringByID(v.UpperShapeID), v.DimenseOfMatrix, MatrixAdjustAlgorithm.OptimalDirectionFailed, weigthness, adjustOptimateNumber) :
@@ -411,12 +411,12 @@ namespace AhpCtrl
 
         private void InitializeContent()
         {
-            if (H3446oe2sW == null)
+            if (matrixsToCheck == null)
             {
                 Kp4mHUWQHwgP73jrXZw(this, PU7PvxWANcBevX39c42(51824), PU7PvxWANcBevX39c42(51878), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            if (X9Z4HJD3cE == null)
+            if (document == null)
             {
                 Kp4mHUWQHwgP73jrXZw(this, PU7PvxWANcBevX39c42(51824), PU7PvxWANcBevX39c42(51878), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
@@ -432,27 +432,27 @@ namespace AhpCtrl
         {
             oOuKzoBruG();
 
-            if (telV9cWihjt9FEKbtXk(QR2GyHWwiQbMUY4QXNH(mDJwMu9b4F)) > 0)
+            if (telV9cWihjt9FEKbtXk(QR2GyHWwiQbMUY4QXNH(tabControlResults)) > 0)
             {
-                Int32 selectedIndex = jrATBAWmftP4bWjZqqq(mDJwMu9b4F);
+                Int32 selectedIndex = jrATBAWmftP4bWjZqqq(tabControlResults);
                 ItemPanel itemPanel = null;
 
                 switch (selectedIndex)
                 {
                     case 0:
-                        itemPanel = WNhwo3ef9i;
+                        itemPanel = panelIntervalConsistent;
                         break;
                     case 1:
-                        itemPanel = yOhNSaKWIN;
+                        itemPanel = panelIntervalInconsistent;
                         break;
                     case 2:
-                        itemPanel = E3bBYpVCS1;
+                        itemPanel = panelConsistent;
                         break;
                     case 3:
-                        itemPanel = YM3D5qw7TO;
+                        itemPanel = panelAdjusted;
                         break;
                     case 4:
-                        itemPanel = pRhZ0WyysR;
+                        itemPanel = panelFailed;
                         break;
                 }
                 if (itemPanel != null && gol6l6WFvovc6XUUfdu(itemPanel) != null
@@ -464,10 +464,10 @@ namespace AhpCtrl
                 }
             }
 
-            if (telV9cWihjt9FEKbtXk(gol6l6WFvovc6XUUfdu(RhFOHQ3fO1)) > 0)
+            if (telV9cWihjt9FEKbtXk(gol6l6WFvovc6XUUfdu(panelExperts)) > 0)
             {
-                INy9Q9WCudxV8WqNoit(NL3kL5WrS9eRjABn0JU(gol6l6WFvovc6XUUfdu(RhFOHQ3fO1), 0) as ButtonItem, true);
-                c094MhS45q(RhFOHQ3fO1, null);
+                INy9Q9WCudxV8WqNoit(NL3kL5WrS9eRjABn0JU(gol6l6WFvovc6XUUfdu(panelExperts), 0) as ButtonItem, true);
+                c094MhS45q(panelExperts, null);
             }
         }
 
