@@ -77,7 +77,7 @@ namespace AhpCtrl
             return p;
         }
 
-        private void epS4dCT1vc()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.labelCalcMethod = new LabelX();
@@ -114,7 +114,7 @@ namespace AhpCtrl
             this.itemPanelTools.Name = "itemPanelTools";
             this.checkBoxOnlyInconsistent.Name = "checkBoxOnlyInconsistent";
             this.checkBoxOnlyInconsistent.Checked = true;
-            this.checkBoxOnlyInconsistent.CheckedChanged += new CheckBoxChangeEventHandler(this.GFN4aRa1Lp);
+            this.checkBoxOnlyInconsistent.CheckedChanged += new CheckBoxChangeEventHandler(this.checkBoxOnlyInconsistent_CheckedChanged);
             this.FCYwFsuHWB.Name = "FCYwFsuHWB";
             this.itemPanelTools.Items.Add(this.checkBoxOnlyInconsistent);
             this.itemPanelTools.Items.Add(this.FCYwFsuHWB);
@@ -179,7 +179,7 @@ namespace AhpCtrl
             this.tabControlPages.Controls.Add(groupPage);
             this.tabControlPages.Tabs.Add(this.tabExpert);
             this.tabControlPages.Tabs.Add(this.tabGroup);
-            this.tabControlPages.SelectedTabChanged += new EventHandler<SuperTabStripSelectedTabChangedEventArgs>(this.f6f4PP90yc);
+            this.tabControlPages.SelectedTabChanged += new EventHandler<SuperTabStripSelectedTabChangedEventArgs>(this.tabControlPages_SelectedTabChanged);
             // 
             // MatrixCheckCtrl
             // 
@@ -271,7 +271,7 @@ namespace AhpCtrl
         /// <summary>
         /// 按检查结果填充专家列表与五个分类页
         /// </summary>
-        private void oOuKzoBruG()
+        private void FillResultPanels()
         {
             ItemPanel[] panels = { panelIntervalConsistent, panelIntervalInconsistent, panelConsistent, panelAdjusted, panelFailed };
             foreach (ItemPanel panel in panels)
@@ -308,17 +308,17 @@ namespace AhpCtrl
                     item.Tag = ex.IDNum;
                     item.AutoCheckOnClick = true;
                     item.OptionGroup = "experts";
-                    item.Click += new EventHandler(this.c094MhS45q);
+                    item.Click += new EventHandler(this.ExpertItem_Click);
                     panelExperts.Items.Add(item);
 
-                    lq54KFb014(ex, true);
+                    FillMatrixResultItems(ex, true);
                 }
             }
             else
             {
                 Expert whole = new Expert("");
                 whole.MatrixCalculate = matrixsToCheck;
-                lq54KFb014(whole, true);
+                FillMatrixResultItems(whole, true);
             }
 
             tabIntervalConsistent.Visible = panelIntervalConsistent.Items.Count != 0;

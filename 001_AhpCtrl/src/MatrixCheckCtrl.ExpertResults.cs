@@ -14,7 +14,7 @@ namespace AhpCtrl
     public partial class MatrixCheckCtrl : DevComponents.DotNetBar.Controls.SlidePanel
     {
         //选择专家，展示该专家判断矩阵的一致性检验结果
-        private void c094MhS45q(object e, EventArgs l)
+        private void ExpertItem_Click(object e, EventArgs l)
         {
             if (this.panelExperts.Items.Count <= 0)
                 return;
@@ -44,7 +44,7 @@ namespace AhpCtrl
                 return;
             }
 
-            this.lq54KFb014(ex, false);
+            this.FillMatrixResultItems(ex, false);
 
             if (this.panelExpertMatrices.Items.Count > 0)
             {
@@ -55,7 +55,7 @@ namespace AhpCtrl
         }
 
         //判断矩阵一致性检验结果展示
-        private void lq54KFb014(Expert ex, bool isGroup)
+        private void FillMatrixResultItems(Expert ex, bool isGroup)
         {
             DevComponents.DotNetBar.ItemPanel currentitempanel = null;
             //判断矩阵对象的集合
@@ -133,11 +133,11 @@ namespace AhpCtrl
                 //结果不一致的矩阵需在菜单界面选择定制
                 if (!isGroup)
                 {
-                    mcresult.Click += this.JwO4w1bbuR;
+                    mcresult.Click += this.ExpertResultItem_Click;
                 }
                 else
                 {
-                    mcresult.Click += this.j6W4489tsk;
+                    mcresult.Click += this.GroupResultItem_Click;
                 }
                 mcresult.AutoCheckOnClick = true;
                 mcresult.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
@@ -200,14 +200,14 @@ namespace AhpCtrl
         }
 
         //单击判断矩阵不一致项菜单,进入到修改权重界面
-        private void j6W4489tsk(object e, EventArgs l)
+        private void GroupResultItem_Click(object e, EventArgs l)
         {
             MatrixCheckResult m = (MatrixCheckResult)(e as DevComponents.DotNetBar.ButtonItem).Tag;
             this.ShowMatrixCheckResult(m, true);
         }
 
         //单击判断矩阵不一致项菜单
-        private void JwO4w1bbuR(object e, EventArgs l)
+        private void ExpertResultItem_Click(object e, EventArgs l)
         {
             //不一致的矩阵需在菜单界面选择定制
             MatrixCheckResult m = (MatrixCheckResult)(e as DevComponents.DotNetBar.ButtonItem).Tag;
@@ -215,7 +215,7 @@ namespace AhpCtrl
         }
 
         //切换tab页事件
-        private void f6f4PP90yc(object e, DevComponents.DotNetBar.SuperTabStripSelectedTabChangedEventArgs l)
+        private void tabControlPages_SelectedTabChanged(object e, DevComponents.DotNetBar.SuperTabStripSelectedTabChangedEventArgs l)
         {
             if (this.checkBoxOnlyInconsistent.Checked && this.tabControlPages.SelectedTabIndex == 0)
             {
@@ -226,16 +226,16 @@ namespace AhpCtrl
         }
 
         //单击是否定义相同权重
-        private void GFN4aRa1Lp(object e, DevComponents.DotNetBar.CheckBoxChangeEventArgs l)
+        private void checkBoxOnlyInconsistent_CheckedChanged(object e, DevComponents.DotNetBar.CheckBoxChangeEventArgs l)
         {
-            this.hbW4hvVgan();
+            this.RefreshCheckResults();
         }
 
         //刷新显示判断矩阵一致性结果
-        private void hbW4hvVgan()
+        private void RefreshCheckResults()
         {
             this.checkResults = this.GetMatrixCheckResults(this.checkBoxOnlyInconsistent.Checked);
-            this.oOuKzoBruG();
+            this.FillResultPanels();
 
             if (this.checkBoxOnlyInconsistent.Checked && this.tabControlPages.SelectedTabIndex == 0)
             {
@@ -282,7 +282,7 @@ namespace AhpCtrl
             if (this.panelExperts.Items.Count > 0)
             {
                 (this.panelExperts.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
-                this.c094MhS45q(this.panelExperts, null);
+                this.ExpertItem_Click(this.panelExperts, null);
             }
 
             this.panelExperts.Refresh();

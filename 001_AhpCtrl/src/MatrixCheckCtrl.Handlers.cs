@@ -102,7 +102,7 @@ namespace AhpCtrl
                     break;
                 }
             }
-            hbW4hvVgan();
+            RefreshCheckResults();
             MessageBoxEx.Show(this, string.Format("总共更新了{0}个专家指标的权重", num.ToString()), "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 

@@ -76,7 +76,7 @@ namespace AhpCtrl
             RbT4Xr3DjM = true;
             exportFileType = -1;
 
-            epS4dCT1vc();
+            InitializeComponent();
 
             InitLanguageTexts();
 
@@ -430,7 +430,7 @@ namespace AhpCtrl
         /// </summary>
         private void SelectFirstResults()
         {
-            oOuKzoBruG();
+            FillResultPanels();
 
             if (telV9cWihjt9FEKbtXk(QR2GyHWwiQbMUY4QXNH(tabControlResults)) > 0)
             {
@@ -467,7 +467,7 @@ namespace AhpCtrl
             if (telV9cWihjt9FEKbtXk(gol6l6WFvovc6XUUfdu(panelExperts)) > 0)
             {
                 INy9Q9WCudxV8WqNoit(NL3kL5WrS9eRjABn0JU(gol6l6WFvovc6XUUfdu(panelExperts), 0) as ButtonItem, true);
-                c094MhS45q(panelExperts, null);
+                ExpertItem_Click(panelExperts, null);
             }
         }
 
@@ -483,7 +483,7 @@ namespace AhpCtrl
 
             if (mcr1.Count > 0)
             {
-                hbW4hvVgan();
+                RefreshCheckResults();
                 return;
             }
 
@@ -495,7 +495,7 @@ namespace AhpCtrl
                 }
             }
 
-            hbW4hvVgan();
+            RefreshCheckResults();
         }
         #endregion
     }
