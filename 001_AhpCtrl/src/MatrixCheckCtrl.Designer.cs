@@ -192,55 +192,55 @@ namespace AhpCtrl
         #endregion
 
         #region 访问器
-        private static void XQto97WN63BTXiU0XAu(Control c, bool value) { c.Visible = value; }
-        private static void zZqRQsWD2cBIgqc1AYQ(Control c, object text) { c.Text = (string)text; }
-        private static void lwJhgoWUsUyZa18SJIW(Control c, bool value) { c.Enabled = value; }
-        private static bool WeikFVWp8qfs3MvprnW(Control c) { return c.Enabled; }
-        private static void Jy8ED3W59DFx2TWWLIv(BaseItem item, bool value) { item.Visible = value; }
-        private static void C8IXsnWKAa7aEOLudIV(Control c, Cursor cursor) { c.Cursor = cursor; }
-        private static Cursor eZZ9GYWMyvAhOyx0vSm() { return Cursors.WaitCursor; }
-        private static Cursor z9jU4xWHjGNqwixZyXq() { return Cursors.Default; }
-        private static object gol6l6WFvovc6XUUfdu(ItemPanel panel) { return panel.Items; }
-        private static object QR2GyHWwiQbMUY4QXNH(object owner)
+        private static void SetVisible(Control c, bool value) { c.Visible = value; }
+        private static void SetText(Control c, object text) { c.Text = (string)text; }
+        private static void SetEnabled(Control c, bool value) { c.Enabled = value; }
+        private static bool GetEnabled(Control c) { return c.Enabled; }
+        private static void SetItemVisible(BaseItem item, bool value) { item.Visible = value; }
+        private static void SetCursor(Control c, Cursor cursor) { c.Cursor = cursor; }
+        private static Cursor GetWaitCursor() { return Cursors.WaitCursor; }
+        private static Cursor GetDefaultCursor() { return Cursors.Default; }
+        private static object GetPanelItems(ItemPanel panel) { return panel.Items; }
+        private static object GetTabsOrItems(object owner)
         {
             if (owner is DevComponents.DotNetBar.TabControl)
                 return ((DevComponents.DotNetBar.TabControl)owner).Tabs;
             return ((ItemPanel)owner).Items;
         }
-        private void WBF436W6mBsKohaUXe5(object items) { ((IList)items).Clear(); }
-        private static int telV9cWihjt9FEKbtXk(object items) { return ((ICollection)items).Count; }
-        private static object NL3kL5WrS9eRjABn0JU(object items, int index) { return ((IList)items)[index]; }
-        private static int jrATBAWmftP4bWjZqqq(DevComponents.DotNetBar.TabControl tab) { return tab.SelectedTabIndex; }
-        private static void INy9Q9WCudxV8WqNoit(ButtonItem item, bool value) { item.Checked = value; }
-        private static object oRdlyCWzrqD95mFs1m0(ButtonItem item) { return item.Tag; }
-        private static DialogResult Kp4mHUWQHwgP73jrXZw(Control owner, object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        private void ClearItems(object items) { ((IList)items).Clear(); }
+        private static int GetCount(object items) { return ((ICollection)items).Count; }
+        private static object GetItemAt(object items, int index) { return ((IList)items)[index]; }
+        private static int GetSelectedTabIndex(DevComponents.DotNetBar.TabControl tab) { return tab.SelectedTabIndex; }
+        private static void SetItemChecked(ButtonItem item, bool value) { item.Checked = value; }
+        private static object GetItemTag(ButtonItem item) { return item.Tag; }
+        private static DialogResult ShowMessageBox(Control owner, object text, object caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             return MessageBoxEx.Show(owner, (string)text, (string)caption, buttons, icon);
         }
         private static object PU7PvxWANcBevX39c42(int id) { return UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(id); }
-        private static void Src8OXqgByDm8DEVJEX(NPOI.SS.UserModel.ISheet sheet, NPOI.SS.Util.CellRangeAddress range) { sheet.AddMergedRegion(range); }
+        private static void MergeRegion(NPOI.SS.UserModel.ISheet sheet, NPOI.SS.Util.CellRangeAddress range) { sheet.AddMergedRegion(range); }
 
         // 检查结果与矩阵
-        private static long LVyXtNlPo0g5ISyPdDU(MatrixCheckResult r) { return r.ExpertId; }
-        private static long RdRuDPlT6CM85iD3QLT(MatrixCheckResult r) { return r.MatrixId; }
-        private static MatrixAdjustAlgorithm kVKKE5lWAp6MMbhAuaO(MatrixCheckResult r) { return r.AdjustAlgorithm; }
-        private static double KVYpwLll9FmBBTj7sDo(MatrixCheckResult r) { return r.Consistence; }
-        private static int CAyxoWlfsaqt9wbOJTR(MatrixCheckResult r) { return r.AdjustOptimateNumber; }
-        private static int dE6fFSlZl0iYNbdbVSP(MatrixCheckResult r) { return r.Dimense; }
-        private static ArrayList s82bJul0WWacoeayeof(Doc doc) { return doc.Experts; }
-        private static long gU7cTrljMeNoFXH3iff(Expert e) { return e.IDNum; }
-        private static object SQxLVHlR8ESSiEeFKd7(Expert e) { return e.MatrixCalculate; }
-        private static object oyyuGTlSCsZXBOyf4U4(JudgeMatrixs jms, long upperShapeID) { return jms.GetMatrixByShapeID(upperShapeID); }
-        private static MatrixAdjustAlgorithm XDVW26luWFvrGSsWFmC(JudgeMatrix jm) { return jm.AdjustAlgorithm; }
-        private static double YZ3Vm4ldhtF22QOjumw(JudgeMatrix jm) { return jm.LambdaMax; }
-        private static long AVJiw2l4nVN1rD4t6r9(JudgeMatrix jm) { return jm.UpperShapeID; }
-        private static int JjVTYalMQbOaVLFEAfg(JudgeMatrix jm) { return jm.DimenseOfMatrix; }
-        private static long mH6VS0lwU9KDZMCcDEP(JudgeMatrix jm, int index) { return jm.GetLowerShapeIDByIndex(index); }
-        private static double CQaUQVlHPM4PpvCGdPK(JudgeMatrix jm, int row, int col) { return jm.GetMatrixValueByIndex(row, col); }
-        private static double zelPOylpiR3tjKaTtTb(JudgeMatrix jm, int row, int col) { return jm.GetNoAdjustedMatrixValueByIndex(row, col); }
-        private static double vlKTi6lUf06L42xJYAs(JudgeMatrix jm, int index) { return jm.GetWeightinessScaleByIndex(index); }
-        private object vloKgplvBtfmGFlK6UF(Doc doc, long shapeID) { return GetNodeStringByID(shapeID); }
-        private static object lUqIjNlFnZpbLSiJ2rc(object text) { return (string)text ?? ""; }
+        private static long GetExpertId(MatrixCheckResult r) { return r.ExpertId; }
+        private static long GetMatrixId(MatrixCheckResult r) { return r.MatrixId; }
+        private static MatrixAdjustAlgorithm GetResultAlgorithm(MatrixCheckResult r) { return r.AdjustAlgorithm; }
+        private static double GetConsistence(MatrixCheckResult r) { return r.Consistence; }
+        private static int GetAdjustOptimateNumber(MatrixCheckResult r) { return r.AdjustOptimateNumber; }
+        private static int GetDimense(MatrixCheckResult r) { return r.Dimense; }
+        private static ArrayList GetExperts(Doc doc) { return doc.Experts; }
+        private static long GetExpertIdNum(Expert e) { return e.IDNum; }
+        private static object GetMatrixCalculate(Expert e) { return e.MatrixCalculate; }
+        private static object GetMatrixByShapeId(JudgeMatrixs jms, long upperShapeID) { return jms.GetMatrixByShapeID(upperShapeID); }
+        private static MatrixAdjustAlgorithm GetMatrixAlgorithm(JudgeMatrix jm) { return jm.AdjustAlgorithm; }
+        private static double GetLambdaMax(JudgeMatrix jm) { return jm.LambdaMax; }
+        private static long GetUpperShapeId(JudgeMatrix jm) { return jm.UpperShapeID; }
+        private static int GetDimenseOfMatrix(JudgeMatrix jm) { return jm.DimenseOfMatrix; }
+        private static long GetLowerShapeIdByIndex(JudgeMatrix jm, int index) { return jm.GetLowerShapeIDByIndex(index); }
+        private static double GetMatrixValueAt(JudgeMatrix jm, int row, int col) { return jm.GetMatrixValueByIndex(row, col); }
+        private static double GetNoAdjustedMatrixValueAt(JudgeMatrix jm, int row, int col) { return jm.GetNoAdjustedMatrixValueByIndex(row, col); }
+        private static double GetWeightAt(JudgeMatrix jm, int index) { return jm.GetWeightinessScaleByIndex(index); }
+        private object GetNodeString(Doc doc, long shapeID) { return GetNodeStringByID(shapeID); }
+        private static object TextOrEmpty(object text) { return (string)text ?? ""; }
 
         // 文本 (无表: 空)
         private static object NpmNbWWk5Afw4NwmhFE() { return ""; }

@@ -64,7 +64,7 @@ namespace AhpCtrl
             DevComponents.DotNetBar.ButtonItem mcresult = null;
 
             if (!isGroup)
-                this.WBF436W6mBsKohaUXe5(this.panelExpertMatrices.Items);
+                this.ClearItems(this.panelExpertMatrices.Items);
 
             modeljudgematrixs = ex.MatrixCalculate;
             if (modeljudgematrixs == null)

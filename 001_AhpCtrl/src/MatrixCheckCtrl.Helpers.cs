@@ -200,7 +200,7 @@ namespace AhpCtrl
         private void MergeGridCellsReport(NPOI.SS.UserModel.ISheet reportGridSheet, int firstRow, int firstCol, int lastRow, int lastCol)
         {
             NPOI.SS.Util.CellRangeAddress tRangeAddress = new NPOI.SS.Util.CellRangeAddress(firstRow, lastRow, firstCol, lastCol);
-            Src8OXqgByDm8DEVJEX(reportGridSheet, tRangeAddress);
+            MergeRegion(reportGridSheet, tRangeAddress);
         }
 
         /// <summary>

@@ -38,11 +38,11 @@ namespace AhpCtrl
 
             matrixListGroup = null;
 
-            if (LVyXtNlPo0g5ISyPdDU(e) > 0L)
+            if (GetExpertId(e) > 0L)
             {
-                foreach (Expert f in s82bJul0WWacoeayeof(document))
+                foreach (Expert f in GetExperts(document))
                 {
-                    if (gU7cTrljMeNoFXH3iff(f) != LVyXtNlPo0g5ISyPdDU(e))
+                    if (GetExpertIdNum(f) != GetExpertId(e))
                         continue;
                     ex = f;
                     break;
@@ -55,9 +55,9 @@ namespace AhpCtrl
 
             if (l)
             {
-                if (kVKKE5lWAp6MMbhAuaO(e) == MatrixAdjustAlgorithm.IntervalNumber)
+                if (GetResultAlgorithm(e) == MatrixAdjustAlgorithm.IntervalNumber)
                 {
-                    if (KVYpwLll9FmBBTj7sDo(e) <= 0.1)
+                    if (GetConsistence(e) <= 0.1)
                     {
                         lbl.Text = (string)AVJulhlGIhwZDKWpwWH();
                     }
@@ -69,9 +69,9 @@ namespace AhpCtrl
                         lbl1 = labelWeightIntervalInconsistent;
                     }
                 }
-                else if (kVKKE5lWAp6MMbhAuaO(e) == MatrixAdjustAlgorithm.OptimalDirection)
+                else if (GetResultAlgorithm(e) == MatrixAdjustAlgorithm.OptimalDirection)
                 {
-                    if (CAyxoWlfsaqt9wbOJTR(e) == 1)
+                    if (GetAdjustOptimateNumber(e) == 1)
                     {
                         lv = listConsistent;
                         lbl = labelResultConsistent;
@@ -82,19 +82,19 @@ namespace AhpCtrl
                     {
                         lv = listAdjusted;
                         lbl = labelResultAdjusted;
-                        pairCount = dE6fFSlZl0iYNbdbVSP(e) * (dE6fFSlZl0iYNbdbVSP(e) - 1) / 2;
-                        rate = (double)CAyxoWlfsaqt9wbOJTR(e) / pairCount;
+                        pairCount = GetDimense(e) * (GetDimense(e) - 1) / 2;
+                        rate = (double)GetAdjustOptimateNumber(e) / pairCount;
                         if (rate < 0.133333)
                             rateDesc = FB17MalYAmNju09ZuAQ();
                         else if (rate < 0.31)
                             rateDesc = h7KNCtlIGUDW8U2TRH2();
                         else
                             rateDesc = LEPKx4lLbHbOKtVELvH();
-                        lbl.Text = string.Concat(ykFuymlhk2XtWZuafcT(), CAyxoWlfsaqt9wbOJTR(e).ToString(), kgJwI7laIUsuoXBAe58(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
+                        lbl.Text = string.Concat(ykFuymlhk2XtWZuafcT(), GetAdjustOptimateNumber(e).ToString(), kgJwI7laIUsuoXBAe58(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
                         lbl1 = labelWeightAdjusted;
                     }
                 }
-                else if (kVKKE5lWAp6MMbhAuaO(e) == MatrixAdjustAlgorithm.OptimalDirectionFailed)
+                else if (GetResultAlgorithm(e) == MatrixAdjustAlgorithm.OptimalDirectionFailed)
                 {
                     lv = listFailed;
                     lbl = labelResultFailed;
@@ -107,31 +107,31 @@ namespace AhpCtrl
                 lv = listExpert;
                 lbl = labelResultExpert;
                 lbl1 = labelWeightExpert;
-                if (kVKKE5lWAp6MMbhAuaO(e) == MatrixAdjustAlgorithm.IntervalNumber)
+                if (GetResultAlgorithm(e) == MatrixAdjustAlgorithm.IntervalNumber)
                 {
-                    if (KVYpwLll9FmBBTj7sDo(e) <= 0.1)
+                    if (GetConsistence(e) <= 0.1)
                         lbl.Text = (string)AVJulhlGIhwZDKWpwWH();
                 }
-                else if (kVKKE5lWAp6MMbhAuaO(e) == MatrixAdjustAlgorithm.OptimalDirection)
+                else if (GetResultAlgorithm(e) == MatrixAdjustAlgorithm.OptimalDirection)
                 {
-                    pairCount = dE6fFSlZl0iYNbdbVSP(e) * (dE6fFSlZl0iYNbdbVSP(e) - 1) / 2;
-                    rate = (double)CAyxoWlfsaqt9wbOJTR(e) / pairCount;
+                    pairCount = GetDimense(e) * (GetDimense(e) - 1) / 2;
+                    rate = (double)GetAdjustOptimateNumber(e) / pairCount;
                     if (rate < 0.133333)
                         rateDesc = FB17MalYAmNju09ZuAQ();
                     else if (rate < 0.31)
                         rateDesc = h7KNCtlIGUDW8U2TRH2();
                     else
                         rateDesc = LEPKx4lLbHbOKtVELvH();
-                    lbl.Text = string.Concat(ykFuymlhk2XtWZuafcT(), CAyxoWlfsaqt9wbOJTR(e).ToString(), kgJwI7laIUsuoXBAe58(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
+                    lbl.Text = string.Concat(ykFuymlhk2XtWZuafcT(), GetAdjustOptimateNumber(e).ToString(), kgJwI7laIUsuoXBAe58(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
                 }
             }
 
             if (ex != null)
-                judgeMatrixs = (JudgeMatrixs)SQxLVHlR8ESSiEeFKd7(ex);
+                judgeMatrixs = (JudgeMatrixs)GetMatrixCalculate(ex);
             else
                 judgeMatrixs = matrixsToCheck;
 
-            judgeMatrix = (JudgeMatrix)oyyuGTlSCsZXBOyf4U4(judgeMatrixs, RdRuDPlT6CM85iD3QLT(e));
+            judgeMatrix = (JudgeMatrix)GetMatrixByShapeId(judgeMatrixs, GetMatrixId(e));
 
             labelTitleIntervalConsistent.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
             labelTitleIntervalInconsistent.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
@@ -142,7 +142,7 @@ namespace AhpCtrl
 
             #region 权重描述
 
-            switch (XDVW26luWFvrGSsWFmC(judgeMatrix))
+            switch (GetMatrixAlgorithm(judgeMatrix))
             {
                 case MatrixAdjustAlgorithm.None:
                     w = "";
@@ -159,9 +159,9 @@ namespace AhpCtrl
             }
 
             w3 = judgeMatrix.CalWeightinessOri(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
-            crText1 = usePsoGlobal ? "" : YZ3Vm4ldhtF22QOjumw(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
+            crText1 = usePsoGlobal ? "" : GetLambdaMax(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
             w4 = judgeMatrix.CalWeightiness(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
-            crText2 = usePsoGlobal ? "" : YZ3Vm4ldhtF22QOjumw(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
+            crText2 = usePsoGlobal ? "" : GetLambdaMax(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
             w2 = string.Concat(new object[] { BAcFgclAK9Pyx1P4Rfv(), crText1, PU7PvxWANcBevX39c42(51912), OHD8EIlecOJSaUgvu2D(), crText2 });
 
             if (Math.Abs(w3 - w4) < 1e-06)
@@ -182,10 +182,10 @@ namespace AhpCtrl
             actualValueList = new ArrayList(16);
             isGroupValueList = new ArrayList(16);
 
-            assignedValueList.Add(lUqIjNlFnZpbLSiJ2rc(vloKgplvBtfmGFlK6UF(document, AVJiw2l4nVN1rD4t6r9(judgeMatrix))));
-            for (i = 0; i < JjVTYalMQbOaVLFEAfg(judgeMatrix); i++)
+            assignedValueList.Add(TextOrEmpty(GetNodeString(document, GetUpperShapeId(judgeMatrix))));
+            for (i = 0; i < GetDimenseOfMatrix(judgeMatrix); i++)
             {
-                assignedValueList.Add(lUqIjNlFnZpbLSiJ2rc(vloKgplvBtfmGFlK6UF(document, mH6VS0lwU9KDZMCcDEP(judgeMatrix, i))));
+                assignedValueList.Add(TextOrEmpty(GetNodeString(document, GetLowerShapeIdByIndex(judgeMatrix, i))));
             }
             assignedValueList.Add(PU7PvxWANcBevX39c42(51930));
             InsertAMatrixListRow(lv, assignedValueList, true, ListRowDataType.Matrix, null, null);
@@ -193,19 +193,19 @@ namespace AhpCtrl
             drawSizeList = new List<double>();
             drawLabelList = new List<string>();
 
-            for (i = 0; i < JjVTYalMQbOaVLFEAfg(judgeMatrix); i++)
+            for (i = 0; i < GetDimenseOfMatrix(judgeMatrix); i++)
             {
                 assignedValueList.Clear();
                 actualValueList.Clear();
                 isGroupValueList.Clear();
 
-                assignedValueList.Add(lUqIjNlFnZpbLSiJ2rc(vloKgplvBtfmGFlK6UF(document, mH6VS0lwU9KDZMCcDEP(judgeMatrix, i))));
+                assignedValueList.Add(TextOrEmpty(GetNodeString(document, GetLowerShapeIdByIndex(judgeMatrix, i))));
                 actualValueList.Add("");
                 isGroupValueList.Add(false);
 
-                for (j = 0; j < JjVTYalMQbOaVLFEAfg(judgeMatrix); j++)
+                for (j = 0; j < GetDimenseOfMatrix(judgeMatrix); j++)
                 {
-                    if (Math.Abs(CQaUQVlHPM4PpvCGdPK(judgeMatrix, i, j) + 1d) < 1e-05)
+                    if (Math.Abs(GetMatrixValueAt(judgeMatrix, i, j) + 1d) < 1e-05)
                     {
                         assignedValueList.Add(PU7PvxWANcBevX39c42(51938));
                         actualValueList.Add(PU7PvxWANcBevX39c42(51938));
@@ -213,8 +213,8 @@ namespace AhpCtrl
                     }
                     else
                     {
-                        assignedValueList.Add(CQaUQVlHPM4PpvCGdPK(judgeMatrix, i, j).ToString((string)PU7PvxWANcBevX39c42(46698)));
-                        actualValueList.Add(zelPOylpiR3tjKaTtTb(judgeMatrix, i, j).ToString((string)PU7PvxWANcBevX39c42(46698)));
+                        assignedValueList.Add(GetMatrixValueAt(judgeMatrix, i, j).ToString((string)PU7PvxWANcBevX39c42(46698)));
+                        actualValueList.Add(GetNoAdjustedMatrixValueAt(judgeMatrix, i, j).ToString((string)PU7PvxWANcBevX39c42(46698)));
                         if (i >= j)
                             isGroupValueList.Add(false);
                         else
@@ -222,11 +222,11 @@ namespace AhpCtrl
                     }
                 }
 
-                assignedValueList.Add(vlKTi6lUf06L42xJYAs(judgeMatrix, i).ToString((string)PU7PvxWANcBevX39c42(46698)));
+                assignedValueList.Add(GetWeightAt(judgeMatrix, i).ToString((string)PU7PvxWANcBevX39c42(46698)));
                 InsertAMatrixListRow(lv, assignedValueList, false, ListRowDataType.Matrix, actualValueList, isGroupValueList);
 
-                drawSizeList.Add(vlKTi6lUf06L42xJYAs(judgeMatrix, i));
-                drawLabelList.Add((string)vloKgplvBtfmGFlK6UF(document, mH6VS0lwU9KDZMCcDEP(judgeMatrix, i)));
+                drawSizeList.Add(GetWeightAt(judgeMatrix, i));
+                drawLabelList.Add((string)GetNodeString(document, GetLowerShapeIdByIndex(judgeMatrix, i)));
             }
 
             #endregion

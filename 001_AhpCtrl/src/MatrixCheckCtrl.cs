@@ -112,33 +112,33 @@ namespace AhpCtrl
 
             goalNodeText = goalText;
 
-            XQto97WN63BTXiU0XAu(labelCalcMethod, true);
+            SetVisible(labelCalcMethod, true);
 
             if (matrixCalcMethod == 0)
             {
-                zZqRQsWD2cBIgqc1AYQ(labelCalcMethod, NpmNbWWk5Afw4NwmhFE());
+                SetText(labelCalcMethod, NpmNbWWk5Afw4NwmhFE());
             }
             else if (matrixCalcMethod == 1)
             {
-                zZqRQsWD2cBIgqc1AYQ(labelCalcMethod, xKcIkjW4JcaDKYAjw2v());
+                SetText(labelCalcMethod, xKcIkjW4JcaDKYAjw2v());
             }
             else
             {
-                zZqRQsWD2cBIgqc1AYQ(labelCalcMethod, c3c90HWv2vEvevfA6P8());
+                SetText(labelCalcMethod, c3c90HWv2vEvevfA6P8());
             }
 
-            WBF436W6mBsKohaUXe5(gol6l6WFvovc6XUUfdu(panelExperts));
-            WBF436W6mBsKohaUXe5(QR2GyHWwiQbMUY4QXNH(Q4xBulV1hl));
+            ClearItems(GetPanelItems(panelExperts));
+            ClearItems(GetTabsOrItems(Q4xBulV1hl));
 
-            C8IXsnWKAa7aEOLudIV(this, eZZ9GYWMyvAhOyx0vSm());
+            SetCursor(this, GetWaitCursor());
 
             checkResults = GetMatrixCheckResults(true);
 
             InitializeContent();
 
-            C8IXsnWKAa7aEOLudIV(this, z9jU4xWHjGNqwixZyXq());
+            SetCursor(this, GetDefaultCursor());
 
-            lwJhgoWUsUyZa18SJIW(buttonUpdateWeights, WeikFVWp8qfs3MvprnW(panelExpertMatrices));
+            SetEnabled(buttonUpdateWeights, GetEnabled(panelExpertMatrices));
         }
         #endregion
 
@@ -155,11 +155,11 @@ namespace AhpCtrl
 
                 if (e464A9tA00 == 0)
                 {
-                    Jy8ED3W59DFx2TWWLIv(FCYwFsuHWB, false); 
+                    SetItemVisible(FCYwFsuHWB, false); 
                 }
                 else
                 {
-                    Jy8ED3W59DFx2TWWLIv(FCYwFsuHWB, false); 
+                    SetItemVisible(FCYwFsuHWB, false); 
                 }
             }
         }
@@ -413,12 +413,12 @@ namespace AhpCtrl
         {
             if (matrixsToCheck == null)
             {
-                Kp4mHUWQHwgP73jrXZw(this, PU7PvxWANcBevX39c42(51824), PU7PvxWANcBevX39c42(51878), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowMessageBox(this, PU7PvxWANcBevX39c42(51824), PU7PvxWANcBevX39c42(51878), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             if (document == null)
             {
-                Kp4mHUWQHwgP73jrXZw(this, PU7PvxWANcBevX39c42(51824), PU7PvxWANcBevX39c42(51878), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ShowMessageBox(this, PU7PvxWANcBevX39c42(51824), PU7PvxWANcBevX39c42(51878), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
@@ -432,9 +432,9 @@ namespace AhpCtrl
         {
             FillResultPanels();
 
-            if (telV9cWihjt9FEKbtXk(QR2GyHWwiQbMUY4QXNH(tabControlResults)) > 0)
+            if (GetCount(GetTabsOrItems(tabControlResults)) > 0)
             {
-                Int32 selectedIndex = jrATBAWmftP4bWjZqqq(tabControlResults);
+                Int32 selectedIndex = GetSelectedTabIndex(tabControlResults);
                 ItemPanel itemPanel = null;
 
                 switch (selectedIndex)
@@ -455,18 +455,18 @@ namespace AhpCtrl
                         itemPanel = panelFailed;
                         break;
                 }
-                if (itemPanel != null && gol6l6WFvovc6XUUfdu(itemPanel) != null
-                    && telV9cWihjt9FEKbtXk(gol6l6WFvovc6XUUfdu(itemPanel)) > 0)
+                if (itemPanel != null && GetPanelItems(itemPanel) != null
+                    && GetCount(GetPanelItems(itemPanel)) > 0)
                 {
-                    INy9Q9WCudxV8WqNoit(NL3kL5WrS9eRjABn0JU(gol6l6WFvovc6XUUfdu(itemPanel), 0) as ButtonItem, true);
-                    MatrixCheckResult result = oRdlyCWzrqD95mFs1m0(NL3kL5WrS9eRjABn0JU(gol6l6WFvovc6XUUfdu(itemPanel), 0) as ButtonItem) as MatrixCheckResult;
+                    SetItemChecked(GetItemAt(GetPanelItems(itemPanel), 0) as ButtonItem, true);
+                    MatrixCheckResult result = GetItemTag(GetItemAt(GetPanelItems(itemPanel), 0) as ButtonItem) as MatrixCheckResult;
                     ShowMatrixCheckResult(result, true);
                 }
             }
 
-            if (telV9cWihjt9FEKbtXk(gol6l6WFvovc6XUUfdu(panelExperts)) > 0)
+            if (GetCount(GetPanelItems(panelExperts)) > 0)
             {
-                INy9Q9WCudxV8WqNoit(NL3kL5WrS9eRjABn0JU(gol6l6WFvovc6XUUfdu(panelExperts), 0) as ButtonItem, true);
+                SetItemChecked(GetItemAt(GetPanelItems(panelExperts), 0) as ButtonItem, true);
                 ExpertItem_Click(panelExperts, null);
             }
         }
@@ -478,7 +478,7 @@ namespace AhpCtrl
 
             if (mcr1.Count == 0 && mcr2.Count==0)
             {
-                Kp4mHUWQHwgP73jrXZw(this, AjSS8qlJ6IpH2tskn0U(), kP6aVOl3gG5TQnfAg7b(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                ShowMessageBox(this, AjSS8qlJ6IpH2tskn0U(), kP6aVOl3gG5TQnfAg7b(), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             if (mcr1.Count > 0)
@@ -489,7 +489,7 @@ namespace AhpCtrl
 
             if (mcr2.Count > 0)
             {
-                if (Kp4mHUWQHwgP73jrXZw(this, UmombHly4cEsITLpClZ(), ALTQ7DltNP8J81RKEMF(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                if (ShowMessageBox(this, UmombHly4cEsITLpClZ(), ALTQ7DltNP8J81RKEMF(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
                     return;
                 }
