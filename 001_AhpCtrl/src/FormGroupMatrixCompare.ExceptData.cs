@@ -187,19 +187,19 @@ namespace AhpCtrl
             if (err >= maxDeviation && checkBoxXSolidFactor.Checked)
             {
                 sb.Append(String.Format(",{0}", GroupMatrixItemExceptReason.BigDiff));
-                iBb9n9KkKo++;
+                bigDiffCount++;
             }
 
             if (hasInvalid && checkBoxXNotIgnore.Checked)
             {
                 sb.Append(String.Format(",{0}", GroupMatrixItemExceptReason.NA));
-                VGP9DlwBXA++;
+                invalidCount++;
             }
 
             if (isReverse && checkBoxXReset.Checked)
             {
                 sb.Append(String.Format(",{0}", GroupMatrixItemExceptReason.InCompatible));
-                HwK95Fpfh7++;
+                incompatibleCount++;
             }
 
             sb.Remove(0, 1);
@@ -275,11 +275,11 @@ namespace AhpCtrl
             panel.ClearAll();
             InitializeGridColumnName(panel);
 
-            WhN93opAFd = 0;
+            expertRowCount = 0;
             for (int i = 0; i < mExperts.Count; i++)
             {
                 CreateParamDataGridRow(panel, (Expert)mExperts[i], element.MatrixUpperID, element.Shape1ID, element.Shape2ID, i);
-                WhN93opAFd++;
+                expertRowCount++;
             }
 
             ret.Rows.Add(panel);

@@ -20,9 +20,9 @@ namespace AhpCtrl
             GridRow firstRow = null;
             long shapeID = 0L;
 
-            this.iBb9n9KkKo = 0;
-            this.VGP9DlwBXA = 0;
-            this.HwK95Fpfh7 = 0;
+            this.bigDiffCount = 0;
+            this.invalidCount = 0;
+            this.incompatibleCount = 0;
             this.superGridControl.PrimaryGrid.Rows.Clear();
 
             if (this.mExperts == null || this.mExperts.Count <= 0)
@@ -79,7 +79,7 @@ namespace AhpCtrl
 
             if (this.checkBoxXSolidFactor.Checked)
             {
-                this.superLabel2.Text = string.Concat("距离一致性过远数量:", this.iBb9n9KkKo.ToString(), " 个");
+                this.superLabel2.Text = string.Concat("距离一致性过远数量:", this.bigDiffCount.ToString(), " 个");
             }
             else
             {
@@ -88,7 +88,7 @@ namespace AhpCtrl
 
             if (this.checkBoxXReset.Checked)
             {
-                this.checkBoxXReset.Text = string.Concat("一致性", this.HwK95Fpfh7.ToString(), " 个");
+                this.checkBoxXReset.Text = string.Concat("一致性", this.incompatibleCount.ToString(), " 个");
             }
             else
             {
@@ -97,14 +97,14 @@ namespace AhpCtrl
 
             if (this.checkBoxXNotIgnore.Checked)
             {
-                this.checkBoxXNotIgnore.Text = string.Concat("完整性", this.VGP9DlwBXA.ToString(), " 个");
+                this.checkBoxXNotIgnore.Text = string.Concat("完整性", this.invalidCount.ToString(), " 个");
             }
             else
             {
                 this.checkBoxXNotIgnore.Text = "完整性";
             }
 
-            this.qw29B7dlAY = 0;
+            this.exceptItemCount = 0;
             int rowIndex = 0;
             foreach (Document.ExceptDataOfMatrixItem data in this.mExceptList)
             {
@@ -117,7 +117,7 @@ namespace AhpCtrl
                 {
                     this.DTGel_LoadParentDates(data);
                 }
-                this.qw29B7dlAY++;
+                this.exceptItemCount++;
             }
 
             this.superGridControl.PrimaryGrid.ClearSelectedRows();

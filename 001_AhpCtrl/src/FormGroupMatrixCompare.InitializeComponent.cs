@@ -11,15 +11,15 @@ namespace AhpCtrl
     public partial class FormGroupMatrixCompare : DevComponents.DotNetBar.Metro.MetroForm
     {
         /// <summary> 距离一致性过远、完整性、一致性异常的数量 </summary>
-        private int iBb9n9KkKo;
-        private int VGP9DlwBXA;
-        private int HwK95Fpfh7;
+        private int bigDiffCount;
+        private int invalidCount;
+        private int incompatibleCount;
         /// <summary> 异常比较的数量 </summary>
-        private int qw29B7dlAY;
+        private int exceptItemCount;
         /// <summary> 子表格的专家行数 </summary>
-        private int WhN93opAFd;
+        private int expertRowCount;
         /// <summary> 是否显示详细 </summary>
-        private bool Cu09Io3J71;
+        private bool showDetail;
 
         /// <summary> 元素名称 (文档不保存元素文本, 以其编号表示) </summary>
         private string GetShapeName(long shapeID)

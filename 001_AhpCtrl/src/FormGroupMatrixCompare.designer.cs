@@ -160,12 +160,12 @@ namespace AhpCtrl
             if (switchButtonItem1.Value)
             {
                 panelExBlur.Visible = false;
-                Cu09Io3J71 = true;
+                showDetail = true;
             }
             else
             {
                 panelExBlur.Visible = true;
-                Cu09Io3J71 = false;
+                showDetail = false;
             }
         }
 
