@@ -18,22 +18,22 @@ namespace AhpCtrl
     {
 
          [MethodImpl(MethodImplOptions.NoInlining)]
-         private int CompareByValueDescending(TextValuePair e,TextValuePair l)
+         private int CompareByValueDescending(TextValuePair x,TextValuePair y)
          {
-          int m = 0;
-          if (Math.Abs(e.Value - l.Value) < 1e-08)
+          int result = 0;
+          if (Math.Abs(x.Value - y.Value) < 1e-08)
           {
-              return m;
+              return result;
           }
-          if (e.Value > l.Value)
+          if (x.Value > y.Value)
           {
-              m = -1;
+              result = -1;
           }
-          else if (e.Value < l.Value)
+          else if (x.Value < y.Value)
           {
-              m = 1;
+              result = 1;
           }
-          return m;
+          return result;
           }
 
     }

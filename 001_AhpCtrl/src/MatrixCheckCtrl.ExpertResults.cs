@@ -14,7 +14,7 @@ namespace AhpCtrl
     public partial class MatrixCheckCtrl : DevComponents.DotNetBar.Controls.SlidePanel
     {
         //选择专家，展示该专家判断矩阵的一致性检验结果
-        private void ExpertItem_Click(object e, EventArgs l)
+        private void ExpertItem_Click(object sender, EventArgs e)
         {
             if (this.panelExperts.Items.Count <= 0)
                 return;
@@ -200,22 +200,22 @@ namespace AhpCtrl
         }
 
         //单击判断矩阵不一致项菜单,进入到修改权重界面
-        private void GroupResultItem_Click(object e, EventArgs l)
+        private void GroupResultItem_Click(object sender, EventArgs e)
         {
-            MatrixCheckResult m = (MatrixCheckResult)(e as DevComponents.DotNetBar.ButtonItem).Tag;
+            MatrixCheckResult m = (MatrixCheckResult)(sender as DevComponents.DotNetBar.ButtonItem).Tag;
             this.ShowMatrixCheckResult(m, true);
         }
 
         //单击判断矩阵不一致项菜单
-        private void ExpertResultItem_Click(object e, EventArgs l)
+        private void ExpertResultItem_Click(object sender, EventArgs e)
         {
             //不一致的矩阵需在菜单界面选择定制
-            MatrixCheckResult m = (MatrixCheckResult)(e as DevComponents.DotNetBar.ButtonItem).Tag;
+            MatrixCheckResult m = (MatrixCheckResult)(sender as DevComponents.DotNetBar.ButtonItem).Tag;
             this.ShowMatrixCheckResult(m, false);
         }
 
         //切换tab页事件
-        private void tabControlPages_SelectedTabChanged(object e, DevComponents.DotNetBar.SuperTabStripSelectedTabChangedEventArgs l)
+        private void tabControlPages_SelectedTabChanged(object sender, DevComponents.DotNetBar.SuperTabStripSelectedTabChangedEventArgs e)
         {
             if (this.checkBoxOnlyInconsistent.Checked && this.tabControlPages.SelectedTabIndex == 0)
             {
@@ -226,7 +226,7 @@ namespace AhpCtrl
         }
 
         //单击是否定义相同权重
-        private void checkBoxOnlyInconsistent_CheckedChanged(object e, DevComponents.DotNetBar.CheckBoxChangeEventArgs l)
+        private void checkBoxOnlyInconsistent_CheckedChanged(object sender, DevComponents.DotNetBar.CheckBoxChangeEventArgs e)
         {
             this.RefreshCheckResults();
         }

@@ -17,7 +17,7 @@ namespace AhpCtrl
     public partial class MatrixCheckCtrl : DevComponents.DotNetBar.Controls.SlidePanel
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ShowMatrixCheckResult(MatrixCheckResult e, bool l = true)
+        private void ShowMatrixCheckResult(MatrixCheckResult result, bool isGroup = true)
         {
             JudgeMatrixs judgeMatrixs = null;
             JudgeMatrix judgeMatrix = null;
@@ -38,11 +38,11 @@ namespace AhpCtrl
 
             matrixListGroup = null;
 
-            if (GetExpertId(e) > 0L)
+            if (GetExpertId(result) > 0L)
             {
                 foreach (Expert f in GetExperts(document))
                 {
-                    if (GetExpertIdNum(f) != GetExpertId(e))
+                    if (GetExpertIdNum(f) != GetExpertId(result))
                         continue;
                     ex = f;
                     break;
@@ -53,11 +53,11 @@ namespace AhpCtrl
             lbl = labelResultIntervalConsistent;
             lbl1 = labelWeightIntervalConsistent;
 
-            if (l)
+            if (isGroup)
             {
-                if (GetResultAlgorithm(e) == MatrixAdjustAlgorithm.IntervalNumber)
+                if (GetResultAlgorithm(result) == MatrixAdjustAlgorithm.IntervalNumber)
                 {
-                    if (GetConsistence(e) <= 0.1)
+                    if (GetConsistence(result) <= 0.1)
                     {
                         lbl.Text = (string)AVJulhlGIhwZDKWpwWH();
                     }
@@ -69,9 +69,9 @@ namespace AhpCtrl
                         lbl1 = labelWeightIntervalInconsistent;
                     }
                 }
-                else if (GetResultAlgorithm(e) == MatrixAdjustAlgorithm.OptimalDirection)
+                else if (GetResultAlgorithm(result) == MatrixAdjustAlgorithm.OptimalDirection)
                 {
-                    if (GetAdjustOptimateNumber(e) == 1)
+                    if (GetAdjustOptimateNumber(result) == 1)
                     {
                         lv = listConsistent;
                         lbl = labelResultConsistent;
@@ -82,19 +82,19 @@ namespace AhpCtrl
                     {
                         lv = listAdjusted;
                         lbl = labelResultAdjusted;
-                        pairCount = GetDimense(e) * (GetDimense(e) - 1) / 2;
-                        rate = (double)GetAdjustOptimateNumber(e) / pairCount;
+                        pairCount = GetDimense(result) * (GetDimense(result) - 1) / 2;
+                        rate = (double)GetAdjustOptimateNumber(result) / pairCount;
                         if (rate < 0.133333)
                             rateDesc = FB17MalYAmNju09ZuAQ();
                         else if (rate < 0.31)
                             rateDesc = h7KNCtlIGUDW8U2TRH2();
                         else
                             rateDesc = LEPKx4lLbHbOKtVELvH();
-                        lbl.Text = string.Concat(ykFuymlhk2XtWZuafcT(), GetAdjustOptimateNumber(e).ToString(), kgJwI7laIUsuoXBAe58(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
+                        lbl.Text = string.Concat(ykFuymlhk2XtWZuafcT(), GetAdjustOptimateNumber(result).ToString(), kgJwI7laIUsuoXBAe58(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
                         lbl1 = labelWeightAdjusted;
                     }
                 }
-                else if (GetResultAlgorithm(e) == MatrixAdjustAlgorithm.OptimalDirectionFailed)
+                else if (GetResultAlgorithm(result) == MatrixAdjustAlgorithm.OptimalDirectionFailed)
                 {
                     lv = listFailed;
                     lbl = labelResultFailed;
@@ -107,22 +107,22 @@ namespace AhpCtrl
                 lv = listExpert;
                 lbl = labelResultExpert;
                 lbl1 = labelWeightExpert;
-                if (GetResultAlgorithm(e) == MatrixAdjustAlgorithm.IntervalNumber)
+                if (GetResultAlgorithm(result) == MatrixAdjustAlgorithm.IntervalNumber)
                 {
-                    if (GetConsistence(e) <= 0.1)
+                    if (GetConsistence(result) <= 0.1)
                         lbl.Text = (string)AVJulhlGIhwZDKWpwWH();
                 }
-                else if (GetResultAlgorithm(e) == MatrixAdjustAlgorithm.OptimalDirection)
+                else if (GetResultAlgorithm(result) == MatrixAdjustAlgorithm.OptimalDirection)
                 {
-                    pairCount = GetDimense(e) * (GetDimense(e) - 1) / 2;
-                    rate = (double)GetAdjustOptimateNumber(e) / pairCount;
+                    pairCount = GetDimense(result) * (GetDimense(result) - 1) / 2;
+                    rate = (double)GetAdjustOptimateNumber(result) / pairCount;
                     if (rate < 0.133333)
                         rateDesc = FB17MalYAmNju09ZuAQ();
                     else if (rate < 0.31)
                         rateDesc = h7KNCtlIGUDW8U2TRH2();
                     else
                         rateDesc = LEPKx4lLbHbOKtVELvH();
-                    lbl.Text = string.Concat(ykFuymlhk2XtWZuafcT(), GetAdjustOptimateNumber(e).ToString(), kgJwI7laIUsuoXBAe58(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
+                    lbl.Text = string.Concat(ykFuymlhk2XtWZuafcT(), GetAdjustOptimateNumber(result).ToString(), kgJwI7laIUsuoXBAe58(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
                 }
             }
 
@@ -131,7 +131,7 @@ namespace AhpCtrl
             else
                 judgeMatrixs = matrixsToCheck;
 
-            judgeMatrix = (JudgeMatrix)GetMatrixByShapeId(judgeMatrixs, GetMatrixId(e));
+            judgeMatrix = (JudgeMatrix)GetMatrixByShapeId(judgeMatrixs, GetMatrixId(result));
 
             labelTitleIntervalConsistent.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
             labelTitleIntervalInconsistent.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
