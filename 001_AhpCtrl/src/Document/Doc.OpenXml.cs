@@ -19,7 +19,7 @@ namespace AhpCtrl.Document {
         /// <param name="m">是否为EME导入操作</param>
         /// <param name="n">xml文档</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void PSvRFwpn6j(string e, GraphControl l, bool m, XmlDocument n) {
+        private void OpenXmlDocument(string e, GraphControl l, bool m, XmlDocument n) {
             NewDiagram(l, false);
             dirty = false;
             filePath = e;
@@ -228,7 +228,7 @@ namespace AhpCtrl.Document {
         private void OpenFileXml(string filepathname, GraphControl graph, bool isEMEOpen) {
             XmlDocument e = new XmlDocument();
             e.Load(filepathname);
-            this.PSvRFwpn6j(filepathname, graph, isEMEOpen, e);
+            this.OpenXmlDocument(filepathname, graph, isEMEOpen, e);
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace AhpCtrl.Document {
             } catch (Exception ewe) {
                 throw ewe;
             }
-            this.PSvRFwpn6j(null, graph, isEMEOpen, e);
+            this.OpenXmlDocument(null, graph, isEMEOpen, e);
 
         }
     }
