@@ -34,8 +34,8 @@ namespace AhpCtrl.Document
             doc.SelectSingleNode("model").SelectSingleNode("nodeDockColorThemeR").InnerText = this.IxRm1P6ZXT.R.ToString();
             doc.SelectSingleNode("model").SelectSingleNode("nodeDockColorThemeG").InnerText = this.IxRm1P6ZXT.G.ToString();
             doc.SelectSingleNode("model").SelectSingleNode("nodeDockColorThemeB").InnerText = this.IxRm1P6ZXT.B.ToString();
-            doc.SelectSingleNode("model").SelectSingleNode("font").InnerText = this.Cd8mcqPvjX.Name;
-            doc.SelectSingleNode("model").SelectSingleNode("fontSize").InnerText = this.Cd8mcqPvjX.Size.ToString();
+            doc.SelectSingleNode("model").SelectSingleNode("font").InnerText = this.shapeFont.Name;
+            doc.SelectSingleNode("model").SelectSingleNode("fontSize").InnerText = this.shapeFont.Size.ToString();
 
             XmlElement node;
             XmlAttribute nodeAttr;

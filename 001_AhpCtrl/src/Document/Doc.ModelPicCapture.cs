@@ -45,7 +45,7 @@ namespace AhpCtrl.Document
                     Shape shape = target.AddNode(BasicShapeType.RoundedRectangle, new RoundedRectangle(), location);
                     shape.BackgroundBrushColor = uXVmOfYte9;
                     shape.BorderBrushColor = zV1mHSkvCG;
-                    shape.Font = Cd8mcqPvjX;
+                    shape.Font = shapeFont;
                     shape.Text = text;
                     shape.Width = width;
                     shape.Height = height;
@@ -58,7 +58,7 @@ namespace AhpCtrl.Document
                     Shape shape = target.AddNode(BasicShapeType.CrossMark, new CrossMark(), location);
                     shape.BackgroundBrushColor = RnumIhF23N;
                     shape.BorderBrushColor = HpVm6bvRCf;
-                    shape.Font = Cd8mcqPvjX;
+                    shape.Font = shapeFont;
                     shape.Text = text;
                     shape.Width = width;
                     shape.Height = height;
@@ -71,7 +71,7 @@ namespace AhpCtrl.Document
                     Shape shape = target.AddNode(BasicShapeType.Rectangle, new Netron.GraphLib.Shapes.Rectangle(), location);
                     shape.BackgroundBrushColor = hr4mdC6XR6;
                     shape.BorderBrushColor = GZsmGtKpk6;
-                    shape.Font = Cd8mcqPvjX;
+                    shape.Font = shapeFont;
                     shape.Text = text;
                     shape.Width = width;
                     shape.Height = height;
@@ -83,7 +83,7 @@ namespace AhpCtrl.Document
                 {
                     Shape shape = target.AddNode(BasicShapeType.Ellipse, new Ellipse(), location);
                     shape.BackgroundBrushColor = IxRm1P6ZXT;
-                    shape.Font = Cd8mcqPvjX;
+                    shape.Font = shapeFont;
                     shape.Text = text;
                     shape.Width = width;
                     shape.Height = height;
@@ -121,7 +121,7 @@ namespace AhpCtrl.Document
                 string toName = source.Connections[i].To.Name;
 
                 Connection connection = target.AddConnection(target.Nodes[fromIndex].Connectors[fromName], target.Nodes[toIndex].Connectors[toName], false);
-                connection.LineEnd = SFYm7qoynB;
+                connection.LineEnd = connectionLineEnd;
             }
 
             target.Invalidate();

@@ -26,15 +26,15 @@ namespace AhpCtrl.Document
             IEnumerator it;
 
             //恢复所有判断矩阵
-            if (V7Bmw2St8w != null && fCqmaF6H4e != null)
+            if (judgementMatrices != null && lastMatrices != null)
             {
                 //所有判断矩阵
-                for (i = 0; i < V7Bmw2St8w.Count; i++)
+                for (i = 0; i < judgementMatrices.Count; i++)
                 {
-                    id = ((JudgementMatrix)V7Bmw2St8w[i]).ShapeID;
-                    jm = (JudgementMatrix)fCqmaF6H4e[id];
+                    id = ((JudgementMatrix)judgementMatrices[i]).ShapeID;
+                    jm = (JudgementMatrix)lastMatrices[id];
                     if (jm != null)
-                        foreach (RelativeImportance ri1 in (ArrayList)V7Bmw2St8w[i])
+                        foreach (RelativeImportance ri1 in (ArrayList)judgementMatrices[i])
                         {
                             foreach (RelativeImportance ri2 in (ArrayList)jm)
                                 if (ri1.ShapeID1 == ri2.ShapeID1 && ri1.ShapeID2 == ri2.ShapeID2)
@@ -48,17 +48,17 @@ namespace AhpCtrl.Document
             }
 
             //恢复所有的专家
-            if (D7tmhbxdpA && gCEmNeMIqx != null && TKQmZSCcxR != null)
+            if (D7tmhbxdpA && importedExperts != null && lastExperts != null)
             {
                 //遍历所有专家
-                it = gCEmNeMIqx.GetEnumerator();
+                it = importedExperts.GetEnumerator();
                 while (it.MoveNext())
                 {
                     Expert ot1 = (Expert)it.Current;
                     Expert foundedExpert = null;
 
                     //查找是否有相同的专家
-                    IEnumerator it2 = this.TKQmZSCcxR.GetEnumerator();
+                    IEnumerator it2 = this.lastExperts.GetEnumerator();
                     while (it2.MoveNext())
                     {
                         Expert ot2 = (Expert)it2.Current;
@@ -100,8 +100,8 @@ namespace AhpCtrl.Document
             }
 
             //最后的判断矩阵和专家置为空
-            fCqmaF6H4e = null;
-            TKQmZSCcxR = null;
+            lastMatrices = null;
+            lastExperts = null;
         }
 
         /// <summary>
@@ -130,12 +130,12 @@ namespace AhpCtrl.Document
             this.VZ7R0CLcg5 = false;
             this.S97Ryn6CWK = null;
             this.iOHRku4rvb = false;
-            this.V7Bmw2St8w = null;
-            this.fCqmaF6H4e = null;
-            if (this.gCEmNeMIqx != null)
-                this.gCEmNeMIqx.Clear();
-            if (this.TKQmZSCcxR != null)
-                this.TKQmZSCcxR.Clear();
+            this.judgementMatrices = null;
+            this.lastMatrices = null;
+            if (this.importedExperts != null)
+                this.importedExperts.Clear();
+            if (this.lastExperts != null)
+                this.lastExperts.Clear();
             this.B7xmUauAuk = -1;
             this.QbrRuil3KU = false;
             this.Sy6RlyCvaG = "";
@@ -193,7 +193,7 @@ namespace AhpCtrl.Document
                             Shape s1s = graph.AddBasicShape(BasicShapeType.Ellipse, ItemsText.TopText, size);
                             s1s.ShapeColor = this.uXVmOfYte9;
                             s1s.TextColor = this.zV1mHSkvCG;
-                            s1s.Font = this.Cd8mcqPvjX;
+                            s1s.Font = this.shapeFont;
                             s1s.Text = bodyType;
                             s1s.ShapeComment = comment;
                             s1s.Width = w;
@@ -205,7 +205,7 @@ namespace AhpCtrl.Document
                             Shape r1s = graph.AddBasicShape(BasicShapeType.Rectangle, ItemsText.MiddleText, size);
                             r1s.ShapeColor = this.RnumIhF23N;
                             r1s.TextColor = this.HpVm6bvRCf;
-                            r1s.Font = this.Cd8mcqPvjX;
+                            r1s.Font = this.shapeFont;
                             r1s.Text = bodyType;
                             r1s.ShapeComment = comment;
                             r1s.Width = w;
@@ -217,7 +217,7 @@ namespace AhpCtrl.Document
                             Shape t1s = graph.AddBasicShape(BasicShapeType.Triangle, ItemsText.BottomText, size);
                             t1s.ShapeColor = this.hr4mdC6XR6;
                             t1s.TextColor = this.GZsmGtKpk6;
-                            t1s.Font = this.Cd8mcqPvjX;
+                            t1s.Font = this.shapeFont;
                             t1s.Text = bodyType;
                             t1s.ShapeComment = comment;
                             t1s.Width = w;
@@ -228,7 +228,7 @@ namespace AhpCtrl.Document
                         case IOAResource.Statements.STR_MULTI:
                             Shape m1s = graph.AddBasicShape(BasicShapeType.CurveTextShape, ItemsText.LabelText, size);
                             m1s.ShapeColor = this.IxRm1P6ZXT;
-                            m1s.Font = this.Cd8mcqPvjX;
+                            m1s.Font = this.shapeFont;
                             m1s.Text = bodyType;
                             m1s.ShapeComment = comment;
                             m1s.Width = w;
@@ -256,12 +256,12 @@ namespace AhpCtrl.Document
                     //参数为：源，目标，是否移动位置
                     Connection c = graph.AddConnection(graph.Shapes[shapeID1].Connectors[node1UID], graph.Shapes[shapeID2].Connectors[node2UID], false);
                     //设置线的端点
-                    c.LineEnd = this.SFYm7qoynB;
+                    c.LineEnd = this.connectionLineEnd;
                 }
                 graph.Update();
                 graph.Invalidate();
                 //判断矩阵
-                this.gCEmNeMIqx.Clear();
+                this.importedExperts.Clear();
                 this.D7tmhbxdpA = true;
                 //专家组
                 Expert addExpert = null;
@@ -280,9 +280,9 @@ namespace AhpCtrl.Document
                     }
                     addExpert = new Expert();
                     addExpert.ReadEME(expertDoc["LANVONEX_IOA"]);
-                    this.gCEmNeMIqx.Add(addExpert);
+                    this.importedExperts.Add(addExpert);
                 }
-                this.V7Bmw2St8w = null;
+                this.judgementMatrices = null;
                 return;
             }
             catch (Exception e)
@@ -298,9 +298,9 @@ namespace AhpCtrl.Document
         /// </summary>
         public void SetMatricesLastMatricesAndExpertsNull()
         {
-            this.fCqmaF6H4e = null;
-            this.TKQmZSCcxR = null;
-            this.V7Bmw2St8w = null;
+            this.lastMatrices = null;
+            this.lastExperts = null;
+            this.judgementMatrices = null;
         }
         #endregion
     }

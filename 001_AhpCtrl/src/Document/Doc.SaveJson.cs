@@ -35,13 +35,13 @@ namespace AhpCtrl.Document {
             }
 
             modelMatrices = new json.ModelMatrices(1);
-            if (this.V7Bmw2St8w == null)
+            if (this.judgementMatrices == null)
             {
                 throw new System.Exception();
             }
-            for (i = 0; i < this.V7Bmw2St8w.Count; i++)
+            for (i = 0; i < this.judgementMatrices.Count; i++)
             {
-                modelMatrices.AddMatrixValues(this.V7Bmw2St8w.Item(i).ToArray());
+                modelMatrices.AddMatrixValues(this.judgementMatrices.Item(i).ToArray());
             }
 
             try
@@ -143,41 +143,41 @@ namespace AhpCtrl.Document {
             {
                 if (isFuzzy)
                 {
-                    ahpDataFuzzy = new json.AhpDataFuzzy(this.gCEmNeMIqx.Count);
+                    ahpDataFuzzy = new json.AhpDataFuzzy(this.importedExperts.Count);
                 }
                 else
                 {
-                    ahpDataNoFuzzy = new json.AhpDataNoFuzzy(this.gCEmNeMIqx.Count);
+                    ahpDataNoFuzzy = new json.AhpDataNoFuzzy(this.importedExperts.Count);
                 }
 
-                for (i = 0; i < this.gCEmNeMIqx.Count; i++)
+                for (i = 0; i < this.importedExperts.Count; i++)
                 {
-                    if (this.gCEmNeMIqx[i] == null)
+                    if (this.importedExperts[i] == null)
                     {
                         throw new System.Exception();
                     }
-                    if (((Expert)this.gCEmNeMIqx[i]).Matrixs == null)
+                    if (((Expert)this.importedExperts[i]).Matrixs == null)
                     {
                         throw new System.Exception();
                     }
                     if (isFuzzy)
                     {
-                        fuzzyExpert = new json.FuzzyExpert(((Expert)this.gCEmNeMIqx[i]).Id, ((Expert)this.gCEmNeMIqx[i]).Matrixs.Count);
+                        fuzzyExpert = new json.FuzzyExpert(((Expert)this.importedExperts[i]).Id, ((Expert)this.importedExperts[i]).Matrixs.Count);
                     }
                     else
                     {
-                        noFuzzyExpert = new json.NoFuzzyExpert(((Expert)this.gCEmNeMIqx[i]).Id, ((Expert)this.gCEmNeMIqx[i]).Matrixs.Count);
+                        noFuzzyExpert = new json.NoFuzzyExpert(((Expert)this.importedExperts[i]).Id, ((Expert)this.importedExperts[i]).Matrixs.Count);
                     }
                     num2 = 0;
-                    while (num2 < ((Expert)this.gCEmNeMIqx[i]).Matrixs.Count)
+                    while (num2 < ((Expert)this.importedExperts[i]).Matrixs.Count)
                     {
                         if (isFuzzy)
                         {
-                            fuzzyExpert.SetFuzzyMatrix(((Expert)this.gCEmNeMIqx[i]).Matrixs.Item(num2).GetFuzzyJudgementMatrix());
+                            fuzzyExpert.SetFuzzyMatrix(((Expert)this.importedExperts[i]).Matrixs.Item(num2).GetFuzzyJudgementMatrix());
                         }
                         else
                         {
-                            noFuzzyExpert.AddMatrixValues(((Expert)this.gCEmNeMIqx[i]).Matrixs.Item(num2).ToArray());
+                            noFuzzyExpert.AddMatrixValues(((Expert)this.importedExperts[i]).Matrixs.Item(num2).ToArray());
                         }
                         num2++;
                     }
@@ -202,28 +202,28 @@ namespace AhpCtrl.Document {
                     ahpDataNoFuzzy = new json.AhpDataNoFuzzy(1);
                 }
 
-                if (this.V7Bmw2St8w == null)
+                if (this.judgementMatrices == null)
                 {
                     throw new System.Exception();
                 }
 
                 if (isFuzzy)
                 {
-                    fuzzyExpert = new json.FuzzyExpert(-1L, this.V7Bmw2St8w.Count);
+                    fuzzyExpert = new json.FuzzyExpert(-1L, this.judgementMatrices.Count);
                 }
                 else
                 {
-                    noFuzzyExpert = new json.NoFuzzyExpert(-1L, this.V7Bmw2St8w.Count);
+                    noFuzzyExpert = new json.NoFuzzyExpert(-1L, this.judgementMatrices.Count);
                 }
-                for (i = 0; i < this.V7Bmw2St8w.Count; i++)
+                for (i = 0; i < this.judgementMatrices.Count; i++)
                 {
                     if (isFuzzy)
                     {
-                        fuzzyExpert.SetFuzzyMatrix(this.V7Bmw2St8w.Item(i).GetFuzzyJudgementMatrix());
+                        fuzzyExpert.SetFuzzyMatrix(this.judgementMatrices.Item(i).GetFuzzyJudgementMatrix());
                     }
                     else
                     {
-                        noFuzzyExpert.AddMatrixValues(this.V7Bmw2St8w.Item(i).ToArray());
+                        noFuzzyExpert.AddMatrixValues(this.judgementMatrices.Item(i).ToArray());
                     }
                 }
                 if (isFuzzy)
