@@ -113,26 +113,26 @@ public class FormToolsPanel : Form
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	private void Button7_Click(object sender, EventArgs e)
+	private void OnMouseEnterForm(object sender, EventArgs e)
 	{
 		Opacity = 1.0;
 		Focus();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	private void Button5_Click(object sender, EventArgs e)
+	private void OnMouseLeaveForm(object sender, EventArgs e)
 	{
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	private void Button8_Click(object sender, EventArgs e)
+	private void OnMouseEnterToolStrip(object sender, EventArgs e)
 	{
 		Opacity = 1.0;
 		Focus();
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	private void Button3_Click(object sender, EventArgs e)
+	private void OnMouseLeaveToolStrip(object sender, EventArgs e)
 	{
 	}
 
@@ -225,8 +225,8 @@ public class FormToolsPanel : Form
 			HideAlignTop, HideAlignBottom, HideAlignLeft, HideAlignRight
 		});
 		toolStrip1.Name = "toolStrip1";
-		toolStrip1.MouseEnter += new EventHandler(Button8_Click);
-		toolStrip1.MouseLeave += new EventHandler(Button3_Click);
+		toolStrip1.MouseEnter += new EventHandler(OnMouseEnterToolStrip);
+		toolStrip1.MouseLeave += new EventHandler(OnMouseLeaveToolStrip);
 		MultiConnButton.DisplayStyle = ToolStripItemDisplayStyle.Image;
 		val.ApplyResources(MultiConnButton, "MultiConnButton");
 		MultiConnButton.Name = "MultiConnButton";
@@ -294,8 +294,8 @@ public class FormToolsPanel : Form
 		FormBorderStyle = FormBorderStyle.None;
 		Name = "FormToolsPanel";
 		ShowInTaskbar = false;
-		MouseEnter += new EventHandler(Button7_Click);
-		MouseLeave += new EventHandler(Button5_Click);
+		MouseEnter += new EventHandler(OnMouseEnterForm);
+		MouseLeave += new EventHandler(OnMouseLeaveForm);
 		toolStrip1.ResumeLayout(false);
 		toolStrip1.PerformLayout();
 		panelEx1.ResumeLayout(false);
