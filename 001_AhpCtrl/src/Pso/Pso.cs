@@ -88,7 +88,7 @@ namespace AhpCtrl.Pso
             gen = 1;
             while (gen < this.iptParam.MaxGen)
             {
-                gaussC = this.MSrt(gen, this.iptParam.MaxGen);
+                gaussC = this.InertiaWeight(gen, this.iptParam.MaxGen);
                 r1 = ZRandomRNG.DoubleRandUniform(0, 1.0, 8);
                 r2 = ZRandomRNG.DoubleRandUniform(0, 1.0, 8);
                 for (i = 0; i < this.iptParam.PopNumber; i++) //粒子个数
@@ -286,7 +286,7 @@ namespace AhpCtrl.Pso
             return min;
         }
 
-        private double MSrt(int now, int sum)
+        private double InertiaWeight(int now, int sum)
         {
             return 0.9 - ((double)now / (double)(sum)) * (0.9 - 0.4);
         }
