@@ -33,7 +33,7 @@ namespace AhpCtrl
 
             for (expertIndex = 0; expertIndex < this.mExperts.Count; expertIndex++)
             {
-                item = (Document.JudgementMatrixs)((Document.Expert)this.mExperts[expertIndex]).Matrixs;
+                item = ((Document.Expert)this.mExperts[expertIndex]).Matrixs;
                 if (item == null || item.MatrixsCount == 0)
                 {
                     MessageBox.Show(this, "局部判断矩阵的集合出现Null值！", "提示信息", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -53,7 +53,7 @@ namespace AhpCtrl
             this.Cursor = Cursors.WaitCursor;
             this.superGridControl.SelectionChanged -= new EventHandler<GridEventArgs>(this.SuperGridControl1_SelectionChanged);
 
-            item = (Document.JudgementMatrixs)((Document.Expert)this.mExperts[0]).Matrixs;
+            item = ((Document.Expert)this.mExperts[0]).Matrixs;
             if (this.mExceptList != null)
             {
                 this.mExceptList.Clear();

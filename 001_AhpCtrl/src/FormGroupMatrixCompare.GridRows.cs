@@ -90,7 +90,7 @@ namespace AhpCtrl {
             JudgementMatrix matrix;
             double value;
             int rowValue;
-            matrix = (JudgementMatrix)expert.Matrixs.GetMatrixByUpperShapeID(targetId);
+            matrix = expert.Matrixs.GetMatrixByUpperShapeID(targetId);
             if (!matrix.GetIsDirectValue(importance.ShapeID1, importance.ShapeID2)) {
                 rowValue = matrix.GetRelative(importance.ShapeID1, importance.ShapeID2);
                 value = ConvertValue(rowValue);

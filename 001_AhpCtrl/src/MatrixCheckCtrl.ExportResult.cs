@@ -35,17 +35,17 @@ namespace AhpCtrl
             //创建字体样式
             font1_0.FontName = MatrixCheckCtrlText.CellFontNameOne;
             font1_0.Boldweight = 9;
-            font1_0.Color = (short)(IndexedColors.Blue.Index);
+            font1_0.Color = IndexedColors.Blue.Index;
             IFont font1 = wbh.CreateFont();
             font1.FontName = MatrixCheckCtrlText.CellFontNameTwo;
             font1.FontHeightInPoints = 12;
             font1.Boldweight = 9;
-            font1.Color = (short)(IndexedColors.Blue.Index);
+            font1.Color = IndexedColors.Blue.Index;
             IFont font2 = wbh.CreateFont();
             font2.FontName = MatrixCheckCtrlText.CellFontNameTwo;
             font2.FontHeightInPoints = 9;// 设置字体大小
             font2.Boldweight = 9;
-            font2.Color = (short)(IndexedColors.Blue.Index);
+            font2.Color = IndexedColors.Blue.Index;
             IFont font2_1 = wbh.CreateFont();
             font2_1.FontName = MatrixCheckCtrlText.CellFontNameTwo;
             font2_1.FontHeightInPoints = 9;// 设置字体大小
@@ -60,37 +60,37 @@ namespace AhpCtrl
             font3_1.FontName = MatrixCheckCtrlText.CellFontNameOne;// 字体名称 
             font3_1.Boldweight = 9;
             //粗的程度           
-            font3_1.Color = (short)(IndexedColors.Blue.Index);
+            font3_1.Color = IndexedColors.Blue.Index;
             IFont font3_2 = wbh.CreateFont();
             //创建字体样式
             font3_2.FontName = MatrixCheckCtrlText.CellFontNameOne;// 字体名称 
             font3_2.Boldweight = 9;
             //粗的程度           
-            font3_2.Color = (short)(IndexedColors.Green.Index);
+            font3_2.Color = IndexedColors.Green.Index;
             IFont font3_3 = wbh.CreateFont();
             //创建字体样式
             font3_3.FontName = MatrixCheckCtrlText.CellFontNameOne;// 字体名称 
             font3_3.Boldweight = 9;
             //粗的程度           
-            font3_3.Color = (short)(IndexedColors.Red.Index);
+            font3_3.Color = IndexedColors.Red.Index;
             IFont font3_4 = wbh.CreateFont();
             //创建字体样式
             font3_4.FontName = MatrixCheckCtrlText.CellFontNameOne;// 字体名称 
             font3_4.Boldweight = 9;
             //粗的程度           
-            font3_4.Color = (short)(IndexedColors.LightOrange.Index);
+            font3_4.Color = IndexedColors.LightOrange.Index;
             IFont font3_5 = wbh.CreateFont();
             //创建字体样式
             font3_5.FontName = MatrixCheckCtrlText.CellFontNameOne;// 字体名称 
             font3_5.Boldweight = 9;
             //粗的程度           
-            font3_5.Color = (short)(IndexedColors.Yellow.Index);
+            font3_5.Color = IndexedColors.Yellow.Index;
             IFont font3_6 = wbh.CreateFont();
             //创建字体样式
             font3_6.FontName = MatrixCheckCtrlText.CellFontNameOne;// 字体名称 
             font3_6.Boldweight = 9;
             //粗的程度           
-            font3_6.Color = (short)(IndexedColors.Orange.Index);
+            font3_6.Color = IndexedColors.Orange.Index;
             ICellStyle cStyleTitle = wbh.CreateCellStyle();
             cStyleTitle.Alignment = HorizontalAlignment.Center;
             cStyleTitle.VerticalAlignment = VerticalAlignment.Center;
@@ -105,9 +105,9 @@ namespace AhpCtrl
             ICellStyle cStyleHead3_Title = wbh.CreateCellStyle();
             cStyleHead3_Title.Alignment = HorizontalAlignment.Center;
             cStyleHead3_Title.VerticalAlignment = VerticalAlignment.Center;
-            cStyleHead3_Title.FillForegroundColor = (short)NPOI.HSSF.Util.HSSFColor.LightCornflowerBlue.Index;
+            cStyleHead3_Title.FillForegroundColor = NPOI.HSSF.Util.HSSFColor.LightCornflowerBlue.Index;
             cStyleHead3_Title.FillPattern = NPOI.SS.UserModel.FillPattern.FineDots;
-            cStyleHead3_Title.FillBackgroundColor = (short)NPOI.HSSF.Util.HSSFColor.LightCornflowerBlue.Index;
+            cStyleHead3_Title.FillBackgroundColor = NPOI.HSSF.Util.HSSFColor.LightCornflowerBlue.Index;
             ICellStyle cStyleLowBaseLeft = wbh.CreateCellStyle();
             cStyleLowBaseLeft.VerticalAlignment = VerticalAlignment.Center;
             cStyleLowBaseLeft.SetFont(font3);

@@ -239,7 +239,7 @@ namespace AhpCtrl.DA
 
             try
             {
-                (e as global::AhpCtrl.AhpCtrl).MainDoc.CopyGraphicShapesAndConns((e as global::AhpCtrl.AhpCtrl).ModelGraphic as GraphControl, backgraphic, false);
+                (e as global::AhpCtrl.AhpCtrl).MainDoc.CopyGraphicShapesAndConns((e as global::AhpCtrl.AhpCtrl).ModelGraphic, backgraphic, false);
 
                 List<TextValuePair> existAlters = (e as global::AhpCtrl.AhpCtrl).CalcResults;
              

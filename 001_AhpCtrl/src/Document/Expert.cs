@@ -235,7 +235,7 @@ namespace AhpCtrl.Document
                 //判断矩阵
                 for (int i = 0; i < expertMatrixs.MatrixsCount; i++)
                 {
-                    ((JudgementMatrix)expertMatrixs[i]).WriteXml(xmlDoc, expertNode, false);
+                    expertMatrixs[i].WriteXml(xmlDoc, expertNode, false);
                 }
             }
             catch (Exception e)

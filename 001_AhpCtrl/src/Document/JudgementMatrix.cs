@@ -523,25 +523,25 @@ namespace AhpCtrl.Document
 
             try
             {
-                XmlElement elm = (XmlElement)xmlDoc.CreateElement("Matrix");
+                XmlElement elm = xmlDoc.CreateElement("Matrix");
 
-                attr = (XmlAttribute)xmlDoc.CreateAttribute("IsGenLackValue");
+                attr = xmlDoc.CreateAttribute("IsGenLackValue");
                 attr.Value = this.isAdjustMatrix.ToString();
                 elm.Attributes.Append(attr);
 
-                attr = (XmlAttribute)xmlDoc.CreateAttribute("StateOfMatrix");
+                attr = xmlDoc.CreateAttribute("StateOfMatrix");
                 attr.Value = this.isGenLackValue.ToString();
                 elm.Attributes.Append(attr);
 
-                attr = (XmlAttribute)xmlDoc.CreateAttribute("UpperShapeid");
+                attr = xmlDoc.CreateAttribute("UpperShapeid");
                 attr.Value = this.upperShapeid.ToString();
                 elm.Attributes.Append(attr);
 
-                attr = (XmlAttribute)xmlDoc.CreateAttribute("LowerShapesCount");
+                attr = xmlDoc.CreateAttribute("LowerShapesCount");
                 attr.Value = this.lowerShapesCount.ToString();
                 elm.Attributes.Append(attr);
 
-                attr = (XmlAttribute)xmlDoc.CreateAttribute("RelativeMatrixCount");
+                attr = xmlDoc.CreateAttribute("RelativeMatrixCount");
                 attr.Value = this.RelativeMatrix.Count.ToString();
                 elm.Attributes.Append(attr);
 
@@ -550,52 +550,52 @@ namespace AhpCtrl.Document
 
                 for (int i = 0; i < lowerShapesCount; i++)
                 {
-                    XmlElement elmLowerNode = (XmlElement)xmlDoc.CreateElement("LowerNode");
+                    XmlElement elmLowerNode = xmlDoc.CreateElement("LowerNode");
                     elmLowerNode.InnerText = ((long)this.lowerShapeids[i]).ToString();
                     matrixNode.AppendChild(elmLowerNode);
                 }
 
                 for (int i = 0; i < this.RelativeMatrix.Count; i++)
                 {
-                    XmlElement elmRelative = (XmlElement)xmlDoc.CreateElement("RelativeNode");
+                    XmlElement elmRelative = xmlDoc.CreateElement("RelativeNode");
 
-                    attr = (XmlAttribute)xmlDoc.CreateAttribute("ShapeID1");
+                    attr = xmlDoc.CreateAttribute("ShapeID1");
                     attr.Value = ((RelativeImportance)this.RelativeMatrix[i]).ShapeID1.ToString();
                     elmRelative.Attributes.Append(attr);
 
-                    attr = (XmlAttribute)xmlDoc.CreateAttribute("ShapeID2");
+                    attr = xmlDoc.CreateAttribute("ShapeID2");
                     attr.Value = ((RelativeImportance)this.RelativeMatrix[i]).ShapeID2.ToString();
                     elmRelative.Attributes.Append(attr);
 
-                    attr = (XmlAttribute)xmlDoc.CreateAttribute("Relative");
+                    attr = xmlDoc.CreateAttribute("Relative");
                     attr.Value = ((RelativeImportance)this.RelativeMatrix[i]).Relative.ToString();
                     elmRelative.Attributes.Append(attr);
 
-                    attr = (XmlAttribute)xmlDoc.CreateAttribute("LowerRelative");
+                    attr = xmlDoc.CreateAttribute("LowerRelative");
                     attr.Value = ((RelativeImportance)this.RelativeMatrix[i]).LowerRelative.ToString();
                     elmRelative.Attributes.Append(attr);
 
-                    attr = (XmlAttribute)xmlDoc.CreateAttribute("UpperRelative");
+                    attr = xmlDoc.CreateAttribute("UpperRelative");
                     attr.Value = ((RelativeImportance)this.RelativeMatrix[i]).UpperRelative.ToString();
                     elmRelative.Attributes.Append(attr);
 
-                    attr = (XmlAttribute)xmlDoc.CreateAttribute("IsDirectValue");
+                    attr = xmlDoc.CreateAttribute("IsDirectValue");
                     attr.Value = ((RelativeImportance)this.RelativeMatrix[i]).IsDirectValue.ToString();
                     elmRelative.Attributes.Append(attr);
 
-                    attr = (XmlAttribute)xmlDoc.CreateAttribute("RelativeNoType");
+                    attr = xmlDoc.CreateAttribute("RelativeNoType");
                     attr.Value = ((RelativeImportance)this.RelativeMatrix[i]).RelativeValueDirect.Trim();
                     elmRelative.Attributes.Append(attr);
 
                     if (!isEmeSaveMatrix)
                     {
-                        attr = (XmlAttribute)xmlDoc.CreateAttribute("IsReadonly");
+                        attr = xmlDoc.CreateAttribute("IsReadonly");
                         attr.Value = ((RelativeImportance)this.RelativeMatrix[i]).IsReadonly.ToString();
                         elmRelative.Attributes.Append(attr);
                     }
                     else if (((RelativeImportance)this.RelativeMatrix[i]).Relative != -1)
                     {
-                        attr = (XmlAttribute)xmlDoc.CreateAttribute("IsReadonly");
+                        attr = xmlDoc.CreateAttribute("IsReadonly");
                         attr.Value = false.ToString();
                         elmRelative.Attributes.Append(attr);
                     }
@@ -738,7 +738,7 @@ namespace AhpCtrl.Document
                     LowerRelative = br.ReadInt32();
                     UpperRelative = br.ReadInt32();
                     isdirecivalue = br.ReadBoolean();
-                    RelativeValueDirect = (string)br.ReadString();
+                    RelativeValueDirect = br.ReadString();
                     r = new RelativeImportance(ShapeID1, ShapeID2, Relative, isdirecivalue, RelativeValueDirect, LowerRelative, UpperRelative, false);
                     relativeMatrix.Insert(i, r);
                 }
@@ -785,7 +785,7 @@ namespace AhpCtrl.Document
                 int upperRelative = -1;
                 while (k < lowerShapesCount)
                 {
-                    this.lowerShapeids.Insert(k, (long)(System.Convert.ToInt64(matrixNode.ChildNodes[lma].InnerText.Trim())));
+                    this.lowerShapeids.Insert(k, System.Convert.ToInt64(matrixNode.ChildNodes[lma].InnerText.Trim()));
                     k++;
                     lma++;
                 }
@@ -837,7 +837,7 @@ namespace AhpCtrl.Document
                     {
                         try
                         {
-                            relativeNoType = (String)relativeNode.Attributes["RelativeNoType"].Value.Trim();
+                            relativeNoType = relativeNode.Attributes["RelativeNoType"].Value.Trim();
                         }
                         catch (Exception)
                         {

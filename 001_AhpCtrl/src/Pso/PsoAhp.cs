@@ -218,8 +218,8 @@ namespace AhpCtrl.Pso
             //所有的准备  开始计算！
             Pso pso = new Pso(m_input, ris);
             pso.Start();
-            OutParaPso result = (OutParaPso)pso.Result;
-            double[] best_particle = (double[])result.BestParticle;
+            OutParaPso result = pso.Result;
+            double[] best_particle = result.BestParticle;
 
             for (int i = 0; i < m_input.Dimense; i++)
             {
@@ -306,8 +306,8 @@ namespace AhpCtrl.Pso
             //所有的准备  开始计算！
             Pso pso = new Pso(m_input, ris);
             pso.Start();
-            OutParaPso result = (OutParaPso)pso.Result;
-            double[] best_particle = (double[])result.BestParticle;
+            OutParaPso result = pso.Result;
+            double[] best_particle = result.BestParticle;
 
             for (int i = 0; i < m_input.Dimense; i++)
             {
