@@ -13,8 +13,8 @@ using AhpCtrl.Interface;
 namespace AhpCtrl
 {
     // The control's designer code and the small accessors its obfuscated pieces call are not in the repository:
-    // written from the constructor and the other built pieces. Texts the pieces ask for by a
-    // nameless accessor have no table here and are empty.
+    // written from the constructor and the other built pieces. Texts the pieces ask for by an
+    // accessor (named here by its use) have no table here and are empty.
     public partial class MatrixCheckCtrl : DevComponents.DotNetBar.Controls.SlidePanel
     {
         #region 字段
@@ -243,29 +243,29 @@ namespace AhpCtrl
         private static object TextOrEmpty(object text) { return (string)text ?? ""; }
 
         // 文本 (无表: 空)
-        private static object NpmNbWWk5Afw4NwmhFE() { return ""; }
-        private static object xKcIkjW4JcaDKYAjw2v() { return ""; }
-        private static object c3c90HWv2vEvevfA6P8() { return ""; }
-        private static object AjSS8qlJ6IpH2tskn0U() { return ""; }
-        private static object kP6aVOl3gG5TQnfAg7b() { return ""; }
-        private static object UmombHly4cEsITLpClZ() { return ""; }
-        private static object ALTQ7DltNP8J81RKEMF() { return ""; }
-        private static object AVJulhlGIhwZDKWpwWH() { return ""; }
-        private static object vrTmKClgtVyWu1qw3ej() { return ""; }
-        private static object vGt36Hl7sFHad3G4dem() { return ""; }
-        private static object FB17MalYAmNju09ZuAQ() { return ""; }
-        private static object h7KNCtlIGUDW8U2TRH2() { return ""; }
-        private static object LEPKx4lLbHbOKtVELvH() { return ""; }
-        private static object ykFuymlhk2XtWZuafcT() { return ""; }
-        private static object kgJwI7laIUsuoXBAe58() { return ""; }
-        private static object G075GClspUvb9h7eVjP() { return ""; }
-        private static object xFxqesl8jMteEcqYRWo() { return ""; }
-        private static object cOQOADl9AfQeOY42n02() { return ""; }
-        private static object QH419jloHy4K27ac9pf() { return ""; }
-        private static object UKjM36l5vVfK7EY8hOq() { return ""; }
-        private static object YaLCDQlBnyCw8g2fVaL() { return ""; }
-        private static object BAcFgclAK9Pyx1P4Rfv() { return ""; }
-        private static object OHD8EIlecOJSaUgvu2D() { return ""; }
+        private static object CalcMethod0Text() { return ""; }
+        private static object CalcMethod1Text() { return ""; }
+        private static object CalcMethod2Text() { return ""; }
+        private static object NoResultText() { return ""; }
+        private static object NoResultCaption() { return ""; }
+        private static object AllConsistentAskText() { return ""; }
+        private static object AllConsistentAskCaption() { return ""; }
+        private static object IntervalConsistentText() { return ""; }
+        private static object IntervalInconsistentText() { return ""; }
+        private static object OneItemAdjustedText() { return ""; }
+        private static object LowAdjustRateText() { return ""; }
+        private static object MediumAdjustRateText() { return ""; }
+        private static object HighAdjustRateText() { return ""; }
+        private static object AdjustedCountPrefix() { return ""; }
+        private static object AdjustedRatePrefix() { return ""; }
+        private static object OptimizeFailedText() { return ""; }
+        private static object ResultTitlePrefix() { return ""; }
+        private static object ResultTitleSuffix() { return ""; }
+        private static object OptimalDirectionWeightText() { return ""; }
+        private static object OptimizeFailedWeightText() { return ""; }
+        private static object OtherWeightText() { return ""; }
+        private static object OriginalValuePrefix() { return ""; }
+        private static object AdjustedValuePrefix() { return ""; }
         #endregion
 
         /// <summary>

@@ -59,13 +59,13 @@ namespace AhpCtrl
                 {
                     if (GetConsistence(result) <= 0.1)
                     {
-                        lbl.Text = (string)AVJulhlGIhwZDKWpwWH();
+                        lbl.Text = (string)IntervalConsistentText();
                     }
                     else
                     {
                         lv = listIntervalInconsistent;
                         lbl = labelResultIntervalInconsistent;
-                        lbl.Text = (string)vrTmKClgtVyWu1qw3ej();
+                        lbl.Text = (string)IntervalInconsistentText();
                         lbl1 = labelWeightIntervalInconsistent;
                     }
                 }
@@ -75,7 +75,7 @@ namespace AhpCtrl
                     {
                         lv = listConsistent;
                         lbl = labelResultConsistent;
-                        lbl.Text = (string)vGt36Hl7sFHad3G4dem();
+                        lbl.Text = (string)OneItemAdjustedText();
                         lbl1 = labelWeightConsistent;
                     }
                     else
@@ -85,12 +85,12 @@ namespace AhpCtrl
                         pairCount = GetDimense(result) * (GetDimense(result) - 1) / 2;
                         rate = (double)GetAdjustOptimateNumber(result) / pairCount;
                         if (rate < 0.133333)
-                            rateDesc = FB17MalYAmNju09ZuAQ();
+                            rateDesc = LowAdjustRateText();
                         else if (rate < 0.31)
-                            rateDesc = h7KNCtlIGUDW8U2TRH2();
+                            rateDesc = MediumAdjustRateText();
                         else
-                            rateDesc = LEPKx4lLbHbOKtVELvH();
-                        lbl.Text = string.Concat(ykFuymlhk2XtWZuafcT(), GetAdjustOptimateNumber(result).ToString(), kgJwI7laIUsuoXBAe58(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
+                            rateDesc = HighAdjustRateText();
+                        lbl.Text = string.Concat(AdjustedCountPrefix(), GetAdjustOptimateNumber(result).ToString(), AdjustedRatePrefix(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
                         lbl1 = labelWeightAdjusted;
                     }
                 }
@@ -98,7 +98,7 @@ namespace AhpCtrl
                 {
                     lv = listFailed;
                     lbl = labelResultFailed;
-                    lbl.Text = (string)G075GClspUvb9h7eVjP();
+                    lbl.Text = (string)OptimizeFailedText();
                     lbl1 = labelWeightFailed;
                 }
             }
@@ -110,19 +110,19 @@ namespace AhpCtrl
                 if (GetResultAlgorithm(result) == MatrixAdjustAlgorithm.IntervalNumber)
                 {
                     if (GetConsistence(result) <= 0.1)
-                        lbl.Text = (string)AVJulhlGIhwZDKWpwWH();
+                        lbl.Text = (string)IntervalConsistentText();
                 }
                 else if (GetResultAlgorithm(result) == MatrixAdjustAlgorithm.OptimalDirection)
                 {
                     pairCount = GetDimense(result) * (GetDimense(result) - 1) / 2;
                     rate = (double)GetAdjustOptimateNumber(result) / pairCount;
                     if (rate < 0.133333)
-                        rateDesc = FB17MalYAmNju09ZuAQ();
+                        rateDesc = LowAdjustRateText();
                     else if (rate < 0.31)
-                        rateDesc = h7KNCtlIGUDW8U2TRH2();
+                        rateDesc = MediumAdjustRateText();
                     else
-                        rateDesc = LEPKx4lLbHbOKtVELvH();
-                    lbl.Text = string.Concat(ykFuymlhk2XtWZuafcT(), GetAdjustOptimateNumber(result).ToString(), kgJwI7laIUsuoXBAe58(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
+                        rateDesc = HighAdjustRateText();
+                    lbl.Text = string.Concat(AdjustedCountPrefix(), GetAdjustOptimateNumber(result).ToString(), AdjustedRatePrefix(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
                 }
             }
 
@@ -133,12 +133,12 @@ namespace AhpCtrl
 
             judgeMatrix = (JudgeMatrix)GetMatrixByShapeId(judgeMatrixs, GetMatrixId(result));
 
-            labelTitleIntervalConsistent.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
-            labelTitleIntervalInconsistent.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
-            labelTitleConsistent.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
-            labelTitleAdjusted.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
-            labelTitleFailed.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
-            labelTitleExpert.Text = string.Concat(xFxqesl8jMteEcqYRWo(), cOQOADl9AfQeOY42n02());
+            labelTitleIntervalConsistent.Text = string.Concat(ResultTitlePrefix(), ResultTitleSuffix());
+            labelTitleIntervalInconsistent.Text = string.Concat(ResultTitlePrefix(), ResultTitleSuffix());
+            labelTitleConsistent.Text = string.Concat(ResultTitlePrefix(), ResultTitleSuffix());
+            labelTitleAdjusted.Text = string.Concat(ResultTitlePrefix(), ResultTitleSuffix());
+            labelTitleFailed.Text = string.Concat(ResultTitlePrefix(), ResultTitleSuffix());
+            labelTitleExpert.Text = string.Concat(ResultTitlePrefix(), ResultTitleSuffix());
 
             #region 权重描述
 
@@ -148,13 +148,13 @@ namespace AhpCtrl
                     w = "";
                     break;
                 case MatrixAdjustAlgorithm.OptimalDirection:
-                    w = (string)QH419jloHy4K27ac9pf();
+                    w = (string)OptimalDirectionWeightText();
                     break;
                 case MatrixAdjustAlgorithm.OptimalDirectionFailed:
-                    w = (string)UKjM36l5vVfK7EY8hOq();
+                    w = (string)OptimizeFailedWeightText();
                     break;
                 default:
-                    w = (string)YaLCDQlBnyCw8g2fVaL();
+                    w = (string)OtherWeightText();
                     break;
             }
 
@@ -162,7 +162,7 @@ namespace AhpCtrl
             crText1 = usePsoGlobal ? "" : GetLambdaMax(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
             w4 = judgeMatrix.CalWeightiness(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
             crText2 = usePsoGlobal ? "" : GetLambdaMax(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
-            w2 = string.Concat(new object[] { BAcFgclAK9Pyx1P4Rfv(), crText1, PU7PvxWANcBevX39c42(51912), OHD8EIlecOJSaUgvu2D(), crText2 });
+            w2 = string.Concat(new object[] { OriginalValuePrefix(), crText1, PU7PvxWANcBevX39c42(51912), AdjustedValuePrefix(), crText2 });
 
             if (Math.Abs(w3 - w4) < 1e-06)
             {
@@ -170,7 +170,7 @@ namespace AhpCtrl
             }
             else
             {
-                lbl1.Text = string.Concat(new object[] { BAcFgclAK9Pyx1P4Rfv(), w3.ToString((string)PU7PvxWANcBevX39c42(46698)), PU7PvxWANcBevX39c42(51912), OHD8EIlecOJSaUgvu2D(), w4.ToString((string)PU7PvxWANcBevX39c42(46698)), PU7PvxWANcBevX39c42(51922), w.Length != 0 ? string.Concat(w, PU7PvxWANcBevX39c42(51922)) : "", w2 });
+                lbl1.Text = string.Concat(new object[] { OriginalValuePrefix(), w3.ToString((string)PU7PvxWANcBevX39c42(46698)), PU7PvxWANcBevX39c42(51912), AdjustedValuePrefix(), w4.ToString((string)PU7PvxWANcBevX39c42(46698)), PU7PvxWANcBevX39c42(51922), w.Length != 0 ? string.Concat(w, PU7PvxWANcBevX39c42(51922)) : "", w2 });
             }
 
             #endregion

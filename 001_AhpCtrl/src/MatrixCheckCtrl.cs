@@ -116,15 +116,15 @@ namespace AhpCtrl
 
             if (matrixCalcMethod == 0)
             {
-                SetText(labelCalcMethod, NpmNbWWk5Afw4NwmhFE());
+                SetText(labelCalcMethod, CalcMethod0Text());
             }
             else if (matrixCalcMethod == 1)
             {
-                SetText(labelCalcMethod, xKcIkjW4JcaDKYAjw2v());
+                SetText(labelCalcMethod, CalcMethod1Text());
             }
             else
             {
-                SetText(labelCalcMethod, c3c90HWv2vEvevfA6P8());
+                SetText(labelCalcMethod, CalcMethod2Text());
             }
 
             ClearItems(GetPanelItems(panelExperts));
@@ -478,7 +478,7 @@ namespace AhpCtrl
 
             if (mcr1.Count == 0 && mcr2.Count==0)
             {
-                ShowMessageBox(this, AjSS8qlJ6IpH2tskn0U(), kP6aVOl3gG5TQnfAg7b(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                ShowMessageBox(this, NoResultText(), NoResultCaption(), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
             if (mcr1.Count > 0)
@@ -489,7 +489,7 @@ namespace AhpCtrl
 
             if (mcr2.Count > 0)
             {
-                if (ShowMessageBox(this, UmombHly4cEsITLpClZ(), ALTQ7DltNP8J81RKEMF(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+                if (ShowMessageBox(this, AllConsistentAskText(), AllConsistentAskCaption(), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
                 {
                     return;
                 }
