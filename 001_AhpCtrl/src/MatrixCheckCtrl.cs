@@ -262,28 +262,28 @@ namespace AhpCtrl
         /// <returns></returns>
         private List<MatrixCheckResult> GetMatrixCheckResults(Boolean onlyInconsistence)
         {
-            List<MatrixCheckResult> s = new List<MatrixCheckResult>();
+            List<MatrixCheckResult> results = new List<MatrixCheckResult>();
             JudgeMatrixs matrixs = null;
-            JudgeMatrix v = null;
+            JudgeMatrix matrix = null;
 
             if (!showGroupDecision)
             {
                 matrixs = matrixsToCheck;
                 for (Int32 i = 0; matrixs != null && i < matrixs.Count; ++i)
                 {
-                    v = matrixs[i];
-                    if (v.AdjustAlgorithm != MatrixAdjustAlgorithm.None)
+                    matrix = matrixs[i];
+                    if (matrix.AdjustAlgorithm != MatrixAdjustAlgorithm.None)
                     {
                         Int32 adjustOptimateNumber = 0;
-                        Int32 dim = v.DimenseOfMatrix;
-                        if (v.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
+                        Int32 dim = matrix.DimenseOfMatrix;
+                        if (matrix.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
                         {
                             for (Int32 m = 0; m < dim; ++m)
                             {
                                 for (Int32 n = m; n < dim; ++n)
                                 {
-                                    Double adjustedMatrixValue = v.GetMatrixValueByIndex(m, n);
-                                    Double noAdjustedMatrixValue = v.GetNoAdjustedMatrixValueByIndex(m, n);
+                                    Double adjustedMatrixValue = matrix.GetMatrixValueByIndex(m, n);
+                                    Double noAdjustedMatrixValue = matrix.GetNoAdjustedMatrixValueByIndex(m, n);
                                     if (Math.Abs(adjustedMatrixValue - noAdjustedMatrixValue) > 0.00001)
                                     {
                                         ++adjustOptimateNumber;
@@ -292,12 +292,12 @@ namespace AhpCtrl
                             }
                         }
                         
-                        Double weigthness = v.CalWeightiness(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
+                        Double weigthness = matrix.CalWeightiness(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
 
                         MatrixCheckResult cr = 
-                            v.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection && adjustOptimateNumber == 0 ?
-                            new MatrixCheckResult(-1L, v.UpperShapeID, GetNodeStringByID(v.UpperShapeID), v.DimenseOfMatrix, MatrixAdjustAlgorithm.OptimalDirectionFailed, weigthness, adjustOptimateNumber) :
-                            new MatrixCheckResult(-1L, v.UpperShapeID, GetNodeStringByID(v.UpperShapeID), v.DimenseOfMatrix, v.AdjustAlgorithm, weigthness, adjustOptimateNumber);
+                            matrix.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection && adjustOptimateNumber == 0 ?
+                            new MatrixCheckResult(-1L, matrix.UpperShapeID, GetNodeStringByID(matrix.UpperShapeID), matrix.DimenseOfMatrix, MatrixAdjustAlgorithm.OptimalDirectionFailed, weigthness, adjustOptimateNumber) :
+                            new MatrixCheckResult(-1L, matrix.UpperShapeID, GetNodeStringByID(matrix.UpperShapeID), matrix.DimenseOfMatrix, matrix.AdjustAlgorithm, weigthness, adjustOptimateNumber);
 
                         if (onlyInconsistence)
                         {
@@ -305,7 +305,7 @@ namespace AhpCtrl
                             {
                                 if (cr.Consistence > 0.1)
                                 {
-                                    s.Add(cr);
+                                    results.Add(cr);
                                 }
                             }
                             else if (cr.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
@@ -315,18 +315,18 @@ namespace AhpCtrl
                                     Int32 countOfUpperTriMat = cr.Dimense * (cr.Dimense - 1) / 2;
                                     if ((Double)cr.AdjustOptimateNumber / countOfUpperTriMat >= 0.133333)
                                     {
-                                        s.Add(cr);
+                                        results.Add(cr);
                                     }
                                 }
                             }
                             else if (cr.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirectionFailed)
                             {
-                                s.Add(cr);
+                                results.Add(cr);
                             }
                         }
                         else
                         {
-                            s.Add(cr);
+                            results.Add(cr);
                         }
                     }
                 }
@@ -343,19 +343,19 @@ namespace AhpCtrl
                         {
                             for (Int32 j = 0; j < matrixs.Count; ++j)
                             {
-                                v = matrixs[j];
-                                if (v.AdjustAlgorithm != MatrixAdjustAlgorithm.None)
+                                matrix = matrixs[j];
+                                if (matrix.AdjustAlgorithm != MatrixAdjustAlgorithm.None)
                                 {
                                     Int32 adjustOptimateNumber = 0;
-                                    Int32 dim = v.DimenseOfMatrix;
-                                    if (v.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
+                                    Int32 dim = matrix.DimenseOfMatrix;
+                                    if (matrix.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
                                     {
                                         for (Int32 m = 0; m < dim; ++m)
                                         {
                                             for (Int32 n = m; n < dim; ++n)
                                             {
-                                                Double adjustedMatrixValue = v.GetMatrixValueByIndex(m, n);
-                                                Double noAdjustedMatrixValue = v.GetNoAdjustedMatrixValueByIndex(m, n);
+                                                Double adjustedMatrixValue = matrix.GetMatrixValueByIndex(m, n);
+                                                Double noAdjustedMatrixValue = matrix.GetNoAdjustedMatrixValueByIndex(m, n);
                                                 if (Math.Abs(adjustedMatrixValue - noAdjustedMatrixValue) > 0.00001)
                                                 {
                                                     ++adjustOptimateNumber;
@@ -364,11 +364,11 @@ namespace AhpCtrl
                                         }
                                     }
 
-                                    Double weigthness = v.CalWeightiness(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
+                                    Double weigthness = matrix.CalWeightiness(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
 
-                                    MatrixCheckResult mcr = v.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection && adjustOptimateNumber == 0 ?
-                                        new MatrixCheckResult(ee.IDNum, v.UpperShapeID, GetNodeStringByID(v.UpperShapeID), v.DimenseOfMatrix, MatrixAdjustAlgorithm.OptimalDirectionFailed, weigthness, adjustOptimateNumber) :
-                                        new MatrixCheckResult(ee.IDNum, v.UpperShapeID, GetNodeStringByID(v.UpperShapeID), v.DimenseOfMatrix, v.AdjustAlgorithm, weigthness, adjustOptimateNumber);
+                                    MatrixCheckResult mcr = matrix.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection && adjustOptimateNumber == 0 ?
+                                        new MatrixCheckResult(ee.IDNum, matrix.UpperShapeID, GetNodeStringByID(matrix.UpperShapeID), matrix.DimenseOfMatrix, MatrixAdjustAlgorithm.OptimalDirectionFailed, weigthness, adjustOptimateNumber) :
+                                        new MatrixCheckResult(ee.IDNum, matrix.UpperShapeID, GetNodeStringByID(matrix.UpperShapeID), matrix.DimenseOfMatrix, matrix.AdjustAlgorithm, weigthness, adjustOptimateNumber);
 
                                     if (onlyInconsistence)
                                     {
@@ -376,7 +376,7 @@ namespace AhpCtrl
                                         {
                                             if (mcr.Consistence > 0.1)
                                             {
-                                                s.Add(mcr);
+                                                results.Add(mcr);
                                             }
                                         }
                                         else if (mcr.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
@@ -386,18 +386,18 @@ namespace AhpCtrl
                                                 Int32 countOfUpperTriangularMat = mcr.Dimense * (mcr.Dimense - 1) / 2;
                                                 if ((Double)mcr.AdjustOptimateNumber / countOfUpperTriangularMat >= 0.133333)
                                                 {
-                                                    s.Add(mcr);
+                                                    results.Add(mcr);
                                                 }
                                             }
                                         }
                                         else if (mcr.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirectionFailed)
                                         {
-                                            s.Add(mcr);
+                                            results.Add(mcr);
                                         }
                                     }
                                     else
                                     {
-                                        s.Add(mcr);
+                                        results.Add(mcr);
                                     }
                                 }
                             }
@@ -406,7 +406,7 @@ namespace AhpCtrl
                 }
             }
 
-            return s;
+            return results;
         }
 
         private void InitializeContent()
