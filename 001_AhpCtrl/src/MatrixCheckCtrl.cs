@@ -104,8 +104,7 @@ namespace AhpCtrl
             aggregateType = aggType;
 
             rowHeightImages = new ImageList();
-            System.Drawing.Size v = new System.Drawing.Size(1, 19);
-            rowHeightImages.ImageSize = v;
+            rowHeightImages.ImageSize = new System.Drawing.Size(1, 19);
 
             exportDirectly = directExport;
             exportFileType = exportType;
