@@ -86,7 +86,7 @@ namespace AhpCtrl
                 return 1;
         }
 
-        private String R(int pId)
+        private String GetRIText(int pId)
         {
             switch (pId)
             {
