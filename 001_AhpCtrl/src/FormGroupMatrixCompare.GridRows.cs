@@ -100,14 +100,14 @@ namespace AhpCtrl {
             }
             return value;
         }
-        private double ConvertValue(int e) {
-            if (e >= 1) {
-                return e - 1;
+        private double ConvertValue(int relative) {
+            if (relative >= 1) {
+                return relative - 1;
             }
-            if (e == -1) {
+            if (relative == -1) {
                 return GroupMatrixItemValue.InvalidateDoubleValue;
             }
-            return e + 1;
+            return relative + 1;
         }
         private void CreateItemMenu() {
             LabelItem labelExpert = null;

@@ -202,7 +202,7 @@ namespace AhpCtrl.DA
         
         }
       
-        private static GraphControl InitGraph(Object e)
+        private static GraphControl InitGraph(Object host)
         {
             GraphControl backgraphic = new GraphControl();
             backgraphic.AddShapeType = -1;
@@ -239,12 +239,12 @@ namespace AhpCtrl.DA
 
             try
             {
-                (e as global::AhpCtrl.AhpCtrl).MainDoc.CopyGraphicShapesAndConns((e as global::AhpCtrl.AhpCtrl).ModelGraphic, backgraphic, false);
+                (host as global::AhpCtrl.AhpCtrl).MainDoc.CopyGraphicShapesAndConns((host as global::AhpCtrl.AhpCtrl).ModelGraphic, backgraphic, false);
 
-                List<TextValuePair> existAlters = (e as global::AhpCtrl.AhpCtrl).CalcResults;
+                List<TextValuePair> existAlters = (host as global::AhpCtrl.AhpCtrl).CalcResults;
              
 
-                List<List<TextValuePair>> existMidLayAlters = (e as global::AhpCtrl.AhpCtrl).MiddleLayWeightsResult;
+                List<List<TextValuePair>> existMidLayAlters = (host as global::AhpCtrl.AhpCtrl).MiddleLayWeightsResult;
                 foreach (List<TextValuePair> alters in existMidLayAlters)
                 {
 

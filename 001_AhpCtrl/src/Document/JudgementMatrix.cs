@@ -235,74 +235,74 @@ namespace AhpCtrl.Document
             throw new Exception("序号超出范围！");
         }
 
-        private int ReversalValue(int e)
+        private int ReversalValue(int relative)
         {
-            int l;
-            switch (e)
+            int reversed;
+            switch (relative)
             {
                 case 3:
-                    l = -3;
+                    reversed = -3;
                     break;
                 case -3:
-                    l = 3;
+                    reversed = 3;
                     break;
                 case 7:
-                    l = -7;
+                    reversed = -7;
                     break;
                 case -7:
-                    l = 7;
+                    reversed = 7;
                     break;
                 case 9:
-                    l = -9;
+                    reversed = -9;
                     break;
                 case -9:
-                    l = 9;
+                    reversed = 9;
                     break;
                 case 8:
-                    l = -8;
+                    reversed = -8;
                     break;
                 case -8:
-                    l = 8;
+                    reversed = 8;
                     break;
                 case 2:
-                    l = -2;
+                    reversed = -2;
                     break;
                 case -2:
-                    l = 2;
+                    reversed = 2;
                     break;
                 case 1:
-                    l = 1;
+                    reversed = 1;
                     break;
                 case -1:
-                    l = -1;
+                    reversed = -1;
                     break;
                 case -5:
-                    l = 5;
+                    reversed = 5;
                     break;
                 case 5:
-                    l = -5;
+                    reversed = -5;
                     break;
                 case -6:
-                    l = 6;
+                    reversed = 6;
                     break;
                 case 6:
-                    l = -6;
+                    reversed = -6;
                     break;
                 case -4:
-                    l = 4;
+                    reversed = 4;
                     break;
                 case 4:
-                    l = -4;
+                    reversed = -4;
                     break;
                 case 0:
-                    l = -1;
+                    reversed = -1;
                     break;
                 default:
-                    l = -1;
+                    reversed = -1;
                     break;
 
             }
-            return l;
+            return reversed;
         }
         /// <summary>
         /// 判断是否为直接取值
@@ -445,13 +445,13 @@ namespace AhpCtrl.Document
         /// <param name="relativeNoType"></param>
         public void SetRelative(long shapeID1, long shapeID2, String relativeNoType)
         {
-            int e;
-            for (e = 0; e < this.relativeMatrix.Count; e++)
+            int i;
+            for (i = 0; i < this.relativeMatrix.Count; i++)
             {
-                if (((RelativeImportance)this.relativeMatrix[e]).ShapeID1 == shapeID1
-                    && ((RelativeImportance)this.relativeMatrix[e]).ShapeID2 == shapeID2)
+                if (((RelativeImportance)this.relativeMatrix[i]).ShapeID1 == shapeID1
+                    && ((RelativeImportance)this.relativeMatrix[i]).ShapeID2 == shapeID2)
                 {
-                    ((RelativeImportance)this.relativeMatrix[e]).RelativeNoType = relativeNoType;
+                    ((RelativeImportance)this.relativeMatrix[i]).RelativeNoType = relativeNoType;
                     return;
                 }
             }
