@@ -226,9 +226,9 @@ namespace AhpCtrl.Document {
         /// <param name="graph">图形组件</param>
         /// <param name="isEMEOpen">是否为EME导入操作</param>
         private void OpenFileXml(string filepathname, GraphControl graph, bool isEMEOpen) {
-            XmlDocument e = new XmlDocument();
-            e.Load(filepathname);
-            this.OpenXmlDocument(filepathname, graph, isEMEOpen, e);
+            XmlDocument xmlDocument = new XmlDocument();
+            xmlDocument.Load(filepathname);
+            this.OpenXmlDocument(filepathname, graph, isEMEOpen, xmlDocument);
         }
 
         /// <summary>
@@ -240,15 +240,15 @@ namespace AhpCtrl.Document {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void OpenStringXml(string xmlString, GraphControl graph, bool isEMEOpen = false) {
             //将对应的XML文档读入
-            XmlDocument e = null;
-            e = new XmlDocument();
+            XmlDocument xmlDocument = null;
+            xmlDocument = new XmlDocument();
             try {
-                e.LoadXml(xmlString);
+                xmlDocument.LoadXml(xmlString);
 
             } catch (Exception ewe) {
                 throw ewe;
             }
-            this.OpenXmlDocument(null, graph, isEMEOpen, e);
+            this.OpenXmlDocument(null, graph, isEMEOpen, xmlDocument);
 
         }
     }
