@@ -51,7 +51,7 @@ namespace AhpCtrl
 		/// <summary>  canvasForm窗体是否激活 </summary>
 		private bool isDown = false;
 		/// <summary>  参数编辑时设置的前景色 </summary>
-		private Color tmpCl;
+		private Color savedBackColor;
 		/// <summary>  是否自动刷新 </summary>
 		private bool autoRefresh = true;
 		/// <summary>  是否忽略修改 </summary>
@@ -151,13 +151,13 @@ namespace AhpCtrl
 
 		private void labelItemGlobalXiShu_MouseLeave(object sender, EventArgs e)
 		{
-			((LabelItem)sender).BackColor = tmpCl;
+			((LabelItem)sender).BackColor = savedBackColor;
 		}
 
 		private void labelItemGlobalXiShu_MouseEnter(object sender, EventArgs e)
 		{
-			tmpCl = ((LabelItem)sender).BackColor;
-			((LabelItem)sender).BackColor = Color.FromArgb(36, tmpCl);
+			savedBackColor = ((LabelItem)sender).BackColor;
+			((LabelItem)sender).BackColor = Color.FromArgb(36, savedBackColor);
 		}
 
 		/// <summary> 方案按钮点击, 为该方案的每一对比较建立选项卡 </summary>
