@@ -327,15 +327,15 @@ namespace AhpCtrl.MultiThreadCalc
         //窗体加载时启动饼图动画
         private void FormGroupProgress_Load(object sender, EventArgs e)
         {
-            List<double> o;
+            List<double> dataPoints;
             this.timer1.Start();
             ((DevComponents.DotNetBar.MicroCharts.PieMicroChartStyle)(this.microChart1.PieChartStyle)).SliceColors[0] = this.m_progressColor;
             ((DevComponents.DotNetBar.MicroCharts.PieMicroChartStyle)(this.microChart1.PieChartStyle)).SliceColors[1] = System.Drawing.Color.Transparent;
             ((DevComponents.DotNetBar.MicroCharts.PieMicroChartStyle)(this.microChart1.PieChartStyle)).SliceOutlineColor = System.Drawing.Color.Transparent;
-            o = new List<double>(2);
-            o.Add(0);
-            o.Add(1);
-            this.microChart1.DataPoints = o;
+            dataPoints = new List<double>(2);
+            dataPoints.Add(0);
+            dataPoints.Add(1);
+            this.microChart1.DataPoints = dataPoints;
         }
     }
 }
