@@ -22,15 +22,15 @@ namespace AhpCtrl
             JudgeMatrixs judgeMatrixs = null;
             JudgeMatrix judgeMatrix = null;
             Expert ex = null;
-            ListView lv;
-            DevComponents.DotNetBar.LabelX lbl, lbl1;
-            string w, crText1, crText2, w2;
-            double w3, w4;
+            ListView listView;
+            DevComponents.DotNetBar.LabelX resultLabel, weightLabel;
+            string algorithmText, lambdaMaxOriText, lambdaMaxAdjustedText, lambdaMaxText;
+            double consistenceOri, consistenceAdjusted;
             ArrayList assignedValueList, actualValueList, isGroupValueList;
             List<double> drawSizeList;
             List<string> drawLabelList;
             List<Color> drawColorsList;
-            OblaNex.OblaNexConsts acc;
+            OblaNex.OblaNexConsts consts;
             int pairCount;
             double rate;
             object rateDesc;
@@ -49,9 +49,9 @@ namespace AhpCtrl
                 }
             }
 
-            lv = listIntervalConsistent;
-            lbl = labelResultIntervalConsistent;
-            lbl1 = labelWeightIntervalConsistent;
+            listView = listIntervalConsistent;
+            resultLabel = labelResultIntervalConsistent;
+            weightLabel = labelWeightIntervalConsistent;
 
             if (isGroup)
             {
@@ -59,29 +59,29 @@ namespace AhpCtrl
                 {
                     if (GetConsistence(result) <= 0.1)
                     {
-                        lbl.Text = (string)IntervalConsistentText();
+                        resultLabel.Text = (string)IntervalConsistentText();
                     }
                     else
                     {
-                        lv = listIntervalInconsistent;
-                        lbl = labelResultIntervalInconsistent;
-                        lbl.Text = (string)IntervalInconsistentText();
-                        lbl1 = labelWeightIntervalInconsistent;
+                        listView = listIntervalInconsistent;
+                        resultLabel = labelResultIntervalInconsistent;
+                        resultLabel.Text = (string)IntervalInconsistentText();
+                        weightLabel = labelWeightIntervalInconsistent;
                     }
                 }
                 else if (GetResultAlgorithm(result) == MatrixAdjustAlgorithm.OptimalDirection)
                 {
                     if (GetAdjustOptimateNumber(result) == 1)
                     {
-                        lv = listConsistent;
-                        lbl = labelResultConsistent;
-                        lbl.Text = (string)OneItemAdjustedText();
-                        lbl1 = labelWeightConsistent;
+                        listView = listConsistent;
+                        resultLabel = labelResultConsistent;
+                        resultLabel.Text = (string)OneItemAdjustedText();
+                        weightLabel = labelWeightConsistent;
                     }
                     else
                     {
-                        lv = listAdjusted;
-                        lbl = labelResultAdjusted;
+                        listView = listAdjusted;
+                        resultLabel = labelResultAdjusted;
                         pairCount = GetDimense(result) * (GetDimense(result) - 1) / 2;
                         rate = (double)GetAdjustOptimateNumber(result) / pairCount;
                         if (rate < 0.133333)
@@ -90,27 +90,27 @@ namespace AhpCtrl
                             rateDesc = MediumAdjustRateText();
                         else
                             rateDesc = HighAdjustRateText();
-                        lbl.Text = string.Concat(AdjustedCountPrefix(), GetAdjustOptimateNumber(result).ToString(), AdjustedRatePrefix(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
-                        lbl1 = labelWeightAdjusted;
+                        resultLabel.Text = string.Concat(AdjustedCountPrefix(), GetAdjustOptimateNumber(result).ToString(), AdjustedRatePrefix(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
+                        weightLabel = labelWeightAdjusted;
                     }
                 }
                 else if (GetResultAlgorithm(result) == MatrixAdjustAlgorithm.OptimalDirectionFailed)
                 {
-                    lv = listFailed;
-                    lbl = labelResultFailed;
-                    lbl.Text = (string)OptimizeFailedText();
-                    lbl1 = labelWeightFailed;
+                    listView = listFailed;
+                    resultLabel = labelResultFailed;
+                    resultLabel.Text = (string)OptimizeFailedText();
+                    weightLabel = labelWeightFailed;
                 }
             }
             else
             {
-                lv = listExpert;
-                lbl = labelResultExpert;
-                lbl1 = labelWeightExpert;
+                listView = listExpert;
+                resultLabel = labelResultExpert;
+                weightLabel = labelWeightExpert;
                 if (GetResultAlgorithm(result) == MatrixAdjustAlgorithm.IntervalNumber)
                 {
                     if (GetConsistence(result) <= 0.1)
-                        lbl.Text = (string)IntervalConsistentText();
+                        resultLabel.Text = (string)IntervalConsistentText();
                 }
                 else if (GetResultAlgorithm(result) == MatrixAdjustAlgorithm.OptimalDirection)
                 {
@@ -122,7 +122,7 @@ namespace AhpCtrl
                         rateDesc = MediumAdjustRateText();
                     else
                         rateDesc = HighAdjustRateText();
-                    lbl.Text = string.Concat(AdjustedCountPrefix(), GetAdjustOptimateNumber(result).ToString(), AdjustedRatePrefix(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
+                    resultLabel.Text = string.Concat(AdjustedCountPrefix(), GetAdjustOptimateNumber(result).ToString(), AdjustedRatePrefix(), (rate * 100d).ToString((string)PU7PvxWANcBevX39c42(51904)), rateDesc);
                 }
             }
 
@@ -145,39 +145,39 @@ namespace AhpCtrl
             switch (GetMatrixAlgorithm(judgeMatrix))
             {
                 case MatrixAdjustAlgorithm.None:
-                    w = "";
+                    algorithmText = "";
                     break;
                 case MatrixAdjustAlgorithm.OptimalDirection:
-                    w = (string)OptimalDirectionWeightText();
+                    algorithmText = (string)OptimalDirectionWeightText();
                     break;
                 case MatrixAdjustAlgorithm.OptimalDirectionFailed:
-                    w = (string)OptimizeFailedWeightText();
+                    algorithmText = (string)OptimizeFailedWeightText();
                     break;
                 default:
-                    w = (string)OtherWeightText();
+                    algorithmText = (string)OtherWeightText();
                     break;
             }
 
-            w3 = judgeMatrix.CalWeightinessOri(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
-            crText1 = usePsoGlobal ? "" : GetLambdaMax(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
-            w4 = judgeMatrix.CalWeightiness(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
-            crText2 = usePsoGlobal ? "" : GetLambdaMax(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
-            w2 = string.Concat(new object[] { OriginalValuePrefix(), crText1, PU7PvxWANcBevX39c42(51912), AdjustedValuePrefix(), crText2 });
+            consistenceOri = judgeMatrix.CalWeightinessOri(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
+            lambdaMaxOriText = usePsoGlobal ? "" : GetLambdaMax(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
+            consistenceAdjusted = judgeMatrix.CalWeightiness(usePsoGlobal, psoPreciseLevel, calcMethod, emPrecision);
+            lambdaMaxAdjustedText = usePsoGlobal ? "" : GetLambdaMax(judgeMatrix).ToString((string)PU7PvxWANcBevX39c42(46698));
+            lambdaMaxText = string.Concat(new object[] { OriginalValuePrefix(), lambdaMaxOriText, PU7PvxWANcBevX39c42(51912), AdjustedValuePrefix(), lambdaMaxAdjustedText });
 
-            if (Math.Abs(w3 - w4) < 1e-06)
+            if (Math.Abs(consistenceOri - consistenceAdjusted) < 1e-06)
             {
-                lbl1.Text = string.Concat(new object[] { w3.ToString((string)PU7PvxWANcBevX39c42(46698)), PU7PvxWANcBevX39c42(51922), w.Length != 0 ? string.Concat(w, PU7PvxWANcBevX39c42(51922)) : "", w2 });
+                weightLabel.Text = string.Concat(new object[] { consistenceOri.ToString((string)PU7PvxWANcBevX39c42(46698)), PU7PvxWANcBevX39c42(51922), algorithmText.Length != 0 ? string.Concat(algorithmText, PU7PvxWANcBevX39c42(51922)) : "", lambdaMaxText });
             }
             else
             {
-                lbl1.Text = string.Concat(new object[] { OriginalValuePrefix(), w3.ToString((string)PU7PvxWANcBevX39c42(46698)), PU7PvxWANcBevX39c42(51912), AdjustedValuePrefix(), w4.ToString((string)PU7PvxWANcBevX39c42(46698)), PU7PvxWANcBevX39c42(51922), w.Length != 0 ? string.Concat(w, PU7PvxWANcBevX39c42(51922)) : "", w2 });
+                weightLabel.Text = string.Concat(new object[] { OriginalValuePrefix(), consistenceOri.ToString((string)PU7PvxWANcBevX39c42(46698)), PU7PvxWANcBevX39c42(51912), AdjustedValuePrefix(), consistenceAdjusted.ToString((string)PU7PvxWANcBevX39c42(46698)), PU7PvxWANcBevX39c42(51922), algorithmText.Length != 0 ? string.Concat(algorithmText, PU7PvxWANcBevX39c42(51922)) : "", lambdaMaxText });
             }
 
             #endregion
 
             #region 判断矩阵列表
 
-            lv.Items.Clear();
+            listView.Items.Clear();
             assignedValueList = new ArrayList(16);
             actualValueList = new ArrayList(16);
             isGroupValueList = new ArrayList(16);
@@ -188,7 +188,7 @@ namespace AhpCtrl
                 assignedValueList.Add(TextOrEmpty(GetNodeString(document, GetLowerShapeIdByIndex(judgeMatrix, i))));
             }
             assignedValueList.Add(PU7PvxWANcBevX39c42(51930));
-            InsertAMatrixListRow(lv, assignedValueList, true, ListRowDataType.Matrix, null, null);
+            InsertAMatrixListRow(listView, assignedValueList, true, ListRowDataType.Matrix, null, null);
 
             drawSizeList = new List<double>();
             drawLabelList = new List<string>();
@@ -223,7 +223,7 @@ namespace AhpCtrl
                 }
 
                 assignedValueList.Add(GetWeightAt(judgeMatrix, i).ToString((string)PU7PvxWANcBevX39c42(46698)));
-                InsertAMatrixListRow(lv, assignedValueList, false, ListRowDataType.Matrix, actualValueList, isGroupValueList);
+                InsertAMatrixListRow(listView, assignedValueList, false, ListRowDataType.Matrix, actualValueList, isGroupValueList);
 
                 drawSizeList.Add(GetWeightAt(judgeMatrix, i));
                 drawLabelList.Add((string)GetNodeString(document, GetLowerShapeIdByIndex(judgeMatrix, i)));
@@ -234,10 +234,10 @@ namespace AhpCtrl
             #region 图形颜色
 
             drawColorsList = new List<Color>(drawSizeList.Count);
-            acc = new OblaNex.OblaNexConsts();
+            consts = new OblaNex.OblaNexConsts();
             for (i = 0; i < drawSizeList.Count; i++)
             {
-                drawColorsList.Add(acc.ColorList[i % acc.ColorList.Count]);
+                drawColorsList.Add(consts.ColorList[i % consts.ColorList.Count]);
             }
 
             #endregion
