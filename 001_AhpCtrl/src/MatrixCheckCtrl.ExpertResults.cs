@@ -14,22 +14,22 @@ namespace AhpCtrl
     public partial class MatrixCheckCtrl : DevComponents.DotNetBar.Controls.SlidePanel
     {
         //选择专家，展示该专家判断矩阵的一致性检验结果
-        private void c094MhS45q(object e, EventArgs l)
+        private void ExpertItem_Click(object sender, EventArgs e)
         {
-            if (this.RhFOHQ3fO1.Items.Count <= 0)
+            if (this.panelExperts.Items.Count <= 0)
                 return;
 
-            if (this.RhFOHQ3fO1.SelectedItem == null)
+            if (this.panelExperts.SelectedItem == null)
                 return;
 
-            if (this.RhFOHQ3fO1.SelectedItem.Tag == null)
+            if (this.panelExperts.SelectedItem.Tag == null)
                 return;
 
             Expert ex = null;
-            long egs = (long)this.RhFOHQ3fO1.SelectedItem.Tag;
+            long egs = (long)this.panelExperts.SelectedItem.Tag;
 
             //根据专家Id,获取专家对象
-            foreach (Expert exp in this.X9Z4HJD3cE.Experts)
+            foreach (Expert exp in this.document.Experts)
             {
                 if (exp.IDNum == egs)
                 {
@@ -44,18 +44,18 @@ namespace AhpCtrl
                 return;
             }
 
-            this.lq54KFb014(ex, false);
+            this.FillMatrixResultItems(ex, false);
 
-            if (this.HWxO53vDL7.Items.Count > 0)
+            if (this.panelExpertMatrices.Items.Count > 0)
             {
-                (this.HWxO53vDL7.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
-                MatrixCheckResult mcResult = (this.HWxO53vDL7.Items[0] as DevComponents.DotNetBar.ButtonItem).Tag as MatrixCheckResult;
+                (this.panelExpertMatrices.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
+                MatrixCheckResult mcResult = (this.panelExpertMatrices.Items[0] as DevComponents.DotNetBar.ButtonItem).Tag as MatrixCheckResult;
                 this.ShowMatrixCheckResult(mcResult, false);
             }
         }
 
         //判断矩阵一致性检验结果展示
-        private void lq54KFb014(Expert ex, bool isGroup)
+        private void FillMatrixResultItems(Expert ex, bool isGroup)
         {
             DevComponents.DotNetBar.ItemPanel currentitempanel = null;
             //判断矩阵对象的集合
@@ -64,7 +64,7 @@ namespace AhpCtrl
             DevComponents.DotNetBar.ButtonItem mcresult = null;
 
             if (!isGroup)
-                this.WBF436W6mBsKohaUXe5(this.HWxO53vDL7.Items);
+                this.ClearItems(this.panelExpertMatrices.Items);
 
             modeljudgematrixs = ex.MatrixCalculate;
             if (modeljudgematrixs == null)
@@ -77,9 +77,9 @@ namespace AhpCtrl
 
                 //与判断矩阵相关的检验结果
                 MatrixCheckResult m = null;
-                foreach (MatrixCheckResult result in this.WYj4bLSgrq)
+                foreach (MatrixCheckResult result in this.checkResults)
                 {
-                    if (this.koK4gwUaHa)
+                    if (this.showGroupDecision)
                     {
                         if (result.ExpertId != ex.IDNum)
                             continue;
@@ -94,27 +94,27 @@ namespace AhpCtrl
 
                 if (!isGroup)
                 {
-                    currentitempanel = this.HWxO53vDL7;
+                    currentitempanel = this.panelExpertMatrices;
                 }
                 else
                 {
                     if (m.AdjustAlgorithm == MatrixAdjustAlgorithm.IntervalNumber)
                     {
                         if (m.Consistence - 0.1 <= 1e-05)
-                            currentitempanel = this.WNhwo3ef9i;
+                            currentitempanel = this.panelIntervalConsistent;
                         else
-                            currentitempanel = this.yOhNSaKWIN;
+                            currentitempanel = this.panelIntervalInconsistent;
                     }
                     else if (m.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirection)
                     {
                         if (m.AdjustOptimateNumber == 1)
-                            currentitempanel = this.E3bBYpVCS1;
+                            currentitempanel = this.panelConsistent;
                         else
-                            currentitempanel = this.YM3D5qw7TO;
+                            currentitempanel = this.panelAdjusted;
                     }
                     else if (m.AdjustAlgorithm == MatrixAdjustAlgorithm.OptimalDirectionFailed)
                     {
-                        currentitempanel = this.pRhZ0WyysR;
+                        currentitempanel = this.panelFailed;
                     }
                 }
 
@@ -133,11 +133,11 @@ namespace AhpCtrl
                 //结果不一致的矩阵需在菜单界面选择定制
                 if (!isGroup)
                 {
-                    mcresult.Click += this.JwO4w1bbuR;
+                    mcresult.Click += this.ExpertResultItem_Click;
                 }
                 else
                 {
-                    mcresult.Click += this.j6W4489tsk;
+                    mcresult.Click += this.GroupResultItem_Click;
                 }
                 mcresult.AutoCheckOnClick = true;
                 mcresult.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
@@ -185,7 +185,7 @@ namespace AhpCtrl
                     mcresult.Image = null;
                 }
 
-                if (this.SDl4yXB1l6 == 0)
+                if (this.windowsVersionLevel == 0)
                 {
                     mcresult.HotTrackingStyle = DevComponents.DotNetBar.eHotTrackingStyle.Color;
                 }
@@ -200,72 +200,72 @@ namespace AhpCtrl
         }
 
         //单击判断矩阵不一致项菜单,进入到修改权重界面
-        private void j6W4489tsk(object e, EventArgs l)
+        private void GroupResultItem_Click(object sender, EventArgs e)
         {
-            MatrixCheckResult m = (MatrixCheckResult)(e as DevComponents.DotNetBar.ButtonItem).Tag;
+            MatrixCheckResult m = (MatrixCheckResult)(sender as DevComponents.DotNetBar.ButtonItem).Tag;
             this.ShowMatrixCheckResult(m, true);
         }
 
         //单击判断矩阵不一致项菜单
-        private void JwO4w1bbuR(object e, EventArgs l)
+        private void ExpertResultItem_Click(object sender, EventArgs e)
         {
             //不一致的矩阵需在菜单界面选择定制
-            MatrixCheckResult m = (MatrixCheckResult)(e as DevComponents.DotNetBar.ButtonItem).Tag;
+            MatrixCheckResult m = (MatrixCheckResult)(sender as DevComponents.DotNetBar.ButtonItem).Tag;
             this.ShowMatrixCheckResult(m, false);
         }
 
         //切换tab页事件
-        private void f6f4PP90yc(object e, DevComponents.DotNetBar.SuperTabStripSelectedTabChangedEventArgs l)
+        private void tabControlPages_SelectedTabChanged(object sender, DevComponents.DotNetBar.SuperTabStripSelectedTabChangedEventArgs e)
         {
-            if (this.AoQOB3tkKs.Checked && this.bhRBJwQ31U.SelectedTabIndex == 0)
+            if (this.checkBoxOnlyInconsistent.Checked && this.tabControlPages.SelectedTabIndex == 0)
             {
-                this.cFjO3ukjm6.Enabled = this.HWxO53vDL7.Enabled;
+                this.buttonUpdateWeights.Enabled = this.panelExpertMatrices.Enabled;
                 return;
             }
-            this.cFjO3ukjm6.Enabled = false;
+            this.buttonUpdateWeights.Enabled = false;
         }
 
         //单击是否定义相同权重
-        private void GFN4aRa1Lp(object e, DevComponents.DotNetBar.CheckBoxChangeEventArgs l)
+        private void checkBoxOnlyInconsistent_CheckedChanged(object sender, DevComponents.DotNetBar.CheckBoxChangeEventArgs e)
         {
-            this.hbW4hvVgan();
+            this.RefreshCheckResults();
         }
 
         //刷新显示判断矩阵一致性结果
-        private void hbW4hvVgan()
+        private void RefreshCheckResults()
         {
-            this.WYj4bLSgrq = this.GetMatrixCheckResults(this.AoQOB3tkKs.Checked);
-            this.oOuKzoBruG();
+            this.checkResults = this.GetMatrixCheckResults(this.checkBoxOnlyInconsistent.Checked);
+            this.FillResultPanels();
 
-            if (this.AoQOB3tkKs.Checked && this.bhRBJwQ31U.SelectedTabIndex == 0)
+            if (this.checkBoxOnlyInconsistent.Checked && this.tabControlPages.SelectedTabIndex == 0)
             {
-                this.cFjO3ukjm6.Enabled = this.HWxO53vDL7.Enabled;
+                this.buttonUpdateWeights.Enabled = this.panelExpertMatrices.Enabled;
             }
             else
             {
-                this.cFjO3ukjm6.Enabled = false;
+                this.buttonUpdateWeights.Enabled = false;
             }
 
-            if (this.mDJwMu9b4F.Tabs.Count > 0)
+            if (this.tabControlResults.Tabs.Count > 0)
             {
-                int id = this.mDJwMu9b4F.SelectedTabIndex;
+                int id = this.tabControlResults.SelectedTabIndex;
                 DevComponents.DotNetBar.ItemPanel judgemtcheck = null;
                 switch (id)
                 {
                     case 0:
-                        judgemtcheck = this.WNhwo3ef9i;
+                        judgemtcheck = this.panelIntervalConsistent;
                         break;
                     case 1:
-                        judgemtcheck = this.yOhNSaKWIN;
+                        judgemtcheck = this.panelIntervalInconsistent;
                         break;
                     case 2:
-                        judgemtcheck = this.E3bBYpVCS1;
+                        judgemtcheck = this.panelConsistent;
                         break;
                     case 3:
-                        judgemtcheck = this.YM3D5qw7TO;
+                        judgemtcheck = this.panelAdjusted;
                         break;
                     case 4:
-                        judgemtcheck = this.pRhZ0WyysR;
+                        judgemtcheck = this.panelFailed;
                         break;
                     default:
                         break;
@@ -279,13 +279,13 @@ namespace AhpCtrl
                 }
             }
 
-            if (this.RhFOHQ3fO1.Items.Count > 0)
+            if (this.panelExperts.Items.Count > 0)
             {
-                (this.RhFOHQ3fO1.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
-                this.c094MhS45q(this.RhFOHQ3fO1, null);
+                (this.panelExperts.Items[0] as DevComponents.DotNetBar.ButtonItem).Checked = true;
+                this.ExpertItem_Click(this.panelExperts, null);
             }
 
-            this.RhFOHQ3fO1.Refresh();
+            this.panelExperts.Refresh();
         }
     }
 }

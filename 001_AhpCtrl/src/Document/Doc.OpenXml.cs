@@ -19,7 +19,7 @@ namespace AhpCtrl.Document {
         /// <param name="m">是否为EME导入操作</param>
         /// <param name="n">xml文档</param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void PSvRFwpn6j(string e, GraphControl l, bool m, XmlDocument n) {
+        private void OpenXmlDocument(string e, GraphControl l, bool m, XmlDocument n) {
             NewDiagram(l, false);
             dirty = false;
             filePath = e;
@@ -226,9 +226,9 @@ namespace AhpCtrl.Document {
         /// <param name="graph">图形组件</param>
         /// <param name="isEMEOpen">是否为EME导入操作</param>
         private void OpenFileXml(string filepathname, GraphControl graph, bool isEMEOpen) {
-            XmlDocument e = new XmlDocument();
-            e.Load(filepathname);
-            this.PSvRFwpn6j(filepathname, graph, isEMEOpen, e);
+            XmlDocument xmlDocument = new XmlDocument();
+            xmlDocument.Load(filepathname);
+            this.OpenXmlDocument(filepathname, graph, isEMEOpen, xmlDocument);
         }
 
         /// <summary>
@@ -240,15 +240,15 @@ namespace AhpCtrl.Document {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void OpenStringXml(string xmlString, GraphControl graph, bool isEMEOpen = false) {
             //将对应的XML文档读入
-            XmlDocument e = null;
-            e = new XmlDocument();
+            XmlDocument xmlDocument = null;
+            xmlDocument = new XmlDocument();
             try {
-                e.LoadXml(xmlString);
+                xmlDocument.LoadXml(xmlString);
 
             } catch (Exception ewe) {
                 throw ewe;
             }
-            this.PSvRFwpn6j(null, graph, isEMEOpen, e);
+            this.OpenXmlDocument(null, graph, isEMEOpen, xmlDocument);
 
         }
     }
