@@ -16,19 +16,19 @@ namespace AhpCtrl
             int nSelTab = qyJgdv3eyw.SelectedTabIndex;
             int nRightIndex = GetCheckedIndex(RXlLhMU4GF);
             int nLeftIndex = 0;
-            if (qauYZ6WfsU)
+            if (groupDecision)
             {
                 nLeftIndex = GetCheckedIndex(iUKLaj2qtU);
             }
 
-            Q3cr0F0h7F = gRHAtPxqnO.SelectedIndex + 2;
-            di0rkBeFXD = string.Concat("", Q3cr0F0h7F.ToString());
+            decimalPlaces = gRHAtPxqnO.SelectedIndex + 2;
+            numberFormat = string.Concat("", decimalPlaces.ToString());
 
-            if (kgjrzCVcH8 == null)
+            if (ahpDoc == null)
             {
                 return;
             }
-            if (sTTYMOYrUG == null)
+            if (resultMatrixs == null)
             {
                 return;
             }
@@ -42,7 +42,7 @@ namespace AhpCtrl
 
             pO0rAjfnPa();
             vg3LxRold7.Visible = true;
-            switch (GXYYNmls1a)
+            switch (weightCalcMethod)
             {
                 case 0:
                     vg3LxRold7.Text = DisplayStyleText0();
@@ -57,7 +57,7 @@ namespace AhpCtrl
 
             LQtrKLjKc1();
             eEFrXJKndv();
-            if (qauYZ6WfsU)
+            if (groupDecision)
             {
                 sk1LPQLQqU.Width = 200;
                 v4Cgri3USR.Expanded = true;
@@ -69,18 +69,18 @@ namespace AhpCtrl
             }
 
             RFvreKunB3();
-            if (qauYZ6WfsU)
+            if (groupDecision)
             {
                 FyWrsRZAfV();
                 kYjr94V6Mq();
                 if (BXCWw192aG.Items.Count > 0)
                 {
-                    tLaYV6hkQb = (BXCWw192aG.Items[0] as ButtonItem).Tag as Document.Expert;
+                    resultExpert = (BXCWw192aG.Items[0] as ButtonItem).Tag as Document.Expert;
                     (BXCWw192aG.Items[0] as ButtonItem).Checked = true;
                 }
                 if (iUKLaj2qtU.Items.Count > 0)
                 {
-                    GnwYvvTV6h = (iUKLaj2qtU.Items[0] as ButtonItem).Tag as Document.Expert;
+                    matrixExpert = (iUKLaj2qtU.Items[0] as ButtonItem).Tag as Document.Expert;
                     (iUKLaj2qtU.Items[0] as ButtonItem).Checked = true;
                 }
             }
@@ -93,7 +93,7 @@ namespace AhpCtrl
                 {
                     expert = (iUKLaj2qtU.Items[0] as ButtonItem).Tag as Document.Expert;
                 }
-                kfTYCEEqBc = (long)(RXlLhMU4GF.Items[0] as ButtonItem).Tag;
+                selectedMatrixId = (long)(RXlLhMU4GF.Items[0] as ButtonItem).Tag;
                 SwCrdE0FRn(expert, (long)(RXlLhMU4GF.Items[0] as ButtonItem).Tag);
             }
 
@@ -104,7 +104,7 @@ namespace AhpCtrl
                 return;
             }
 
-            if (qauYZ6WfsU && nLeftIndex < iUKLaj2qtU.Items.Count)
+            if (groupDecision && nLeftIndex < iUKLaj2qtU.Items.Count)
             {
                 ButtonItem left = iUKLaj2qtU.Items[nLeftIndex] as ButtonItem;
                 left.Checked = true;

@@ -27,13 +27,13 @@ namespace AhpCtrl
             int evenCounter = 0;
             int rowIndex;
 
-            JudgeMatrixs judgeMatrixs = sTTYMOYrUG;
+            JudgeMatrixs judgeMatrixs = resultMatrixs;
 
-            if (qauYZ6WfsU)
+            if (groupDecision)
             {
-                if (tLaYV6hkQb != null)
+                if (resultExpert != null)
                 {
-                    judgeMatrixs = tLaYV6hkQb.MatrixCalculate;
+                    judgeMatrixs = resultExpert.MatrixCalculate;
                 }
             }
 
@@ -56,7 +56,7 @@ namespace AhpCtrl
             foreach (TextValuePair pair in order)
             {
                 rowIndex = -1;
-                GridRow gridRow = new GridRow(rowIndex, pair.Text, pair.Value.ToString(di0rkBeFXD), "", "");
+                GridRow gridRow = new GridRow(rowIndex, pair.Text, pair.Value.ToString(numberFormat), "", "");
 
                 if (evenCounter % 2 == 0)
                 {
@@ -75,7 +75,7 @@ namespace AhpCtrl
                 evenCounter++;
             }
 
-            e9HYSxJ425 = new List<double>(this.LayerShapes.Count);
+            layerCIs = new List<double>(this.LayerShapes.Count);
             for (int listIndex = 0; listIndex < this.LayerShapes.Count; listIndex++)
             {
                 double sumWi = 0;
@@ -110,7 +110,7 @@ namespace AhpCtrl
                 {
                     matrixCI = sumWi / sumWiCi;
                 }
-                e9HYSxJ425.Add(matrixCI);
+                layerCIs.Add(matrixCI);
 
                 if (VIXWh0UsK1.Value)
                 {
@@ -120,7 +120,7 @@ namespace AhpCtrl
                 foreach (TextValueCiRi ticr in ticrs)
                 {
                     rowIndex = listIndex + 1;
-                    GridRow gridRow = new GridRow(rowIndex, ticr.Text, ticr.Value.ToString(di0rkBeFXD), (ticr.Ci / ticr.Ri).ToString(di0rkBeFXD), ticr.Ci.ToString(di0rkBeFXD) + "/" + ticr.Ri.ToString());
+                    GridRow gridRow = new GridRow(rowIndex, ticr.Text, ticr.Value.ToString(numberFormat), (ticr.Ci / ticr.Ri).ToString(numberFormat), ticr.Ci.ToString(numberFormat) + "/" + ticr.Ri.ToString());
 
                     if (evenCounter % 2 == 0)
                     {

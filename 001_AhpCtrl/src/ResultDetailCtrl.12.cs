@@ -20,7 +20,7 @@ namespace AhpCtrl {
         }
 
         private void btnOpchange_Click(object sender, EventArgs l) {
-            tLaYV6hkQb = (sender as ButtonItem).Tag as Expert;
+            resultExpert = (sender as ButtonItem).Tag as Expert;
             eEFrXJKndv();
         }
 
@@ -28,14 +28,14 @@ namespace AhpCtrl {
             BXCWw192aG.Items.Clear();
 
             string tooltip = null;
-            if (jqfYnI2xlx == AggregateType.MatrixAggregateAri || jqfYnI2xlx == AggregateType.MatrixAggregateGeo) {
-                if (UTGYWjKJ98 == "")
+            if (aggregateType == AggregateType.MatrixAggregateAri || aggregateType == AggregateType.MatrixAggregateGeo) {
+                if (cultureName == "")
                     tooltip = global::AhpCtrl.Document.Utility.GetResourceStr("L0642");
                 else
                     tooltip = "";
             }
             else {
-                if (UTGYWjKJ98 == "")
+                if (cultureName == "")
                     tooltip = global::AhpCtrl.Document.Utility.GetResourceStr("L0647");
                 else
                     tooltip = "";
@@ -50,23 +50,23 @@ namespace AhpCtrl {
                 item.ButtonStyle = eButtonStyle.ImageAndText;
                 item.OptionGroup = "ExpertOption";
                 item.Symbol = "";
-                if (pciY8jhQV1 == 0)
+                if (systemVersionFlag == 0)
                     item.HotTrackingStyle = eHotTrackingStyle.Image;
                 item.Tag = null;
 
                 BXCWw192aG.Items.Add(item);
             }
 
-            for (int j = 0; j < kgjrzCVcH8.Experts.Count; j++) {
-                var exp = ((Expert)kgjrzCVcH8.Experts[j]);
+            for (int j = 0; j < ahpDoc.Experts.Count; j++) {
+                var exp = ((Expert)ahpDoc.Experts[j]);
                 if (!HferTQmBRe(exp.ID))
                     continue;
 
                 double v = 0d;
-                if (exp.Weight == -1d || sbsYD10UPU) {
+                if (exp.Weight == -1d || averageExpertWeight) {
                     int count = 0;
-                    for (int k = 0; k < kgjrzCVcH8.Experts.Count; k++) {
-                        if (((Expert)kgjrzCVcH8.Experts[k]).Enable)
+                    for (int k = 0; k < ahpDoc.Experts.Count; k++) {
+                        if (((Expert)ahpDoc.Experts[k]).Enable)
                             count++;
                     }
                     v = 1d / count;
@@ -75,7 +75,7 @@ namespace AhpCtrl {
                     v = exp.Weight;
                 }
 
-                tooltip = exp.ID + "(" + v.ToString(di0rkBeFXD) + ")";
+                tooltip = exp.ID + "(" + v.ToString(numberFormat) + ")";
 
                 var item = new ButtonItem();
                 item.Text = exp.ID;
@@ -85,7 +85,7 @@ namespace AhpCtrl {
                 item.ButtonStyle = eButtonStyle.ImageAndText;
                 item.OptionGroup = "ExpertOption";
                 item.Symbol = "";
-                if (pciY8jhQV1 == 0)
+                if (systemVersionFlag == 0)
                     item.HotTrackingStyle = eHotTrackingStyle.Image;
                 item.Tag = exp;
 
@@ -110,11 +110,11 @@ namespace AhpCtrl {
                         double valueIn;
                         if (!bUXYx9qOr0) {
                             try {
-                                valueIn = e9HYSxJ425[ind - 1];
-                                if (jqfYnI2xlx == AggregateType.ResultAggregateAri || jqfYnI2xlx == AggregateType.ResultAggregateGeo)
-                                    e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + global::AhpCtrl.Document.Utility.GetResourceStr("L0618") + valueIn.ToString(di0rkBeFXD) + (tLaYV6hkQb == null ? "    " : "");
+                                valueIn = layerCIs[ind - 1];
+                                if (aggregateType == AggregateType.ResultAggregateAri || aggregateType == AggregateType.ResultAggregateGeo)
+                                    e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + global::AhpCtrl.Document.Utility.GetResourceStr("L0618") + valueIn.ToString(numberFormat) + (resultExpert == null ? "    " : "");
                                 else
-                                    e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + global::AhpCtrl.Document.Utility.GetResourceStr("L0618") + valueIn.ToString(di0rkBeFXD);
+                                    e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + global::AhpCtrl.Document.Utility.GetResourceStr("L0618") + valueIn.ToString(numberFormat);
                             }
                             catch (Exception) {
                                 e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0617") + ind + " " + global::AhpCtrl.Document.Utility.GetResourceStr("L0618");
@@ -124,9 +124,9 @@ namespace AhpCtrl {
                             switch (ind) {
                                 case 1: {
                                         try {
-                                            valueIn = e9HYSxJ425[ind - 1];
+                                            valueIn = layerCIs[ind - 1];
                                             if (valueIn <= 100000)
-                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0646") + valueIn.ToString(di0rkBeFXD);
+                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0646") + valueIn.ToString(numberFormat);
                                             else
                                                 e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0647");
 
@@ -137,9 +137,9 @@ namespace AhpCtrl {
                                     }; break;
                                 case 2: {
                                         try {
-                                            valueIn = e9HYSxJ425[ind - 1];
+                                            valueIn = layerCIs[ind - 1];
                                             if (valueIn <= 100000)
-                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0648") + valueIn.ToString(di0rkBeFXD);
+                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0648") + valueIn.ToString(numberFormat);
                                             else
                                                 e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0649");
 
@@ -150,9 +150,9 @@ namespace AhpCtrl {
                                     }; break;
                                 case 3: {
                                         try {
-                                            valueIn = e9HYSxJ425[ind - 1];
+                                            valueIn = layerCIs[ind - 1];
                                             if (valueIn <= 100000)
-                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0650") + valueIn.ToString(di0rkBeFXD);
+                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0650") + valueIn.ToString(numberFormat);
                                             else
                                                 e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0651");
 
@@ -164,9 +164,9 @@ namespace AhpCtrl {
 
                                 default: {
                                         try {
-                                            valueIn = e9HYSxJ425[ind - 1];
+                                            valueIn = layerCIs[ind - 1];
                                             if (valueIn <= 100000)
-                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0652") + ind + global::AhpCtrl.Document.Utility.GetResourceStr("L0653") + valueIn.ToString(di0rkBeFXD);
+                                                e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0652") + ind + global::AhpCtrl.Document.Utility.GetResourceStr("L0653") + valueIn.ToString(numberFormat);
                                             else
                                                 e.GridGroup.Text = global::AhpCtrl.Document.Utility.GetResourceStr("L0652") + ind + global::AhpCtrl.Document.Utility.GetResourceStr("L0654");
                                         }

@@ -27,19 +27,19 @@ namespace AhpCtrl
             double GEMatrixWeight;
             string rowName;
 
-            if (qauYZ6WfsU)
+            if (groupDecision)
             {
                 int expertIndex = 0;
-                for (int i = 0; i < kgjrzCVcH8.Experts.Count; i++)
+                for (int i = 0; i < ahpDoc.Experts.Count; i++)
                 {
-                    if (((Expert)kgjrzCVcH8.Experts[i]).Enable)
+                    if (((Expert)ahpDoc.Experts[i]).Enable)
                     {
                         expertIndex = i;
                         break;
                     }
                 }
 
-                scaleType = ((Expert)kgjrzCVcH8.Experts[expertIndex]).MatrixCalculate[0].MatrixScaleType;
+                scaleType = ((Expert)ahpDoc.Experts[expertIndex]).MatrixCalculate[0].MatrixScaleType;
                 if (scaleType == ScaleType.E0585)
                     PFogMJSsJs.Text = "scaleText01";
                 else if (scaleType != ScaleType.Normal19)
@@ -49,7 +49,7 @@ namespace AhpCtrl
 
                 oy0LGdBPJa.Text = ResultText.WeightPrefix + "weightTitle";
                 oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.ExpertWeightSuffix;
-                switch (jqfYnI2xlx)
+                switch (aggregateType)
                 {
                     case AggregateType.ResultAggregateGeo:
                         oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.ResultGeoText;
@@ -80,9 +80,9 @@ namespace AhpCtrl
                     jZ = 0;
                     faJZ = 0;
                     GEMatrixWeight = 0;
-                    for (int i = 0; i < sTTYMOYrUG.JudgementMatrixs.Count; i++)
+                    for (int i = 0; i < resultMatrixs.JudgementMatrixs.Count; i++)
                     {
-                        jm = (JudgeMatrix)sTTYMOYrUG[i];
+                        jm = (JudgeMatrix)resultMatrixs[i];
                         foreach (Netron.GraphLib.Shape shape in (ArrayList)this.LayerShapes[k])
                         {
                             if (shape.ShapeID == jm.UpperShapeID)
@@ -100,8 +100,8 @@ namespace AhpCtrl
                     else
                         GEMatrixWeight = jZ / faJZ;
 
-                    rowName = ResultText.LayerPrefix + (k + 1) + ResultText.LayerSeparator + ResultText.WeightSeparator + GEMatrixWeight.ToString(di0rkBeFXD);
-                    if (jqfYnI2xlx != AggregateType.MatrixAggregateAri && jqfYnI2xlx != AggregateType.MatrixAggregateGeo)
+                    rowName = ResultText.LayerPrefix + (k + 1) + ResultText.LayerSeparator + ResultText.WeightSeparator + GEMatrixWeight.ToString(numberFormat);
+                    if (aggregateType != AggregateType.MatrixAggregateAri && aggregateType != AggregateType.MatrixAggregateGeo)
                         rowName += "weightSuffix";
 
                     lvg = addRowData("layer" + k.ToString(), rowName, ListRowDataType.MiddleItem);
@@ -110,9 +110,9 @@ namespace AhpCtrl
 
                 AddExpertHeader();
                 int number = 0;
-                for (int j = 0; j < kgjrzCVcH8.Experts.Count; j++)
+                for (int j = 0; j < ahpDoc.Experts.Count; j++)
                 {
-                    if (IsExpertIncluded(((Expert)kgjrzCVcH8.Experts[j]).ID))
+                    if (IsExpertIncluded(((Expert)ahpDoc.Experts[j]).ID))
                     {
                         number++;
                         AddExpertRow(j, number);
@@ -121,7 +121,7 @@ namespace AhpCtrl
             }
             else
             {
-                scaleType = ((JudgeMatrix)sTTYMOYrUG[0]).MatrixScaleType;
+                scaleType = ((JudgeMatrix)resultMatrixs[0]).MatrixScaleType;
                 if (scaleType == ScaleType.E0585)
                     PFogMJSsJs.Text = "scaleText01";
                 else if (scaleType != ScaleType.Normal19)
@@ -130,11 +130,11 @@ namespace AhpCtrl
                     PFogMJSsJs.Text = "scaleText19";
 
                 int n;
-                for (n = 0; n < kgjrzCVcH8.Experts.Count; n++)
+                for (n = 0; n < ahpDoc.Experts.Count; n++)
                 {
-                    if (((Expert)kgjrzCVcH8.Experts[n]).Weight != -1d) break;
+                    if (((Expert)ahpDoc.Experts[n]).Weight != -1d) break;
                 }
-                oy0LGdBPJa.Visible = n < kgjrzCVcH8.Experts.Count;
+                oy0LGdBPJa.Visible = n < ahpDoc.Experts.Count;
 
                 arry = new ArrayList(16);
                 jm = null;
@@ -147,9 +147,9 @@ namespace AhpCtrl
                     jZ = 0;
                     faJZ = 0;
                     GEMatrixWeight = 0;
-                    for (int i = 0; i < sTTYMOYrUG.JudgementMatrixs.Count; i++)
+                    for (int i = 0; i < resultMatrixs.JudgementMatrixs.Count; i++)
                     {
-                        jm = (JudgeMatrix)sTTYMOYrUG[i];
+                        jm = (JudgeMatrix)resultMatrixs[i];
                         foreach (Netron.GraphLib.Shape shape in (ArrayList)this.LayerShapes[k])
                         {
                             if (shape.ShapeID == jm.UpperShapeID)
@@ -167,13 +167,13 @@ namespace AhpCtrl
                     else
                         GEMatrixWeight = jZ / faJZ;
 
-                    rowName = ResultText.LayerPrefix + (k + 1) + ResultText.LayerSeparator + ResultText.WeightSeparator + GEMatrixWeight.ToString(di0rkBeFXD);
+                    rowName = ResultText.LayerPrefix + (k + 1) + ResultText.LayerSeparator + ResultText.WeightSeparator + GEMatrixWeight.ToString(numberFormat);
 
                     lvg = addRowData("layer" + k.ToString(), rowName, ListRowDataType.MiddleItem);
                     AddLayerItems(k, arry, lvg);
                 }
 
-                for (int i = 0; i < sTTYMOYrUG.Count; i++)
+                for (int i = 0; i < resultMatrixs.Count; i++)
                 {
                     AddMatrixRow(i);
                 }
@@ -189,7 +189,7 @@ namespace AhpCtrl
                 title = "exportTitle";
             string caption = ResultText.ExportCaption;
 
-            if (LimitCheck.IsLimited(this, -1, -1, -1, title, caption, FkGYAgt5rf.RegisterState)) return;
+            if (LimitCheck.IsLimited(this, -1, -1, -1, title, caption, ahpCtrl.RegisterState)) return;
             ExportMatrix();
         }
 

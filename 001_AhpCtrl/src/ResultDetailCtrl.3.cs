@@ -32,14 +32,14 @@ namespace AhpCtrl
             groupDataList.Add(GetValueColumnText());
             InsertListRow(groupDataList, listViewGroup, true, ListRowDataType.MiddleItem);
 
-            matrixValueList = new List<TextValuePair>(this.sTTYMOYrUG.JudgementMatrixs.Count);
+            matrixValueList = new List<TextValuePair>(this.resultMatrixs.JudgementMatrixs.Count);
 
-            if (this.qauYZ6WfsU
-                && this.jqfYnI2xlx != AggregateType.MatrixAggregateAri
-                && this.jqfYnI2xlx != AggregateType.MatrixAggregateGeo)
+            if (this.groupDecision
+                && this.aggregateType != AggregateType.MatrixAggregateAri
+                && this.aggregateType != AggregateType.MatrixAggregateGeo)
             {
                 expert = null;
-                enumerator = this.kgjrzCVcH8.Experts.GetEnumerator();
+                enumerator = this.ahpDoc.Experts.GetEnumerator();
                 try
                 {
                     while (enumerator.MoveNext())
@@ -67,9 +67,9 @@ namespace AhpCtrl
                 }
             }
 
-            for (int num = 0; num < this.sTTYMOYrUG.JudgementMatrixs.Count; num++)
+            for (int num = 0; num < this.resultMatrixs.JudgementMatrixs.Count; num++)
             {
-                judgeMatrix = (JudgeMatrix)this.sTTYMOYrUG[num];
+                judgeMatrix = (JudgeMatrix)this.resultMatrixs[num];
                 enumerator = ((ArrayList)this.LayerShapes[expertMatrixList]).GetEnumerator();
                 try
                 {
@@ -108,7 +108,7 @@ namespace AhpCtrl
                 }
                 else
                 {
-                    groupDataList.Add(matrixValueList[index].Value.ToString(this.di0rkBeFXD));
+                    groupDataList.Add(matrixValueList[index].Value.ToString(this.numberFormat));
                 }
                 InsertListRow(groupDataList, listViewGroup, false, ListRowDataType.MiddleItem);
             }

@@ -21,7 +21,7 @@ namespace AhpCtrl
             }
             else
             {
-                matrixs = sTTYMOYrUG;
+                matrixs = resultMatrixs;
             }
             CalRelative.JudgeMatrix judge_matrix = matrixs.GetMatrixByShapeID(matrixId);
             ArrayList cols2;
@@ -31,14 +31,14 @@ namespace AhpCtrl
             List<string> list2;
             List<Color> list3;
             string sEntropy;
-            if (iO8YaqWFJV == true)
+            if (usePso == true)
             {
                 sEntropy = "";
             }
             else
             {
                 sEntropy = "\t" + LanguageCulture.Lang("CalculateResultDetail_OptimalDistance")
-                    + judge_matrix.CI.ToString(di0rkBeFXD);
+                    + judge_matrix.CI.ToString(numberFormat);
             }
             double power;
             int wi;
@@ -68,30 +68,30 @@ namespace AhpCtrl
             }
             if (judge_matrix.WeightinessToGoal < 0.0)
             {
-                W44gee5PxT.Text = FkGYAgt5rf.GetElementName(judge_matrix.UpperShapeID).ToString() + "\t"
-                    + LanguageCulture.Lang("CalculateResultDetail_WeightSum") + (0.0).ToString(di0rkBeFXD) + ":\t"
-                    + LanguageCulture.Lang("CalculateResultDetail_CR") + utsYICBDtO
+                W44gee5PxT.Text = ahpCtrl.GetElementName(judge_matrix.UpperShapeID).ToString() + "\t"
+                    + LanguageCulture.Lang("CalculateResultDetail_WeightSum") + (0.0).ToString(numberFormat) + ":\t"
+                    + LanguageCulture.Lang("CalculateResultDetail_CR") + goalText
                     + LanguageCulture.Lang("CalculateResultDetail_SumLambda_Max") + judge_matrix.LambdaMax
-                    .ToString(di0rkBeFXD) + "\r\n";
+                    .ToString(numberFormat) + "\r\n";
             }
             else
             {
-                W44gee5PxT.Text = FkGYAgt5rf.GetElementName(judge_matrix.UpperShapeID).ToString() + "\t"
+                W44gee5PxT.Text = ahpCtrl.GetElementName(judge_matrix.UpperShapeID).ToString() + "\t"
                     + LanguageCulture.Lang("CalculateResultDetail_WeightSum") + (judge_matrix.WeightinessToGoal)
-                    .ToString(di0rkBeFXD) + "\t"
+                    .ToString(numberFormat) + "\t"
                     + (sAdjustResult.Length != 0 ? LanguageCulture.Lang("CalculateResultDetail_AdjustOperate") + sAdjustResult + "\t" : "")
-                    + LanguageCulture.Lang("CalculateResultDetail_CR") + utsYICBDtO
+                    + LanguageCulture.Lang("CalculateResultDetail_CR") + goalText
                     + LanguageCulture.Lang("CalculateResultDetail_SumLambda_Max") + judge_matrix.LambdaMax
-                    .ToString(di0rkBeFXD) + sEntropy + "\r\n";
+                    .ToString(numberFormat) + sEntropy + "\r\n";
             }
             inrgYAHoU6.Items.Clear();
             cols = new ArrayList(16);
             cols2 = new ArrayList(16);
             sList2 = new ArrayList(16);
-            cols.Add(FkGYAgt5rf.GetElementName(judge_matrix.UpperShapeID).ToString());
+            cols.Add(ahpCtrl.GetElementName(judge_matrix.UpperShapeID).ToString());
             for (wi = 0; wi < judge_matrix.DimenseOfMatrix; wi++)
             {
-                cols.Add(FkGYAgt5rf.GetElementName(judge_matrix.GetLowerShapeIDByIndex(wi)).ToString());
+                cols.Add(ahpCtrl.GetElementName(judge_matrix.GetLowerShapeIDByIndex(wi)).ToString());
             }
             cols.Add("权重");
             InsertAMatrixListRow(cols, true, ListRowDataType.Matrix, null, null);
@@ -102,7 +102,7 @@ namespace AhpCtrl
                 cols.Clear();
                 cols2.Clear();
                 sList2.Clear();
-                cols.Add(FkGYAgt5rf.GetElementName(judge_matrix.GetLowerShapeIDByIndex(orderCount)).ToString());
+                cols.Add(ahpCtrl.GetElementName(judge_matrix.GetLowerShapeIDByIndex(orderCount)).ToString());
                 cols2.Add("");
                 sList2.Add(false);
                 for (xi = 0; xi < judge_matrix.DimenseOfMatrix; xi++)
@@ -119,41 +119,41 @@ namespace AhpCtrl
                     {
                         equalization = judge_matrix.Weights[orderCount]
                             / judge_matrix.Weights[xi];
-                        if (Q3yYiY1ZIw == true)
+                        if (showDecimals == true)
                         {
-                            cols.Add(equalization.ToString(di0rkBeFXD));
-                            cols2.Add(equalization.ToString(di0rkBeFXD));
+                            cols.Add(equalization.ToString(numberFormat));
+                            cols2.Add(equalization.ToString(numberFormat));
                         }
                         else
                         {
-                            fraction = new Common.Fraction(equalization, di0rkBeFXD, true);
+                            fraction = new Common.Fraction(equalization, numberFormat, true);
                             cols.Add(fraction.ToString());
                             cols2.Add(fraction.ToString());
                         }
                     }
                     else
                     {
-                        if (Q3yYiY1ZIw == true)
+                        if (showDecimals == true)
                         {
-                            cols.Add(power.ToString(di0rkBeFXD));
+                            cols.Add(power.ToString(numberFormat));
                             cols2.Add(judge_matrix.GetNoAdjustedMatrixValueByIndex(orderCount, xi)
-                                .ToString(di0rkBeFXD));
+                                .ToString(numberFormat));
                         }
                         else
                         {
-                            fraction2 = new Common.Fraction(power, di0rkBeFXD, true);
+                            fraction2 = new Common.Fraction(power, numberFormat, true);
                             cols.Add(fraction2.ToString());
-                            fraction3 = new Common.Fraction(judge_matrix.GetNoAdjustedMatrixValueByIndex(orderCount, xi), di0rkBeFXD, true);
+                            fraction3 = new Common.Fraction(judge_matrix.GetNoAdjustedMatrixValueByIndex(orderCount, xi), numberFormat, true);
                             cols2.Add(fraction3.ToString());
                         }
                     }
                     sList2.Add(orderCount < xi);
                 }
                 cols.Add(judge_matrix.Weights[orderCount]
-                    .ToString(di0rkBeFXD));
+                    .ToString(numberFormat));
                 InsertAMatrixListRow(cols, false, ListRowDataType.Matrix, cols2, sList2);
                 list.Add(judge_matrix.Weights[orderCount]);
-                list2.Add(FkGYAgt5rf.GetElementName(judge_matrix.GetLowerShapeIDByIndex(orderCount)));
+                list2.Add(ahpCtrl.GetElementName(judge_matrix.GetLowerShapeIDByIndex(orderCount)));
             }
             list3 = new List<Color>(list.Count);
             OblaNexConsts acc = new OblaNexConsts();
@@ -204,7 +204,7 @@ namespace AhpCtrl
             }
             myPane.XAxis.Type = AxisType.Text;
             gNNL56Z3Yk.AxisChange();
-            ZedGraph.BarItem.CreateBarLabels(myPane, false, di0rkBeFXD);
+            ZedGraph.BarItem.CreateBarLabels(myPane, false, numberFormat);
             gNNL56Z3Yk.Invalidate();
         }
         private void GraphShowPie(List<double> list, List<string> list2, List<Color> clist)
@@ -248,23 +248,23 @@ namespace AhpCtrl
             ListViewItem lvi = lDVYoCY5uJ.Items
                         .Add(cols[0].ToString());
             lvi.UseItemStyleForSubItems = false;
-            lvi.BackColor = LZWYwSNWyJ;
+            lvi.BackColor = firstRowBackColor;
             ListViewItem.ListViewSubItem lvsi = null;
             for (int i = 1; i < cols.Count; i++)
             {
                 lvsi = lvi.SubItems.Add(cols[i].ToString());
                 if (isFirstRow)
                 {
-                    lvsi.BackColor = LZWYwSNWyJ;
+                    lvsi.BackColor = firstRowBackColor;
                 }
                 else
                 {
-                    lvsi.BackColor = pK8YPsXBw0;
+                    lvsi.BackColor = otherRowBackColor;
                 }
             }
             lvi.Group = group;
             lvi.Tag = dataType;
-            lDVYoCY5uJ.SmallImageList = GQcY4Ti1mo;
+            lDVYoCY5uJ.SmallImageList = rowHeightImages;
         }
 
     }

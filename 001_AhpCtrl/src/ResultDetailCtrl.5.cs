@@ -15,10 +15,10 @@ namespace AhpCtrl
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void InsertAMatrixListRow(ArrayList cols, bool isFirstRow, ListRowDataType dataType, ArrayList noAdjustedMarix = null, ArrayList arrayRowNoAdjustShowFlag = null)
 		{
-			if (NGqYJt7x13 == null)
+			if (matrixGroup == null)
 			{
-				NGqYJt7x13 = new ListViewGroup(string.Empty, string.Empty);
-				inrgYAHoU6.Groups.Add(NGqYJt7x13);
+				matrixGroup = new ListViewGroup(string.Empty, string.Empty);
+				inrgYAHoU6.Groups.Add(matrixGroup);
 			}
 			if (cols.Count > 128)
 			{
@@ -27,17 +27,17 @@ namespace AhpCtrl
 			}
 			ListViewItem listViewItem = inrgYAHoU6.Items.Add((string)cols[0]);
 			listViewItem.UseItemStyleForSubItems = false;
-			listViewItem.BackColor = LZWYwSNWyJ;
+			listViewItem.BackColor = firstRowBackColor;
 			for (int num = 1; num < cols.Count; num++)
 			{
 				ListViewItem.ListViewSubItem listViewSubItem = listViewItem.SubItems.Add((string)cols[num]);
 				if (isFirstRow)
 				{
-					listViewSubItem.BackColor = LZWYwSNWyJ;
+					listViewSubItem.BackColor = firstRowBackColor;
 				}
 				else
 				{
-					listViewSubItem.BackColor = pK8YPsXBw0;
+					listViewSubItem.BackColor = otherRowBackColor;
 				}
 				if (noAdjustedMarix == null || arrayRowNoAdjustShowFlag == null)
 				{
@@ -57,17 +57,17 @@ namespace AhpCtrl
 					listViewSubItem.BackColor = Color.Red;
 				}
 			}
-			listViewItem.Group = NGqYJt7x13;
+			listViewItem.Group = matrixGroup;
 			listViewItem.Tag = dataType;
-			inrgYAHoU6.SmallImageList = GQcY4Ti1mo;
+			inrgYAHoU6.SmallImageList = rowHeightImages;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private bool ContainsName(string value)
 		{
-			for (int num = 0; num < OMFYfukg9j.Count; num++)
+			for (int num = 0; num < expertIds.Count; num++)
 			{
-				if ((string)OMFYfukg9j[num] == value)
+				if ((string)expertIds[num] == value)
 				{
 					return true;
 				}
@@ -80,10 +80,10 @@ namespace AhpCtrl
 		{
 			RXlLhMU4GF.Items.Clear();
 			JudgeMatrixs judgeMatrixs;
-			if (qauYZ6WfsU)
+			if (groupDecision)
 			{
 				Expert expert = null;
-				foreach (Expert item in kgjrzCVcH8.Experts)
+				foreach (Expert item in ahpDoc.Experts)
 				{
 					if (item.Enable)
 					{
@@ -100,11 +100,11 @@ namespace AhpCtrl
 			}
 			else
 			{
-				judgeMatrixs = sTTYMOYrUG;
+				judgeMatrixs = resultMatrixs;
 			}
 			for (int num = 0; num < judgeMatrixs.Count; num++)
 			{
-				string name = FkGYAgt5rf.GetElementName(judgeMatrixs[num].UpperShapeID);
+				string name = ahpCtrl.GetElementName(judgeMatrixs[num].UpperShapeID);
 				ButtonItem buttonItem = new ButtonItem();
 				buttonItem.Name = "" + judgeMatrixs[num].UpperShapeID.ToString();
 				buttonItem.Text = name;
@@ -113,7 +113,7 @@ namespace AhpCtrl
 				buttonItem.ButtonStyle = eButtonStyle.ImageAndText;
 				buttonItem.OptionGroup = "";
 				buttonItem.Tooltip = "";
-				if (pciY8jhQV1 == 0)
+				if (systemVersionFlag == 0)
 				{
 					buttonItem.HotTrackingStyle = eHotTrackingStyle.Color;
 				}
@@ -127,9 +127,9 @@ namespace AhpCtrl
 		{
 			iUKLaj2qtU.Items.Clear();
 			string name;
-			if (jqfYnI2xlx == AggregateType.MatrixAggregateAri || jqfYnI2xlx == AggregateType.MatrixAggregateGeo)
+			if (aggregateType == AggregateType.MatrixAggregateAri || aggregateType == AggregateType.MatrixAggregateGeo)
 			{
-				if (UTGYWjKJ98 == "Prority")
+				if (cultureName == "Prority")
 				{
 					name = "有体系结构时的子叶节点权重";
 				}
@@ -138,7 +138,7 @@ namespace AhpCtrl
 					name = "无体系结构时的子叶节点判断矩阵";
 				}
 			}
-			else if (UTGYWjKJ98 == "Prority")
+			else if (cultureName == "Prority")
 			{
 				name = "调整前矩阵";
 			}
@@ -154,26 +154,26 @@ namespace AhpCtrl
 			buttonItem.ButtonStyle = eButtonStyle.ImageAndText;
 			buttonItem.OptionGroup = "";
 			buttonItem.Tooltip = "";
-			if (pciY8jhQV1 == 0)
+			if (systemVersionFlag == 0)
 			{
 				buttonItem.HotTrackingStyle = eHotTrackingStyle.Color;
 			}
 			buttonItem.Tag = null;
 			iUKLaj2qtU.Items.Add(buttonItem);
-			for (int num = 0; num < kgjrzCVcH8.Experts.Count; num++)
+			for (int num = 0; num < ahpDoc.Experts.Count; num++)
 			{
-				Expert expert = (Expert)kgjrzCVcH8.Experts[num];
+				Expert expert = (Expert)ahpDoc.Experts[num];
 				if (!ContainsName(expert.ID))
 				{
 					continue;
 				}
 				double weight;
-				if (expert.Weight == -1.0 || sbsYD10UPU)
+				if (expert.Weight == -1.0 || averageExpertWeight)
 				{
 					int count = 0;
-					for (int num2 = 0; num2 < kgjrzCVcH8.Experts.Count; num2++)
+					for (int num2 = 0; num2 < ahpDoc.Experts.Count; num2++)
 					{
-						if (((Expert)kgjrzCVcH8.Experts[num2]).Enable)
+						if (((Expert)ahpDoc.Experts[num2]).Enable)
 						{
 							count++;
 						}
@@ -184,7 +184,7 @@ namespace AhpCtrl
 				{
 					weight = expert.Weight;
 				}
-				name = string.Concat(expert.ID, "", weight.ToString(di0rkBeFXD), "");
+				name = string.Concat(expert.ID, "", weight.ToString(numberFormat), "");
 				buttonItem = new ButtonItem();
 				buttonItem.Name = "" + expert.ID;
 				buttonItem.Text = name;
@@ -193,7 +193,7 @@ namespace AhpCtrl
 				buttonItem.ButtonStyle = eButtonStyle.ImageAndText;
 				buttonItem.OptionGroup = "";
 				buttonItem.Tooltip = "";
-				if (pciY8jhQV1 == 0)
+				if (systemVersionFlag == 0)
 				{
 					buttonItem.HotTrackingStyle = eHotTrackingStyle.Color;
 				}
@@ -234,7 +234,7 @@ namespace AhpCtrl
 		private void SelectMatrix(ButtonItem sender)
 		{
 			Expert expert = null;
-			if (qauYZ6WfsU)
+			if (groupDecision)
 			{
 				for (int num = 0; num < iUKLaj2qtU.Items.Count; num++)
 				{
@@ -245,7 +245,7 @@ namespace AhpCtrl
 					}
 				}
 			}
-			kfTYCEEqBc = (long)sender.Tag;
+			selectedMatrixId = (long)sender.Tag;
 			SwCrdE0FRn(expert, (long)sender.Tag);
 		}
 	}

@@ -156,7 +156,7 @@ namespace AhpCtrl
             {
                 path = null;
             }
-            iTextSharp.text.Document doc = new iTextSharp.text.Document(GetPageRectangle(), zrdY7GJbmk, KagYOVfP98, Q1LYBErNO3, pu3Y3ZQ2KA);
+            iTextSharp.text.Document doc = new iTextSharp.text.Document(GetPageRectangle(), marginLeft, marginRight, marginTop, marginBottom);
             PdfWriter.GetInstance(doc, new FileStream(htmlFilePath, FileMode.Create));
             FGMrSUprOC(doc, path, 0);
             if (path == null)
@@ -180,9 +180,9 @@ namespace AhpCtrl
         private iTextSharp.text.Rectangle GetPageRectangle()
         {
             string pageSize;
-            if (kLeYdZVbBN)
+            if (landscape)
             {
-                pageSize = S8PY121qfg;
+                pageSize = paperSize;
                 if (pageSize == "A3")
                 {
                     return iTextSharp.text.PageSize.A3.Rotate();
@@ -206,7 +206,7 @@ namespace AhpCtrl
                 return iTextSharp.text.PageSize.A4.Rotate();
             }
 
-            pageSize = S8PY121qfg;
+            pageSize = paperSize;
             if (pageSize == "A3")
             {
                 return iTextSharp.text.PageSize.A3;

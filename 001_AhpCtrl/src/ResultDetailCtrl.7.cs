@@ -24,9 +24,9 @@ namespace AhpCtrl
                 var titleFont = new iTextSharp.text.Font(baseFont, 24, iTextSharp.text.Font.NORMAL);
                 var textFont = new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.NORMAL);
                 var boldFont = new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.BOLD);
-                w1IcLIUU93J9iHTTrqG(document, yDVYeB5McR);
-                L7fG8MUQQ3t4FOcyG5J(document, R6CYH3fepN);
-                soBcQDUitPGNP5aZ3cP(document, c72Y6Xg3Lt);
+                w1IcLIUU93J9iHTTrqG(document, docTitle);
+                L7fG8MUQQ3t4FOcyG5J(document, docAuthor);
+                soBcQDUitPGNP5aZ3cP(document, docSubject);
 
                 var dateBuilder = new System.Text.StringBuilder();
 
@@ -41,11 +41,11 @@ namespace AhpCtrl
                 oQ97EOUZTMAFiaBEIGU(dateBuilder, day.ToString());
                 UagBMcUCi7DgqDKPfVI(document, string.Concat(dateBuilder.ToString(), "日"));
 
-                if (iHvYrCkNVc)
+                if (printHeader)
                 {
-                    var header = new iTextSharp.text.HeaderFooter(new iTextSharp.text.Phrase(WFoY9ArAtW, textFont), false);
+                    var header = new iTextSharp.text.HeaderFooter(new iTextSharp.text.Phrase(headerText, textFont), false);
                     BpJBFVUzcvI3JHGJLTI(header, 2);
-                    switch (Hy7YTQTUIv)
+                    switch (headerAlignment)
                     {
                         case 0:
                             j6sY0lQOw1vOrpjyMIm(header, 0);
@@ -63,11 +63,11 @@ namespace AhpCtrl
                     NOwGSTQJ7jJABV3QHjy(document, header);
                 }
 
-                if (k9lYYp2qyK)
+                if (printFooter)
                 {
                     var footer = new iTextSharp.text.HeaderFooter(new iTextSharp.text.Phrase(""), new iTextSharp.text.Phrase(""));
                     BpJBFVUzcvI3JHGJLTI(footer, 1);
-                    switch (HWrYQCWLXe)
+                    switch (footerAlignment)
                     {
                         case 0:
                             j6sY0lQOw1vOrpjyMIm(footer, 0);
@@ -87,7 +87,7 @@ namespace AhpCtrl
 
                 udd5UCQyE8d9vWXo1fQ(document);
 
-                var title = new iTextSharp.text.Paragraph(yDVYeB5McR, titleFont);
+                var title = new iTextSharp.text.Paragraph(docTitle, titleFont);
                 O1yKOAQt7pTe5B1Ep3X(title, 1);
                 xIoQ6hQbLS0YrePh63s(document, title);
                 var blank = new iTextSharp.text.Paragraph("", titleFont);
@@ -200,7 +200,7 @@ namespace AhpCtrl
                     {
                         /** 初始化表格 设置表格的格式 颜色 字体 */
                         table = new iTextSharp.text.Table(VYFU0nQZVbeB64xHoBn(Q95gS9pdQadDogPtHPf(Q7J07UQ7PpBbIBe9DaH(DMnFQ5QfKiCQGjZy1MI(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(lDVYoCY5uJ), rowIndex)), 0))));
-                        if (amTYGbb7R1)
+                        if (fitTablesToPage)
                         {
                             oKQ9HBQhiVSkSWcl7TP(table, true);
                             hC1fCHQaHpFtQrIGMwq(table, true);
@@ -253,7 +253,7 @@ namespace AhpCtrl
                                 cell = new iTextSharp.text.Cell(new iTextSharp.text.Phrase(text.ToString(), textFont));
                                 if (itemIndex == 0 || subIndex == 0)
                                 {
-                                    noYaTrQd1ScUi2AarLR(cell, new iTextSharp.text.BaseColor(B81YcIOvLC));
+                                    noYaTrQd1ScUi2AarLR(cell, new iTextSharp.text.BaseColor(exportHeaderBackColor));
                                 }
                                 skZVNEQ8VPXDc13gpt9(table, cell);
                             }
@@ -285,7 +285,7 @@ namespace AhpCtrl
             }
             else
             {
-                graph = VuPYKnkopu;
+                graph = mainGraph;
             }
 
             if (!qfsoBYHNVRVwXYD9qqD(hivLQXivZM))

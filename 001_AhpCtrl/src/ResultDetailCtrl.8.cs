@@ -28,7 +28,7 @@ namespace AhpCtrl
             string picurelist = string.Concat(Path.GetTempPath(), "AhpGraph", DateTime.Now.Ticks.ToString(), ".png");
             int firstRowIndex = 9, firstColumnIndex = 0;
             StringBuilder fitstText = new StringBuilder();
-            string sheetName = this.yDVYeB5McR;
+            string sheetName = this.docTitle;
             if (strUserSet == "zh")
             {
                 sheetName = sheetName + "-结果";
@@ -85,7 +85,7 @@ namespace AhpCtrl
                 row = mySheet.CreateRow(0);
                 row.HeightInPoints = 36;
                 object cell = row.CreateCell(0);
-                ((NPOI.SS.UserModel.ICell)cell).SetCellValue(this.yDVYeB5McR);
+                ((NPOI.SS.UserModel.ICell)cell).SetCellValue(this.docTitle);
                 ((NPOI.SS.UserModel.ICell)cell).CellStyle = firstCellStyle;
                 
                 Netron.GraphLib.UI.GraphControl temp = null;
@@ -95,7 +95,7 @@ namespace AhpCtrl
                 }
                 else
                 {
-                    temp = this.VuPYKnkopu;
+                    temp = this.mainGraph;
                 }
                 if (hivLQXivZM.Checked && temp != null)
                 {

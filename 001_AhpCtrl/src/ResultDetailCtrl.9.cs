@@ -10,7 +10,7 @@ namespace AhpCtrl
     {
         private void InitItemTexts()
         {
-            string cKey = UTGYWjKJ98;
+            string cKey = cultureName;
             if (cKey == "-1")
             {
                 bUXYx9qOr0 = false;
@@ -105,9 +105,9 @@ namespace AhpCtrl
             {
                 return;
             }
-            if (kfTYCEEqBc > 0)
+            if (selectedMatrixId > 0)
             {
-                SwCrdE0FRn(GnwYvvTV6h, kfTYCEEqBc);
+                SwCrdE0FRn(matrixExpert, selectedMatrixId);
             }
             this.lDVYoCY5uJ.Items.Clear();
             this.lDVYoCY5uJ.Groups.Clear();
@@ -139,15 +139,15 @@ namespace AhpCtrl
         {
             if (this.yVyAp56Leh.Value)
             {
-                Q3yYiY1ZIw = false;
+                showDecimals = false;
             }
             else
             {
-                Q3yYiY1ZIw = true;
+                showDecimals = true;
             }
-            if (kfTYCEEqBc > 0)
+            if (selectedMatrixId > 0)
             {
-                SwCrdE0FRn(GnwYvvTV6h, kfTYCEEqBc);
+                SwCrdE0FRn(matrixExpert, selectedMatrixId);
             }
             this.lDVYoCY5uJ.Items.Clear();
             this.lDVYoCY5uJ.Groups.Clear();

@@ -49,7 +49,7 @@ namespace AhpCtrl
                     btnItem.Checked = false;
             }
 
-            if (qauYZ6WfsU)
+            if (groupDecision)
             {
                 for (int i = 0; i < iUKLaj2qtU.Items.Count; i++)
                 {
@@ -71,33 +71,33 @@ namespace AhpCtrl
         private void showMatrix_ResulteList(int expertIndex, int index)
         {
             CalRelative.JudgeMatrix matrix = null;
-            Document.Expert expert = (Document.Expert)((Document.Expert)kgjrzCVcH8.Experts[expertIndex]);
+            Document.Expert expert = (Document.Expert)((Document.Expert)ahpDoc.Experts[expertIndex]);
             for (int i = 0; i < expert.MatrixCalculate.Count; i++)
             {
                 matrix = (CalRelative.JudgeMatrix)expert.MatrixCalculate[i];
                 double uweight = 0;
-                if (-1 != expert.Weight && !sbsYD10UPU)
+                if (-1 != expert.Weight && !averageExpertWeight)
                 {
                     uweight = expert.Weight;
                 }
                 else
                 {
                     int count = 0;
-                    for (int j = 0; j < kgjrzCVcH8.Experts.Count; j++)
+                    for (int j = 0; j < ahpDoc.Experts.Count; j++)
                     {
-                        if (((Document.Expert)((Document.Expert)kgjrzCVcH8.Experts[j])).Enable)
+                        if (((Document.Expert)((Document.Expert)ahpDoc.Experts[j])).Enable)
                             count++;
                     }
                     uweight = (double)1 / count;
                 }
 
                 string classDocumentMatch = null;
-                if (iO8YaqWFJV)
+                if (usePso)
                     classDocumentMatch = "";
                 else
-                    classDocumentMatch = "_" + Properties.Resources.LogarithmicCaption + matrix.CI.ToString(di0rkBeFXD);
+                    classDocumentMatch = "_" + Properties.Resources.LogarithmicCaption + matrix.CI.ToString(numberFormat);
 
-                ListViewGroup lvGroup = InsertListrow($"{expertIndex}_{i}", $"{index}_{i + 1}_{Properties.Resources.ExpertCaption}{expert.ID}_{Properties.Resources.ExpertWeightCaption}{uweight.ToString(di0rkBeFXD)}_{FkGYAgt5rf.GetElementName(matrix.UpperShapeID)}_{Properties.Resources.WeightCaption}{matrix.CalWeightiness(iO8YaqWFJV, qouYhprv34, GXYYNmls1a, jyKYUVqhIj).ToString(di0rkBeFXD)}_{Properties.Resources.ThresholdCaption}{utsYICBDtO}{Properties.Resources.ConsistencyCaption}{matrix.CR.ToString(di0rkBeFXD)}{classDocumentMatch}", ListRowDataType.Matrix);
+                ListViewGroup lvGroup = InsertListrow($"{expertIndex}_{i}", $"{index}_{i + 1}_{Properties.Resources.ExpertCaption}{expert.ID}_{Properties.Resources.ExpertWeightCaption}{uweight.ToString(numberFormat)}_{ahpCtrl.GetElementName(matrix.UpperShapeID)}_{Properties.Resources.WeightCaption}{matrix.CalWeightiness(usePso, psoPreciseLevel, weightCalcMethod, eigenPrecision).ToString(numberFormat)}_{Properties.Resources.ThresholdCaption}{goalText}{Properties.Resources.ConsistencyCaption}{matrix.CR.ToString(numberFormat)}{classDocumentMatch}", ListRowDataType.Matrix);
 
                 InsertMatrix2Listrow(matrix, lvGroup);
             }
@@ -112,17 +112,17 @@ namespace AhpCtrl
             int i; int j;
             rowDatas = new ArrayList(16);
             //加入行数据表
-            rowDatas.Add(FkGYAgt5rf.GetElementName(dgMatrix.UpperShapeID));
+            rowDatas.Add(ahpCtrl.GetElementName(dgMatrix.UpperShapeID));
             for (i = 0; i < dgMatrix.DimenseOfMatrix; i++)
             {
-                rowDatas.Add(FkGYAgt5rf.GetElementName(dgMatrix.GetLowerShapeIDByIndex(i)));
+                rowDatas.Add(ahpCtrl.GetElementName(dgMatrix.GetLowerShapeIDByIndex(i)));
             }
             rowDatas.Add("W");
             InsertListRow(rowDatas, lvGroup, true, ListRowDataType.Matrix);
             for (i = 0; i < dgMatrix.DimenseOfMatrix; i++)
             {
                 rowDatas.Clear();
-                rowDatas.Add(FkGYAgt5rf.GetElementName(dgMatrix.GetLowerShapeIDByIndex(i)));
+                rowDatas.Add(ahpCtrl.GetElementName(dgMatrix.GetLowerShapeIDByIndex(i)));
                 for (j = 0; j < dgMatrix.DimenseOfMatrix; j++)
                 {
                     if (Math.Abs(dgMatrix.GetMatrixValueByIndex(i, j) + 1) < 0.00001)
@@ -130,17 +130,17 @@ namespace AhpCtrl
                         rowDatas.Add("－");
                         continue;
                     }
-                    if (Q3yYiY1ZIw)
+                    if (showDecimals)
                     {
-                        rowDatas.Add((dgMatrix.GetMatrixValueByIndex(i, j)).ToString(di0rkBeFXD));
+                        rowDatas.Add((dgMatrix.GetMatrixValueByIndex(i, j)).ToString(numberFormat));
                     }
                     else
                     {
-                        Common.Fraction temp = new Common.Fraction(dgMatrix.GetMatrixValueByIndex(i, j), di0rkBeFXD, true);
+                        Common.Fraction temp = new Common.Fraction(dgMatrix.GetMatrixValueByIndex(i, j), numberFormat, true);
                         rowDatas.Add(temp.ToString());
                     }
                 }
-                rowDatas.Add(dgMatrix.Weights[i].ToString(di0rkBeFXD));
+                rowDatas.Add(dgMatrix.Weights[i].ToString(numberFormat));
                 InsertListRow(rowDatas, lvGroup, false, ListRowDataType.Matrix);
             }
         }
@@ -154,31 +154,31 @@ namespace AhpCtrl
             int matrixIndex;
             int i; int j;
             rowDatas = new ArrayList(16);
-            for (matrixIndex = 0; matrixIndex < sTTYMOYrUG.Count; matrixIndex++)
+            for (matrixIndex = 0; matrixIndex < resultMatrixs.Count; matrixIndex++)
             {
                 rowDatas.Clear();
-                CalRelative.JudgeMatrix dgMatrix = (CalRelative.JudgeMatrix)sTTYMOYrUG[matrixIndex];
+                CalRelative.JudgeMatrix dgMatrix = (CalRelative.JudgeMatrix)resultMatrixs[matrixIndex];
                 int index = matrixIndex + 1;
                 double calWeightiness;
                 if (dgMatrix.LambdaMax < 0)
                     calWeightiness = 0;
                 else
-                    calWeightiness = dgMatrix.CalWeightiness(iO8YaqWFJV, qouYhprv34, GXYYNmls1a, jyKYUVqhIj);
+                    calWeightiness = dgMatrix.CalWeightiness(usePso, psoPreciseLevel, weightCalcMethod, eigenPrecision);
                 //加标题行头
-                ListViewGroup lvGroup = InsertListrow($"t{matrixIndex}", index.ToString() + "_" + Properties.Resources.GroupCaption + "_" + FkGYAgt5rf.GetElementName(dgMatrix.UpperShapeID) + "_" + Properties.Resources.WeightCaption + calWeightiness.ToString(di0rkBeFXD) + "_" + Properties.Resources.ThresholdCaption + utsYICBDtO + Properties.Resources.ConsistencyCaption + dgMatrix.CR.ToString(di0rkBeFXD), ListRowDataType.Matrix);
+                ListViewGroup lvGroup = InsertListrow($"t{matrixIndex}", index.ToString() + "_" + Properties.Resources.GroupCaption + "_" + ahpCtrl.GetElementName(dgMatrix.UpperShapeID) + "_" + Properties.Resources.WeightCaption + calWeightiness.ToString(numberFormat) + "_" + Properties.Resources.ThresholdCaption + goalText + Properties.Resources.ConsistencyCaption + dgMatrix.CR.ToString(numberFormat), ListRowDataType.Matrix);
 
                 //加入行数据表
-                rowDatas.Add(FkGYAgt5rf.GetElementName(dgMatrix.UpperShapeID));
+                rowDatas.Add(ahpCtrl.GetElementName(dgMatrix.UpperShapeID));
                 for (i = 0; i < dgMatrix.DimenseOfMatrix; i++)
                 {
-                    rowDatas.Add(FkGYAgt5rf.GetElementName(dgMatrix.GetLowerShapeIDByIndex(i)));
+                    rowDatas.Add(ahpCtrl.GetElementName(dgMatrix.GetLowerShapeIDByIndex(i)));
                 }
                 rowDatas.Add("W");
                 InsertListRow(rowDatas, lvGroup, true, ListRowDataType.Matrix);
                 for (i = 0; i < dgMatrix.DimenseOfMatrix; i++)
                 {
                     rowDatas.Clear();
-                    rowDatas.Add(FkGYAgt5rf.GetElementName(dgMatrix.GetLowerShapeIDByIndex(i)));
+                    rowDatas.Add(ahpCtrl.GetElementName(dgMatrix.GetLowerShapeIDByIndex(i)));
                     for (j = 0; j < dgMatrix.DimenseOfMatrix; j++)
                     {
                         if (Math.Abs(dgMatrix.GetMatrixValueByIndex(i, j) + 1) < 0.00001)
@@ -189,27 +189,27 @@ namespace AhpCtrl
                         if (dgMatrix.LambdaMax < 0)
                         {
                             double ratio = dgMatrix.Weights[i] / dgMatrix.Weights[j];
-                            if (Q3yYiY1ZIw)
+                            if (showDecimals)
                             {
-                                rowDatas.Add(ratio.ToString(di0rkBeFXD));
+                                rowDatas.Add(ratio.ToString(numberFormat));
                             }
                             else
                             {
-                                Common.Fraction temp = new Common.Fraction(ratio, di0rkBeFXD, true);
+                                Common.Fraction temp = new Common.Fraction(ratio, numberFormat, true);
                                 rowDatas.Add(temp.ToString());
                             }
                         }
-                        else if (Q3yYiY1ZIw)
+                        else if (showDecimals)
                         {
-                            rowDatas.Add((dgMatrix.GetMatrixValueByIndex(i, j)).ToString(di0rkBeFXD));
+                            rowDatas.Add((dgMatrix.GetMatrixValueByIndex(i, j)).ToString(numberFormat));
                         }
                         else
                         {
-                            Common.Fraction temp = new Common.Fraction(dgMatrix.GetMatrixValueByIndex(i, j), di0rkBeFXD, true);
+                            Common.Fraction temp = new Common.Fraction(dgMatrix.GetMatrixValueByIndex(i, j), numberFormat, true);
                             rowDatas.Add(temp.ToString());
                         }
                     }
-                    rowDatas.Add(dgMatrix.Weights[i].ToString(di0rkBeFXD));
+                    rowDatas.Add(dgMatrix.Weights[i].ToString(numberFormat));
                     InsertListRow(rowDatas, lvGroup, false, ListRowDataType.Matrix);
                 }
             }

@@ -35,7 +35,7 @@ namespace AhpCtrl
                     break;
                 }
             }
-            GnwYvvTV6h = e.Tag as Expert;
+            matrixExpert = e.Tag as Expert;
             SwCrdE0FRn(e.Tag as Expert, layIdx);
         }
 
@@ -46,7 +46,7 @@ namespace AhpCtrl
         {
             try
             {
-                this.kgjrzCVcH8.CopyGraphicShapesAndConns(this.VuPYKnkopu, this.IO3L7Zkj45, false);
+                this.ahpDoc.CopyGraphicShapesAndConns(this.mainGraph, this.IO3L7Zkj45, false);
                 return true;
             }
             catch (Exception)
@@ -63,9 +63,9 @@ namespace AhpCtrl
             JudgeMatrix matrix = null;
 
             //遍历判断矩阵
-            for (int i = 0; i < this.sTTYMOYrUG.Count; i++)
+            for (int i = 0; i < this.resultMatrixs.Count; i++)
             {
-                matrix = (JudgeMatrix)this.sTTYMOYrUG[i];
+                matrix = (JudgeMatrix)this.resultMatrixs[i];
 
                 //设置决策人权重
                 foreach (Shape shp in this.IO3L7Zkj45.Shapes)
@@ -74,34 +74,34 @@ namespace AhpCtrl
                     {
                         continue;
                     }
-                    shp.Text = matrix.WeightinessToGoal.ToString(this.di0rkBeFXD);
+                    shp.Text = matrix.WeightinessToGoal.ToString(this.numberFormat);
                 }
             }
 
             //设置权重
-            for (int j = 0; j < this.sTTYMOYrUG.FinalResults.Count; j++)
+            for (int j = 0; j < this.resultMatrixs.FinalResults.Count; j++)
             {
                 foreach (Shape shp in this.IO3L7Zkj45.Shapes)
                 {
-                    OblaNex.ResultItem result = (OblaNex.ResultItem)this.sTTYMOYrUG.FinalResults[j];
+                    OblaNex.ResultItem result = (OblaNex.ResultItem)this.resultMatrixs.FinalResults[j];
                     if (shp.ShapeID != result.ShapeID)
                     {
                         continue;
                     }
-                    shp.Text = result.Value.ToString(this.di0rkBeFXD);
+                    shp.Text = result.Value.ToString(this.numberFormat);
                 }
             }
         }
 
         public void ExportMatrix()
         {
-            this.yDVYeB5McR = this.utsYICBDtO;
-            this.WFoY9ArAtW = this.utsYICBDtO;
+            this.docTitle = this.goalText;
+            this.headerText = this.goalText;
 
             #region 获取导出类型
 
             bool needParameters;
-            if (this.qkDYLixZcs == -1)
+            if (this.presetExportType == -1)
             {
                 needParameters = this.QCVLcX2HwE.SelectedIndex == 0
                     || this.QCVLcX2HwE.SelectedIndex == 1
@@ -109,18 +109,18 @@ namespace AhpCtrl
             }
             else
             {
-                needParameters = this.qkDYLixZcs == 0
-                    || this.qkDYLixZcs == 1
-                    || this.qkDYLixZcs == 2;
+                needParameters = this.presetExportType == 0
+                    || this.presetExportType == 1
+                    || this.presetExportType == 2;
             }
 
             if (needParameters)
             {
-                FormExportParameters parameters = new FormExportParameters(this.qkDYLixZcs == -1 ? this.QCVLcX2HwE.SelectedIndex : this.qkDYLixZcs);
-                parameters.Author = this.R6CYH3fepN;
+                FormExportParameters parameters = new FormExportParameters(this.presetExportType == -1 ? this.QCVLcX2HwE.SelectedIndex : this.presetExportType);
+                parameters.Author = this.docAuthor;
                 parameters.Subject = "";
-                parameters.Title = this.utsYICBDtO;
-                parameters.HeaderText = this.utsYICBDtO;
+                parameters.Title = this.goalText;
+                parameters.HeaderText = this.goalText;
                 parameters.HeaderPos = 1;
                 parameters.FooterPos = 1;
                 parameters.PrintHeader = true;
@@ -131,27 +131,27 @@ namespace AhpCtrl
                     return;
                 }
 
-                this.R6CYH3fepN = parameters.Author;
-                this.yDVYeB5McR = parameters.Title;
-                this.c72Y6Xg3Lt = parameters.Subject;
+                this.docAuthor = parameters.Author;
+                this.docTitle = parameters.Title;
+                this.docSubject = parameters.Subject;
                 if (parameters.PrintHeader)
                 {
-                    this.iHvYrCkNVc = true;
-                    this.WFoY9ArAtW = parameters.HeaderText;
-                    this.Hy7YTQTUIv = parameters.HeaderPos;
+                    this.printHeader = true;
+                    this.headerText = parameters.HeaderText;
+                    this.headerAlignment = parameters.HeaderPos;
                 }
                 else
                 {
-                    this.iHvYrCkNVc = false;
+                    this.printHeader = false;
                 }
                 if (parameters.PrintFooter)
                 {
-                    this.k9lYYp2qyK = true;
-                    this.HWrYQCWLXe = parameters.FooterPos;
+                    this.printFooter = true;
+                    this.footerAlignment = parameters.FooterPos;
                 }
                 else
                 {
-                    this.k9lYYp2qyK = false;
+                    this.printFooter = false;
                 }
                 parameters.Dispose();
             }
@@ -171,7 +171,7 @@ namespace AhpCtrl
                 imageText.Append("文件");
             }
 
-            int exportType = this.qkDYLixZcs >= 0 ? this.qkDYLixZcs : this.QCVLcX2HwE.SelectedIndex;
+            int exportType = this.presetExportType >= 0 ? this.presetExportType : this.QCVLcX2HwE.SelectedIndex;
 
             #region 设定后缀
 
@@ -209,7 +209,7 @@ namespace AhpCtrl
             }
             #endregion
 
-            this.y3DgKlBVm6.FileName = this.utsYICBDtO.Replace('>', '-');
+            this.y3DgKlBVm6.FileName = this.goalText.Replace('>', '-');
             if (this.y3DgKlBVm6.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
                 return;

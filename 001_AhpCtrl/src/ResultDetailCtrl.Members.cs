@@ -20,53 +20,53 @@ namespace AhpCtrl
     public partial class ResultDetailCtrl : SlidePanel
     {
         #region 字段
-        private int Q3cr0F0h7F;               // 小数位数
-        private Color LZWYwSNWyJ;             // 首行背景色
-        private Color pK8YPsXBw0;             // 其余行背景色
-        private Color B81YcIOvLC;             // 导出表格首行背景色
-        private int qouYhprv34;               // PSO 精度
-        private double jyKYUVqhIj;            // 特征根法误差精度
-        private AggregateType jqfYnI2xlx;     // 群决策集结方式
-        private bool sbsYD10UPU;              // 专家权重相同
+        private int decimalPlaces;               // 小数位数
+        private Color firstRowBackColor;             // 首行背景色
+        private Color otherRowBackColor;             // 其余行背景色
+        private Color exportHeaderBackColor;             // 导出表格首行背景色
+        private int psoPreciseLevel;               // PSO 精度
+        private double eigenPrecision;            // 特征根法误差精度
+        private AggregateType aggregateType;     // 群决策集结方式
+        private bool averageExpertWeight;              // 专家权重相同
         private int KJZY55iGVh;
-        private float Q1LYBErNO3;             // 页边距
-        private float pu3Y3ZQ2KA;
-        private float zrdY7GJbmk;
-        private float KagYOVfP98;
-        private string S8PY121qfg;            // 纸张
-        private string R6CYH3fepN;            // 作者
-        private string c72Y6Xg3Lt;            // 备注
-        private bool amTYGbb7R1;
-        private int HWrYQCWLXe;               // 页脚对齐
-        private int Hy7YTQTUIv;               // 页眉对齐
-        private string yDVYeB5McR;            // 标题
-        private string WFoY9ArAtW;            // 页眉
-        private bool iHvYrCkNVc;              // 显示页眉
-        private bool k9lYYp2qyK;              // 显示页脚
-        private int qkDYLixZcs;               // 导出类型(-1: 按下拉框)
+        private float marginTop;             // 页边距
+        private float marginBottom;
+        private float marginLeft;
+        private float marginRight;
+        private string paperSize;            // 纸张
+        private string docAuthor;            // 作者
+        private string docSubject;            // 备注
+        private bool fitTablesToPage;
+        private int footerAlignment;               // 页脚对齐
+        private int headerAlignment;               // 页眉对齐
+        private string docTitle;            // 标题
+        private string headerText;            // 页眉
+        private bool printHeader;              // 显示页眉
+        private bool printFooter;              // 显示页脚
+        private int presetExportType;               // 导出类型(-1: 按下拉框)
         private string _language;
-        private long kfTYCEEqBc;              // 当前判断矩阵
-        private string UTGYWjKJ98;
-        private string di0rkBeFXD;            // 数值格式
-        private AhpCtrl FkGYAgt5rf;
-        private int pciY8jhQV1;               // 系统版本标志
-        private bool iO8YaqWFJV;              // 使用 PSO
-        private int GXYYNmls1a;               // 权重计算方法
-        private GraphControl VuPYKnkopu;      // 主窗口的模型图
-        private Doc kgjrzCVcH8;
-        private JudgeMatrixs sTTYMOYrUG;
-        private bool qauYZ6WfsU;              // 群决策
-        private ArrayList OMFYfukg9j;         // 参与计算的专家
-        private ImageList GQcY4Ti1mo;
-        private bool noRYgAqe0f;              // 直接导出
-        private string utsYICBDtO;            // 目标名称
-        private Expert tLaYV6hkQb;            // 结果页所选专家
-        private Expert GnwYvvTV6h;            // 矩阵页所选专家
-        private bool Q3yYiY1ZIw;              // 以小数显示矩阵
-        private List<double> e9HYSxJ425;      // 各矩阵 CI
-        private ListViewGroup NGqYJt7x13;
+        private long selectedMatrixId;              // 当前判断矩阵
+        private string cultureName;
+        private string numberFormat;            // 数值格式
+        private AhpCtrl ahpCtrl;
+        private int systemVersionFlag;               // 系统版本标志
+        private bool usePso;              // 使用 PSO
+        private int weightCalcMethod;               // 权重计算方法
+        private GraphControl mainGraph;      // 主窗口的模型图
+        private Doc ahpDoc;
+        private JudgeMatrixs resultMatrixs;
+        private bool groupDecision;              // 群决策
+        private ArrayList expertIds;         // 参与计算的专家
+        private ImageList rowHeightImages;
+        private bool directExport;              // 直接导出
+        private string goalText;            // 目标名称
+        private Expert resultExpert;            // 结果页所选专家
+        private Expert matrixExpert;            // 矩阵页所选专家
+        private bool showDecimals;              // 以小数显示矩阵
+        private List<double> layerCIs;      // 各矩阵 CI
+        private ListViewGroup matrixGroup;
         private bool bUXYx9qOr0;
-        private bool kLeYdZVbBN;
+        private bool landscape;
         private string Prompt = "Prompt";
         #endregion 字段
 
@@ -301,8 +301,8 @@ namespace AhpCtrl
         private void hfDrLTT9F3(object sender, EventArgs e) { this.IBLrxuyncc(sender as ButtonItem); }
         private void IBLrxuyncc(ButtonItem item)
         {
-            this.GnwYvvTV6h = item.Tag as Expert;
-            this.SwCrdE0FRn(this.GnwYvvTV6h, this.kfTYCEEqBc);
+            this.matrixExpert = item.Tag as Expert;
+            this.SwCrdE0FRn(this.matrixExpert, this.selectedMatrixId);
         }
         private void uENrCDXfHe(string path) { this.ExportToExcel(path); }
         private void OjxrW2G6Zr(string path) { this.SaveDocumentFile(path); }
@@ -412,13 +412,13 @@ namespace AhpCtrl
         private static int k8vHf2HWsSA1qdlqagC(ArrayList list) { return list.Count; }
         private static object OfNd8lHJI0Wy1pIswoJ(ArrayList list, int index) { return list[index]; }
         private static long EwC01WpX5pr7QBbZbMT(OblaNex.ResultItem item) { return item.ShapeID; }
-        private object jouSYhpPe9sTdNmKEH6(OblaNex.ResultItem item) { return this.FkGYAgt5rf.GetElementName(item.ShapeID); }
+        private object jouSYhpPe9sTdNmKEH6(OblaNex.ResultItem item) { return this.ahpCtrl.GetElementName(item.ShapeID); }
         private static double gYSS31p0rHCJpqtQK0t(OblaNex.ResultItem item) { return item.Value; }
         private static object WooZ2CKpJ5tXDKM0FxM(JudgeMatrixs jms, int index) { return jms[index]; }
         private static double LAEPNTHFG7Yg1AI24x8(JudgeMatrix m) { return m.WeightinessToGoal; }
         private static double b7DvGLHnQMv3VNk1v62(JudgeMatrix m) { return m.CR; }
         private static long TjltBrHbdhpkNk5OXs8(JudgeMatrix m) { return m.UpperShapeID; }
-        private object YOtVvvHH3x2yt0ewCTR(Doc doc, long id) { return this.FkGYAgt5rf.GetElementName(id); }
+        private object YOtVvvHH3x2yt0ewCTR(Doc doc, long id) { return this.ahpCtrl.GetElementName(id); }
         private static object MA9xJYKI0BcZiKYcj7I(object name) { return name; }
         private static long G9NGI8HmSYJNx6vqR3C(JudgeMatrix m, int index) { return m.GetLowerShapeIDByIndex(index); }
         private static int D4h3CYHrq2jer49vpvB(JudgeMatrix m) { return m.DimenseOfMatrix; }
@@ -436,15 +436,15 @@ namespace AhpCtrl
         /// <summary>群决策时各专家的判断矩阵计算结果(Expert.MatrixCalculate，由宿主 AhpCtrl.CalWeighingForSubTree 算出)；模型有判断矩阵时为 true</summary>
         private bool wY7r8EBjGv()
         {
-            if (this.sTTYMOYrUG.Count <= 0)
+            if (this.resultMatrixs.Count <= 0)
             {
                 return false;
             }
-            if (!this.qauYZ6WfsU)
+            if (!this.groupDecision)
             {
                 return true;
             }
-            foreach (Expert expert in this.kgjrzCVcH8.Experts)
+            foreach (Expert expert in this.ahpDoc.Experts)
             {
                 if (expert.Matrixs != null && expert.MatrixCalculate == null)
                 {
@@ -455,7 +455,7 @@ namespace AhpCtrl
         }
         private string MZedGraphControl_PointValueEvent(ZedGraphControl sender, GraphPane pane, CurveItem curve, int iPt)
         {
-            return curve[iPt].Y.ToString(this.di0rkBeFXD);
+            return curve[iPt].Y.ToString(this.numberFormat);
         }
         private static void DeleteDirectory(string path) { System.IO.Directory.Delete(path, true); }
 
@@ -465,12 +465,12 @@ namespace AhpCtrl
             get
             {
                 ArrayList layers = new ArrayList();
-                foreach (List<TextValuePair> lay in this.FkGYAgt5rf.MiddleLayWeightsResult)
+                foreach (List<TextValuePair> lay in this.ahpCtrl.MiddleLayWeightsResult)
                 {
                     ArrayList shapes = new ArrayList();
                     foreach (TextValuePair pair in lay)
                     {
-                        foreach (Netron.GraphLib.Shape shape in this.VuPYKnkopu.Shapes)
+                        foreach (Netron.GraphLib.Shape shape in this.mainGraph.Shapes)
                         {
                             if (shape.ShapeID == pair.ShapeID)
                             {

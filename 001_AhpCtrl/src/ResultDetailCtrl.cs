@@ -15,78 +15,78 @@ namespace AhpCtrl
     {
         public ResultDetailCtrl(AhpCtrl ahpCtrl, GraphControl graphMain, Doc doc, JudgeMatrixs jms, bool isShowGroupDecision, bool isAverageExpertWeight, ArrayList eids, AggregateType aggType, bool usingPSOglobal, int preciseLevelPSO, int matrixCalcMethod, double emPrecise, bool directExport, int exportType, string goalText)
         {
-            this.Q3cr0F0h7F = 4;
-            this.LZWYwSNWyJ = Color.FromArgb(245, 245, 255);
-            this.pK8YPsXBw0 = Color.FromArgb(255, 255, 255);
-            this.qouYhprv34 = 2;
-            this.jyKYUVqhIj = 1e-05;
-            this.jqfYnI2xlx = AggregateType.MatrixAggregateAri;
-            this.sbsYD10UPU = true;
+            this.decimalPlaces = 4;
+            this.firstRowBackColor = Color.FromArgb(245, 245, 255);
+            this.otherRowBackColor = Color.FromArgb(255, 255, 255);
+            this.psoPreciseLevel = 2;
+            this.eigenPrecision = 1e-05;
+            this.aggregateType = AggregateType.MatrixAggregateAri;
+            this.averageExpertWeight = true;
             this.KJZY55iGVh = -1;
-            this.Q1LYBErNO3 = 89.86F;
-            this.pu3Y3ZQ2KA = 89.86F;
-            this.zrdY7GJbmk = 72;
-            this.KagYOVfP98 = 72;
-            this.S8PY121qfg = this.KIdge9LweV(51804);
-            this.R6CYH3fepN = this.KIdge9LweV(51812);
-            this.c72Y6Xg3Lt = this.KIdge9LweV(51812);
-            this.amTYGbb7R1 = true;
-            this.B81YcIOvLC = Color.FromArgb(236, 236, 255);
-            this.HWrYQCWLXe = 1;
-            this.Hy7YTQTUIv = 1;
-            this.yDVYeB5McR = this.KIdge9LweV(51812);
-            this.WFoY9ArAtW = this.KIdge9LweV(51812);
-            this.iHvYrCkNVc = true;
-            this.k9lYYp2qyK = true;
-            this.qkDYLixZcs = -1;
+            this.marginTop = 89.86F;
+            this.marginBottom = 89.86F;
+            this.marginLeft = 72;
+            this.marginRight = 72;
+            this.paperSize = this.KIdge9LweV(51804);
+            this.docAuthor = this.KIdge9LweV(51812);
+            this.docSubject = this.KIdge9LweV(51812);
+            this.fitTablesToPage = true;
+            this.exportHeaderBackColor = Color.FromArgb(236, 236, 255);
+            this.footerAlignment = 1;
+            this.headerAlignment = 1;
+            this.docTitle = this.KIdge9LweV(51812);
+            this.headerText = this.KIdge9LweV(51812);
+            this.printHeader = true;
+            this.printFooter = true;
+            this.presetExportType = -1;
             this._language = Thread.CurrentThread.CurrentUICulture.Name;
-            this.kfTYCEEqBc = -1L;
+            this.selectedMatrixId = -1L;
 
             this.dWNrbqyMkr();
 
-            this.UTGYWjKJ98 = Thread.CurrentThread.CurrentUICulture.Name;
+            this.cultureName = Thread.CurrentThread.CurrentUICulture.Name;
             this.fLFrpr0kvB();
-            this.gRHAtPxqnO.SelectedIndex = this.Q3cr0F0h7F - 2;
-            this.di0rkBeFXD = this.KIdge9LweV(110328) + this.Q3cr0F0h7F.ToString();
+            this.gRHAtPxqnO.SelectedIndex = this.decimalPlaces - 2;
+            this.numberFormat = this.KIdge9LweV(110328) + this.decimalPlaces.ToString();
             this.yVyAp56Leh.Visible = false;
             this.VIXWh0UsK1.Visible = false;
-            this.FkGYAgt5rf = ahpCtrl;
-            this.IO3L7Zkj45.Abstract = this.FkGYAgt5rf.GraphAbstract;
+            this.ahpCtrl = ahpCtrl;
+            this.IO3L7Zkj45.Abstract = this.ahpCtrl.GraphAbstract;
 
             try
             {
-                this.pciY8jhQV1 = this.QF9rrYNtQn();
+                this.systemVersionFlag = this.QF9rrYNtQn();
             }
             catch (Exception)
             {
-                this.pciY8jhQV1 = -1;
+                this.systemVersionFlag = -1;
             }
 
-            this.iO8YaqWFJV = usingPSOglobal;
-            qouYhprv34 = preciseLevelPSO;
-            GXYYNmls1a = matrixCalcMethod;
-            jyKYUVqhIj = emPrecise;
+            this.usePso = usingPSOglobal;
+            psoPreciseLevel = preciseLevelPSO;
+            weightCalcMethod = matrixCalcMethod;
+            eigenPrecision = emPrecise;
 
-            this.VuPYKnkopu = graphMain;
-            this.kgjrzCVcH8 = doc;
+            this.mainGraph = graphMain;
+            this.ahpDoc = doc;
 
-            this.sTTYMOYrUG = jms;
+            this.resultMatrixs = jms;
 
-            this.qauYZ6WfsU = isShowGroupDecision;
-            this.sbsYD10UPU = isAverageExpertWeight;
+            this.groupDecision = isShowGroupDecision;
+            this.averageExpertWeight = isAverageExpertWeight;
 
-            this.OMFYfukg9j = eids;
-            this.jqfYnI2xlx = aggType;
+            this.expertIds = eids;
+            this.aggregateType = aggType;
 
-            this.GQcY4Ti1mo = new ImageList();
-            this.GQcY4Ti1mo.ImageSize = new Size(1, 19);
+            this.rowHeightImages = new ImageList();
+            this.rowHeightImages.ImageSize = new Size(1, 19);
 
-            this.noRYgAqe0f = directExport;
+            this.directExport = directExport;
 
             //显示类型：列表，图形
-            this.qkDYLixZcs = exportType;
+            this.presetExportType = exportType;
 
-            this.utsYICBDtO = goalText;
+            this.goalText = goalText;
 
             this.Cursor = Cursors.WaitCursor;
             this.InitializeDisplay();
@@ -95,7 +95,7 @@ namespace AhpCtrl
 
         private void InitializeDisplay()
         {
-            if (this.kgjrzCVcH8 == null || this.sTTYMOYrUG == null)
+            if (this.ahpDoc == null || this.resultMatrixs == null)
             {
                 MessageBox.Show(this, this.KIdge9LweV(51824), this.KIdge9LweV(51878), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -112,7 +112,7 @@ namespace AhpCtrl
             this.pO0rAjfnPa();
 
             this.vg3LxRold7.Visible = true;
-            switch (this.GXYYNmls1a)
+            switch (this.weightCalcMethod)
             {
                 case 0:
                     this.vg3LxRold7.Text = Properties.Resources.CalcMethod0Text;
@@ -128,7 +128,7 @@ namespace AhpCtrl
             this.LQtrKLjKc1();
             this.eEFrXJKndv();
 
-            if (this.qauYZ6WfsU)
+            if (this.groupDecision)
             {
                 this.QP2Wa2VjQh.Width = 200;
                 this.Fw2WPL8lj3.Visible = true;
@@ -145,7 +145,7 @@ namespace AhpCtrl
 
             this.RFvreKunB3();
 
-            if (this.qauYZ6WfsU)
+            if (this.groupDecision)
             {
                 this.FyWrsRZAfV();
                 this.kYjr94V6Mq();
@@ -153,14 +153,14 @@ namespace AhpCtrl
                 if (this.BXCWw192aG.Items.Count > 0)
                 {
                     ButtonItem firstItem = this.BXCWw192aG.Items[0] as ButtonItem;
-                    this.tLaYV6hkQb = firstItem.Tag as Expert;
+                    this.resultExpert = firstItem.Tag as Expert;
                     firstItem.Checked = true;
                 }
 
                 if (this.iUKLaj2qtU.Items.Count > 0)
                 {
                     ButtonItem firstItem = this.iUKLaj2qtU.Items[0] as ButtonItem;
-                    this.GnwYvvTV6h = firstItem.Tag as Expert;
+                    this.matrixExpert = firstItem.Tag as Expert;
                     firstItem.Checked = true;
                 }
             }
@@ -176,14 +176,14 @@ namespace AhpCtrl
                     expert = (this.iUKLaj2qtU.Items[0] as ButtonItem).Tag as Expert;
                 }
 
-                this.kfTYCEEqBc = (long)(this.RXlLhMU4GF.Items[0] as ButtonItem).Tag;
+                this.selectedMatrixId = (long)(this.RXlLhMU4GF.Items[0] as ButtonItem).Tag;
                 this.SwCrdE0FRn(expert, (long)(this.RXlLhMU4GF.Items[0] as ButtonItem).Tag);
             }
 
             this.TOhLNnFXcc.SelectedTabIndex = 0;
             this.qyJgdv3eyw.SelectedTabIndex = 0;
 
-            if (this.noRYgAqe0f)
+            if (this.directExport)
             {
                 this.ExportMatrix();
                 this.Hide();
