@@ -154,7 +154,7 @@ namespace Tests
                     new ArrayList { "expert A", "expert B" }, AggregateType.ResultAggregateGeo, false, 2, 2, 1e-5, false, -1, "goal");
                 form.Controls.Add(panel);
                 form.Show();
-                ListView list = Field<ListView>(panel, "lDVYoCY5uJ");
+                ListView list = Field<ListView>(panel, "listResult");
                 string[] rows = Rows(list);
                 Assert.Contains(rows, r => r.StartsWith("plan A|"));
                 Assert.Contains(rows, r => r.StartsWith("plan B|"));
@@ -165,7 +165,7 @@ namespace Tests
                 Assert.Contains(headers, h => h.Contains("expert A") && h.Contains("_goal_") && h.Contains("ConsistencyCaption"));
                 Assert.Contains(headers, h => h.Contains("expert B") && h.Contains("_quality_") && h.Contains("ConsistencyCaption"));
 
-                ZedGraph.CurveList bars = Field<ZedGraph.ZedGraphControl>(panel, "gNNL56Z3Yk").GraphPane.CurveList;   // one bar per element
+                ZedGraph.CurveList bars = Field<ZedGraph.ZedGraphControl>(panel, "weightChart").GraphPane.CurveList;   // one bar per element
                 Assert.Equal(0.75, bars[0].Points[0].Y, 4);
                 Assert.Equal(0.25, bars[1].Points[0].Y, 4);
             }

@@ -13,15 +13,15 @@ namespace AhpCtrl
     {
         private void OnRefreshDetail(object sender, EventArgs e)
         {
-            int nSelTab = qyJgdv3eyw.SelectedTabIndex;
-            int nRightIndex = GetCheckedIndex(RXlLhMU4GF);
+            int nSelTab = tabControlResult.SelectedTabIndex;
+            int nRightIndex = GetCheckedIndex(matrixItems);
             int nLeftIndex = 0;
             if (groupDecision)
             {
-                nLeftIndex = GetCheckedIndex(iUKLaj2qtU);
+                nLeftIndex = GetCheckedIndex(matrixExpertItems);
             }
 
-            decimalPlaces = gRHAtPxqnO.SelectedIndex + 2;
+            decimalPlaces = comboDecimalPlaces.SelectedIndex + 2;
             numberFormat = string.Concat("", decimalPlaces.ToString());
 
             if (ahpDoc == null)
@@ -33,7 +33,7 @@ namespace AhpCtrl
                 return;
             }
 
-            QCVLcX2HwE.SelectedIndex = 0;
+            comboExportFormat.SelectedIndex = 0;
             if (!wY7r8EBjGv())
             {
                 MessageBox.Show(this, "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -41,17 +41,17 @@ namespace AhpCtrl
             }
 
             pO0rAjfnPa();
-            vg3LxRold7.Visible = true;
+            labelCalcMethod.Visible = true;
             switch (weightCalcMethod)
             {
                 case 0:
-                    vg3LxRold7.Text = DisplayStyleText0();
+                    labelCalcMethod.Text = DisplayStyleText0();
                     break;
                 case 1:
-                    vg3LxRold7.Text = DisplayStyleText1();
+                    labelCalcMethod.Text = DisplayStyleText1();
                     break;
                 default:
-                    vg3LxRold7.Text = DisplayStyleText2();
+                    labelCalcMethod.Text = DisplayStyleText2();
                     break;
             }
 
@@ -59,13 +59,13 @@ namespace AhpCtrl
             eEFrXJKndv();
             if (groupDecision)
             {
-                sk1LPQLQqU.Width = 200;
-                v4Cgri3USR.Expanded = true;
+                panelMatrixExperts.Width = 200;
+                splitterMatrixExperts.Expanded = true;
             }
             else
             {
-                sk1LPQLQqU.Width = 0;
-                v4Cgri3USR.Expanded = false;
+                panelMatrixExperts.Width = 0;
+                splitterMatrixExperts.Expanded = false;
             }
 
             RFvreKunB3();
@@ -73,46 +73,46 @@ namespace AhpCtrl
             {
                 FyWrsRZAfV();
                 kYjr94V6Mq();
-                if (BXCWw192aG.Items.Count > 0)
+                if (resultExpertItems.Items.Count > 0)
                 {
-                    resultExpert = (BXCWw192aG.Items[0] as ButtonItem).Tag as Document.Expert;
-                    (BXCWw192aG.Items[0] as ButtonItem).Checked = true;
+                    resultExpert = (resultExpertItems.Items[0] as ButtonItem).Tag as Document.Expert;
+                    (resultExpertItems.Items[0] as ButtonItem).Checked = true;
                 }
-                if (iUKLaj2qtU.Items.Count > 0)
+                if (matrixExpertItems.Items.Count > 0)
                 {
-                    matrixExpert = (iUKLaj2qtU.Items[0] as ButtonItem).Tag as Document.Expert;
-                    (iUKLaj2qtU.Items[0] as ButtonItem).Checked = true;
+                    matrixExpert = (matrixExpertItems.Items[0] as ButtonItem).Tag as Document.Expert;
+                    (matrixExpertItems.Items[0] as ButtonItem).Checked = true;
                 }
             }
 
-            if (RXlLhMU4GF.Items.Count > 0)
+            if (matrixItems.Items.Count > 0)
             {
-                (RXlLhMU4GF.Items[0] as ButtonItem).Checked = true;
+                (matrixItems.Items[0] as ButtonItem).Checked = true;
                 Document.Expert expert = null;
-                if (iUKLaj2qtU.Items.Count > 0)
+                if (matrixExpertItems.Items.Count > 0)
                 {
-                    expert = (iUKLaj2qtU.Items[0] as ButtonItem).Tag as Document.Expert;
+                    expert = (matrixExpertItems.Items[0] as ButtonItem).Tag as Document.Expert;
                 }
-                selectedMatrixId = (long)(RXlLhMU4GF.Items[0] as ButtonItem).Tag;
-                SwCrdE0FRn(expert, (long)(RXlLhMU4GF.Items[0] as ButtonItem).Tag);
+                selectedMatrixId = (long)(matrixItems.Items[0] as ButtonItem).Tag;
+                SwCrdE0FRn(expert, (long)(matrixItems.Items[0] as ButtonItem).Tag);
             }
 
-            qyJgdv3eyw.SelectedTabIndex = 0;
-            qyJgdv3eyw.SelectedTabIndex = nSelTab;
+            tabControlResult.SelectedTabIndex = 0;
+            tabControlResult.SelectedTabIndex = nSelTab;
             if (nSelTab != 1)
             {
                 return;
             }
 
-            if (groupDecision && nLeftIndex < iUKLaj2qtU.Items.Count)
+            if (groupDecision && nLeftIndex < matrixExpertItems.Items.Count)
             {
-                ButtonItem left = iUKLaj2qtU.Items[nLeftIndex] as ButtonItem;
+                ButtonItem left = matrixExpertItems.Items[nLeftIndex] as ButtonItem;
                 left.Checked = true;
                 IBLrxuyncc(left);
             }
-            if (nRightIndex < RXlLhMU4GF.Items.Count)
+            if (nRightIndex < matrixItems.Items.Count)
             {
-                ButtonItem right = RXlLhMU4GF.Items[nRightIndex] as ButtonItem;
+                ButtonItem right = matrixItems.Items[nRightIndex] as ButtonItem;
                 right.Checked = true;
                 nvkrgIG1tF(right);
             }

@@ -20,7 +20,7 @@ namespace AhpCtrl
         private void ShowResult()
         {
 
-            GridPanel gridPanel = (GridPanel)sa7A0YhA0i.PrimaryGrid;
+            GridPanel gridPanel = (GridPanel)gridResult.PrimaryGrid;
             gridPanel.SelectionGranularity = SelectionGranularity.Row;
             gridPanel.Rows.Clear();
 
@@ -47,7 +47,7 @@ namespace AhpCtrl
                     order.Add(pair);
                 }
             }
-            if (VIXWh0UsK1.Value)
+            if (switchSort.Value)
             {
                 order.Sort(CompareTextValuePair);
             }
@@ -112,7 +112,7 @@ namespace AhpCtrl
                 }
                 layerCIs.Add(matrixCI);
 
-                if (VIXWh0UsK1.Value)
+                if (switchSort.Value)
                 {
                     ticrs.Sort(CompareTextValueCiRi);
                 }

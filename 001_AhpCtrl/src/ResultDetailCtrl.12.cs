@@ -12,8 +12,8 @@ namespace AhpCtrl {
     public partial class ResultDetailCtrl : SlidePanel {
         protected override void Dispose(bool disposing) {
             if (disposing) {
-                if (k3IY2Qx05Z != null) {
-                    k3IY2Qx05Z.Dispose();
+                if (components != null) {
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);
@@ -25,7 +25,7 @@ namespace AhpCtrl {
         }
 
         private void match() {
-            BXCWw192aG.Items.Clear();
+            resultExpertItems.Items.Clear();
 
             string tooltip = null;
             if (aggregateType == AggregateType.MatrixAggregateAri || aggregateType == AggregateType.MatrixAggregateGeo) {
@@ -54,7 +54,7 @@ namespace AhpCtrl {
                     item.HotTrackingStyle = eHotTrackingStyle.Image;
                 item.Tag = null;
 
-                BXCWw192aG.Items.Add(item);
+                resultExpertItems.Items.Add(item);
             }
 
             for (int j = 0; j < ahpDoc.Experts.Count; j++) {
@@ -89,7 +89,7 @@ namespace AhpCtrl {
                     item.HotTrackingStyle = eHotTrackingStyle.Image;
                 item.Tag = exp;
 
-                BXCWw192aG.Items.Add(item);
+                resultExpertItems.Items.Add(item);
             }
         }
 

@@ -14,8 +14,8 @@ namespace AhpCtrl
         private void LoadMatrixDetail()
         {
             //清除Griview中已经显示的文档内容
-            lDVYoCY5uJ.Groups.Clear();
-            lDVYoCY5uJ.Items.Clear();
+            listResult.Groups.Clear();
+            listResult.Items.Clear();
 
             ListViewGroup lvg = null;
 
@@ -41,33 +41,33 @@ namespace AhpCtrl
 
                 scaleType = ((Expert)ahpDoc.Experts[expertIndex]).MatrixCalculate[0].MatrixScaleType;
                 if (scaleType == ScaleType.E0585)
-                    PFogMJSsJs.Text = "scaleText01";
+                    labelScale.Text = "scaleText01";
                 else if (scaleType != ScaleType.Normal19)
-                    PFogMJSsJs.Text = "scaleText";
+                    labelScale.Text = "scaleText";
                 else
-                    PFogMJSsJs.Text = "scaleText19";
+                    labelScale.Text = "scaleText19";
 
-                oy0LGdBPJa.Text = ResultText.WeightPrefix + "weightTitle";
-                oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.ExpertWeightSuffix;
+                labelWeightTitle.Text = ResultText.WeightPrefix + "weightTitle";
+                labelWeightTitle.Text = labelWeightTitle.Text + ResultText.ExpertWeightSuffix;
                 switch (aggregateType)
                 {
                     case AggregateType.ResultAggregateGeo:
-                        oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.ResultGeoText;
+                        labelWeightTitle.Text = labelWeightTitle.Text + ResultText.ResultGeoText;
                         break;
                     case AggregateType.ResultAggregateAri:
-                        oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.ResultAriText;
+                        labelWeightTitle.Text = labelWeightTitle.Text + ResultText.ResultAriText;
                         break;
                     case AggregateType.MatrixAggregateGeo:
-                        oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.MatrixGeoText;
+                        labelWeightTitle.Text = labelWeightTitle.Text + ResultText.MatrixGeoText;
                         break;
                     case AggregateType.MatrixAggregateAri:
-                        oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.MatrixAriText;
+                        labelWeightTitle.Text = labelWeightTitle.Text + ResultText.MatrixAriText;
                         break;
                     default:
-                        oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.DefaultAggregateText;
+                        labelWeightTitle.Text = labelWeightTitle.Text + ResultText.DefaultAggregateText;
                         break;
                 }
-                oy0LGdBPJa.Visible = true;
+                labelWeightTitle.Visible = true;
 
                 arry = new ArrayList(16);
                 jm = null;
@@ -123,18 +123,18 @@ namespace AhpCtrl
             {
                 scaleType = ((JudgeMatrix)resultMatrixs[0]).MatrixScaleType;
                 if (scaleType == ScaleType.E0585)
-                    PFogMJSsJs.Text = "scaleText01";
+                    labelScale.Text = "scaleText01";
                 else if (scaleType != ScaleType.Normal19)
-                    PFogMJSsJs.Text = "scaleText";
+                    labelScale.Text = "scaleText";
                 else
-                    PFogMJSsJs.Text = "scaleText19";
+                    labelScale.Text = "scaleText19";
 
                 int n;
                 for (n = 0; n < ahpDoc.Experts.Count; n++)
                 {
                     if (((Expert)ahpDoc.Experts[n]).Weight != -1d) break;
                 }
-                oy0LGdBPJa.Visible = n < ahpDoc.Experts.Count;
+                labelWeightTitle.Visible = n < ahpDoc.Experts.Count;
 
                 arry = new ArrayList(16);
                 jm = null;
@@ -195,46 +195,46 @@ namespace AhpCtrl
 
         void cmbRule_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (QCVLcX2HwE.SelectedIndex != 3)
+            if (comboExportFormat.SelectedIndex != 3)
             {
-                hivLQXivZM.Enabled = true;
-                ENXLL1UjYk.Enabled = true;
+                checkExportModel.Enabled = true;
+                checkExportChart.Enabled = true;
             }
             else
             {
-                hivLQXivZM.Enabled = false;
-                ENXLL1UjYk.Enabled = false;
+                checkExportModel.Enabled = false;
+                checkExportChart.Enabled = false;
             }
         }
 
         void tooltip_resizeup_Click(object sender, EventArgs e)
         {
-            if (this.IO3L7Zkj45.Zoom < 3f)
-                this.IO3L7Zkj45.Zoom = this.IO3L7Zkj45.Zoom + 0.2f;
+            if (this.graphCopy.Zoom < 3f)
+                this.graphCopy.Zoom = this.graphCopy.Zoom + 0.2f;
         }
 
         void tooltip_resizedown_Click(object sender, EventArgs e)
         {
-            if (this.IO3L7Zkj45.Zoom > 0.3f)
-                this.IO3L7Zkj45.Zoom = this.IO3L7Zkj45.Zoom - 0.1f;
+            if (this.graphCopy.Zoom > 0.3f)
+                this.graphCopy.Zoom = this.graphCopy.Zoom - 0.1f;
         }
 
         void tooltip_resizereset_Click(object sender, EventArgs e)
         {
-            this.IO3L7Zkj45.Zoom = 1f;
+            this.graphCopy.Zoom = 1f;
         }
 
         void showGridButton_Click(object sender, EventArgs e)
         {
-            this.IO3L7Zkj45.ShowGrid = this.wEiLHQc1uV.Checked;
+            this.graphCopy.ShowGrid = this.checkShowGrid.Checked;
         }
 
         void hherCheckBox_CheckedChanged(object sender, CheckBoxChangeEventArgs e)
         {
-            if (hivLQXivZM.Checked)
-                ENXLL1UjYk.Enabled = true;
+            if (checkExportModel.Checked)
+                checkExportChart.Enabled = true;
             else
-                ENXLL1UjYk.Enabled = false;
+                checkExportChart.Enabled = false;
         }
     }
 }

@@ -93,7 +93,7 @@ namespace AhpCtrl
                 }
             }
 
-            if (this.VIXWh0UsK1.Value)
+            if (this.switchSort.Value)
             {
                 matrixValueList.Sort(new Comparison<TextValuePair>(CompareTextValuePair));
             }

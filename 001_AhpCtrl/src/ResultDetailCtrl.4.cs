@@ -68,7 +68,7 @@ namespace AhpCtrl
             }
             if (judge_matrix.WeightinessToGoal < 0.0)
             {
-                W44gee5PxT.Text = ahpCtrl.GetElementName(judge_matrix.UpperShapeID).ToString() + "\t"
+                labelMatrixTitle.Text = ahpCtrl.GetElementName(judge_matrix.UpperShapeID).ToString() + "\t"
                     + LanguageCulture.Lang("CalculateResultDetail_WeightSum") + (0.0).ToString(numberFormat) + ":\t"
                     + LanguageCulture.Lang("CalculateResultDetail_CR") + goalText
                     + LanguageCulture.Lang("CalculateResultDetail_SumLambda_Max") + judge_matrix.LambdaMax
@@ -76,7 +76,7 @@ namespace AhpCtrl
             }
             else
             {
-                W44gee5PxT.Text = ahpCtrl.GetElementName(judge_matrix.UpperShapeID).ToString() + "\t"
+                labelMatrixTitle.Text = ahpCtrl.GetElementName(judge_matrix.UpperShapeID).ToString() + "\t"
                     + LanguageCulture.Lang("CalculateResultDetail_WeightSum") + (judge_matrix.WeightinessToGoal)
                     .ToString(numberFormat) + "\t"
                     + (sAdjustResult.Length != 0 ? LanguageCulture.Lang("CalculateResultDetail_AdjustOperate") + sAdjustResult + "\t" : "")
@@ -84,7 +84,7 @@ namespace AhpCtrl
                     + LanguageCulture.Lang("CalculateResultDetail_SumLambda_Max") + judge_matrix.LambdaMax
                     .ToString(numberFormat) + sEntropy + "\r\n";
             }
-            inrgYAHoU6.Items.Clear();
+            listMatrix.Items.Clear();
             cols = new ArrayList(16);
             cols2 = new ArrayList(16);
             sList2 = new ArrayList(16);
@@ -172,15 +172,15 @@ namespace AhpCtrl
 
         private void GraphShowImpl(List<double> list, List<string> list2, List<Color> clist)
         {
-            ZedGraph.GraphPane myPane = gNNL56Z3Yk.GraphPane;
-            gNNL56Z3Yk.IsShowPointValues = true;
-            gNNL56Z3Yk.PointValueEvent -= new ZedGraphControl.PointValueHandler(MZedGraphControl_PointValueEvent);
-            gNNL56Z3Yk.PointValueEvent += new ZedGraphControl.PointValueHandler(MZedGraphControl_PointValueEvent);
-            gNNL56Z3Yk.ContextMenuBuilder -= new ZedGraphControl.ContextMenuBuilderEventHandler(MyZedGraphControl_ContextMenuBuilder);
-            gNNL56Z3Yk.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(MyZedGraphControl_ContextMenuBuilder);
+            ZedGraph.GraphPane myPane = weightChart.GraphPane;
+            weightChart.IsShowPointValues = true;
+            weightChart.PointValueEvent -= new ZedGraphControl.PointValueHandler(MZedGraphControl_PointValueEvent);
+            weightChart.PointValueEvent += new ZedGraphControl.PointValueHandler(MZedGraphControl_PointValueEvent);
+            weightChart.ContextMenuBuilder -= new ZedGraphControl.ContextMenuBuilderEventHandler(MyZedGraphControl_ContextMenuBuilder);
+            weightChart.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(MyZedGraphControl_ContextMenuBuilder);
 
             myPane.Chart.Fill = new ZedGraph.Fill(Color.White, Color.LightGray, 45.0F);
-            gNNL56Z3Yk.ZoomOutAll(myPane);
+            weightChart.ZoomOutAll(myPane);
 
             myPane.CurveList
                 .Clear();
@@ -203,9 +203,9 @@ namespace AhpCtrl
                 curves.Bar.Fill = new ZedGraph.Fill(clist[i], Color.White, clist[i]);
             }
             myPane.XAxis.Type = AxisType.Text;
-            gNNL56Z3Yk.AxisChange();
+            weightChart.AxisChange();
             ZedGraph.BarItem.CreateBarLabels(myPane, false, numberFormat);
-            gNNL56Z3Yk.Invalidate();
+            weightChart.Invalidate();
         }
         private void GraphShowPie(List<double> list, List<string> list2, List<Color> clist)
         {
@@ -230,10 +230,10 @@ namespace AhpCtrl
         {
             ListViewGroup lvg = new ListViewGroup(name, header);
             lvg.Tag = listRowDataType;
-            if (lDVYoCY5uJ.Groups
+            if (listResult.Groups
                 .IndexOf(lvg) == -1)
             {
-                lDVYoCY5uJ.Groups.Add(lvg);
+                listResult.Groups.Add(lvg);
             }
             return lvg;
         }
@@ -245,7 +245,7 @@ namespace AhpCtrl
                 MessageBox.Show(this, LanguageCulture.Lang("CalculateResultDetail_CAN_ONLY_ORDER_15"), Prompt, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            ListViewItem lvi = lDVYoCY5uJ.Items
+            ListViewItem lvi = listResult.Items
                         .Add(cols[0].ToString());
             lvi.UseItemStyleForSubItems = false;
             lvi.BackColor = firstRowBackColor;
@@ -264,7 +264,7 @@ namespace AhpCtrl
             }
             lvi.Group = group;
             lvi.Tag = dataType;
-            lDVYoCY5uJ.SmallImageList = rowHeightImages;
+            listResult.SmallImageList = rowHeightImages;
         }
 
     }

@@ -18,14 +18,14 @@ namespace AhpCtrl
 			if (matrixGroup == null)
 			{
 				matrixGroup = new ListViewGroup(string.Empty, string.Empty);
-				inrgYAHoU6.Groups.Add(matrixGroup);
+				listMatrix.Groups.Add(matrixGroup);
 			}
 			if (cols.Count > 128)
 			{
 				MessageBox.Show(this, "对应的列表项不存在！", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
-			ListViewItem listViewItem = inrgYAHoU6.Items.Add((string)cols[0]);
+			ListViewItem listViewItem = listMatrix.Items.Add((string)cols[0]);
 			listViewItem.UseItemStyleForSubItems = false;
 			listViewItem.BackColor = firstRowBackColor;
 			for (int num = 1; num < cols.Count; num++)
@@ -59,7 +59,7 @@ namespace AhpCtrl
 			}
 			listViewItem.Group = matrixGroup;
 			listViewItem.Tag = dataType;
-			inrgYAHoU6.SmallImageList = rowHeightImages;
+			listMatrix.SmallImageList = rowHeightImages;
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -78,7 +78,7 @@ namespace AhpCtrl
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void BuildMatrixButtons()
 		{
-			RXlLhMU4GF.Items.Clear();
+			matrixItems.Items.Clear();
 			JudgeMatrixs judgeMatrixs;
 			if (groupDecision)
 			{
@@ -118,14 +118,14 @@ namespace AhpCtrl
 					buttonItem.HotTrackingStyle = eHotTrackingStyle.Color;
 				}
 				buttonItem.Tag = judgeMatrixs[num].UpperShapeID;
-				RXlLhMU4GF.Items.Add(buttonItem);
+				matrixItems.Items.Add(buttonItem);
 			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void BuildExpertButtons()
 		{
-			iUKLaj2qtU.Items.Clear();
+			matrixExpertItems.Items.Clear();
 			string name;
 			if (aggregateType == AggregateType.MatrixAggregateAri || aggregateType == AggregateType.MatrixAggregateGeo)
 			{
@@ -159,7 +159,7 @@ namespace AhpCtrl
 				buttonItem.HotTrackingStyle = eHotTrackingStyle.Color;
 			}
 			buttonItem.Tag = null;
-			iUKLaj2qtU.Items.Add(buttonItem);
+			matrixExpertItems.Items.Add(buttonItem);
 			for (int num = 0; num < ahpDoc.Experts.Count; num++)
 			{
 				Expert expert = (Expert)ahpDoc.Experts[num];
@@ -198,7 +198,7 @@ namespace AhpCtrl
 					buttonItem.HotTrackingStyle = eHotTrackingStyle.Color;
 				}
 				buttonItem.Tag = expert;
-				iUKLaj2qtU.Items.Add(buttonItem);
+				matrixExpertItems.Items.Add(buttonItem);
 			}
 		}
 
@@ -236,11 +236,11 @@ namespace AhpCtrl
 			Expert expert = null;
 			if (groupDecision)
 			{
-				for (int num = 0; num < iUKLaj2qtU.Items.Count; num++)
+				for (int num = 0; num < matrixExpertItems.Items.Count; num++)
 				{
-					if ((iUKLaj2qtU.Items[num] as ButtonItem).Checked)
+					if ((matrixExpertItems.Items[num] as ButtonItem).Checked)
 					{
-						expert = (iUKLaj2qtU.Items[num] as ButtonItem).Tag as Expert;
+						expert = (matrixExpertItems.Items[num] as ButtonItem).Tag as Expert;
 						break;
 					}
 				}

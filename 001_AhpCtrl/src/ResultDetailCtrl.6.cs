@@ -40,7 +40,7 @@ namespace AhpCtrl
             string imagePath = path + "\\" + strTime;
             lastPosition = path.LastIndexOf('\\');
             string relativePath = path.Substring(lastPosition + 1) + "\\" + strTime;
-            if (hivLQXivZM.Checked)
+            if (checkExportModel.Checked)
             {
                 Directory.CreateDirectory(path);
             }

@@ -161,15 +161,15 @@ namespace AhpCtrl
 
                 xIoQ6hQbLS0YrePh63s(document, blank);
                 var text = new System.Text.StringBuilder();
-                oQ97EOUZTMAFiaBEIGU(text, IN5EeRQlLGeyD2RkSto(XchYzCna05));
-                oQ97EOUZTMAFiaBEIGU(text, IN5EeRQlLGeyD2RkSto(PFogMJSsJs));
+                oQ97EOUZTMAFiaBEIGU(text, IN5EeRQlLGeyD2RkSto(labelConclusion));
+                oQ97EOUZTMAFiaBEIGU(text, IN5EeRQlLGeyD2RkSto(labelScale));
                 var caption = new iTextSharp.text.Paragraph(text.ToString(), boldFont);
                 O1yKOAQt7pTe5B1Ep3X(caption, 0);
                 xIoQ6hQbLS0YrePh63s(document, caption);
                 TgbfETUvWI9tKqQx4Yd(text, 0 /* 清空缓冲区 */, xP5ahmU41cvcbXvZAUg(text));
-                if (egdNUBQGlSONaffbMBr(oy0LGdBPJa))
+                if (egdNUBQGlSONaffbMBr(labelWeightTitle))
                 {
-                    oQ97EOUZTMAFiaBEIGU(text, WM5ZXNHIkjl2SCUaxbF(oy0LGdBPJa));
+                    oQ97EOUZTMAFiaBEIGU(text, WM5ZXNHIkjl2SCUaxbF(labelWeightTitle));
                 }
                 var schemeCaption = new iTextSharp.text.Paragraph(text.ToString(), boldFont);
                 O1yKOAQt7pTe5B1Ep3X(schemeCaption, 0);
@@ -185,21 +185,21 @@ namespace AhpCtrl
                 iTextSharp.text.Cell cell = null;
 
                 /** 将lista内容填入 */
-                for (rowIndex = 0; rowIndex < UnOVi5QetmvwPKsJwAS(iV5HDjKKcw6CilPQdQ0(lDVYoCY5uJ)); rowIndex++)
+                for (rowIndex = 0; rowIndex < UnOVi5QetmvwPKsJwAS(iV5HDjKKcw6CilPQdQ0(listResult)); rowIndex++)
                 {
-                    if ((ListRowDataType)zsOWrQQgGhAQl2ZNnbJ(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(lDVYoCY5uJ), rowIndex)) == ListRowDataType.BottomItem && !qfsoBYHNVRVwXYD9qqD(Ih5AoZEVw9))
+                    if ((ListRowDataType)zsOWrQQgGhAQl2ZNnbJ(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)) == ListRowDataType.BottomItem && !qfsoBYHNVRVwXYD9qqD(checkExportBottom))
                     {
                     }
-                    else if ((ListRowDataType)zsOWrQQgGhAQl2ZNnbJ(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(lDVYoCY5uJ), rowIndex)) == ListRowDataType.MiddleItem && !qfsoBYHNVRVwXYD9qqD(EryA21T8HX))
+                    else if ((ListRowDataType)zsOWrQQgGhAQl2ZNnbJ(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)) == ListRowDataType.MiddleItem && !qfsoBYHNVRVwXYD9qqD(checkExportMiddle))
                     {
                     }
-                    else if ((int)(ListRowDataType)zsOWrQQgGhAQl2ZNnbJ(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(lDVYoCY5uJ), rowIndex)) == 0 && !qfsoBYHNVRVwXYD9qqD(eTiAVYceai))
+                    else if ((int)(ListRowDataType)zsOWrQQgGhAQl2ZNnbJ(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)) == 0 && !qfsoBYHNVRVwXYD9qqD(checkExportTop))
                     {
                     }
                     else
                     {
                         /** 初始化表格 设置表格的格式 颜色 字体 */
-                        table = new iTextSharp.text.Table(VYFU0nQZVbeB64xHoBn(Q95gS9pdQadDogPtHPf(Q7J07UQ7PpBbIBe9DaH(DMnFQ5QfKiCQGjZy1MI(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(lDVYoCY5uJ), rowIndex)), 0))));
+                        table = new iTextSharp.text.Table(VYFU0nQZVbeB64xHoBn(Q95gS9pdQadDogPtHPf(Q7J07UQ7PpBbIBe9DaH(DMnFQ5QfKiCQGjZy1MI(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)), 0))));
                         if (fitTablesToPage)
                         {
                             oKQ9HBQhiVSkSWcl7TP(table, true);
@@ -230,10 +230,10 @@ namespace AhpCtrl
                         }
 
                         TgbfETUvWI9tKqQx4Yd(text, 0 /* 清空缓冲区 */, xP5ahmU41cvcbXvZAUg(text));
-                        oQ97EOUZTMAFiaBEIGU(text, ta3V45QR1GcOB2HGW8Z(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(lDVYoCY5uJ), rowIndex)));
+                        oQ97EOUZTMAFiaBEIGU(text, ta3V45QR1GcOB2HGW8Z(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)));
                         cell = new iTextSharp.text.Cell(new iTextSharp.text.Phrase(text.ToString(), boldFont));
                         XyfuyIQT8H5g7eUh1jW(cell, 0);
-                        qRqJgRQSEpA1waoH6Z7(cell, VYFU0nQZVbeB64xHoBn(Q95gS9pdQadDogPtHPf(Q7J07UQ7PpBbIBe9DaH(DMnFQ5QfKiCQGjZy1MI(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(lDVYoCY5uJ), rowIndex)), 0)))); // 跨列
+                        qRqJgRQSEpA1waoH6Z7(cell, VYFU0nQZVbeB64xHoBn(Q95gS9pdQadDogPtHPf(Q7J07UQ7PpBbIBe9DaH(DMnFQ5QfKiCQGjZy1MI(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)), 0)))); // 跨列
                         BpJBFVUzcvI3JHGJLTI(cell, 0);
                         skZVNEQ8VPXDc13gpt9(table, cell);
 
@@ -242,9 +242,9 @@ namespace AhpCtrl
                         HXDtSZQuS9pHJrwK274(table, 1);
                         kei0naQoCUTNZCgfKv3(table, 1);
 
-                        for (itemIndex = 0; itemIndex < vFSgw3QAgI7rYBNFwLf(DMnFQ5QfKiCQGjZy1MI(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(lDVYoCY5uJ), rowIndex))); itemIndex++)
+                        for (itemIndex = 0; itemIndex < vFSgw3QAgI7rYBNFwLf(DMnFQ5QfKiCQGjZy1MI(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex))); itemIndex++)
                         {
-                            item = (System.Windows.Forms.ListViewItem)Q7J07UQ7PpBbIBe9DaH(DMnFQ5QfKiCQGjZy1MI(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(lDVYoCY5uJ), rowIndex)), itemIndex);
+                            item = (System.Windows.Forms.ListViewItem)Q7J07UQ7PpBbIBe9DaH(DMnFQ5QfKiCQGjZy1MI(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)), itemIndex);
 
                             for (subIndex = 0; subIndex < VYFU0nQZVbeB64xHoBn(Q95gS9pdQadDogPtHPf(item)); subIndex++)
                             {
@@ -279,16 +279,16 @@ namespace AhpCtrl
         private bool PGorVN9OKH(string path)
         {
             Netron.GraphLib.UI.GraphControl graph = null;
-            if (qfsoBYHNVRVwXYD9qqD(ENXLL1UjYk))
+            if (qfsoBYHNVRVwXYD9qqD(checkExportChart))
             {
-                graph = IO3L7Zkj45;
+                graph = graphCopy;
             }
             else
             {
                 graph = mainGraph;
             }
 
-            if (!qfsoBYHNVRVwXYD9qqD(hivLQXivZM))
+            if (!qfsoBYHNVRVwXYD9qqD(checkExportModel))
             {
                 return false;
             }

@@ -89,15 +89,15 @@ namespace AhpCtrl
                 ((NPOI.SS.UserModel.ICell)cell).CellStyle = firstCellStyle;
                 
                 Netron.GraphLib.UI.GraphControl temp = null;
-                if (ENXLL1UjYk.Checked)
+                if (checkExportChart.Checked)
                 {
-                    temp = this.IO3L7Zkj45;
+                    temp = this.graphCopy;
                 }
                 else
                 {
                     temp = this.mainGraph;
                 }
-                if (hivLQXivZM.Checked && temp != null)
+                if (checkExportModel.Checked && temp != null)
                 {
                     bool isWave = (KJZY55iGVh == 0);
                     temp.Refresh();
@@ -127,12 +127,12 @@ namespace AhpCtrl
                 StringBuilder conclusionText = new StringBuilder();
                 this.SetMergedRegion(mySheet, firstRowIndex, firstColumnIndex, firstRowIndex, firstColumnIndex + 9);
 
-                conclusionText.Append(this.XchYzCna05.Text);
-                conclusionText.Append(this.PFogMJSsJs.Text);
+                conclusionText.Append(this.labelConclusion.Text);
+                conclusionText.Append(this.labelScale.Text);
                 conclusionText.Append("结论：\n\r ");
-                if (oy0LGdBPJa.Visible)
+                if (labelWeightTitle.Visible)
                 {
-                    conclusionText.Append(oy0LGdBPJa.Text);
+                    conclusionText.Append(labelWeightTitle.Text);
                 }
 
                 row = mySheet.CreateRow(firstRowIndex);
@@ -145,22 +145,22 @@ namespace AhpCtrl
                 //设置内容
                 int i = 0, j = 0, m = 0;
                 System.Windows.Forms.ListViewItem item = null;
-                for (i = 0; i < lDVYoCY5uJ.Groups.Count; i++)
+                for (i = 0; i < listResult.Groups.Count; i++)
                 {
-                    if ((ListRowDataType)lDVYoCY5uJ.Groups[i].Tag == ListRowDataType.BottomItem && !Ih5AoZEVw9.Checked)
+                    if ((ListRowDataType)listResult.Groups[i].Tag == ListRowDataType.BottomItem && !checkExportBottom.Checked)
                     {
                         continue;//跳过准则规定  
                     }
-                    if ((ListRowDataType)lDVYoCY5uJ.Groups[i].Tag == ListRowDataType.MiddleItem && !EryA21T8HX.Checked)
+                    if ((ListRowDataType)listResult.Groups[i].Tag == ListRowDataType.MiddleItem && !checkExportMiddle.Checked)
                     {
                         continue;
                     }
-                    if ((int)(ListRowDataType)lDVYoCY5uJ.Groups[i].Tag == (int)ListRowDataType.TopItem && !eTiAVYceai.Checked)
+                    if ((int)(ListRowDataType)listResult.Groups[i].Tag == (int)ListRowDataType.TopItem && !checkExportTop.Checked)
                     {
                         continue;
                     }
                     fitstText.Remove(0, fitstText.Length);
-                    fitstText.Append(lDVYoCY5uJ.Groups[i].Header);
+                    fitstText.Append(listResult.Groups[i].Header);
                     firstRowIndex++;
                     this.SetMergedRegion(mySheet, firstRowIndex, firstColumnIndex, firstRowIndex, firstColumnIndex + 9);
                     object cell2 = mySheet.CreateRow(firstRowIndex).CreateCell(firstColumnIndex);
@@ -168,9 +168,9 @@ namespace AhpCtrl
                     ((NPOI.SS.UserModel.ICell)cell2).SetCellValue(fitstText.ToString());
                     firstRowIndex++;
 
-                    for (m = 0; m < lDVYoCY5uJ.Groups[i].Items.Count; m++)
+                    for (m = 0; m < listResult.Groups[i].Items.Count; m++)
                     {
-                        item = (System.Windows.Forms.ListViewItem)(object)lDVYoCY5uJ.Groups[i].Items[m];
+                        item = (System.Windows.Forms.ListViewItem)(object)listResult.Groups[i].Items[m];
                         row = mySheet.CreateRow(firstRowIndex);
                         for (j = 0, firstColumnIndex = 0; j < item.SubItems.Count; j++, firstColumnIndex++)
                         {
@@ -250,37 +250,37 @@ namespace AhpCtrl
                 StringBuilder strTemp = new StringBuilder();
                 using (StreamWriter sw = new StreamWriter(e))
                 {
-                strTemp.Append(this.XchYzCna05.Text);
-                strTemp.Append(this.PFogMJSsJs.Text);
+                strTemp.Append(this.labelConclusion.Text);
+                strTemp.Append(this.labelScale.Text);
                 strTemp.Append("\n");
-                if (oy0LGdBPJa.Visible)
+                if (labelWeightTitle.Visible)
                 {
-                    strTemp.Append(oy0LGdBPJa.Text);//添加结论
+                    strTemp.Append(labelWeightTitle.Text);//添加结论
                 }
                 sw.WriteLine(strTemp.ToString());
-                for (i = 0; i < this.lDVYoCY5uJ.Groups.Count; i++)
+                for (i = 0; i < this.listResult.Groups.Count; i++)
                 {
-                    if ((ListRowDataType)lDVYoCY5uJ.Groups[i].Tag == ListRowDataType.BottomItem && !Ih5AoZEVw9.Checked)
+                    if ((ListRowDataType)listResult.Groups[i].Tag == ListRowDataType.BottomItem && !checkExportBottom.Checked)
                     {
                         continue;//跳过准则规定  
                     }
-                    if ((ListRowDataType)lDVYoCY5uJ.Groups[i].Tag == ListRowDataType.MiddleItem && !EryA21T8HX.Checked)
+                    if ((ListRowDataType)listResult.Groups[i].Tag == ListRowDataType.MiddleItem && !checkExportMiddle.Checked)
                     {
                         continue;
                     }
-                    if ((int)(ListRowDataType)lDVYoCY5uJ.Groups[i].Tag == (int)ListRowDataType.TopItem && !eTiAVYceai.Checked)
+                    if ((int)(ListRowDataType)listResult.Groups[i].Tag == (int)ListRowDataType.TopItem && !checkExportTop.Checked)
                     {
                         continue;
                     }
                     strTemp.Remove(0, strTemp.Length);
-                    strTemp.Append(lDVYoCY5uJ.Groups[i].Header);
+                    strTemp.Append(listResult.Groups[i].Header);
                     sw.WriteLine("");
                     sw.WriteLine(strTemp.ToString());
                     sw.WriteLine("--------------------");
-                    for (m = 0; m < this.lDVYoCY5uJ.Groups[i].Items.Count; m++)
+                    for (m = 0; m < this.listResult.Groups[i].Items.Count; m++)
                     {
                         strTemp.Remove(0, strTemp.Length);
-                        orignalItem = (ListViewItem)(object)this.lDVYoCY5uJ.Groups[i].Items[m];
+                        orignalItem = (ListViewItem)(object)this.listResult.Groups[i].Items[m];
                         strTemp.Append(orignalItem.Text);
                         for (k = 1; k < orignalItem.SubItems.Count; k++)
                         {

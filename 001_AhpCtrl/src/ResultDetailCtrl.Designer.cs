@@ -16,16 +16,16 @@ namespace AhpCtrl
         /// </summary>
         private void CategoryItem_Click(object sender, EventArgs e)
         {
-            if (IO3L7Zkj45.Shapes.Count <= 0)
+            if (graphCopy.Shapes.Count <= 0)
                 return;
             long result = -1;
             bool find = false;
             Document.Expert expert = null;
-            IEnumerator etor = IO3L7Zkj45.Shapes.GetEnumerator();
+            IEnumerator etor = graphCopy.Shapes.GetEnumerator();
             while (etor.MoveNext())
             {
                 var shape = (Netron.GraphLib.Shape)etor.Current;
-                IEnumerator etor1 = RXlLhMU4GF.Items.GetEnumerator();
+                IEnumerator etor1 = matrixItems.Items.GetEnumerator();
                 while (etor1.MoveNext())
                 {
                     var btnItem = (ButtonItem)etor1.Current;
@@ -39,7 +39,7 @@ namespace AhpCtrl
             if (-1 == result)
                 return;
 
-            etor = RXlLhMU4GF.Items.GetEnumerator();
+            etor = matrixItems.Items.GetEnumerator();
             while (etor.MoveNext())
             {
                 ButtonItem btnItem = (ButtonItem)etor.Current;
@@ -51,9 +51,9 @@ namespace AhpCtrl
 
             if (groupDecision)
             {
-                for (int i = 0; i < iUKLaj2qtU.Items.Count; i++)
+                for (int i = 0; i < matrixExpertItems.Items.Count; i++)
                 {
-                    ButtonItem btnItem = iUKLaj2qtU.Items[i] as ButtonItem;
+                    ButtonItem btnItem = matrixExpertItems.Items[i] as ButtonItem;
                     if (btnItem.Checked)
                     {
                         expert = btnItem.Tag as Document.Expert;
@@ -62,7 +62,7 @@ namespace AhpCtrl
                 }
             }
             switchMatrixClassCtrl(expert, result);
-            qyJgdv3eyw.SelectedTabIndex = 1;
+            tabControlResult.SelectedTabIndex = 1;
         }
 
         /// <summary>

@@ -26,9 +26,9 @@ namespace AhpCtrl
         private void ButtonItem_Exports(ButtonItem e)
         {
             long layIdx = -1;
-            for (int i = 0; i < RXlLhMU4GF.Items.Count; i++)
+            for (int i = 0; i < matrixItems.Items.Count; i++)
             {
-                ButtonItem item = RXlLhMU4GF.Items[i] as ButtonItem;
+                ButtonItem item = matrixItems.Items[i] as ButtonItem;
                 if (item.Checked)
                 {
                     layIdx = (long)item.Tag;
@@ -46,7 +46,7 @@ namespace AhpCtrl
         {
             try
             {
-                this.ahpDoc.CopyGraphicShapesAndConns(this.mainGraph, this.IO3L7Zkj45, false);
+                this.ahpDoc.CopyGraphicShapesAndConns(this.mainGraph, this.graphCopy, false);
                 return true;
             }
             catch (Exception)
@@ -68,7 +68,7 @@ namespace AhpCtrl
                 matrix = (JudgeMatrix)this.resultMatrixs[i];
 
                 //设置决策人权重
-                foreach (Shape shp in this.IO3L7Zkj45.Shapes)
+                foreach (Shape shp in this.graphCopy.Shapes)
                 {
                     if (shp.ShapeID != matrix.UpperShapeID)
                     {
@@ -81,7 +81,7 @@ namespace AhpCtrl
             //设置权重
             for (int j = 0; j < this.resultMatrixs.FinalResults.Count; j++)
             {
-                foreach (Shape shp in this.IO3L7Zkj45.Shapes)
+                foreach (Shape shp in this.graphCopy.Shapes)
                 {
                     OblaNex.ResultItem result = (OblaNex.ResultItem)this.resultMatrixs.FinalResults[j];
                     if (shp.ShapeID != result.ShapeID)
@@ -103,9 +103,9 @@ namespace AhpCtrl
             bool needParameters;
             if (this.presetExportType == -1)
             {
-                needParameters = this.QCVLcX2HwE.SelectedIndex == 0
-                    || this.QCVLcX2HwE.SelectedIndex == 1
-                    || this.QCVLcX2HwE.SelectedIndex == 2;
+                needParameters = this.comboExportFormat.SelectedIndex == 0
+                    || this.comboExportFormat.SelectedIndex == 1
+                    || this.comboExportFormat.SelectedIndex == 2;
             }
             else
             {
@@ -116,7 +116,7 @@ namespace AhpCtrl
 
             if (needParameters)
             {
-                FormExportParameters parameters = new FormExportParameters(this.presetExportType == -1 ? this.QCVLcX2HwE.SelectedIndex : this.presetExportType);
+                FormExportParameters parameters = new FormExportParameters(this.presetExportType == -1 ? this.comboExportFormat.SelectedIndex : this.presetExportType);
                 parameters.Author = this.docAuthor;
                 parameters.Subject = "";
                 parameters.Title = this.goalText;
@@ -171,46 +171,46 @@ namespace AhpCtrl
                 imageText.Append("文件");
             }
 
-            int exportType = this.presetExportType >= 0 ? this.presetExportType : this.QCVLcX2HwE.SelectedIndex;
+            int exportType = this.presetExportType >= 0 ? this.presetExportType : this.comboExportFormat.SelectedIndex;
 
             #region 设定后缀
 
             switch (exportType)
             {
                 case 1:
-                    this.y3DgKlBVm6.Filter = fileText.ToString() + "(*.xls)|*.xls";
-                    this.y3DgKlBVm6.DefaultExt = "xls";
-                    this.y3DgKlBVm6.RestoreDirectory = true;
+                    this.saveFileDialog.Filter = fileText.ToString() + "(*.xls)|*.xls";
+                    this.saveFileDialog.DefaultExt = "xls";
+                    this.saveFileDialog.RestoreDirectory = true;
                     break;
 
                 case 2:
-                    this.y3DgKlBVm6.Filter = fileText.ToString() + "(*.doc)|*.doc";
-                    this.y3DgKlBVm6.DefaultExt = "doc";
-                    this.y3DgKlBVm6.RestoreDirectory = true;
+                    this.saveFileDialog.Filter = fileText.ToString() + "(*.doc)|*.doc";
+                    this.saveFileDialog.DefaultExt = "doc";
+                    this.saveFileDialog.RestoreDirectory = true;
                     break;
 
                 case 3:
-                    this.y3DgKlBVm6.Filter = fileText.ToString() + "(*.*)|*.*";
-                    this.y3DgKlBVm6.DefaultExt = "";
-                    this.y3DgKlBVm6.RestoreDirectory = true;
+                    this.saveFileDialog.Filter = fileText.ToString() + "(*.*)|*.*";
+                    this.saveFileDialog.DefaultExt = "";
+                    this.saveFileDialog.RestoreDirectory = true;
                     break;
 
                 case 4:
-                    this.y3DgKlBVm6.Filter = imageText.ToString() + "(*.*)|*.*";
-                    this.y3DgKlBVm6.DefaultExt = "";
-                    this.y3DgKlBVm6.RestoreDirectory = true;
+                    this.saveFileDialog.Filter = imageText.ToString() + "(*.*)|*.*";
+                    this.saveFileDialog.DefaultExt = "";
+                    this.saveFileDialog.RestoreDirectory = true;
                     break;
 
                 default:
-                    this.y3DgKlBVm6.Filter = fileText.ToString() + "(*.pdf)|*.pdf";
-                    this.y3DgKlBVm6.DefaultExt = "pdf";
-                    this.y3DgKlBVm6.RestoreDirectory = true;
+                    this.saveFileDialog.Filter = fileText.ToString() + "(*.pdf)|*.pdf";
+                    this.saveFileDialog.DefaultExt = "pdf";
+                    this.saveFileDialog.RestoreDirectory = true;
                     break;
             }
             #endregion
 
-            this.y3DgKlBVm6.FileName = this.goalText.Replace('>', '-');
-            if (this.y3DgKlBVm6.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+            this.saveFileDialog.FileName = this.goalText.Replace('>', '-');
+            if (this.saveFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
             {
                 return;
             }
@@ -222,23 +222,23 @@ namespace AhpCtrl
                 switch (exportType)
                 {
                     case 1: //Excel
-                        uENrCDXfHe(this.y3DgKlBVm6.FileName);
+                        uENrCDXfHe(this.saveFileDialog.FileName);
                         break;
 
                     case 2: //Word
-                        OjxrW2G6Zr(this.y3DgKlBVm6.FileName);
+                        OjxrW2G6Zr(this.saveFileDialog.FileName);
                         break;
 
                     case 3:
-                        Ii2rF5GBXv(this.y3DgKlBVm6.FileName);
+                        Ii2rF5GBXv(this.saveFileDialog.FileName);
                         break;
 
                     case 4:
-                        BvSr2buEyM(this.y3DgKlBVm6.FileName);
+                        BvSr2buEyM(this.saveFileDialog.FileName);
                         break;
 
                     default: //PDF
-                        m16rvUEgRd(this.y3DgKlBVm6.FileName);
+                        m16rvUEgRd(this.saveFileDialog.FileName);
                         break;
                 }
                 this.Cursor = Cursors.Default;

@@ -71,34 +71,34 @@ namespace AhpCtrl
         #endregion 字段
 
         #region 控件
-        private System.ComponentModel.IContainer k3IY2Qx05Z;
-        private DevComponents.DotNetBar.Bar EenL6lQGwu;                         // 工具栏
-        private ComboBoxItem gRHAtPxqnO;                // 小数位数
-        private ComboBoxItem QCVLcX2HwE;                // 导出格式
-        private ButtonItem AqWLTFGGRW;                  // 导出
-        private CheckBoxItem hivLQXivZM;                // 导出模型图
-        private CheckBoxItem ENXLL1UjYk;                // 导出图表
-        private CheckBoxItem eTiAVYceai;                // 导出目标层
-        private CheckBoxItem EryA21T8HX;                // 导出中间层
-        private CheckBoxItem Ih5AoZEVw9;                // 导出方案层
-        private CheckBoxItem wEiLHQc1uV;                // 网格
-        private ButtonItem Ip9LIGLN4m;                  // 放大
-        private ButtonItem NvULdc2502;                  // 缩小
-        private ButtonItem BohL1SejY6;                  // 刷新
-        private SwitchButtonItem VIXWh0UsK1;            // 排序
-        private SwitchButtonItem yVyAp56Leh;            // 分数/小数
-        private LabelItem vg3LxRold7;                   // 计算方法
-        private LabelItem oy0LGdBPJa;                   // 权重标题
+        private System.ComponentModel.IContainer components;
+        private DevComponents.DotNetBar.Bar barTools;                         // 工具栏
+        private ComboBoxItem comboDecimalPlaces;                // 小数位数
+        private ComboBoxItem comboExportFormat;                // 导出格式
+        private ButtonItem buttonExport;                  // 导出
+        private CheckBoxItem checkExportModel;                // 导出模型图
+        private CheckBoxItem checkExportChart;                // 导出图表
+        private CheckBoxItem checkExportTop;                // 导出目标层
+        private CheckBoxItem checkExportMiddle;                // 导出中间层
+        private CheckBoxItem checkExportBottom;                // 导出方案层
+        private CheckBoxItem checkShowGrid;                // 网格
+        private ButtonItem buttonZoomIn;                  // 放大
+        private ButtonItem buttonZoomOut;                  // 缩小
+        private ButtonItem buttonRefresh;                  // 刷新
+        private SwitchButtonItem switchSort;            // 排序
+        private SwitchButtonItem switchFraction;            // 分数/小数
+        private LabelItem labelCalcMethod;                   // 计算方法
+        private LabelItem labelWeightTitle;                   // 权重标题
         private LabelItem mssAbTR0yv;
         private LabelItem g8KgH9x5y3;
         private LabelItem frtAEhqcKx;
         private LabelItem XPjL3dlx7u;
         private LabelItem VZLgGn7N55;
-        private System.Windows.Forms.Label XchYzCna05;  // 结论
-        private System.Windows.Forms.Label PFogMJSsJs;  // 标度
-        private System.Windows.Forms.Label W44gee5PxT;  // 矩阵标题
-        private DevComponents.DotNetBar.TabControl TOhLNnFXcc;
-        private DevComponents.DotNetBar.TabControl qyJgdv3eyw;
+        private System.Windows.Forms.Label labelConclusion;  // 结论
+        private System.Windows.Forms.Label labelScale;  // 标度
+        private System.Windows.Forms.Label labelMatrixTitle;  // 矩阵标题
+        private DevComponents.DotNetBar.TabControl tabControlMain;
+        private DevComponents.DotNetBar.TabControl tabControlResult;
         private TabItem tabResult;
         private TabItem tabGraph;
         private TabItem tabList;
@@ -107,54 +107,54 @@ namespace AhpCtrl
         private TabControlPanel panelGraph;
         private TabControlPanel panelList;
         private TabControlPanel panelMatrix;
-        private ListView lDVYoCY5uJ;                    // 结果列表
-        private ListView inrgYAHoU6;                    // 判断矩阵
-        private ZedGraphControl gNNL56Z3Yk;             // 图表
-        private GraphControl IO3L7Zkj45;                // 模型图副本
-        private SuperGridControl sa7A0YhA0i;            // 结果表
+        private ListView listResult;                    // 结果列表
+        private ListView listMatrix;                    // 判断矩阵
+        private ZedGraphControl weightChart;             // 图表
+        private GraphControl graphCopy;                // 模型图副本
+        private SuperGridControl gridResult;            // 结果表
         private GridColumn jLHAqHGcQS;
         private GridColumn IsKAzAx0gI;
         private GridColumn p9HWMLNRN5;
         private GridColumn CefWKBJ0Md;
-        private Panel QP2Wa2VjQh;                       // 结果页专家栏
-        private ExpandableSplitter Fw2WPL8lj3;
-        private Panel sk1LPQLQqU;                       // 矩阵页专家栏
-        private ExpandableSplitter v4Cgri3USR;
-        private ItemPanel BXCWw192aG;                   // 结果页专家
-        private ItemPanel iUKLaj2qtU;                   // 矩阵页专家
-        private ItemPanel RXlLhMU4GF;                   // 判断矩阵
-        private SaveFileDialog y3DgKlBVm6;
+        private Panel panelResultExperts;                       // 结果页专家栏
+        private ExpandableSplitter splitterResultExperts;
+        private Panel panelMatrixExperts;                       // 矩阵页专家栏
+        private ExpandableSplitter splitterMatrixExperts;
+        private ItemPanel resultExpertItems;                   // 结果页专家
+        private ItemPanel matrixExpertItems;                   // 矩阵页专家
+        private ItemPanel matrixItems;                   // 判断矩阵
+        private SaveFileDialog saveFileDialog;
 
         private void dWNrbqyMkr()
         {
-            this.k3IY2Qx05Z = new System.ComponentModel.Container();
-            this.EenL6lQGwu = new DevComponents.DotNetBar.Bar();
-            this.gRHAtPxqnO = new ComboBoxItem();
-            this.QCVLcX2HwE = new ComboBoxItem();
-            this.AqWLTFGGRW = new ButtonItem();
-            this.hivLQXivZM = new CheckBoxItem();
-            this.ENXLL1UjYk = new CheckBoxItem();
-            this.eTiAVYceai = new CheckBoxItem();
-            this.EryA21T8HX = new CheckBoxItem();
-            this.Ih5AoZEVw9 = new CheckBoxItem();
-            this.wEiLHQc1uV = new CheckBoxItem();
-            this.Ip9LIGLN4m = new ButtonItem();
-            this.NvULdc2502 = new ButtonItem();
-            this.BohL1SejY6 = new ButtonItem();
-            this.VIXWh0UsK1 = new SwitchButtonItem();
-            this.yVyAp56Leh = new SwitchButtonItem();
-            this.vg3LxRold7 = new LabelItem();
-            this.oy0LGdBPJa = new LabelItem();
+            this.components = new System.ComponentModel.Container();
+            this.barTools = new DevComponents.DotNetBar.Bar();
+            this.comboDecimalPlaces = new ComboBoxItem();
+            this.comboExportFormat = new ComboBoxItem();
+            this.buttonExport = new ButtonItem();
+            this.checkExportModel = new CheckBoxItem();
+            this.checkExportChart = new CheckBoxItem();
+            this.checkExportTop = new CheckBoxItem();
+            this.checkExportMiddle = new CheckBoxItem();
+            this.checkExportBottom = new CheckBoxItem();
+            this.checkShowGrid = new CheckBoxItem();
+            this.buttonZoomIn = new ButtonItem();
+            this.buttonZoomOut = new ButtonItem();
+            this.buttonRefresh = new ButtonItem();
+            this.switchSort = new SwitchButtonItem();
+            this.switchFraction = new SwitchButtonItem();
+            this.labelCalcMethod = new LabelItem();
+            this.labelWeightTitle = new LabelItem();
             this.mssAbTR0yv = new LabelItem();
             this.g8KgH9x5y3 = new LabelItem();
             this.frtAEhqcKx = new LabelItem();
             this.XPjL3dlx7u = new LabelItem();
             this.VZLgGn7N55 = new LabelItem();
-            this.XchYzCna05 = new System.Windows.Forms.Label();
-            this.PFogMJSsJs = new System.Windows.Forms.Label();
-            this.W44gee5PxT = new System.Windows.Forms.Label();
-            this.TOhLNnFXcc = new DevComponents.DotNetBar.TabControl();
-            this.qyJgdv3eyw = new DevComponents.DotNetBar.TabControl();
+            this.labelConclusion = new System.Windows.Forms.Label();
+            this.labelScale = new System.Windows.Forms.Label();
+            this.labelMatrixTitle = new System.Windows.Forms.Label();
+            this.tabControlMain = new DevComponents.DotNetBar.TabControl();
+            this.tabControlResult = new DevComponents.DotNetBar.TabControl();
             this.tabResult = new TabItem();
             this.tabGraph = new TabItem();
             this.tabList = new TabItem();
@@ -163,119 +163,119 @@ namespace AhpCtrl
             this.panelGraph = new TabControlPanel();
             this.panelList = new TabControlPanel();
             this.panelMatrix = new TabControlPanel();
-            this.lDVYoCY5uJ = new ListView();
-            this.inrgYAHoU6 = new ListView();
-            this.gNNL56Z3Yk = new ZedGraphControl();
-            this.IO3L7Zkj45 = new GraphControl();
-            this.sa7A0YhA0i = new SuperGridControl();
+            this.listResult = new ListView();
+            this.listMatrix = new ListView();
+            this.weightChart = new ZedGraphControl();
+            this.graphCopy = new GraphControl();
+            this.gridResult = new SuperGridControl();
             this.jLHAqHGcQS = new GridColumn();
             this.IsKAzAx0gI = new GridColumn();
             this.p9HWMLNRN5 = new GridColumn();
             this.CefWKBJ0Md = new GridColumn();
-            this.QP2Wa2VjQh = new Panel();
-            this.Fw2WPL8lj3 = new ExpandableSplitter();
-            this.sk1LPQLQqU = new Panel();
-            this.v4Cgri3USR = new ExpandableSplitter();
-            this.BXCWw192aG = new ItemPanel();
-            this.iUKLaj2qtU = new ItemPanel();
-            this.RXlLhMU4GF = new ItemPanel();
-            this.y3DgKlBVm6 = new SaveFileDialog();
+            this.panelResultExperts = new Panel();
+            this.splitterResultExperts = new ExpandableSplitter();
+            this.panelMatrixExperts = new Panel();
+            this.splitterMatrixExperts = new ExpandableSplitter();
+            this.resultExpertItems = new ItemPanel();
+            this.matrixExpertItems = new ItemPanel();
+            this.matrixItems = new ItemPanel();
+            this.saveFileDialog = new SaveFileDialog();
             this.SuspendLayout();
             // 工具栏
-            this.gRHAtPxqnO.Items.AddRange(new object[] { "2", "3", "4", "5", "6", "7", "8" });
-            this.QCVLcX2HwE.Items.AddRange(new object[] { "PDF", "Excel", "Word", "TXT", "Image" });
-            this.AqWLTFGGRW.Click += new EventHandler(this.ButtonItem_Click);
-            this.hivLQXivZM.Checked = true;
-            this.ENXLL1UjYk.Checked = true;
-            this.eTiAVYceai.Checked = true;
-            this.EryA21T8HX.Checked = true;
-            this.Ih5AoZEVw9.Checked = true;
-            this.BohL1SejY6.Click += new EventHandler(this.refreshItem_Click);
-            this.VIXWh0UsK1.Value = true;
-            this.VIXWh0UsK1.ValueChanged += new EventHandler(this.switchButtonItem_ValueChanged);
-            this.EenL6lQGwu.Dock = DockStyle.Top;
-            this.EenL6lQGwu.Items.AddRange(new BaseItem[] { this.gRHAtPxqnO, this.QCVLcX2HwE, this.AqWLTFGGRW,
-                this.hivLQXivZM, this.ENXLL1UjYk, this.eTiAVYceai, this.EryA21T8HX, this.Ih5AoZEVw9, this.wEiLHQc1uV,
-                this.Ip9LIGLN4m, this.NvULdc2502, this.BohL1SejY6, this.VIXWh0UsK1, this.yVyAp56Leh,
-                this.vg3LxRold7, this.oy0LGdBPJa, this.mssAbTR0yv, this.g8KgH9x5y3, this.frtAEhqcKx, this.XPjL3dlx7u, this.VZLgGn7N55 });
-            this.XchYzCna05.Dock = DockStyle.Bottom;
-            this.XchYzCna05.AutoSize = true;
-            this.PFogMJSsJs.Dock = DockStyle.Bottom;
-            this.PFogMJSsJs.AutoSize = true;
-            this.W44gee5PxT.Dock = DockStyle.Top;
-            this.W44gee5PxT.AutoSize = true;
+            this.comboDecimalPlaces.Items.AddRange(new object[] { "2", "3", "4", "5", "6", "7", "8" });
+            this.comboExportFormat.Items.AddRange(new object[] { "PDF", "Excel", "Word", "TXT", "Image" });
+            this.buttonExport.Click += new EventHandler(this.ButtonItem_Click);
+            this.checkExportModel.Checked = true;
+            this.checkExportChart.Checked = true;
+            this.checkExportTop.Checked = true;
+            this.checkExportMiddle.Checked = true;
+            this.checkExportBottom.Checked = true;
+            this.buttonRefresh.Click += new EventHandler(this.refreshItem_Click);
+            this.switchSort.Value = true;
+            this.switchSort.ValueChanged += new EventHandler(this.switchButtonItem_ValueChanged);
+            this.barTools.Dock = DockStyle.Top;
+            this.barTools.Items.AddRange(new BaseItem[] { this.comboDecimalPlaces, this.comboExportFormat, this.buttonExport,
+                this.checkExportModel, this.checkExportChart, this.checkExportTop, this.checkExportMiddle, this.checkExportBottom, this.checkShowGrid,
+                this.buttonZoomIn, this.buttonZoomOut, this.buttonRefresh, this.switchSort, this.switchFraction,
+                this.labelCalcMethod, this.labelWeightTitle, this.mssAbTR0yv, this.g8KgH9x5y3, this.frtAEhqcKx, this.XPjL3dlx7u, this.VZLgGn7N55 });
+            this.labelConclusion.Dock = DockStyle.Bottom;
+            this.labelConclusion.AutoSize = true;
+            this.labelScale.Dock = DockStyle.Bottom;
+            this.labelScale.AutoSize = true;
+            this.labelMatrixTitle.Dock = DockStyle.Top;
+            this.labelMatrixTitle.AutoSize = true;
             // 结果表
-            this.sa7A0YhA0i.Dock = DockStyle.Fill;
-            this.sa7A0YhA0i.PrimaryGrid.Columns.Add(this.jLHAqHGcQS);
-            this.sa7A0YhA0i.PrimaryGrid.Columns.Add(this.IsKAzAx0gI);
-            this.sa7A0YhA0i.PrimaryGrid.Columns.Add(this.p9HWMLNRN5);
-            this.sa7A0YhA0i.PrimaryGrid.Columns.Add(this.CefWKBJ0Md);
+            this.gridResult.Dock = DockStyle.Fill;
+            this.gridResult.PrimaryGrid.Columns.Add(this.jLHAqHGcQS);
+            this.gridResult.PrimaryGrid.Columns.Add(this.IsKAzAx0gI);
+            this.gridResult.PrimaryGrid.Columns.Add(this.p9HWMLNRN5);
+            this.gridResult.PrimaryGrid.Columns.Add(this.CefWKBJ0Md);
             // 结果列表与判断矩阵
-            this.lDVYoCY5uJ.Dock = DockStyle.Fill;
-            this.lDVYoCY5uJ.View = View.Details;
-            this.lDVYoCY5uJ.FullRowSelect = true;
-            this.lDVYoCY5uJ.GridLines = true;
-            this.inrgYAHoU6.Dock = DockStyle.Top;
-            this.inrgYAHoU6.Height = 160;
-            this.inrgYAHoU6.View = View.Details;
-            this.inrgYAHoU6.GridLines = true;
-            this.gNNL56Z3Yk.Location = new Point(0, 200);
-            this.gNNL56Z3Yk.Size = new Size(600, 300);
-            this.gNNL56Z3Yk.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.IO3L7Zkj45.Dock = DockStyle.Fill;
+            this.listResult.Dock = DockStyle.Fill;
+            this.listResult.View = View.Details;
+            this.listResult.FullRowSelect = true;
+            this.listResult.GridLines = true;
+            this.listMatrix.Dock = DockStyle.Top;
+            this.listMatrix.Height = 160;
+            this.listMatrix.View = View.Details;
+            this.listMatrix.GridLines = true;
+            this.weightChart.Location = new Point(0, 200);
+            this.weightChart.Size = new Size(600, 300);
+            this.weightChart.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.graphCopy.Dock = DockStyle.Fill;
             this.panelList.Dock = DockStyle.Fill;
             this.panelList.TabItem = this.tabList;
-            this.panelList.Controls.Add(this.sa7A0YhA0i);
-            this.panelList.Controls.Add(this.lDVYoCY5uJ);
+            this.panelList.Controls.Add(this.gridResult);
+            this.panelList.Controls.Add(this.listResult);
             this.tabList.AttachedControl = this.panelList;
             this.panelMatrix.Dock = DockStyle.Fill;
             this.panelMatrix.TabItem = this.tabMatrix;
-            this.panelMatrix.Controls.Add(this.gNNL56Z3Yk);
-            this.panelMatrix.Controls.Add(this.inrgYAHoU6);
-            this.panelMatrix.Controls.Add(this.W44gee5PxT);
-            this.panelMatrix.Controls.Add(this.XchYzCna05);
-            this.panelMatrix.Controls.Add(this.PFogMJSsJs);
+            this.panelMatrix.Controls.Add(this.weightChart);
+            this.panelMatrix.Controls.Add(this.listMatrix);
+            this.panelMatrix.Controls.Add(this.labelMatrixTitle);
+            this.panelMatrix.Controls.Add(this.labelConclusion);
+            this.panelMatrix.Controls.Add(this.labelScale);
             this.tabMatrix.AttachedControl = this.panelMatrix;
-            this.qyJgdv3eyw.Dock = DockStyle.Fill;
-            this.qyJgdv3eyw.Controls.Add(this.panelList);
-            this.qyJgdv3eyw.Controls.Add(this.panelMatrix);
-            this.qyJgdv3eyw.Tabs.Add(this.tabList);
-            this.qyJgdv3eyw.Tabs.Add(this.tabMatrix);
+            this.tabControlResult.Dock = DockStyle.Fill;
+            this.tabControlResult.Controls.Add(this.panelList);
+            this.tabControlResult.Controls.Add(this.panelMatrix);
+            this.tabControlResult.Tabs.Add(this.tabList);
+            this.tabControlResult.Tabs.Add(this.tabMatrix);
             // 专家栏与判断矩阵选择
-            this.BXCWw192aG.Dock = DockStyle.Fill;
-            this.BXCWw192aG.LayoutOrientation = eOrientation.Vertical;
-            this.QP2Wa2VjQh.Dock = DockStyle.Left;
-            this.QP2Wa2VjQh.Width = 200;
-            this.QP2Wa2VjQh.Controls.Add(this.BXCWw192aG);
-            this.Fw2WPL8lj3.Dock = DockStyle.Left;
-            this.iUKLaj2qtU.Dock = DockStyle.Fill;
-            this.iUKLaj2qtU.LayoutOrientation = eOrientation.Vertical;
-            this.sk1LPQLQqU.Dock = DockStyle.Left;
-            this.sk1LPQLQqU.Width = 200;
-            this.sk1LPQLQqU.Controls.Add(this.iUKLaj2qtU);
-            this.v4Cgri3USR.Dock = DockStyle.Left;
-            this.RXlLhMU4GF.Dock = DockStyle.Top;
-            this.RXlLhMU4GF.Height = 28;
+            this.resultExpertItems.Dock = DockStyle.Fill;
+            this.resultExpertItems.LayoutOrientation = eOrientation.Vertical;
+            this.panelResultExperts.Dock = DockStyle.Left;
+            this.panelResultExperts.Width = 200;
+            this.panelResultExperts.Controls.Add(this.resultExpertItems);
+            this.splitterResultExperts.Dock = DockStyle.Left;
+            this.matrixExpertItems.Dock = DockStyle.Fill;
+            this.matrixExpertItems.LayoutOrientation = eOrientation.Vertical;
+            this.panelMatrixExperts.Dock = DockStyle.Left;
+            this.panelMatrixExperts.Width = 200;
+            this.panelMatrixExperts.Controls.Add(this.matrixExpertItems);
+            this.splitterMatrixExperts.Dock = DockStyle.Left;
+            this.matrixItems.Dock = DockStyle.Top;
+            this.matrixItems.Height = 28;
             this.panelResult.Dock = DockStyle.Fill;
             this.panelResult.TabItem = this.tabResult;
-            this.panelResult.Controls.Add(this.qyJgdv3eyw);
-            this.panelResult.Controls.Add(this.RXlLhMU4GF);
-            this.panelResult.Controls.Add(this.v4Cgri3USR);
-            this.panelResult.Controls.Add(this.sk1LPQLQqU);
-            this.panelResult.Controls.Add(this.Fw2WPL8lj3);
-            this.panelResult.Controls.Add(this.QP2Wa2VjQh);
+            this.panelResult.Controls.Add(this.tabControlResult);
+            this.panelResult.Controls.Add(this.matrixItems);
+            this.panelResult.Controls.Add(this.splitterMatrixExperts);
+            this.panelResult.Controls.Add(this.panelMatrixExperts);
+            this.panelResult.Controls.Add(this.splitterResultExperts);
+            this.panelResult.Controls.Add(this.panelResultExperts);
             this.tabResult.AttachedControl = this.panelResult;
             this.panelGraph.Dock = DockStyle.Fill;
             this.panelGraph.TabItem = this.tabGraph;
-            this.panelGraph.Controls.Add(this.IO3L7Zkj45);
+            this.panelGraph.Controls.Add(this.graphCopy);
             this.tabGraph.AttachedControl = this.panelGraph;
-            this.TOhLNnFXcc.Dock = DockStyle.Fill;
-            this.TOhLNnFXcc.Controls.Add(this.panelResult);
-            this.TOhLNnFXcc.Controls.Add(this.panelGraph);
-            this.TOhLNnFXcc.Tabs.Add(this.tabResult);
-            this.TOhLNnFXcc.Tabs.Add(this.tabGraph);
-            this.Controls.Add(this.TOhLNnFXcc);
-            this.Controls.Add(this.EenL6lQGwu);
+            this.tabControlMain.Dock = DockStyle.Fill;
+            this.tabControlMain.Controls.Add(this.panelResult);
+            this.tabControlMain.Controls.Add(this.panelGraph);
+            this.tabControlMain.Tabs.Add(this.tabResult);
+            this.tabControlMain.Tabs.Add(this.tabGraph);
+            this.Controls.Add(this.tabControlMain);
+            this.Controls.Add(this.barTools);
             this.Size = new Size(900, 600);
             this.ResumeLayout(false);
         }
@@ -308,7 +308,7 @@ namespace AhpCtrl
         private void OjxrW2G6Zr(string path) { this.SaveDocumentFile(path); }
         private void Ii2rF5GBXv(string path) { this.ExportToTxt(path); }
         private void m16rvUEgRd(string path) { this.SavePdfFile(path); }
-        private void BvSr2buEyM(string path) { GlobalMethod.ExportImageFromGc(this.IO3L7Zkj45, path, true, true, 100); }
+        private void BvSr2buEyM(string path) { GlobalMethod.ExportImageFromGc(this.graphCopy, path, true, true, 100); }
         private int GetCheckedIndex(ItemPanel panel)
         {
             for (int i = 0; i < panel.Items.Count; i++)

@@ -46,12 +46,12 @@ namespace AhpCtrl
 
             this.cultureName = Thread.CurrentThread.CurrentUICulture.Name;
             this.fLFrpr0kvB();
-            this.gRHAtPxqnO.SelectedIndex = this.decimalPlaces - 2;
+            this.comboDecimalPlaces.SelectedIndex = this.decimalPlaces - 2;
             this.numberFormat = this.KIdge9LweV(110328) + this.decimalPlaces.ToString();
-            this.yVyAp56Leh.Visible = false;
-            this.VIXWh0UsK1.Visible = false;
+            this.switchFraction.Visible = false;
+            this.switchSort.Visible = false;
             this.ahpCtrl = ahpCtrl;
-            this.IO3L7Zkj45.Abstract = this.ahpCtrl.GraphAbstract;
+            this.graphCopy.Abstract = this.ahpCtrl.GraphAbstract;
 
             try
             {
@@ -101,7 +101,7 @@ namespace AhpCtrl
                 return;
             }
 
-            this.QCVLcX2HwE.SelectedIndex = 0;
+            this.comboExportFormat.SelectedIndex = 0;
 
             if (!this.wY7r8EBjGv())
             {
@@ -111,17 +111,17 @@ namespace AhpCtrl
 
             this.pO0rAjfnPa();
 
-            this.vg3LxRold7.Visible = true;
+            this.labelCalcMethod.Visible = true;
             switch (this.weightCalcMethod)
             {
                 case 0:
-                    this.vg3LxRold7.Text = Properties.Resources.CalcMethod0Text;
+                    this.labelCalcMethod.Text = Properties.Resources.CalcMethod0Text;
                     break;
                 case 1:
-                    this.vg3LxRold7.Text = Properties.Resources.CalcMethod1Text;
+                    this.labelCalcMethod.Text = Properties.Resources.CalcMethod1Text;
                     break;
                 default:
-                    this.vg3LxRold7.Text = Properties.Resources.CalcMethod2Text;
+                    this.labelCalcMethod.Text = Properties.Resources.CalcMethod2Text;
                     break;
             }
 
@@ -130,17 +130,17 @@ namespace AhpCtrl
 
             if (this.groupDecision)
             {
-                this.QP2Wa2VjQh.Width = 200;
-                this.Fw2WPL8lj3.Visible = true;
-                this.sk1LPQLQqU.Width = 200;
-                this.v4Cgri3USR.Visible = true;
+                this.panelResultExperts.Width = 200;
+                this.splitterResultExperts.Visible = true;
+                this.panelMatrixExperts.Width = 200;
+                this.splitterMatrixExperts.Visible = true;
             }
             else
             {
-                this.QP2Wa2VjQh.Width = 0;
-                this.Fw2WPL8lj3.Visible = false;
-                this.sk1LPQLQqU.Width = 0;
-                this.v4Cgri3USR.Visible = false;
+                this.panelResultExperts.Width = 0;
+                this.splitterResultExperts.Visible = false;
+                this.panelMatrixExperts.Width = 0;
+                this.splitterMatrixExperts.Visible = false;
             }
 
             this.RFvreKunB3();
@@ -150,38 +150,38 @@ namespace AhpCtrl
                 this.FyWrsRZAfV();
                 this.kYjr94V6Mq();
 
-                if (this.BXCWw192aG.Items.Count > 0)
+                if (this.resultExpertItems.Items.Count > 0)
                 {
-                    ButtonItem firstItem = this.BXCWw192aG.Items[0] as ButtonItem;
+                    ButtonItem firstItem = this.resultExpertItems.Items[0] as ButtonItem;
                     this.resultExpert = firstItem.Tag as Expert;
                     firstItem.Checked = true;
                 }
 
-                if (this.iUKLaj2qtU.Items.Count > 0)
+                if (this.matrixExpertItems.Items.Count > 0)
                 {
-                    ButtonItem firstItem = this.iUKLaj2qtU.Items[0] as ButtonItem;
+                    ButtonItem firstItem = this.matrixExpertItems.Items[0] as ButtonItem;
                     this.matrixExpert = firstItem.Tag as Expert;
                     firstItem.Checked = true;
                 }
             }
 
-            if (this.RXlLhMU4GF.Items.Count > 0)
+            if (this.matrixItems.Items.Count > 0)
             {
-                ButtonItem resultItem = this.RXlLhMU4GF.Items[0] as ButtonItem;
+                ButtonItem resultItem = this.matrixItems.Items[0] as ButtonItem;
                 resultItem.Checked = true;
 
                 Expert expert = null;
-                if (this.iUKLaj2qtU.Items.Count > 0)
+                if (this.matrixExpertItems.Items.Count > 0)
                 {
-                    expert = (this.iUKLaj2qtU.Items[0] as ButtonItem).Tag as Expert;
+                    expert = (this.matrixExpertItems.Items[0] as ButtonItem).Tag as Expert;
                 }
 
-                this.selectedMatrixId = (long)(this.RXlLhMU4GF.Items[0] as ButtonItem).Tag;
-                this.SwCrdE0FRn(expert, (long)(this.RXlLhMU4GF.Items[0] as ButtonItem).Tag);
+                this.selectedMatrixId = (long)(this.matrixItems.Items[0] as ButtonItem).Tag;
+                this.SwCrdE0FRn(expert, (long)(this.matrixItems.Items[0] as ButtonItem).Tag);
             }
 
-            this.TOhLNnFXcc.SelectedTabIndex = 0;
-            this.qyJgdv3eyw.SelectedTabIndex = 0;
+            this.tabControlMain.SelectedTabIndex = 0;
+            this.tabControlResult.SelectedTabIndex = 0;
 
             if (this.directExport)
             {

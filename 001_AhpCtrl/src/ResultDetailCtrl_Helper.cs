@@ -65,7 +65,7 @@ namespace AhpCtrl {
             }
 
             Comparison<TextValuePair> sortCompare = this.CompareTextValuePair;
-            if (ETdl0dpngyXbxx1aLY2(this.VIXWh0UsK1)) {
+            if (ETdl0dpngyXbxx1aLY2(this.switchSort)) {
                 subTargetWeightiness.Sort(sortCompare);
             }
 
@@ -105,7 +105,7 @@ namespace AhpCtrl {
             }
 
             Comparison<TextValuePair> sortCompare = this.CompareTextValuePair;
-            if (ETdl0dpngyXbxx1aLY2(this.VIXWh0UsK1)) {
+            if (ETdl0dpngyXbxx1aLY2(this.switchSort)) {
                 subTargetWeightiness.Sort(sortCompare);
             }
 
