@@ -329,7 +329,7 @@ namespace AhpCtrl
         private string GetValueColumnText() { return "GetValueColumnText"; }
         #endregion
 
-        #region 混淆的调用包装(指向 .15 中的同名助手)
+        #region 混淆的调用包装(指向 ExportCallHelpers 中的同名助手)
         private static bool w1IcLIUU93J9iHTTrqG(object d, object t) { return DocumentAddTitle(d, t); }
         private static bool L7fG8MUQQ3t4FOcyG5J(object d, object t) { return DocumentAddAuthor(d, t); }
         private static bool soBcQDUitPGNP5aZ3cP(object d, object t) { return DocumentAddSubject(d, t); }
