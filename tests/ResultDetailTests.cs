@@ -208,7 +208,7 @@ namespace Tests
                     string txt = File.ReadAllText(export("ExportToTxt", ".txt"));
                     Assert.Contains("plan A", txt);
                     Assert.Contains("quality\t1/3\t1\t", txt);
-                    Assert.True(new FileInfo(export("BvSr2buEyM", ".png")).Length > 0);
+                    Assert.True(new FileInfo(export("SaveGraphImage", ".png")).Length > 0);
                 }
             }
             finally

@@ -149,7 +149,7 @@ namespace AhpCtrl
 			ButtonItem buttonItem = new ButtonItem();
 			buttonItem.Name = "";
 			buttonItem.Text = name;
-			buttonItem.Click += hfDrLTT9F3;
+			buttonItem.Click += MatrixExpertItem_Click;
 			buttonItem.AutoCheckOnClick = true;
 			buttonItem.ButtonStyle = eButtonStyle.ImageAndText;
 			buttonItem.OptionGroup = "";
@@ -188,7 +188,7 @@ namespace AhpCtrl
 				buttonItem = new ButtonItem();
 				buttonItem.Name = "" + expert.ID;
 				buttonItem.Text = name;
-				buttonItem.Click += hfDrLTT9F3;
+				buttonItem.Click += MatrixExpertItem_Click;
 				buttonItem.AutoCheckOnClick = true;
 				buttonItem.ButtonStyle = eButtonStyle.ImageAndText;
 				buttonItem.OptionGroup = "";
@@ -246,7 +246,7 @@ namespace AhpCtrl
 				}
 			}
 			selectedMatrixId = (long)sender.Tag;
-			SwCrdE0FRn(expert, (long)sender.Tag);
+			ShowMatrix(expert, (long)sender.Tag);
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace AhpCtrl
         /// <param name="imagePath"></param>
         /// <param name="options"></param>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void FGMrSUprOC(iTextSharp.text.Document document, string imagePath, int options)
+        private void WriteDocument(iTextSharp.text.Document document, string imagePath, int options)
         {
             try
             {
@@ -24,75 +24,75 @@ namespace AhpCtrl
                 var titleFont = new iTextSharp.text.Font(baseFont, 24, iTextSharp.text.Font.NORMAL);
                 var textFont = new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.NORMAL);
                 var boldFont = new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.BOLD);
-                w1IcLIUU93J9iHTTrqG(document, docTitle);
-                L7fG8MUQQ3t4FOcyG5J(document, docAuthor);
-                soBcQDUitPGNP5aZ3cP(document, docSubject);
+                AddDocumentTitle(document, docTitle);
+                AddDocumentAuthor(document, docAuthor);
+                AddDocumentSubject(document, docSubject);
 
                 var dateBuilder = new System.Text.StringBuilder();
 
-                int year = DPJ3a8UrxqpIZKCbtKh(XKJ0TEUmweqNQ37WsRE(DateTime.Now.ToString("yyMMdd"), 0, 2)),
-                    month = DPJ3a8UrxqpIZKCbtKh(XKJ0TEUmweqNQ37WsRE(DateTime.Now.ToString("yyMMdd"), 2, 2)),
-                    day = DPJ3a8UrxqpIZKCbtKh(XKJ0TEUmweqNQ37WsRE(DateTime.Now.ToString("yyMMdd"), 4, 2));
-                oQ97EOUZTMAFiaBEIGU(dateBuilder, "文件生成日期：");
-                oQ97EOUZTMAFiaBEIGU(dateBuilder, year.ToString());
-                oQ97EOUZTMAFiaBEIGU(dateBuilder, "年");
-                oQ97EOUZTMAFiaBEIGU(dateBuilder, month.ToString());
-                oQ97EOUZTMAFiaBEIGU(dateBuilder, "月");
-                oQ97EOUZTMAFiaBEIGU(dateBuilder, day.ToString());
-                UagBMcUCi7DgqDKPfVI(document, string.Concat(dateBuilder.ToString(), "日"));
+                int year = ParseInt(SubstringOf(DateTime.Now.ToString("yyMMdd"), 0, 2)),
+                    month = ParseInt(SubstringOf(DateTime.Now.ToString("yyMMdd"), 2, 2)),
+                    day = ParseInt(SubstringOf(DateTime.Now.ToString("yyMMdd"), 4, 2));
+                AppendText(dateBuilder, "文件生成日期：");
+                AppendText(dateBuilder, year.ToString());
+                AppendText(dateBuilder, "年");
+                AppendText(dateBuilder, month.ToString());
+                AppendText(dateBuilder, "月");
+                AppendText(dateBuilder, day.ToString());
+                AddDocumentCreator(document, string.Concat(dateBuilder.ToString(), "日"));
 
                 if (printHeader)
                 {
                     var header = new iTextSharp.text.HeaderFooter(new iTextSharp.text.Phrase(headerText, textFont), false);
-                    BpJBFVUzcvI3JHGJLTI(header, 2);
+                    SetBorder(header, 2);
                     switch (headerAlignment)
                     {
                         case 0:
-                            j6sY0lQOw1vOrpjyMIm(header, 0);
+                            SetHeaderFooterAlignment(header, 0);
                             break;
                         case 1:
-                            j6sY0lQOw1vOrpjyMIm(header, 1);
+                            SetHeaderFooterAlignment(header, 1);
                             break;
                         case 2:
-                            j6sY0lQOw1vOrpjyMIm(header, 2);
+                            SetHeaderFooterAlignment(header, 2);
                             break;
                         default:
-                            j6sY0lQOw1vOrpjyMIm(header, 1);
+                            SetHeaderFooterAlignment(header, 1);
                             break;
                     }
-                    NOwGSTQJ7jJABV3QHjy(document, header);
+                    SetHeader(document, header);
                 }
 
                 if (printFooter)
                 {
                     var footer = new iTextSharp.text.HeaderFooter(new iTextSharp.text.Phrase(""), new iTextSharp.text.Phrase(""));
-                    BpJBFVUzcvI3JHGJLTI(footer, 1);
+                    SetBorder(footer, 1);
                     switch (footerAlignment)
                     {
                         case 0:
-                            j6sY0lQOw1vOrpjyMIm(footer, 0);
+                            SetHeaderFooterAlignment(footer, 0);
                             break;
                         case 1:
-                            j6sY0lQOw1vOrpjyMIm(footer, 1);
+                            SetHeaderFooterAlignment(footer, 1);
                             break;
                         case 2:
-                            j6sY0lQOw1vOrpjyMIm(footer, 2);
+                            SetHeaderFooterAlignment(footer, 2);
                             break;
                         default:
-                            j6sY0lQOw1vOrpjyMIm(footer, 1);
+                            SetHeaderFooterAlignment(footer, 1);
                             break;
                     }
-                    E2IRNMQ31VlOOiPZZXA(document, footer);
+                    SetFooter(document, footer);
                 }
 
-                udd5UCQyE8d9vWXo1fQ(document);
+                OpenDocument(document);
 
                 var title = new iTextSharp.text.Paragraph(docTitle, titleFont);
-                O1yKOAQt7pTe5B1Ep3X(title, 1);
-                xIoQ6hQbLS0YrePh63s(document, title);
+                SetParagraphAlignment(title, 1);
+                AddToDocument(document, title);
                 var blank = new iTextSharp.text.Paragraph("", titleFont);
-                O1yKOAQt7pTe5B1Ep3X(blank, 1);
-                xIoQ6hQbLS0YrePh63s(document, blank);
+                SetParagraphAlignment(blank, 1);
+                AddToDocument(document, blank);
 
                 if (imagePath != null)
                 {
@@ -105,47 +105,47 @@ namespace AhpCtrl
                      *  iTextSharp.text.Image.ScaledHeight > (页面高度 - 页面外边距 - 文件生成日期高度)
                      * 
                      */
-                    var image = (iTextSharp.text.Image)qZH3aTQXoUPXx9vCmKW(imagePath);
-                    EmlVdJQPA1Wktus3VTN(image, 1);
+                    var image = (iTextSharp.text.Image)GetImage(imagePath);
+                    SetImageAlignment(image, 1);
                     if (options != 2)
                     {
-                        if (GrQVyTQ07TdCorLiDNc(image) > iTE4xxQnZX1BOUTBEHA(document) - gW0SHIQ1VRaNdPwdUjX(document) &&
-                            SHE7jEQjWlqbPMYqn7a(image) > j8DjwIQx9l8tiK4dp4E(document) - vBO1ZWQ2pQt24L0VV6Z(document) - 96)
+                        if (GetWidth(image) > GetRight(document) - GetLeft(document) &&
+                            GetHeight(image) > GetTop(document) - GetBottom(document) - 96)
                         {
                             /**
                              * 横向纵向都大于的情况
                              * 将横向或者纵向作为参考
                              */
-                            float widthRatio = GrQVyTQ07TdCorLiDNc(image) / (iTE4xxQnZX1BOUTBEHA(document) - gW0SHIQ1VRaNdPwdUjX(document)),
-                                heightRatio = SHE7jEQjWlqbPMYqn7a(image) / (j8DjwIQx9l8tiK4dp4E(document) - vBO1ZWQ2pQt24L0VV6Z(document) - 96);
+                            float widthRatio = GetWidth(image) / (GetRight(document) - GetLeft(document)),
+                                heightRatio = GetHeight(image) / (GetTop(document) - GetBottom(document) - 96);
                             if (widthRatio > heightRatio /* 比例大的作为依据 */)
                             {
-                                fOJKSxQWn18RpvkHnOw(image, iTE4xxQnZX1BOUTBEHA(document) - gW0SHIQ1VRaNdPwdUjX(document), SHE7jEQjWlqbPMYqn7a(image) *
-                                    ((iTE4xxQnZX1BOUTBEHA(document) - gW0SHIQ1VRaNdPwdUjX(document)) / GrQVyTQ07TdCorLiDNc(image)));
+                                ScaleImageToFit(image, GetRight(document) - GetLeft(document), GetHeight(image) *
+                                    ((GetRight(document) - GetLeft(document)) / GetWidth(image)));
                             }
                             else
                             {
-                                fOJKSxQWn18RpvkHnOw(image, GrQVyTQ07TdCorLiDNc(image) * ((j8DjwIQx9l8tiK4dp4E(document) - vBO1ZWQ2pQt24L0VV6Z(document) - 96) / SHE7jEQjWlqbPMYqn7a(image)),
-                                    j8DjwIQx9l8tiK4dp4E(document) - vBO1ZWQ2pQt24L0VV6Z(document) - 96);
+                                ScaleImageToFit(image, GetWidth(image) * ((GetTop(document) - GetBottom(document) - 96) / GetHeight(image)),
+                                    GetTop(document) - GetBottom(document) - 96);
                             }
                         }
-                        else if (GrQVyTQ07TdCorLiDNc(image) > iTE4xxQnZX1BOUTBEHA(document) - gW0SHIQ1VRaNdPwdUjX(document))
+                        else if (GetWidth(image) > GetRight(document) - GetLeft(document))
                         {
                             /**
                              * 仅横向超过的时候
                              * 对横向做等比例调整
                              */
-                            fOJKSxQWn18RpvkHnOw(image, iTE4xxQnZX1BOUTBEHA(document) - gW0SHIQ1VRaNdPwdUjX(document), SHE7jEQjWlqbPMYqn7a(image) *
-                                ((iTE4xxQnZX1BOUTBEHA(document) - gW0SHIQ1VRaNdPwdUjX(document)) / GrQVyTQ07TdCorLiDNc(image)));
+                            ScaleImageToFit(image, GetRight(document) - GetLeft(document), GetHeight(image) *
+                                ((GetRight(document) - GetLeft(document)) / GetWidth(image)));
                         }
-                        else if (SHE7jEQjWlqbPMYqn7a(image) > j8DjwIQx9l8tiK4dp4E(document) - vBO1ZWQ2pQt24L0VV6Z(document) - 96)
+                        else if (GetHeight(image) > GetTop(document) - GetBottom(document) - 96)
                         {
                             /**
                              * 仅纵向超过的时候
                              * 对纵向做等比例调整
                              */
-                            fOJKSxQWn18RpvkHnOw(image, GrQVyTQ07TdCorLiDNc(image) * ((j8DjwIQx9l8tiK4dp4E(document) - vBO1ZWQ2pQt24L0VV6Z(document) - 96) / SHE7jEQjWlqbPMYqn7a(image)),
-                                j8DjwIQx9l8tiK4dp4E(document) - vBO1ZWQ2pQt24L0VV6Z(document) - 96);
+                            ScaleImageToFit(image, GetWidth(image) * ((GetTop(document) - GetBottom(document) - 96) / GetHeight(image)),
+                                GetTop(document) - GetBottom(document) - 96);
                         }
                         else
                         {
@@ -153,27 +153,27 @@ namespace AhpCtrl
                              * 横向纵向都不超过的情况
                              * 原尺寸
                              */
-                            fOJKSxQWn18RpvkHnOw(image, GrQVyTQ07TdCorLiDNc(image), SHE7jEQjWlqbPMYqn7a(image));
+                            ScaleImageToFit(image, GetWidth(image), GetHeight(image));
                         }
                     }
-                    xIoQ6hQbLS0YrePh63s(document, image);
+                    AddToDocument(document, image);
                 }
 
-                xIoQ6hQbLS0YrePh63s(document, blank);
+                AddToDocument(document, blank);
                 var text = new System.Text.StringBuilder();
-                oQ97EOUZTMAFiaBEIGU(text, IN5EeRQlLGeyD2RkSto(labelConclusion));
-                oQ97EOUZTMAFiaBEIGU(text, IN5EeRQlLGeyD2RkSto(labelScale));
+                AppendText(text, GetControlText(labelConclusion));
+                AppendText(text, GetControlText(labelScale));
                 var caption = new iTextSharp.text.Paragraph(text.ToString(), boldFont);
-                O1yKOAQt7pTe5B1Ep3X(caption, 0);
-                xIoQ6hQbLS0YrePh63s(document, caption);
-                TgbfETUvWI9tKqQx4Yd(text, 0 /* 清空缓冲区 */, xP5ahmU41cvcbXvZAUg(text));
-                if (egdNUBQGlSONaffbMBr(labelWeightTitle))
+                SetParagraphAlignment(caption, 0);
+                AddToDocument(document, caption);
+                RemoveText(text, 0 /* 清空缓冲区 */, GetLength(text));
+                if (IsItemVisible(labelWeightTitle))
                 {
-                    oQ97EOUZTMAFiaBEIGU(text, WM5ZXNHIkjl2SCUaxbF(labelWeightTitle));
+                    AppendText(text, GetItemText(labelWeightTitle));
                 }
                 var schemeCaption = new iTextSharp.text.Paragraph(text.ToString(), boldFont);
-                O1yKOAQt7pTe5B1Ep3X(schemeCaption, 0);
-                xIoQ6hQbLS0YrePh63s(document, schemeCaption);
+                SetParagraphAlignment(schemeCaption, 0);
+                AddToDocument(document, schemeCaption);
 
                 var rowIndex = 0;
                 var itemIndex = 0;
@@ -185,101 +185,101 @@ namespace AhpCtrl
                 iTextSharp.text.Cell cell = null;
 
                 /** 将lista内容填入 */
-                for (rowIndex = 0; rowIndex < UnOVi5QetmvwPKsJwAS(iV5HDjKKcw6CilPQdQ0(listResult)); rowIndex++)
+                for (rowIndex = 0; rowIndex < GetGroupCount(GetGroups(listResult)); rowIndex++)
                 {
-                    if ((ListRowDataType)zsOWrQQgGhAQl2ZNnbJ(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)) == ListRowDataType.BottomItem && !qfsoBYHNVRVwXYD9qqD(checkExportBottom))
+                    if ((ListRowDataType)GetGroupTag(GetGroup(GetGroups(listResult), rowIndex)) == ListRowDataType.BottomItem && !IsChecked(checkExportBottom))
                     {
                     }
-                    else if ((ListRowDataType)zsOWrQQgGhAQl2ZNnbJ(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)) == ListRowDataType.MiddleItem && !qfsoBYHNVRVwXYD9qqD(checkExportMiddle))
+                    else if ((ListRowDataType)GetGroupTag(GetGroup(GetGroups(listResult), rowIndex)) == ListRowDataType.MiddleItem && !IsChecked(checkExportMiddle))
                     {
                     }
-                    else if ((int)(ListRowDataType)zsOWrQQgGhAQl2ZNnbJ(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)) == 0 && !qfsoBYHNVRVwXYD9qqD(checkExportTop))
+                    else if ((int)(ListRowDataType)GetGroupTag(GetGroup(GetGroups(listResult), rowIndex)) == 0 && !IsChecked(checkExportTop))
                     {
                     }
                     else
                     {
                         /** 初始化表格 设置表格的格式 颜色 字体 */
-                        table = new iTextSharp.text.Table(VYFU0nQZVbeB64xHoBn(Q95gS9pdQadDogPtHPf(Q7J07UQ7PpBbIBe9DaH(DMnFQ5QfKiCQGjZy1MI(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)), 0))));
+                        table = new iTextSharp.text.Table(GetSubItemCount(GetSubItems(GetItem(GetGroupItems(GetGroup(GetGroups(listResult), rowIndex)), 0))));
                         if (fitTablesToPage)
                         {
-                            oKQ9HBQhiVSkSWcl7TP(table, true);
-                            hC1fCHQaHpFtQrIGMwq(table, true);
+                            SetConvert2pdfptable(table, true);
+                            SetCellsFitPage(table, true);
                         }
                         else
                         {
-                            oKQ9HBQhiVSkSWcl7TP(table, false);
-                            hC1fCHQaHpFtQrIGMwq(table, false);
+                            SetConvert2pdfptable(table, false);
+                            SetCellsFitPage(table, false);
                         }
-                        gxfrxDQYoWhPCHLybx9(table, true);
-                        NsWiXYQEvEJ9B8r7Mcm(table, 2f); // 内边距
-                        xB8r3NQIfSScYqoP53R(table, 0f); // Spacing
-                        vrOlM6QLHCDZT21Aavn(table, 100f); // 百分比宽度
+                        SetTableFitsPage(table, true);
+                        SetPadding(table, 2f); // 内边距
+                        SetSpacing(table, 0f); // Spacing
+                        SetWidth(table, 100f); // 百分比宽度
                         switch (options)
                         {
                             case 2:
-                                W0K20IQs9WOeYZBwHWR(table, 1);
-                                xIoQ6hQbLS0YrePh63s(document, blank);
+                                SetDefaultAlignment(table, 1);
+                                AddToDocument(document, blank);
                                 break;
                             case 0:
-                                W0K20IQs9WOeYZBwHWR(table, 0);
-                                xIoQ6hQbLS0YrePh63s(document, blank);
+                                SetDefaultAlignment(table, 0);
+                                AddToDocument(document, blank);
                                 break;
                             case 1:
-                                W0K20IQs9WOeYZBwHWR(table, 0);
+                                SetDefaultAlignment(table, 0);
                                 break;
                         }
 
-                        TgbfETUvWI9tKqQx4Yd(text, 0 /* 清空缓冲区 */, xP5ahmU41cvcbXvZAUg(text));
-                        oQ97EOUZTMAFiaBEIGU(text, ta3V45QR1GcOB2HGW8Z(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)));
+                        RemoveText(text, 0 /* 清空缓冲区 */, GetLength(text));
+                        AppendText(text, GetGroupHeader(GetGroup(GetGroups(listResult), rowIndex)));
                         cell = new iTextSharp.text.Cell(new iTextSharp.text.Phrase(text.ToString(), boldFont));
-                        XyfuyIQT8H5g7eUh1jW(cell, 0);
-                        qRqJgRQSEpA1waoH6Z7(cell, VYFU0nQZVbeB64xHoBn(Q95gS9pdQadDogPtHPf(Q7J07UQ7PpBbIBe9DaH(DMnFQ5QfKiCQGjZy1MI(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)), 0)))); // 跨列
-                        BpJBFVUzcvI3JHGJLTI(cell, 0);
-                        skZVNEQ8VPXDc13gpt9(table, cell);
+                        SetHorizontalAlignment(cell, 0);
+                        AddCellText(cell, GetSubItemCount(GetSubItems(GetItem(GetGroupItems(GetGroup(GetGroups(listResult), rowIndex)), 0)))); // 跨列
+                        SetBorder(cell, 0);
+                        AddTableCell(table, cell);
 
-                        O0vUlqQ9Aj4MhIyV27Q(table, 1);
-                        OCN8a5QcTEjFx8rPF5X(table, 1f);
-                        HXDtSZQuS9pHJrwK274(table, 1);
-                        kei0naQoCUTNZCgfKv3(table, 1);
+                        SetDefaultHorizontalAlignment(table, 1);
+                        SetBorderWidth(table, 1f);
+                        SetDefaultRowspan(table, 1);
+                        SetDefaultColspan(table, 1);
 
-                        for (itemIndex = 0; itemIndex < vFSgw3QAgI7rYBNFwLf(DMnFQ5QfKiCQGjZy1MI(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex))); itemIndex++)
+                        for (itemIndex = 0; itemIndex < GetItemCount(GetGroupItems(GetGroup(GetGroups(listResult), rowIndex))); itemIndex++)
                         {
-                            item = (System.Windows.Forms.ListViewItem)Q7J07UQ7PpBbIBe9DaH(DMnFQ5QfKiCQGjZy1MI(wcZRPfQqPxmmsAsNvte(iV5HDjKKcw6CilPQdQ0(listResult), rowIndex)), itemIndex);
+                            item = (System.Windows.Forms.ListViewItem)GetItem(GetGroupItems(GetGroup(GetGroups(listResult), rowIndex)), itemIndex);
 
-                            for (subIndex = 0; subIndex < VYFU0nQZVbeB64xHoBn(Q95gS9pdQadDogPtHPf(item)); subIndex++)
+                            for (subIndex = 0; subIndex < GetSubItemCount(GetSubItems(item)); subIndex++)
                             {
-                                TgbfETUvWI9tKqQx4Yd(text, 0 /* 清空缓冲区 */, xP5ahmU41cvcbXvZAUg(text));
-                                oQ97EOUZTMAFiaBEIGU(text, YlY4iwQBguqJBOOArOi(Hge9vPQ51IcPfMtsFPS(Q95gS9pdQadDogPtHPf(item), subIndex)));
+                                RemoveText(text, 0 /* 清空缓冲区 */, GetLength(text));
+                                AppendText(text, GetSubItemText(GetSubItem(GetSubItems(item), subIndex)));
                                 cell = new iTextSharp.text.Cell(new iTextSharp.text.Phrase(text.ToString(), textFont));
                                 if (itemIndex == 0 || subIndex == 0)
                                 {
-                                    noYaTrQd1ScUi2AarLR(cell, new iTextSharp.text.BaseColor(exportHeaderBackColor));
+                                    SetBackgroundColor(cell, new iTextSharp.text.BaseColor(exportHeaderBackColor));
                                 }
-                                skZVNEQ8VPXDc13gpt9(table, cell);
+                                AddTableCell(table, cell);
                             }
                         }
-                        xIoQ6hQbLS0YrePh63s(document, table);
+                        AddToDocument(document, table);
                     }
                 }
             }
             catch (iTextSharp.text.DocumentException ex)
             {
-                tFf7V3QVlVxgrWIXiq3(document);
-                throw new Exception(string.Concat("导出时出现异常 ", XRx2pBURlvUfwHSSOED(ex)));
+                CloseDocument(document);
+                throw new Exception(string.Concat("导出时出现异常 ", GetMessage(ex)));
             }
             catch (System.IO.IOException ex)
             {
-                tFf7V3QVlVxgrWIXiq3(document);
-                throw new Exception(string.Concat("导出时出现 IO 异常 ", XRx2pBURlvUfwHSSOED(ex)));
+                CloseDocument(document);
+                throw new Exception(string.Concat("导出时出现 IO 异常 ", GetMessage(ex)));
             }
-            tFf7V3QVlVxgrWIXiq3(document);
+            CloseDocument(document);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool PGorVN9OKH(string path)
+        private bool SaveModelImage(string path)
         {
             Netron.GraphLib.UI.GraphControl graph = null;
-            if (qfsoBYHNVRVwXYD9qqD(checkExportChart))
+            if (IsChecked(checkExportChart))
             {
                 graph = graphCopy;
             }
@@ -288,7 +288,7 @@ namespace AhpCtrl
                 graph = mainGraph;
             }
 
-            if (!qfsoBYHNVRVwXYD9qqD(checkExportModel))
+            if (!IsChecked(checkExportModel))
             {
                 return false;
             }
@@ -301,8 +301,8 @@ namespace AhpCtrl
             try
             {
                 var isFirstIndex = KJZY55iGVh == 0;
-                YCxqdPQNt3CrwKYqMFK(graph);
-                sHLCFKQkaBq5IvwPDSn(graph, path, true, isFirstIndex, 100);
+                DeselectGraph(graph);
+                SaveGraph(graph, path, true, isFirstIndex, 100);
             }
             catch
             {

@@ -36,7 +36,7 @@ namespace AhpCtrl
                 }
             }
             matrixExpert = e.Tag as Expert;
-            SwCrdE0FRn(e.Tag as Expert, layIdx);
+            ShowMatrix(e.Tag as Expert, layIdx);
         }
 
         /// <summary>
@@ -222,23 +222,23 @@ namespace AhpCtrl
                 switch (exportType)
                 {
                     case 1: //Excel
-                        uENrCDXfHe(this.saveFileDialog.FileName);
+                        SaveExcelFile(this.saveFileDialog.FileName);
                         break;
 
                     case 2: //Word
-                        OjxrW2G6Zr(this.saveFileDialog.FileName);
+                        SaveWordFile(this.saveFileDialog.FileName);
                         break;
 
                     case 3:
-                        Ii2rF5GBXv(this.saveFileDialog.FileName);
+                        SaveTextFile(this.saveFileDialog.FileName);
                         break;
 
                     case 4:
-                        BvSr2buEyM(this.saveFileDialog.FileName);
+                        SaveGraphImage(this.saveFileDialog.FileName);
                         break;
 
                     default: //PDF
-                        m16rvUEgRd(this.saveFileDialog.FileName);
+                        SavePdf(this.saveFileDialog.FileName);
                         break;
                 }
                 this.Cursor = Cursors.Default;

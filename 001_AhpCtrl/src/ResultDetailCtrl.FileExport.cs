@@ -44,7 +44,7 @@ namespace AhpCtrl
             {
                 Directory.CreateDirectory(path);
             }
-            if (!PGorVN9OKH(imagePath))
+            if (!SaveModelImage(imagePath))
             {
                 imagePath = null;
             }
@@ -52,7 +52,7 @@ namespace AhpCtrl
             using (FileStream htmlStream = new FileStream(htmlFilePath, FileMode.Create))   // the package's HtmlWriter leaves its stream open
             {
                 iTextSharp.text.html.HtmlWriter.GetInstance(doc, htmlStream);
-                FGMrSUprOC(doc, imagePath, 2);
+                WriteDocument(doc, imagePath, 2);
             }
             if (imagePath == null)
             {
@@ -121,7 +121,7 @@ namespace AhpCtrl
         private void SaveDocumentFile(string htmlFilePath)
         {
             string path = PublicPath.GetTempPath() + @"\" + DateTime.Now.Ticks.ToString();
-            if (!PGorVN9OKH(path))
+            if (!SaveModelImage(path))
             {
                 path = null;
             }
@@ -129,7 +129,7 @@ namespace AhpCtrl
             using (FileStream stream = new FileStream(htmlFilePath, FileMode.Create))
             {
                 iTextSharp.text.rtf.RtfWriter2.GetInstance(doc, stream);
-                FGMrSUprOC(doc, path, 1);
+                WriteDocument(doc, path, 1);
             }
             if (path == null)
             {
@@ -152,13 +152,13 @@ namespace AhpCtrl
         private void SavePdfFile(string htmlFilePath)
         {
             string path = PublicPath.GetTempPath() + @"\" + DateTime.Now.Ticks.ToString();
-            if (!PGorVN9OKH(path))
+            if (!SaveModelImage(path))
             {
                 path = null;
             }
             iTextSharp.text.Document doc = new iTextSharp.text.Document(GetPageRectangle(), marginLeft, marginRight, marginTop, marginBottom);
             PdfWriter.GetInstance(doc, new FileStream(htmlFilePath, FileMode.Create));
-            FGMrSUprOC(doc, path, 0);
+            WriteDocument(doc, path, 0);
             if (path == null)
             {
                 return;

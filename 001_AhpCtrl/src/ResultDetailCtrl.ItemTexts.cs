@@ -107,12 +107,12 @@ namespace AhpCtrl
             }
             if (selectedMatrixId > 0)
             {
-                SwCrdE0FRn(matrixExpert, selectedMatrixId);
+                ShowMatrix(matrixExpert, selectedMatrixId);
             }
             this.listResult.Items.Clear();
             this.listResult.Groups.Clear();
-            LQtrKLjKc1();
-            eEFrXJKndv();
+            ShowWeightsOnGraph();
+            FillResultGrid();
         }
 
         private void tabControl_SelectedTabChanged(object sender, DevComponents.DotNetBar.TabStripTabChangedEventArgs e)
@@ -147,20 +147,20 @@ namespace AhpCtrl
             }
             if (selectedMatrixId > 0)
             {
-                SwCrdE0FRn(matrixExpert, selectedMatrixId);
+                ShowMatrix(matrixExpert, selectedMatrixId);
             }
             this.listResult.Items.Clear();
             this.listResult.Groups.Clear();
-            LQtrKLjKc1();
-            eEFrXJKndv();
+            ShowWeightsOnGraph();
+            FillResultGrid();
         }
 
         private void refreshItem_Click(object sender, EventArgs e)
         {
             this.listResult.Items.Clear();
             this.listResult.Groups.Clear();
-            LQtrKLjKc1();
-            eEFrXJKndv();
+            ShowWeightsOnGraph();
+            FillResultGrid();
         }
     }
 }

@@ -125,7 +125,7 @@ namespace AhpCtrl
         private ItemPanel matrixItems;                   // 判断矩阵
         private SaveFileDialog saveFileDialog;
 
-        private void dWNrbqyMkr()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.barTools = new DevComponents.DotNetBar.Bar();
@@ -285,30 +285,30 @@ namespace AhpCtrl
         // 隐藏字符串(按编号)：本部分的查找，找不到表时返回 ""
         private string KIdge9LweV(int id) { return (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(id); }
         private static string cTmTUEKfrsjAPRFAmKd(int id) { return (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(id); }
-        private void fLFrpr0kvB() { this.InitItemTexts(); }
-        private int QF9rrYNtQn() { return this.GetSystemVersionFlag(); }
-        private void pO0rAjfnPa() { this.LoadMatrixDetail(); }
-        private void LQtrKLjKc1() { this.RefreshWeightDisplay(); }
-        private void eEFrXJKndv() { this.ShowResult(); }
-        private void RFvreKunB3() { this.BuildMatrixButtons(); }
-        private void FyWrsRZAfV() { this.match(); }
-        private void kYjr94V6Mq() { this.BuildExpertButtons(); }
-        private void SwCrdE0FRn(Expert expert, long matrixId) { this.FormatJudgeMatrix(expert, matrixId); }
+        private void SetItemTexts() { this.InitItemTexts(); }
+        private int GetOsVersionFlag() { return this.GetSystemVersionFlag(); }
+        private void FillDetailList() { this.LoadMatrixDetail(); }
+        private void ShowWeightsOnGraph() { this.RefreshWeightDisplay(); }
+        private void FillResultGrid() { this.ShowResult(); }
+        private void FillMatrixItems() { this.BuildMatrixButtons(); }
+        private void FillResultExpertItems() { this.match(); }
+        private void FillMatrixExpertItems() { this.BuildExpertButtons(); }
+        private void ShowMatrix(Expert expert, long matrixId) { this.FormatJudgeMatrix(expert, matrixId); }
         private void switchMatrixClassCtrl(Expert expert, long matrixId) { this.FormatJudgeMatrix(expert, matrixId); }
-        private void nvkrgIG1tF(ButtonItem item) { this.SelectMatrix(item); }
-        private bool HferTQmBRe(string name) { return this.ContainsName(name); }
+        private void ShowSelectedMatrix(ButtonItem item) { this.SelectMatrix(item); }
+        private bool IsExpertUsed(string name) { return this.ContainsName(name); }
         private bool IsExpertIncluded(string name) { return this.ContainsName(name); }
-        private void hfDrLTT9F3(object sender, EventArgs e) { this.IBLrxuyncc(sender as ButtonItem); }
-        private void IBLrxuyncc(ButtonItem item)
+        private void MatrixExpertItem_Click(object sender, EventArgs e) { this.ShowMatrixOfExpert(sender as ButtonItem); }
+        private void ShowMatrixOfExpert(ButtonItem item)
         {
             this.matrixExpert = item.Tag as Expert;
-            this.SwCrdE0FRn(this.matrixExpert, this.selectedMatrixId);
+            this.ShowMatrix(this.matrixExpert, this.selectedMatrixId);
         }
-        private void uENrCDXfHe(string path) { this.ExportToExcel(path); }
-        private void OjxrW2G6Zr(string path) { this.SaveDocumentFile(path); }
-        private void Ii2rF5GBXv(string path) { this.ExportToTxt(path); }
-        private void m16rvUEgRd(string path) { this.SavePdfFile(path); }
-        private void BvSr2buEyM(string path) { GlobalMethod.ExportImageFromGc(this.graphCopy, path, true, true, 100); }
+        private void SaveExcelFile(string path) { this.ExportToExcel(path); }
+        private void SaveWordFile(string path) { this.SaveDocumentFile(path); }
+        private void SaveTextFile(string path) { this.ExportToTxt(path); }
+        private void SavePdf(string path) { this.SavePdfFile(path); }
+        private void SaveGraphImage(string path) { GlobalMethod.ExportImageFromGc(this.graphCopy, path, true, true, 100); }
         private int GetCheckedIndex(ItemPanel panel)
         {
             for (int i = 0; i < panel.Items.Count; i++)
@@ -330,101 +330,101 @@ namespace AhpCtrl
         #endregion
 
         #region 混淆的调用包装(指向 ExportCallHelpers 中的同名助手)
-        private static bool w1IcLIUU93J9iHTTrqG(object d, object t) { return DocumentAddTitle(d, t); }
-        private static bool L7fG8MUQQ3t4FOcyG5J(object d, object t) { return DocumentAddAuthor(d, t); }
-        private static bool soBcQDUitPGNP5aZ3cP(object d, object t) { return DocumentAddSubject(d, t); }
-        private static string XKJ0TEUmweqNQ37WsRE(object s, int start, int length) { return (string)StringSubstring(s, start, length); }
-        private static int DPJ3a8UrxqpIZKCbtKh(object s) { return StringToInt32(s); }
-        private static StringBuilder oQ97EOUZTMAFiaBEIGU(StringBuilder sb, object v) { return sb.Append(v); }
-        private static bool UagBMcUCi7DgqDKPfVI(object d, object t) { return DocumentAddCreator(d, t); }
-        private static void BpJBFVUzcvI3JHGJLTI(object r, int b) { RectangleSetBorder(r, b); }
-        private static void j6sY0lQOw1vOrpjyMIm(object h, int a) { HeaderFooterSetAlignment(h, a); }
-        private static void NOwGSTQJ7jJABV3QHjy(object d, object h) { DocumentSetHeader(d, h); }
-        private static void E2IRNMQ31VlOOiPZZXA(object d, object f) { DocumentSetFooter(d, f); }
-        private static void tFf7V3QVlVxgrWIXiq3(object d) { DocumentClose(d); }
-        private static void O1yKOAQt7pTe5B1Ep3X(object p, int a) { ParagraphSetAlignment(p, a); }
-        private static bool xIoQ6hQbLS0YrePh63s(object d, object e) { return DocumentAdd(d, e); }
-        private static object qZH3aTQXoUPXx9vCmKW(object f) { return ImageGetInstance(f); }
-        private static void EmlVdJQPA1Wktus3VTN(object i, int a) { ImageSetAlignment(i, a); }
-        private static float GrQVyTQ07TdCorLiDNc(object r) { return RectangleGetWidth(r); }
-        private static float iTE4xxQnZX1BOUTBEHA(object d) { return DocumentGetRight(d); }
-        private static float gW0SHIQ1VRaNdPwdUjX(object d) { return DocumentGetLeft(d); }
-        private static float SHE7jEQjWlqbPMYqn7a(object r) { return RectangleGetHeight(r); }
-        private static float j8DjwIQx9l8tiK4dp4E(object d) { return DocumentGetTop(d); }
-        private static float vBO1ZWQ2pQt24L0VV6Z(object d) { return DocumentGetBottom(d); }
-        private static void fOJKSxQWn18RpvkHnOw(object i, float w, float h) { ImageScaleToFit(i, w, h); }
-        private static string IN5EeRQlLGeyD2RkSto(object c) { return (string)ControlGetText(c); }
-        private static string WM5ZXNHIkjl2SCUaxbF(BaseItem item) { return item.Text; }
-        private static bool egdNUBQGlSONaffbMBr(object item) { return BaseItemGetVisible(item); }
-        private static bool ETdl0dpngyXbxx1aLY2(SwitchButtonItem item) { return item.Value; }
-        private static bool qfsoBYHNVRVwXYD9qqD(CheckBoxItem item) { return item.Checked; }
-        private static object iV5HDjKKcw6CilPQdQ0(ListView lv) { return lv.Groups; }
-        private static int UnOVi5QetmvwPKsJwAS(object groups) { return ListViewGroupsGetCount(groups); }
-        private static object wcZRPfQqPxmmsAsNvte(object groups, int index) { return ListViewGroupsGetItem(groups, index); }
-        private static object zsOWrQQgGhAQl2ZNnbJ(object group) { return ListViewGroupGetTag(group); }
-        private static object DMnFQ5QfKiCQGjZy1MI(object group) { return ListViewGroupGetItems(group); }
-        private static int vFSgw3QAgI7rYBNFwLf(object items) { return ListViewItemsGetCount(items); }
-        private static object Q7J07UQ7PpBbIBe9DaH(object items, int index) { return ListViewItemsGetItem(items, index); }
-        private static object Hge9vPQ51IcPfMtsFPS(object subItems, int index) { return SubItemsGetItem(subItems, index); }
-        private static object Q95gS9pdQadDogPtHPf(object item) { return ((ListViewItem)item).SubItems; }
-        private static int VYFU0nQZVbeB64xHoBn(object subItems) { return SubItemsGetCount(subItems); }
-        private static string YlY4iwQBguqJBOOArOi(object subItem) { return (string)SubItemGetText(subItem); }
-        private static string ta3V45QR1GcOB2HGW8Z(object group) { return (string)ListViewGroupGetHeader(group); }
-        private static void gxfrxDQYoWhPCHLybx9(object t, bool v) { TableSetTableFitsPage(t, v); }
-        private static void hC1fCHQaHpFtQrIGMwq(object t, bool v) { TableSetCellsFitPage(t, v); }
-        private static void oKQ9HBQhiVSkSWcl7TP(object t, bool v) { TableSetConvert2pdfptable(t, v); }
-        private static void NsWiXYQEvEJ9B8r7Mcm(object t, float v) { TableSetPadding(t, v); }
-        private static void xB8r3NQIfSScYqoP53R(object t, float v) { TableSetSpacing(t, v); }
-        private static void vrOlM6QLHCDZT21Aavn(object t, float v) { RectangleSetWidth(t, v); }
-        private static void OCN8a5QcTEjFx8rPF5X(object t, float v) { RectangleSetBorderWidth(t, v); }
-        private static void XyfuyIQT8H5g7eUh1jW(object c, int a) { CellSetHorizontalAlignment(c, a); }
-        private static void qRqJgRQSEpA1waoH6Z7(object c, object e) { ((iTextSharp.text.Cell)c).AddElement(new iTextSharp.text.Chunk(e.ToString())); }
-        private static void kei0naQoCUTNZCgfKv3(object t, int v) { TableSetDefaultColspan(t, v); }
-        private static void O0vUlqQ9Aj4MhIyV27Q(object t, int v) { TableSetDefaultHorizontalAlignment(t, v); }
-        private static void W0K20IQs9WOeYZBwHWR(object t, int v) { TableSetDefaultHorizontalAlignment(t, v); }
-        private static void HXDtSZQuS9pHJrwK274(object t, int v) { TableSetDefaultRowspan(t, v); }
-        private static void skZVNEQ8VPXDc13gpt9(object t, object c) { TableAddCell(t, c); }
-        private static void noYaTrQd1ScUi2AarLR(object r, object color) { RectangleSetBackgroundColor(r, color); }
-        private static void udd5UCQyE8d9vWXo1fQ(object d) { DocumentOpen(d); }
-        private static void YCxqdPQNt3CrwKYqMFK(object g) { GraphControlDeselect(g); }
-        private static void sHLCFKQkaBq5IvwPDSn(object g, object f, bool a, bool b, int v) { GraphControlSaveImage(g, f, a, b, v); }
-        private static string XRx2pBURlvUfwHSSOED(Exception ex) { return ex.Message; }
-        private static int xP5ahmU41cvcbXvZAUg(StringBuilder sb) { return sb.Length; }
-        private static StringBuilder TgbfETUvWI9tKqQx4Yd(StringBuilder sb, int start, int length) { return sb.Remove(start, length); }
-        private static double XAI7lcHlTMFPN8eeFav(double v) { return Math.Abs(v); }
-        private static double gmUXyupjwOqrqCpN67C(TextValuePair p) { return p.Value; }
-        private static double oFrurkp2mOWgvpEeX2F(TextValueCiRi p) { return p.Value; }
-        private static int qOyKpipxoVDRP4feDcF(List<TextValuePair> list) { return list.Count; }
-        private static void KIxerDHiMLp1F7DDtgh(ArrayList list, object v) { list.Add(v); }
-        private static void zrwIfZHCXkshhGqAQTr(ArrayList list) { list.Clear(); }
-        private static string mlsxJ4Hf9mGCLUwXMBq(string[] parts) { return string.Concat(parts); }
-        private static string CTQDyZKLupNl0ibmXXe(object a, object b) { return string.Concat(a, b); }
-        private static string GS9kQHH6Vc6Z6HEd4wR(object a, object b, object c) { return string.Concat(a, b, c); }
+        private static bool AddDocumentTitle(object d, object t) { return DocumentAddTitle(d, t); }
+        private static bool AddDocumentAuthor(object d, object t) { return DocumentAddAuthor(d, t); }
+        private static bool AddDocumentSubject(object d, object t) { return DocumentAddSubject(d, t); }
+        private static string SubstringOf(object s, int start, int length) { return (string)StringSubstring(s, start, length); }
+        private static int ParseInt(object s) { return StringToInt32(s); }
+        private static StringBuilder AppendText(StringBuilder sb, object v) { return sb.Append(v); }
+        private static bool AddDocumentCreator(object d, object t) { return DocumentAddCreator(d, t); }
+        private static void SetBorder(object r, int b) { RectangleSetBorder(r, b); }
+        private static void SetHeaderFooterAlignment(object h, int a) { HeaderFooterSetAlignment(h, a); }
+        private static void SetHeader(object d, object h) { DocumentSetHeader(d, h); }
+        private static void SetFooter(object d, object f) { DocumentSetFooter(d, f); }
+        private static void CloseDocument(object d) { DocumentClose(d); }
+        private static void SetParagraphAlignment(object p, int a) { ParagraphSetAlignment(p, a); }
+        private static bool AddToDocument(object d, object e) { return DocumentAdd(d, e); }
+        private static object GetImage(object f) { return ImageGetInstance(f); }
+        private static void SetImageAlignment(object i, int a) { ImageSetAlignment(i, a); }
+        private static float GetWidth(object r) { return RectangleGetWidth(r); }
+        private static float GetRight(object d) { return DocumentGetRight(d); }
+        private static float GetLeft(object d) { return DocumentGetLeft(d); }
+        private static float GetHeight(object r) { return RectangleGetHeight(r); }
+        private static float GetTop(object d) { return DocumentGetTop(d); }
+        private static float GetBottom(object d) { return DocumentGetBottom(d); }
+        private static void ScaleImageToFit(object i, float w, float h) { ImageScaleToFit(i, w, h); }
+        private static string GetControlText(object c) { return (string)ControlGetText(c); }
+        private static string GetItemText(BaseItem item) { return item.Text; }
+        private static bool IsItemVisible(object item) { return BaseItemGetVisible(item); }
+        private static bool GetSwitchValue(SwitchButtonItem item) { return item.Value; }
+        private static bool IsChecked(CheckBoxItem item) { return item.Checked; }
+        private static object GetGroups(ListView lv) { return lv.Groups; }
+        private static int GetGroupCount(object groups) { return ListViewGroupsGetCount(groups); }
+        private static object GetGroup(object groups, int index) { return ListViewGroupsGetItem(groups, index); }
+        private static object GetGroupTag(object group) { return ListViewGroupGetTag(group); }
+        private static object GetGroupItems(object group) { return ListViewGroupGetItems(group); }
+        private static int GetItemCount(object items) { return ListViewItemsGetCount(items); }
+        private static object GetItem(object items, int index) { return ListViewItemsGetItem(items, index); }
+        private static object GetSubItem(object subItems, int index) { return SubItemsGetItem(subItems, index); }
+        private static object GetSubItems(object item) { return ((ListViewItem)item).SubItems; }
+        private static int GetSubItemCount(object subItems) { return SubItemsGetCount(subItems); }
+        private static string GetSubItemText(object subItem) { return (string)SubItemGetText(subItem); }
+        private static string GetGroupHeader(object group) { return (string)ListViewGroupGetHeader(group); }
+        private static void SetTableFitsPage(object t, bool v) { TableSetTableFitsPage(t, v); }
+        private static void SetCellsFitPage(object t, bool v) { TableSetCellsFitPage(t, v); }
+        private static void SetConvert2pdfptable(object t, bool v) { TableSetConvert2pdfptable(t, v); }
+        private static void SetPadding(object t, float v) { TableSetPadding(t, v); }
+        private static void SetSpacing(object t, float v) { TableSetSpacing(t, v); }
+        private static void SetWidth(object t, float v) { RectangleSetWidth(t, v); }
+        private static void SetBorderWidth(object t, float v) { RectangleSetBorderWidth(t, v); }
+        private static void SetHorizontalAlignment(object c, int a) { CellSetHorizontalAlignment(c, a); }
+        private static void AddCellText(object c, object e) { ((iTextSharp.text.Cell)c).AddElement(new iTextSharp.text.Chunk(e.ToString())); }
+        private static void SetDefaultColspan(object t, int v) { TableSetDefaultColspan(t, v); }
+        private static void SetDefaultHorizontalAlignment(object t, int v) { TableSetDefaultHorizontalAlignment(t, v); }
+        private static void SetDefaultAlignment(object t, int v) { TableSetDefaultHorizontalAlignment(t, v); }
+        private static void SetDefaultRowspan(object t, int v) { TableSetDefaultRowspan(t, v); }
+        private static void AddTableCell(object t, object c) { TableAddCell(t, c); }
+        private static void SetBackgroundColor(object r, object color) { RectangleSetBackgroundColor(r, color); }
+        private static void OpenDocument(object d) { DocumentOpen(d); }
+        private static void DeselectGraph(object g) { GraphControlDeselect(g); }
+        private static void SaveGraph(object g, object f, bool a, bool b, int v) { GraphControlSaveImage(g, f, a, b, v); }
+        private static string GetMessage(Exception ex) { return ex.Message; }
+        private static int GetLength(StringBuilder sb) { return sb.Length; }
+        private static StringBuilder RemoveText(StringBuilder sb, int start, int length) { return sb.Remove(start, length); }
+        private static double AbsoluteValue(double v) { return Math.Abs(v); }
+        private static double GetPairValue(TextValuePair p) { return p.Value; }
+        private static double GetCiRiValue(TextValueCiRi p) { return p.Value; }
+        private static int GetPairCount(List<TextValuePair> list) { return list.Count; }
+        private static void AddToList(ArrayList list, object v) { list.Add(v); }
+        private static void ClearList(ArrayList list) { list.Clear(); }
+        private static string ConcatParts(string[] parts) { return string.Concat(parts); }
+        private static string ConcatTwo(object a, object b) { return string.Concat(a, b); }
+        private static string ConcatThree(object a, object b, object c) { return string.Concat(a, b, c); }
         private static string PtS69BpyoLaHJvHgsiw() { return ""; }
         private static string rNseeRptllM5S08fXJu() { return ""; }
         private static string FKOX03HUNIMScdBTL7o() { return ""; }
         private static string Lyl1vjHpGvSpo18FljR() { return ""; }
         private static string NCdLe8HQOURmdY7IUDj() { return ""; }
         private static string Q2A36bHvP4F3RwslJgU() { return ""; }
-        private static string Scv6uhp1UF1S8DJ0QPd(TextValuePair p) { return p.Text; }
+        private static string GetPairText(TextValuePair p) { return p.Text; }
 
-        private static ArrayList QJJaVupbjnhmF9HCXO2(JudgeMatrixs jms) { return jms.FinalResults; }
-        private static int k8vHf2HWsSA1qdlqagC(ArrayList list) { return list.Count; }
-        private static object OfNd8lHJI0Wy1pIswoJ(ArrayList list, int index) { return list[index]; }
-        private static long EwC01WpX5pr7QBbZbMT(OblaNex.ResultItem item) { return item.ShapeID; }
-        private object jouSYhpPe9sTdNmKEH6(OblaNex.ResultItem item) { return this.ahpCtrl.GetElementName(item.ShapeID); }
-        private static double gYSS31p0rHCJpqtQK0t(OblaNex.ResultItem item) { return item.Value; }
-        private static object WooZ2CKpJ5tXDKM0FxM(JudgeMatrixs jms, int index) { return jms[index]; }
-        private static double LAEPNTHFG7Yg1AI24x8(JudgeMatrix m) { return m.WeightinessToGoal; }
-        private static double b7DvGLHnQMv3VNk1v62(JudgeMatrix m) { return m.CR; }
-        private static long TjltBrHbdhpkNk5OXs8(JudgeMatrix m) { return m.UpperShapeID; }
-        private object YOtVvvHH3x2yt0ewCTR(Doc doc, long id) { return this.ahpCtrl.GetElementName(id); }
-        private static object MA9xJYKI0BcZiKYcj7I(object name) { return name; }
-        private static long G9NGI8HmSYJNx6vqR3C(JudgeMatrix m, int index) { return m.GetLowerShapeIDByIndex(index); }
-        private static int D4h3CYHrq2jer49vpvB(JudgeMatrix m) { return m.DimenseOfMatrix; }
-        private static double ysbSuIHzePhI8Dumxxk(JudgeMatrix m, int row, int col) { return m.GetMatrixValueByIndex(row, col); }
-        private static double GFJZu2pOi1sbvPoPHTj(JudgeMatrix m, int index) { return m.Weights[index]; }
-        private ListViewGroup SbsrQOHxwY(string name, string header, ListRowDataType type) { return this.CheckAndInsertGroup(name, header, type); }
+        private static ArrayList GetFinalResults(JudgeMatrixs jms) { return jms.FinalResults; }
+        private static int GetListCount(ArrayList list) { return list.Count; }
+        private static object GetListItem(ArrayList list, int index) { return list[index]; }
+        private static long GetResultShapeId(OblaNex.ResultItem item) { return item.ShapeID; }
+        private object GetResultName(OblaNex.ResultItem item) { return this.ahpCtrl.GetElementName(item.ShapeID); }
+        private static double GetResultValue(OblaNex.ResultItem item) { return item.Value; }
+        private static object GetMatrixAt(JudgeMatrixs jms, int index) { return jms[index]; }
+        private static double GetWeightToGoal(JudgeMatrix m) { return m.WeightinessToGoal; }
+        private static double GetCR(JudgeMatrix m) { return m.CR; }
+        private static long GetUpperShapeId(JudgeMatrix m) { return m.UpperShapeID; }
+        private object GetShapeName(Doc doc, long id) { return this.ahpCtrl.GetElementName(id); }
+        private static object AsName(object name) { return name; }
+        private static long GetLowerShapeId(JudgeMatrix m, int index) { return m.GetLowerShapeIDByIndex(index); }
+        private static int GetDimension(JudgeMatrix m) { return m.DimenseOfMatrix; }
+        private static double GetMatrixValue(JudgeMatrix m, int row, int col) { return m.GetMatrixValueByIndex(row, col); }
+        private static double GetWeightAt(JudgeMatrix m, int index) { return m.Weights[index]; }
+        private ListViewGroup AddListGroup(string name, string header, ListRowDataType type) { return this.CheckAndInsertGroup(name, header, type); }
         private ListViewGroup InsertListrow(string name, string header, ListRowDataType type) { return this.CheckAndInsertGroup(name, header, type); }
         private ListViewGroup addRowData(string name, string header, ListRowDataType type) { return this.CheckAndInsertGroup(name, header, type); }
         private void AddLayerItems(int layer, ArrayList rows, ListViewGroup group) { this.InsertListRows(layer, rows, group); }
@@ -434,7 +434,7 @@ namespace AhpCtrl
         private void AddExpertRow(int expertIndex, int number) { this.showMatrix_ResulteList(expertIndex, number); }
         private void AddExpertHeader() { this.showMatrix_ResulteList(); }
         /// <summary>群决策时各专家的判断矩阵计算结果(Expert.MatrixCalculate，由宿主 AhpCtrl.CalWeighingForSubTree 算出)；模型有判断矩阵时为 true</summary>
-        private bool wY7r8EBjGv()
+        private bool HasMatrixResults()
         {
             if (this.resultMatrixs.Count <= 0)
             {

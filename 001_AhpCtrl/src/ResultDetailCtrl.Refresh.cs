@@ -34,13 +34,13 @@ namespace AhpCtrl
             }
 
             comboExportFormat.SelectedIndex = 0;
-            if (!wY7r8EBjGv())
+            if (!HasMatrixResults())
             {
                 MessageBox.Show(this, "", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
-            pO0rAjfnPa();
+            FillDetailList();
             labelCalcMethod.Visible = true;
             switch (weightCalcMethod)
             {
@@ -55,8 +55,8 @@ namespace AhpCtrl
                     break;
             }
 
-            LQtrKLjKc1();
-            eEFrXJKndv();
+            ShowWeightsOnGraph();
+            FillResultGrid();
             if (groupDecision)
             {
                 panelMatrixExperts.Width = 200;
@@ -68,11 +68,11 @@ namespace AhpCtrl
                 splitterMatrixExperts.Expanded = false;
             }
 
-            RFvreKunB3();
+            FillMatrixItems();
             if (groupDecision)
             {
-                FyWrsRZAfV();
-                kYjr94V6Mq();
+                FillResultExpertItems();
+                FillMatrixExpertItems();
                 if (resultExpertItems.Items.Count > 0)
                 {
                     resultExpert = (resultExpertItems.Items[0] as ButtonItem).Tag as Document.Expert;
@@ -94,7 +94,7 @@ namespace AhpCtrl
                     expert = (matrixExpertItems.Items[0] as ButtonItem).Tag as Document.Expert;
                 }
                 selectedMatrixId = (long)(matrixItems.Items[0] as ButtonItem).Tag;
-                SwCrdE0FRn(expert, (long)(matrixItems.Items[0] as ButtonItem).Tag);
+                ShowMatrix(expert, (long)(matrixItems.Items[0] as ButtonItem).Tag);
             }
 
             tabControlResult.SelectedTabIndex = 0;
@@ -108,13 +108,13 @@ namespace AhpCtrl
             {
                 ButtonItem left = matrixExpertItems.Items[nLeftIndex] as ButtonItem;
                 left.Checked = true;
-                IBLrxuyncc(left);
+                ShowMatrixOfExpert(left);
             }
             if (nRightIndex < matrixItems.Items.Count)
             {
                 ButtonItem right = matrixItems.Items[nRightIndex] as ButtonItem;
                 right.Checked = true;
-                nvkrgIG1tF(right);
+                ShowSelectedMatrix(right);
             }
         }
     }

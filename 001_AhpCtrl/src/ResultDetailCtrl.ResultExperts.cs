@@ -21,7 +21,7 @@ namespace AhpCtrl {
 
         private void btnOpchange_Click(object sender, EventArgs l) {
             resultExpert = (sender as ButtonItem).Tag as Expert;
-            eEFrXJKndv();
+            FillResultGrid();
         }
 
         private void match() {
@@ -59,7 +59,7 @@ namespace AhpCtrl {
 
             for (int j = 0; j < ahpDoc.Experts.Count; j++) {
                 var exp = ((Expert)ahpDoc.Experts[j]);
-                if (!HferTQmBRe(exp.ID))
+                if (!IsExpertUsed(exp.ID))
                     continue;
 
                 double v = 0d;

@@ -42,10 +42,10 @@ namespace AhpCtrl
             this._language = Thread.CurrentThread.CurrentUICulture.Name;
             this.selectedMatrixId = -1L;
 
-            this.dWNrbqyMkr();
+            this.InitializeComponent();
 
             this.cultureName = Thread.CurrentThread.CurrentUICulture.Name;
-            this.fLFrpr0kvB();
+            this.SetItemTexts();
             this.comboDecimalPlaces.SelectedIndex = this.decimalPlaces - 2;
             this.numberFormat = this.KIdge9LweV(110328) + this.decimalPlaces.ToString();
             this.switchFraction.Visible = false;
@@ -55,7 +55,7 @@ namespace AhpCtrl
 
             try
             {
-                this.systemVersionFlag = this.QF9rrYNtQn();
+                this.systemVersionFlag = this.GetOsVersionFlag();
             }
             catch (Exception)
             {
@@ -103,13 +103,13 @@ namespace AhpCtrl
 
             this.comboExportFormat.SelectedIndex = 0;
 
-            if (!this.wY7r8EBjGv())
+            if (!this.HasMatrixResults())
             {
                 MessageBox.Show(this, this.KIdge9LweV(110334), this.KIdge9LweV(1524), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 
-            this.pO0rAjfnPa();
+            this.FillDetailList();
 
             this.labelCalcMethod.Visible = true;
             switch (this.weightCalcMethod)
@@ -125,8 +125,8 @@ namespace AhpCtrl
                     break;
             }
 
-            this.LQtrKLjKc1();
-            this.eEFrXJKndv();
+            this.ShowWeightsOnGraph();
+            this.FillResultGrid();
 
             if (this.groupDecision)
             {
@@ -143,12 +143,12 @@ namespace AhpCtrl
                 this.splitterMatrixExperts.Visible = false;
             }
 
-            this.RFvreKunB3();
+            this.FillMatrixItems();
 
             if (this.groupDecision)
             {
-                this.FyWrsRZAfV();
-                this.kYjr94V6Mq();
+                this.FillResultExpertItems();
+                this.FillMatrixExpertItems();
 
                 if (this.resultExpertItems.Items.Count > 0)
                 {
@@ -177,7 +177,7 @@ namespace AhpCtrl
                 }
 
                 this.selectedMatrixId = (long)(this.matrixItems.Items[0] as ButtonItem).Tag;
-                this.SwCrdE0FRn(expert, (long)(this.matrixItems.Items[0] as ButtonItem).Tag);
+                this.ShowMatrix(expert, (long)(this.matrixItems.Items[0] as ButtonItem).Tag);
             }
 
             this.tabControlMain.SelectedTabIndex = 0;
