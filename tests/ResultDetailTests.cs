@@ -59,25 +59,25 @@ namespace Tests
             using (global::AhpCtrl.AhpCtrl host = OpenModel())
             using (FormResultDetail form = OpenResultView(host))
             {
-                string[] rows = Rows(Field<ListView>(form, "dLZiIZEYs7"));
+                string[] rows = Rows(Field<ListView>(form, "listResult"));
                 Assert.Contains("plan A|0.5417", rows);                 // 13/24
                 Assert.Contains("plan B|0.4583", rows);                 // 11/24
                 Assert.Contains("cost|0.625", rows);                    // middle layer (format: hidden string)
                 Assert.Contains("quality|0.375", rows);
                 Assert.Contains("cost|1.0000|3.0000|0.7500", rows);     // expert A's goal matrix with its weights
                 Assert.Contains("cost|1.0000|1.0000|0.5000", rows);     // expert B's
-                ListViewGroup[] groups = Field<ListView>(form, "dLZiIZEYs7").Groups.Cast<ListViewGroup>().ToArray();
+                ListViewGroup[] groups = Field<ListView>(form, "listResult").Groups.Cast<ListViewGroup>().ToArray();
                 Assert.Contains(groups, g => g.Header.Contains("expert A") && g.Header.Contains("StrCR0.0000"));
 
                 // the experts and the matrices to choose; the first expert's goal matrix is shown with its chart
-                DevComponents.DotNetBar.ItemPanel experts = Field<DevComponents.DotNetBar.ItemPanel>(form, "AtTSSXe1cA");
+                DevComponents.DotNetBar.ItemPanel experts = Field<DevComponents.DotNetBar.ItemPanel>(form, "expertItems");
                 Assert.Equal(2, experts.Items.Count);
-                string[] matrix = Rows(Field<ListView>(form, "h6ZSP0MZWZ"));
+                string[] matrix = Rows(Field<ListView>(form, "listMatrix"));
                 Assert.Equal("goal|cost|quality|", matrix[0]);
                 Assert.Equal("cost|1|3|0.75", matrix[1]);          // (format: hidden string)
-                Assert.Equal(2, Field<ZedGraph.ZedGraphControl>(form, "i6jSR5WS15").GraphPane.CurveList.Count);
+                Assert.Equal(2, Field<ZedGraph.ZedGraphControl>(form, "zedGraphControl").GraphPane.CurveList.Count);
                 // the diagram copy
-                Assert.Equal(5, Field<GraphControl>(form, "lZrSX7X4VL").Shapes.Count);
+                Assert.Equal(5, Field<GraphControl>(form, "graphCopy").Shapes.Count);
             }
         }
 

@@ -19,153 +19,153 @@ namespace AhpCtrl
     {
         #region 字段
 
-        private Color HZjvEeIHQ2;          // 首行背景色
-        private Color CBNvtGAfw7;          // 其余行背景色
-        private Color EEgihgJgHN;          // 导出表格首行背景色
-        private int kcxvmeK4Ic;            // PSO 精度
-        private double bPxvXiH346;         // 特征根法误差精度
-        private AggregateType s0ivllqfmM;  // 群决策集结方式
-        private bool Vu4vyBtLly;           // 专家权重相同
+        private Color firstRowBackColor;          // 首行背景色
+        private Color otherRowBackColor;          // 其余行背景色
+        private Color exportHeaderBackColor;          // 导出表格首行背景色
+        private int psoPreciseLevel;            // PSO 精度
+        private double eigenPrecision;         // 特征根法误差精度
+        private AggregateType aggregateType;  // 群决策集结方式
+        private bool averageExpertWeight;           // 专家权重相同
         private int X0Ivb6oPUG;
-        private float zemv0wxVaR;          // 页边距
-        private float uynvkgBrXr;
-        private float Kk5vqJkmqa;
-        private float vWYvzH4SBW;
-        private string kK7iM6at4F;         // 标度方式
-        private string XtRi4viWCD;         // 纸张
-        private bool SyAiKo5QtJ;           // 横向
-        private string E4oiwgZn6D;         // 导出标题
-        private string aEYiPn2Y9F;         // 备注
-        private bool GQiiaUPc3T;
-        private int rbpiNCR5Jm;            // 页脚对齐
-        private int rtniUXUD1g;            // 标题对齐
-        private string ijAiZl5TxJ;         // 表格标题
-        private string iuSifHdO8Z;         // 标题
-        private bool eMginrf4vA;           // 显示标题
-        private bool GnoiDU8YaG;           // 显示页脚
-        private int AigiBbe8SZ;            // 导出类型(-1: 按下拉框)
+        private float marginTop;          // 页边距
+        private float marginBottom;
+        private float marginLeft;
+        private float marginRight;
+        private string goalText;         // 目标名称
+        private string paperSize;         // 纸张
+        private bool landscape;           // 横向
+        private string docAuthor;         // 作者
+        private string docSubject;         // 备注
+        private bool fitTablesToPage;
+        private int footerAlignment;            // 页脚对齐
+        private int headerAlignment;            // 页眉对齐
+        private string docTitle;         // 标题
+        private string headerText;         // 页眉
+        private bool printHeader;           // 显示页眉
+        private bool printFooter;           // 显示页脚
+        private int presetExportType;            // 导出类型(-1: 按下拉框)
         private string _language;
-        private AhpCtrl frYi3XfFjL;
-        private bool tgDvRAxSs3;           // 使用 PSO
-        private int vtcvjKrfDo;            // 权重计算方法
-        private GraphControl Qr8vFKZSgu;   // 主窗口的模型图
-        private Doc LC5v2nGwQ7;
-        private JudgeMatrixs CFUvoxdmpX;
-        private bool QNjvsHr97s;           // 群决策
-        private ArrayList p9FvuB33gU;      // 参与计算的专家
-        private bool n1ti5Elav9;           // 直接导出
-        private ImageList dSlvpL1qHn;
-        private ListViewGroup I23i78CC5j;
+        private AhpCtrl ahpCtrl;
+        private bool usePso;           // 使用 PSO
+        private int weightCalcMethod;            // 权重计算方法
+        private GraphControl mainGraph;   // 主窗口的模型图
+        private Doc ahpDoc;
+        private JudgeMatrixs resultMatrixs;
+        private bool groupDecision;           // 群决策
+        private ArrayList expertIds;      // 参与计算的专家
+        private bool directExport;           // 直接导出
+        private ImageList rowHeightImages;
+        private ListViewGroup matrixGroup;
 
         #endregion 字段
 
         #region 控件
 
-        private System.ComponentModel.IContainer c7miOs0K85;
+        private System.ComponentModel.IContainer components;
         private DevComponents.DotNetBar.Bar barTools;
-        private ComboBoxItem nfpSqprwq6;       // 导出格式
-        private ButtonItem nrpS0Ow1nf;         // 导出
-        private CheckBoxItem SVfSz4KpGW;       // 导出模型图
-        private CheckBoxItem CHmVhtc1rk;       // 导出图表
-        private CheckBoxItem nNhF723sgM;       // 导出目标层
-        private CheckBoxItem RwYFOqkxBJ;       // 导出中间层
-        private CheckBoxItem GobFI9ivNF;       // 导出方案层
-        private CheckBoxItem xJiSb8DRBi;       // 显示网格
+        private ComboBoxItem comboBoxItemCA;       // 导出格式
+        private ButtonItem mi_结果报告;         // 导出
+        private CheckBoxItem checkBoxItemR;       // 导出模型图
+        private CheckBoxItem checkBoxItemChart;       // 导出图表
+        private CheckBoxItem checkBoxItemTop;       // 导出目标层
+        private CheckBoxItem checkBoxItemMiddle;       // 导出中间层
+        private CheckBoxItem checkBoxItemBottom;       // 导出方案层
+        private CheckBoxItem showGridButton;       // 显示网格
         private ButtonItem btnZoomIn;
         private ButtonItem btnZoomOut;
         private ButtonItem btnZoom100;
         private ButtonItem btnAllShow;
-        private System.Windows.Forms.Label G6tiAd8bOA;
-        private System.Windows.Forms.Label KBliWeXXtu;              // 标度方式
-        private System.Windows.Forms.Label v7SSk0tHdv;              // 群决策说明
-        private System.Windows.Forms.Label f7QSKd5N7n;              // 矩阵标题
-        private DevComponents.DotNetBar.TabControl VV3S2TxGbT;
+        private System.Windows.Forms.Label labelConclusion;
+        private System.Windows.Forms.Label labelScale;              // 标度方式
+        private System.Windows.Forms.Label labelGroupDecision;              // 群决策说明
+        private System.Windows.Forms.Label labelMatrixTitle;              // 矩阵标题
+        private DevComponents.DotNetBar.TabControl tabControlMain;
         private TabItem tabResult;
         private TabItem tabGraph;
         private TabControlPanel panelResult;
         private TabControlPanel panelGraph;
-        private DevComponents.DotNetBar.TabControl F8kilXRFKY;
+        private DevComponents.DotNetBar.TabControl tabControlResult;
         private TabItem tabList;
         private TabItem tabMatrix;
         private TabControlPanel panelList;
         private TabControlPanel panelMatrix;
-        private ListView dLZiIZEYs7;           // 结果列表
-        private ListView h6ZSP0MZWZ;           // 判断矩阵
-        private ZedGraphControl i6jSR5WS15;    // 权重图表
-        private GraphControl lZrSX7X4VL;       // 模型图副本
-        private Panel e7GSikQg2g;              // 专家栏
-        private Splitter Vc1Swr3x5C;
-        private ItemPanel AtTSSXe1cA;          // 专家
-        private ItemPanel gZ1SVSLYXm;          // 判断矩阵
-        private SaveFileDialog K8KiJKCP2J;
+        private ListView listResult;           // 结果列表
+        private ListView listMatrix;           // 判断矩阵
+        private ZedGraphControl zedGraphControl;    // 权重图表
+        private GraphControl graphCopy;       // 模型图副本
+        private Panel panelExperts;              // 专家栏
+        private Splitter splitterExperts;
+        private ItemPanel expertItems;          // 专家
+        private ItemPanel matrixItems;          // 判断矩阵
+        private SaveFileDialog saveFileDialog;
 
         private void rwGvVlXrjF()
         {
-            this.c7miOs0K85 = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             this.barTools = new DevComponents.DotNetBar.Bar();
-            this.nfpSqprwq6 = new ComboBoxItem();
-            this.nrpS0Ow1nf = new ButtonItem();
-            this.SVfSz4KpGW = new CheckBoxItem();
-            this.CHmVhtc1rk = new CheckBoxItem();
-            this.nNhF723sgM = new CheckBoxItem();
-            this.RwYFOqkxBJ = new CheckBoxItem();
-            this.GobFI9ivNF = new CheckBoxItem();
-            this.xJiSb8DRBi = new CheckBoxItem();
+            this.comboBoxItemCA = new ComboBoxItem();
+            this.mi_结果报告 = new ButtonItem();
+            this.checkBoxItemR = new CheckBoxItem();
+            this.checkBoxItemChart = new CheckBoxItem();
+            this.checkBoxItemTop = new CheckBoxItem();
+            this.checkBoxItemMiddle = new CheckBoxItem();
+            this.checkBoxItemBottom = new CheckBoxItem();
+            this.showGridButton = new CheckBoxItem();
             this.btnZoomIn = new ButtonItem();
             this.btnZoomOut = new ButtonItem();
             this.btnZoom100 = new ButtonItem();
             this.btnAllShow = new ButtonItem();
-            this.G6tiAd8bOA = new System.Windows.Forms.Label();
-            this.KBliWeXXtu = new System.Windows.Forms.Label();
-            this.v7SSk0tHdv = new System.Windows.Forms.Label();
-            this.f7QSKd5N7n = new System.Windows.Forms.Label();
-            this.VV3S2TxGbT = new DevComponents.DotNetBar.TabControl();
+            this.labelConclusion = new System.Windows.Forms.Label();
+            this.labelScale = new System.Windows.Forms.Label();
+            this.labelGroupDecision = new System.Windows.Forms.Label();
+            this.labelMatrixTitle = new System.Windows.Forms.Label();
+            this.tabControlMain = new DevComponents.DotNetBar.TabControl();
             this.panelResult = new TabControlPanel();
             this.panelGraph = new TabControlPanel();
             this.tabResult = new TabItem();
             this.tabGraph = new TabItem();
-            this.F8kilXRFKY = new DevComponents.DotNetBar.TabControl();
+            this.tabControlResult = new DevComponents.DotNetBar.TabControl();
             this.panelList = new TabControlPanel();
             this.panelMatrix = new TabControlPanel();
             this.tabList = new TabItem();
             this.tabMatrix = new TabItem();
-            this.dLZiIZEYs7 = new ListView();
-            this.h6ZSP0MZWZ = new ListView();
-            this.i6jSR5WS15 = new ZedGraphControl();
-            this.lZrSX7X4VL = new GraphControl();
-            this.e7GSikQg2g = new Panel();
-            this.Vc1Swr3x5C = new Splitter();
-            this.AtTSSXe1cA = new ItemPanel();
-            this.gZ1SVSLYXm = new ItemPanel();
-            this.K8KiJKCP2J = new SaveFileDialog();
+            this.listResult = new ListView();
+            this.listMatrix = new ListView();
+            this.zedGraphControl = new ZedGraphControl();
+            this.graphCopy = new GraphControl();
+            this.panelExperts = new Panel();
+            this.splitterExperts = new Splitter();
+            this.expertItems = new ItemPanel();
+            this.matrixItems = new ItemPanel();
+            this.saveFileDialog = new SaveFileDialog();
             this.SuspendLayout();
 
             // 工具栏：导出格式、导出选项、模型图缩放
-            this.nfpSqprwq6.Name = "comboBoxItemCA";
-            this.nfpSqprwq6.Items.AddRange(new object[] { "Excel", "PDF", "HTML", "TXT", "RTF" });
-            this.nfpSqprwq6.SelectedIndexChanged += new EventHandler(this.comboBoxItemCA_SelectedIndexChanged);
-            this.nrpS0Ow1nf.Name = "mi_结果报告";
-            this.nrpS0Ow1nf.Text = "导出";
-            this.nrpS0Ow1nf.Click += new EventHandler(this.mi_结果报告_Click);
-            this.SVfSz4KpGW.Name = "checkBoxItemR";
-            this.SVfSz4KpGW.Text = "模型图";
-            this.SVfSz4KpGW.Checked = true;
-            this.SVfSz4KpGW.CheckedChanged += new CheckBoxChangeEventHandler(this.checkBoxItemR_CheckedChanged);
-            this.CHmVhtc1rk.Name = "checkBoxItemChart";
-            this.CHmVhtc1rk.Text = "图表";
-            this.CHmVhtc1rk.Checked = true;
-            this.nNhF723sgM.Name = "checkBoxItemTop";
-            this.nNhF723sgM.Text = "目标层";
-            this.nNhF723sgM.Checked = true;
-            this.RwYFOqkxBJ.Name = "checkBoxItemMiddle";
-            this.RwYFOqkxBJ.Text = "中间层";
-            this.RwYFOqkxBJ.Checked = true;
-            this.GobFI9ivNF.Name = "checkBoxItemBottom";
-            this.GobFI9ivNF.Text = "方案层";
-            this.GobFI9ivNF.Checked = true;
-            this.xJiSb8DRBi.Name = "showGridButton";
-            this.xJiSb8DRBi.Text = "网格";
-            this.xJiSb8DRBi.CheckedChanged += new CheckBoxChangeEventHandler(this.showGridButton_Click);
+            this.comboBoxItemCA.Name = "comboBoxItemCA";
+            this.comboBoxItemCA.Items.AddRange(new object[] { "Excel", "PDF", "HTML", "TXT", "RTF" });
+            this.comboBoxItemCA.SelectedIndexChanged += new EventHandler(this.comboBoxItemCA_SelectedIndexChanged);
+            this.mi_结果报告.Name = "mi_结果报告";
+            this.mi_结果报告.Text = "导出";
+            this.mi_结果报告.Click += new EventHandler(this.mi_结果报告_Click);
+            this.checkBoxItemR.Name = "checkBoxItemR";
+            this.checkBoxItemR.Text = "模型图";
+            this.checkBoxItemR.Checked = true;
+            this.checkBoxItemR.CheckedChanged += new CheckBoxChangeEventHandler(this.checkBoxItemR_CheckedChanged);
+            this.checkBoxItemChart.Name = "checkBoxItemChart";
+            this.checkBoxItemChart.Text = "图表";
+            this.checkBoxItemChart.Checked = true;
+            this.checkBoxItemTop.Name = "checkBoxItemTop";
+            this.checkBoxItemTop.Text = "目标层";
+            this.checkBoxItemTop.Checked = true;
+            this.checkBoxItemMiddle.Name = "checkBoxItemMiddle";
+            this.checkBoxItemMiddle.Text = "中间层";
+            this.checkBoxItemMiddle.Checked = true;
+            this.checkBoxItemBottom.Name = "checkBoxItemBottom";
+            this.checkBoxItemBottom.Text = "方案层";
+            this.checkBoxItemBottom.Checked = true;
+            this.showGridButton.Name = "showGridButton";
+            this.showGridButton.Text = "网格";
+            this.showGridButton.CheckedChanged += new CheckBoxChangeEventHandler(this.showGridButton_Click);
             this.btnZoomIn.Text = "+";
             this.btnZoomIn.Click += new EventHandler(this.zoomInButton_Click);
             this.btnZoomOut.Text = "-";
@@ -175,89 +175,89 @@ namespace AhpCtrl
             this.btnAllShow.Text = "*";
             this.btnAllShow.Click += new EventHandler(this.RecoAllHide_Click);
             this.barTools.Dock = DockStyle.Top;
-            this.barTools.Items.AddRange(new BaseItem[] { this.nfpSqprwq6, this.nrpS0Ow1nf, this.SVfSz4KpGW, this.CHmVhtc1rk,
-                this.nNhF723sgM, this.RwYFOqkxBJ, this.GobFI9ivNF, this.xJiSb8DRBi,
+            this.barTools.Items.AddRange(new BaseItem[] { this.comboBoxItemCA, this.mi_结果报告, this.checkBoxItemR, this.checkBoxItemChart,
+                this.checkBoxItemTop, this.checkBoxItemMiddle, this.checkBoxItemBottom, this.showGridButton,
                 this.btnZoomIn, this.btnZoomOut, this.btnZoom100, this.btnAllShow });
 
-            this.G6tiAd8bOA.Dock = DockStyle.Top;
-            this.G6tiAd8bOA.AutoSize = true;
-            this.KBliWeXXtu.Dock = DockStyle.Top;
-            this.KBliWeXXtu.AutoSize = true;
-            this.v7SSk0tHdv.Dock = DockStyle.Top;
-            this.v7SSk0tHdv.AutoSize = true;
-            this.f7QSKd5N7n.Dock = DockStyle.Top;
-            this.f7QSKd5N7n.AutoSize = true;
+            this.labelConclusion.Dock = DockStyle.Top;
+            this.labelConclusion.AutoSize = true;
+            this.labelScale.Dock = DockStyle.Top;
+            this.labelScale.AutoSize = true;
+            this.labelGroupDecision.Dock = DockStyle.Top;
+            this.labelGroupDecision.AutoSize = true;
+            this.labelMatrixTitle.Dock = DockStyle.Top;
+            this.labelMatrixTitle.AutoSize = true;
 
             // 结果列表与判断矩阵
-            this.dLZiIZEYs7.Dock = DockStyle.Fill;
-            this.dLZiIZEYs7.View = View.Details;
-            this.dLZiIZEYs7.FullRowSelect = true;
-            this.dLZiIZEYs7.GridLines = true;
-            this.h6ZSP0MZWZ.Dock = DockStyle.Top;
-            this.h6ZSP0MZWZ.Height = 160;
-            this.h6ZSP0MZWZ.View = View.Details;
-            this.h6ZSP0MZWZ.GridLines = true;
-            this.i6jSR5WS15.Location = new Point(0, 200);
-            this.i6jSR5WS15.Size = new Size(600, 300);
-            this.i6jSR5WS15.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.i6jSR5WS15.Name = "zedGraphControl";
-            this.lZrSX7X4VL.Dock = DockStyle.Fill;
-            this.lZrSX7X4VL.Name = "graphControl";
+            this.listResult.Dock = DockStyle.Fill;
+            this.listResult.View = View.Details;
+            this.listResult.FullRowSelect = true;
+            this.listResult.GridLines = true;
+            this.listMatrix.Dock = DockStyle.Top;
+            this.listMatrix.Height = 160;
+            this.listMatrix.View = View.Details;
+            this.listMatrix.GridLines = true;
+            this.zedGraphControl.Location = new Point(0, 200);
+            this.zedGraphControl.Size = new Size(600, 300);
+            this.zedGraphControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            this.zedGraphControl.Name = "zedGraphControl";
+            this.graphCopy.Dock = DockStyle.Fill;
+            this.graphCopy.Name = "graphControl";
 
             this.panelList.Dock = DockStyle.Fill;
             this.panelList.TabItem = this.tabList;
-            this.panelList.Controls.Add(this.dLZiIZEYs7);
+            this.panelList.Controls.Add(this.listResult);
             this.tabList.Text = "结果";
             this.tabList.AttachedControl = this.panelList;
             this.panelMatrix.Dock = DockStyle.Fill;
             this.panelMatrix.TabItem = this.tabMatrix;
-            this.panelMatrix.Controls.Add(this.i6jSR5WS15);
-            this.panelMatrix.Controls.Add(this.h6ZSP0MZWZ);
-            this.panelMatrix.Controls.Add(this.f7QSKd5N7n);
+            this.panelMatrix.Controls.Add(this.zedGraphControl);
+            this.panelMatrix.Controls.Add(this.listMatrix);
+            this.panelMatrix.Controls.Add(this.labelMatrixTitle);
             this.tabMatrix.Text = "判断矩阵";
             this.tabMatrix.AttachedControl = this.panelMatrix;
-            this.F8kilXRFKY.Dock = DockStyle.Fill;
-            this.F8kilXRFKY.Controls.Add(this.panelList);
-            this.F8kilXRFKY.Controls.Add(this.panelMatrix);
-            this.F8kilXRFKY.Tabs.Add(this.tabList);
-            this.F8kilXRFKY.Tabs.Add(this.tabMatrix);
+            this.tabControlResult.Dock = DockStyle.Fill;
+            this.tabControlResult.Controls.Add(this.panelList);
+            this.tabControlResult.Controls.Add(this.panelMatrix);
+            this.tabControlResult.Tabs.Add(this.tabList);
+            this.tabControlResult.Tabs.Add(this.tabMatrix);
 
             // 专家栏与判断矩阵选择
-            this.AtTSSXe1cA.Dock = DockStyle.Fill;
-            this.AtTSSXe1cA.LayoutOrientation = eOrientation.Vertical;
-            this.e7GSikQg2g.Dock = DockStyle.Left;
-            this.e7GSikQg2g.Width = 200;
-            this.e7GSikQg2g.Controls.Add(this.AtTSSXe1cA);
-            this.Vc1Swr3x5C.Dock = DockStyle.Left;
-            this.gZ1SVSLYXm.Dock = DockStyle.Top;
-            this.gZ1SVSLYXm.Height = 28;
+            this.expertItems.Dock = DockStyle.Fill;
+            this.expertItems.LayoutOrientation = eOrientation.Vertical;
+            this.panelExperts.Dock = DockStyle.Left;
+            this.panelExperts.Width = 200;
+            this.panelExperts.Controls.Add(this.expertItems);
+            this.splitterExperts.Dock = DockStyle.Left;
+            this.matrixItems.Dock = DockStyle.Top;
+            this.matrixItems.Height = 28;
 
             this.panelResult.Dock = DockStyle.Fill;
             this.panelResult.TabItem = this.tabResult;
-            this.panelResult.Controls.Add(this.F8kilXRFKY);
-            this.panelResult.Controls.Add(this.gZ1SVSLYXm);
-            this.panelResult.Controls.Add(this.Vc1Swr3x5C);
-            this.panelResult.Controls.Add(this.e7GSikQg2g);
-            this.panelResult.Controls.Add(this.v7SSk0tHdv);
-            this.panelResult.Controls.Add(this.KBliWeXXtu);
-            this.panelResult.Controls.Add(this.G6tiAd8bOA);
+            this.panelResult.Controls.Add(this.tabControlResult);
+            this.panelResult.Controls.Add(this.matrixItems);
+            this.panelResult.Controls.Add(this.splitterExperts);
+            this.panelResult.Controls.Add(this.panelExperts);
+            this.panelResult.Controls.Add(this.labelGroupDecision);
+            this.panelResult.Controls.Add(this.labelScale);
+            this.panelResult.Controls.Add(this.labelConclusion);
             this.tabResult.Text = "计算结果";
             this.tabResult.AttachedControl = this.panelResult;
             this.panelGraph.Dock = DockStyle.Fill;
             this.panelGraph.TabItem = this.tabGraph;
-            this.panelGraph.Controls.Add(this.lZrSX7X4VL);
+            this.panelGraph.Controls.Add(this.graphCopy);
             this.tabGraph.Text = "模型图";
             this.tabGraph.AttachedControl = this.panelGraph;
-            this.VV3S2TxGbT.Dock = DockStyle.Fill;
-            this.VV3S2TxGbT.Controls.Add(this.panelResult);
-            this.VV3S2TxGbT.Controls.Add(this.panelGraph);
-            this.VV3S2TxGbT.Tabs.Add(this.tabResult);
-            this.VV3S2TxGbT.Tabs.Add(this.tabGraph);
+            this.tabControlMain.Dock = DockStyle.Fill;
+            this.tabControlMain.Controls.Add(this.panelResult);
+            this.tabControlMain.Controls.Add(this.panelGraph);
+            this.tabControlMain.Tabs.Add(this.tabResult);
+            this.tabControlMain.Tabs.Add(this.tabGraph);
 
-            this.K8KiJKCP2J.RestoreDirectory = true;
+            this.saveFileDialog.RestoreDirectory = true;
 
             this.ClientSize = new Size(900, 620);
-            this.Controls.Add(this.VV3S2TxGbT);
+            this.Controls.Add(this.tabControlMain);
             this.Controls.Add(this.barTools);
             this.Name = "FormResultDetail";
             this.StartPosition = FormStartPosition.CenterParent;

@@ -40,7 +40,7 @@ namespace AhpCtrl
             int rowIndex = 9;
             int columnIndex = 0;
 
-            string sheetName = ijAiZl5TxJ;
+            string sheetName = docTitle;
             if (language == string.Empty)
             {
                 sheetName += "结果报告";
@@ -107,24 +107,24 @@ namespace AhpCtrl
                 row = sheet.CreateRow(0);
                 row.HeightInPoints = 36f;
                 ICell titleCell = row.CreateCell(0);
-                titleCell.SetCellValue(ijAiZl5TxJ);
+                titleCell.SetCellValue(docTitle);
                 titleCell.CellStyle = titleStyle;
 
                 #region 图片
 
                 GraphControl graphControl;
-                if (!n1ti5Elav9)
+                if (!directExport)
                 {
-                    graphControl = CHmVhtc1rk.Checked ? lZrSX7X4VL : Qr8vFKZSgu;
+                    graphControl = checkBoxItemChart.Checked ? graphCopy : mainGraph;
                 }
                 else
                 {
-                    graphControl = Qr8vFKZSgu;
+                    graphControl = mainGraph;
                 }
 
-                if (SVfSz4KpGW.Checked && graphControl != null)
+                if (checkBoxItemR.Checked && graphControl != null)
                 {
-                    bool useSessionBgColor = frYi3XfFjL.ViewMode == 0;
+                    bool useSessionBgColor = ahpCtrl.ViewMode == 0;
 
                     graphControl.Refresh();
                     graphControl.SaveImage(imagePath, true, useSessionBgColor, 100);
@@ -172,14 +172,14 @@ namespace AhpCtrl
 
                 MergeCells(sheet, rowIndex, columnIndex, rowIndex, columnIndex + 9);
 
-                text.Append(G6tiAd8bOA.Text);
-                text.Append(KBliWeXXtu.Text);
+                text.Append(labelConclusion.Text);
+                text.Append(labelScale.Text);
 
                 text.Append("，最终评判结果如下：\r\n");
 
-                if (v7SSk0tHdv.Visible)
+                if (labelGroupDecision.Visible)
                 {
-                    text.Append(v7SSk0tHdv.Text);
+                    text.Append(labelGroupDecision.Text);
                 }
 
                 row = sheet.CreateRow(rowIndex);
@@ -188,22 +188,22 @@ namespace AhpCtrl
                 textCell.SetCellValue(text.ToString());
                 rowIndex++;
 
-                for (int groupIndex = 0; groupIndex < dLZiIZEYs7.Groups.Count; groupIndex++)
+                for (int groupIndex = 0; groupIndex < listResult.Groups.Count; groupIndex++)
                 {
-                    ListViewGroup group = dLZiIZEYs7.Groups[groupIndex];
+                    ListViewGroup group = listResult.Groups[groupIndex];
                     ListRowDataType rowType = (ListRowDataType)group.Tag;
 
-                    if (rowType == ListRowDataType.BottomItem && !GobFI9ivNF.Checked)
+                    if (rowType == ListRowDataType.BottomItem && !checkBoxItemBottom.Checked)
                     {
                         continue;
                     }
 
-                    if (rowType == ListRowDataType.MiddleItem && !RwYFOqkxBJ.Checked)
+                    if (rowType == ListRowDataType.MiddleItem && !checkBoxItemMiddle.Checked)
                     {
                         continue;
                     }
 
-                    if (rowType == ListRowDataType.TopItem && !nNhF723sgM.Checked)
+                    if (rowType == ListRowDataType.TopItem && !checkBoxItemTop.Checked)
                     {
                         continue;
                     }
@@ -329,33 +329,33 @@ namespace AhpCtrl
                 StringBuilder sb = new StringBuilder();
                 sw = new StreamWriter(outputFilePath);
 
-                sb.Append(G6tiAd8bOA.Text);
-                sb.Append(KBliWeXXtu.Text);
+                sb.Append(labelConclusion.Text);
+                sb.Append(labelScale.Text);
                 sb.Append("\r\n");
 
-                if (v7SSk0tHdv.Visible)
+                if (labelGroupDecision.Visible)
                 {
-                    sb.Append(v7SSk0tHdv.Text);
+                    sb.Append(labelGroupDecision.Text);
                 }
 
                 sw.WriteLine(sb.ToString());
 
-                for (int groupIndex = 0; groupIndex < dLZiIZEYs7.Groups.Count; groupIndex++)
+                for (int groupIndex = 0; groupIndex < listResult.Groups.Count; groupIndex++)
                 {
-                    ListViewGroup group = dLZiIZEYs7.Groups[groupIndex];
+                    ListViewGroup group = listResult.Groups[groupIndex];
                     ListRowDataType rowType = (ListRowDataType)group.Tag;
 
-                    if (rowType == ListRowDataType.BottomItem && !GobFI9ivNF.Checked)
+                    if (rowType == ListRowDataType.BottomItem && !checkBoxItemBottom.Checked)
                     {
                         continue;
                     }
 
-                    if (rowType == ListRowDataType.MiddleItem && !RwYFOqkxBJ.Checked)
+                    if (rowType == ListRowDataType.MiddleItem && !checkBoxItemMiddle.Checked)
                     {
                         continue;
                     }
 
-                    if (rowType == ListRowDataType.TopItem && !nNhF723sgM.Checked)
+                    if (rowType == ListRowDataType.TopItem && !checkBoxItemTop.Checked)
                     {
                         continue;
                     }
@@ -430,7 +430,7 @@ namespace AhpCtrl
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && c7miOs0K85 != null) c7miOs0K85.Dispose();
+            if (disposing && components != null) components.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -13,27 +13,27 @@ namespace AhpCtrl
 	{
 		public void ExportMatrix()
 		{
-			ijAiZl5TxJ = kK7iM6at4F;
-			iuSifHdO8Z = kK7iM6at4F;
+			docTitle = goalText;
+			headerText = goalText;
 
 			bool askParameters;
-			if (AigiBbe8SZ == -1)
+			if (presetExportType == -1)
 			{
-				int selectedIndex = nfpSqprwq6.SelectedIndex;
+				int selectedIndex = comboBoxItemCA.SelectedIndex;
 				askParameters = selectedIndex == 0 || selectedIndex == 1 || selectedIndex == 2;
 			}
 			else
 			{
-				askParameters = AigiBbe8SZ == 0 || AigiBbe8SZ == 1 || AigiBbe8SZ == 2;
+				askParameters = presetExportType == 0 || presetExportType == 1 || presetExportType == 2;
 			}
 
 			if (askParameters)
 			{
-				FormExportParameters formExportParameters = new FormExportParameters(nfpSqprwq6.SelectedIndex);
-				formExportParameters.Author = E4oiwgZn6D;
+				FormExportParameters formExportParameters = new FormExportParameters(comboBoxItemCA.SelectedIndex);
+				formExportParameters.Author = docAuthor;
 				formExportParameters.Subject = "";
-				formExportParameters.Title = kK7iM6at4F;
-				formExportParameters.HeaderText = kK7iM6at4F;
+				formExportParameters.Title = goalText;
+				formExportParameters.HeaderText = goalText;
 				formExportParameters.HeaderPos = 1;
 				formExportParameters.FooterPos = 1;
 				formExportParameters.PrintHeader = true;
@@ -42,27 +42,27 @@ namespace AhpCtrl
 				{
 					return;
 				}
-				E4oiwgZn6D = formExportParameters.Author;
-				ijAiZl5TxJ = formExportParameters.Title;
-				aEYiPn2Y9F = formExportParameters.Subject;
+				docAuthor = formExportParameters.Author;
+				docTitle = formExportParameters.Title;
+				docSubject = formExportParameters.Subject;
 				if (formExportParameters.PrintHeader)
 				{
-					eMginrf4vA = true;
-					iuSifHdO8Z = formExportParameters.HeaderText;
-					rtniUXUD1g = formExportParameters.HeaderPos;
+					printHeader = true;
+					headerText = formExportParameters.HeaderText;
+					headerAlignment = formExportParameters.HeaderPos;
 				}
 				else
 				{
-					eMginrf4vA = false;
+					printHeader = false;
 				}
 				if (formExportParameters.PrintFooter)
 				{
-					GnoiDU8YaG = true;
-					rbpiNCR5Jm = formExportParameters.FooterPos;
+					printFooter = true;
+					footerAlignment = formExportParameters.FooterPos;
 				}
 				else
 				{
-					GnoiDU8YaG = false;
+					printFooter = false;
 				}
 			}
 
@@ -83,46 +83,46 @@ namespace AhpCtrl
 			}
 
 			int format;
-			if (AigiBbe8SZ >= 0)
+			if (presetExportType >= 0)
 			{
-				format = AigiBbe8SZ;
+				format = presetExportType;
 			}
 			else
 			{
-				format = nfpSqprwq6.SelectedIndex;
+				format = comboBoxItemCA.SelectedIndex;
 			}
 
 			switch (format)
 			{
 			case 0:
-				K8KiJKCP2J.Filter = filterPrefix.ToString() + Constant.MatrixFilter0;
-				K8KiJKCP2J.Title = Constant.MatrixSaveTitle0;
+				saveFileDialog.Filter = filterPrefix.ToString() + Constant.MatrixFilter0;
+				saveFileDialog.Title = Constant.MatrixSaveTitle0;
 				break;
 			case 1:
-				K8KiJKCP2J.Filter = filterPrefix.ToString() + Constant.MatrixFilter1;
-				K8KiJKCP2J.Title = Constant.MatrixSaveTitle1;
+				saveFileDialog.Filter = filterPrefix.ToString() + Constant.MatrixFilter1;
+				saveFileDialog.Title = Constant.MatrixSaveTitle1;
 				break;
 			case 2:
-				K8KiJKCP2J.Filter = filterPrefix.ToString() + Constant.MatrixFilter2;
-				K8KiJKCP2J.Title = Constant.MatrixSaveTitle2;
+				saveFileDialog.Filter = filterPrefix.ToString() + Constant.MatrixFilter2;
+				saveFileDialog.Title = Constant.MatrixSaveTitle2;
 				break;
 			case 3:
-				K8KiJKCP2J.Filter = filterPrefix.ToString() + Constant.MatrixFilter3;
-				K8KiJKCP2J.Title = Constant.MatrixSaveTitle3;
+				saveFileDialog.Filter = filterPrefix.ToString() + Constant.MatrixFilter3;
+				saveFileDialog.Title = Constant.MatrixSaveTitle3;
 				break;
 			case 4:
-				K8KiJKCP2J.Filter = otherFilterPrefix.ToString() + Constant.MatrixFilter4;
-				K8KiJKCP2J.Title = Constant.MatrixSaveTitle4;
+				saveFileDialog.Filter = otherFilterPrefix.ToString() + Constant.MatrixFilter4;
+				saveFileDialog.Title = Constant.MatrixSaveTitle4;
 				break;
 			default:
-				K8KiJKCP2J.Filter = filterPrefix.ToString() + Constant.MatrixFilter0;
-				K8KiJKCP2J.Title = Constant.MatrixSaveTitle0;
+				saveFileDialog.Filter = filterPrefix.ToString() + Constant.MatrixFilter0;
+				saveFileDialog.Title = Constant.MatrixSaveTitle0;
 				break;
 			}
-			K8KiJKCP2J.RestoreDirectory = true;
+			saveFileDialog.RestoreDirectory = true;
 
-			K8KiJKCP2J.FileName = kK7iM6at4F.Replace('>', '-');
-			if (K8KiJKCP2J.ShowDialog() != DialogResult.OK)
+			saveFileDialog.FileName = goalText.Replace('>', '-');
+			if (saveFileDialog.ShowDialog() != DialogResult.OK)
 			{
 				return;
 			}
@@ -132,22 +132,22 @@ namespace AhpCtrl
 				switch (format)
 				{
 				case 0:
-					EYmvArTSai(K8KiJKCP2J.FileName);
+					EYmvArTSai(saveFileDialog.FileName);
 					break;
 				case 1:
-					exportMatrix2Pdf(K8KiJKCP2J.FileName);
+					exportMatrix2Pdf(saveFileDialog.FileName);
 					break;
 				case 2:
-					exportMatrix2Html(K8KiJKCP2J.FileName);
+					exportMatrix2Html(saveFileDialog.FileName);
 					break;
 				case 3:
-					nghvSUTGIB(K8KiJKCP2J.FileName);
+					nghvSUTGIB(saveFileDialog.FileName);
 					break;
 				case 4:
-					eFVvvYD4KJ(K8KiJKCP2J.FileName);
+					eFVvvYD4KJ(saveFileDialog.FileName);
 					break;
 				default:
-					EYmvArTSai(K8KiJKCP2J.FileName);
+					EYmvArTSai(saveFileDialog.FileName);
 					break;
 				}
 			}
@@ -175,7 +175,7 @@ namespace AhpCtrl
 			{
 				message.Append(Constant.ExportMatrixDone);
 			}
-			ToastNotification.Show(frYi3XfFjL, message.ToString(), 5000, eToastPosition.MiddleCenter);
+			ToastNotification.Show(ahpCtrl, message.ToString(), 5000, eToastPosition.MiddleCenter);
 		}
 
 		private void exportMatrix2Html(string filePath)
@@ -186,7 +186,7 @@ namespace AhpCtrl
 			string imagePath = string.Concat(imageFolder, Constant.PathSeparator, imageName);
 			num = imageFolder.LastIndexOf('\\');
 			string relativeImagePath = string.Concat(imageFolder.Substring(num + 1), Constant.PathSeparator, imageName);
-			if (SVfSz4KpGW.Checked)
+			if (checkBoxItemR.Checked)
 			{
 				Directory.CreateDirectory(imageFolder);
 			}

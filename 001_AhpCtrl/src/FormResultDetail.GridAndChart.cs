@@ -32,11 +32,11 @@ namespace AhpCtrl
             list.Add(P31PVdJ0zCIP5XrljpVH());
             InsertListRow(list, insertInto, true, ListRowDataType.MiddleItem);
             TextValuePair tvpair = null;
-            List<TextValuePair> list2 = new List<TextValuePair>(CFUvoxdmpX.Count);
-            if (QNjvsHr97s && s0ivllqfmM != AggregateType.MatrixAggregateAri && s0ivllqfmM != AggregateType.MatrixAggregateGeo)
+            List<TextValuePair> list2 = new List<TextValuePair>(resultMatrixs.Count);
+            if (groupDecision && aggregateType != AggregateType.MatrixAggregateAri && aggregateType != AggregateType.MatrixAggregateGeo)
             {
                 Expert expert = null;
-                foreach (Expert ex in LC5v2nGwQ7.Experts)
+                foreach (Expert ex in ahpDoc.Experts)
                 {
                     if (ex.Enable)
                     {
@@ -50,10 +50,10 @@ namespace AhpCtrl
                     return;
                 }
             }
-            for (int i = 0; i < CFUvoxdmpX.Count; i++)
+            for (int i = 0; i < resultMatrixs.Count; i++)
             {
-                jm = (JudgeMatrix)CFUvoxdmpX[i];
-                foreach (TextValuePair shape in this.frYi3XfFjL.MiddleLayWeightsResult[itemIndex])
+                jm = (JudgeMatrix)resultMatrixs[i];
+                foreach (TextValuePair shape in this.ahpCtrl.MiddleLayWeightsResult[itemIndex])
                 {
                     if (shape.ShapeID != jm.UpperShapeID)
                         continue;
@@ -91,36 +91,36 @@ namespace AhpCtrl
             if (Father != null)
                 rm = Father.MatrixCalculate;
             else
-                rm = CFUvoxdmpX;
+                rm = resultMatrixs;
             om = rm.GetMatrixByShapeID(OwnerProjectID);
 
-            if (tgDvRAxSs3)
+            if (usePso)
                 tmp = "";
             else
                 tmp = string.Concat(JGhg49JPEky8HysFBCwd(110870), GGUpU5J0T29lfVj6wT22(), om.CR.ToString((string)JGhg49JPEky8HysFBCwd(46698)));
 
-            f7QSKd5N7n.Text = string.Concat(new string[]
+            labelMatrixTitle.Text = string.Concat(new string[]
             {
-                frYi3XfFjL.GetElementName(om.UpperShapeID),
+                ahpCtrl.GetElementName(om.UpperShapeID),
                 (string)JGhg49JPEky8HysFBCwd(34812),
                 (string)q3nNhcJ0BvkopHxaAjIV(),
-                om.CalWeightiness(tgDvRAxSs3, kcxvmeK4Ic, vtcvjKrfDo, bPxvXiH346).ToString((string)JGhg49JPEky8HysFBCwd(46698)),
+                om.CalWeightiness(usePso, psoPreciseLevel, weightCalcMethod, eigenPrecision).ToString((string)JGhg49JPEky8HysFBCwd(46698)),
                 (string)JGhg49JPEky8HysFBCwd(110870),
                 (string)svwZRIJ0d91QmRh9iL1f(),
-                kK7iM6at4F,
+                goalText,
                 (string)KDBGvQJ0ACLUPqE6cCop(),
                 om.WeightinessToGoal.ToString((string)JGhg49JPEky8HysFBCwd(46698)),
                 tmp,
                 (string)JGhg49JPEky8HysFBCwd(52036)
             });
 
-            h6ZSP0MZWZ.Items.Clear();
+            listMatrix.Items.Clear();
 
             list = new ArrayList(16);
-            list.Add(frYi3XfFjL.GetElementName(om.UpperShapeID));
+            list.Add(ahpCtrl.GetElementName(om.UpperShapeID));
             for (int j = 0; j < om.DimenseOfMatrix; j++)
             {
-                list.Add(frYi3XfFjL.GetElementName(om.GetLowerShapeIDByIndex(j)));
+                list.Add(ahpCtrl.GetElementName(om.GetLowerShapeIDByIndex(j)));
             }
             list.Add(JGhg49JPEky8HysFBCwd(51930));
             InsertAMatrixListRow(list, true, ListRowDataType.Matrix);
@@ -130,7 +130,7 @@ namespace AhpCtrl
             for (int i = 0; i < om.DimenseOfMatrix; i++)
             {
                 list.Clear();
-                list.Add(frYi3XfFjL.GetElementName(om.GetLowerShapeIDByIndex(i)));
+                list.Add(ahpCtrl.GetElementName(om.GetLowerShapeIDByIndex(i)));
                 for (int j = 0; j < om.DimenseOfMatrix; j++)
                 {
                     if (Math.Abs((om.GetMatrixValueByIndex(i, j) + 1.0)) < 1e-5)
@@ -141,7 +141,7 @@ namespace AhpCtrl
                 list.Add(om.Weights[i].ToString((string)JGhg49JPEky8HysFBCwd(46698)));
                 InsertAMatrixListRow(list, false, ListRowDataType.Matrix);
                 nums.Add(om.Weights[i]);
-                Captions.Add(frYi3XfFjL.GetElementName(om.GetLowerShapeIDByIndex(i)));
+                Captions.Add(ahpCtrl.GetElementName(om.GetLowerShapeIDByIndex(i)));
             }
 
             List<Color> cs = new List<Color>(nums.Count);
@@ -163,18 +163,18 @@ namespace AhpCtrl
         /// </summary>
         private void EmbeddedChartControl (List<Double> cost, List<String> l,List<Color> m)
         {
-            GraphPane myPane = i6jSR5WS15.GraphPane;
+            GraphPane myPane = zedGraphControl.GraphPane;
 
-            i6jSR5WS15.IsShowPointValues = true;
-            i6jSR5WS15.PointValueEvent -= new ZedGraphControl.PointValueHandler(b83vGt7wcM);
-            i6jSR5WS15.PointValueEvent += new ZedGraphControl.PointValueHandler(b83vGt7wcM);
-            this.i6jSR5WS15.ContextMenuBuilder -= new ZedGraphControl.ContextMenuBuilderEventHandler(this.MyContextMenuBuilder);
-            this.i6jSR5WS15.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(this.MyContextMenuBuilder);
+            zedGraphControl.IsShowPointValues = true;
+            zedGraphControl.PointValueEvent -= new ZedGraphControl.PointValueHandler(b83vGt7wcM);
+            zedGraphControl.PointValueEvent += new ZedGraphControl.PointValueHandler(b83vGt7wcM);
+            this.zedGraphControl.ContextMenuBuilder -= new ZedGraphControl.ContextMenuBuilderEventHandler(this.MyContextMenuBuilder);
+            this.zedGraphControl.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(this.MyContextMenuBuilder);
             myPane.Chart.Fill = new Fill(
                 System.Drawing.Color.White, System.Drawing.Color.LightGray, 45.0F);
 
             // Rebuild the curves
-            i6jSR5WS15.ZoomOutAll(myPane);
+            zedGraphControl.ZoomOutAll(myPane);
             myPane.CurveList.Clear();
             myPane.GraphObjList.Clear();
             myPane.YAxis.Scale.Max = 1;
@@ -194,9 +194,9 @@ namespace AhpCtrl
                 curve.Bar.Fill = new Fill(m[i], Color.White, m[i]);
             }
             myPane.XAxis.Type = ZedGraph.AxisType.Text;
-            this.i6jSR5WS15.AxisChange();
+            this.zedGraphControl.AxisChange();
             BarItem.CreateBarLabels(myPane, false, (string)UWyDovr5bXRHrIbnRD.ryDx847dgleqPTHSjk.OY5soTcqVV(46698));
-            this.i6jSR5WS15.Invalidate();
+            this.zedGraphControl.Invalidate();
         }
 
         /// <summary>

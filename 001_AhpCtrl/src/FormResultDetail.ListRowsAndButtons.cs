@@ -34,7 +34,7 @@ namespace AhpCtrl
             group = new ListViewGroup(key, header);
             group.Tag = dataType;
 
-            if (dLZiIZEYs7.Groups.Add(group) == -1)
+            if (listResult.Groups.Add(group) == -1)
             {
                 return null;
             }
@@ -59,25 +59,25 @@ namespace AhpCtrl
                 return;
             }
 
-            lvi = (ListViewItem)dLZiIZEYs7.Items.Add((string)cols[0]);                   
+            lvi = (ListViewItem)listResult.Items.Add((string)cols[0]);                   
             for (int i = 1; i < cols.Count; i++)
             {
                 lsi = (ListViewItem.ListViewSubItem)lvi.SubItems.Add((string)cols[i]);
                 if (isFirstRow)
                 {
-                    lsi.BackColor = HZjvEeIHQ2;
+                    lsi.BackColor = firstRowBackColor;
                 }
                 else
                 {
-                    lsi.BackColor = CBNvtGAfw7;
+                    lsi.BackColor = otherRowBackColor;
                 }
             }
 
-            lvi.BackColor = HZjvEeIHQ2;
+            lvi.BackColor = firstRowBackColor;
             lvi.UseItemStyleForSubItems = false;
             lvi.Tag = dataType;
             lvi.Group = group;
-            dLZiIZEYs7.SmallImageList = dSlvpL1qHn;
+            listResult.SmallImageList = rowHeightImages;
         }
 
         public void InsertAMatrixListRow(ArrayList cols, bool isFirstRow, ListRowDataType dataType)
@@ -85,10 +85,10 @@ namespace AhpCtrl
             ListViewItem lvi;
             ListViewItem.ListViewSubItem lsi;
 
-            if (I23i78CC5j == null)
+            if (matrixGroup == null)
             {
-                I23i78CC5j = new ListViewGroup("_matrixGroup", "_matrixGroup");
-                h6ZSP0MZWZ.Groups.Add(I23i78CC5j);
+                matrixGroup = new ListViewGroup("_matrixGroup", "_matrixGroup");
+                listMatrix.Groups.Add(matrixGroup);
             }
 
             if (cols.Count > 128)
@@ -97,34 +97,34 @@ namespace AhpCtrl
                 return;
             }
 
-            lvi = (ListViewItem)h6ZSP0MZWZ.Items.Add((string)cols[0]);
+            lvi = (ListViewItem)listMatrix.Items.Add((string)cols[0]);
             for (int i = 1; i < cols.Count; i++)
             {
                 lsi = (ListViewItem.ListViewSubItem)lvi.SubItems.Add((string)cols[i]);
                 if (isFirstRow)
                 {
-                    lsi.BackColor = HZjvEeIHQ2;
+                    lsi.BackColor = firstRowBackColor;
                 }
                 else
                 {
-                    lsi.BackColor = CBNvtGAfw7;
+                    lsi.BackColor = otherRowBackColor;
                 }
             }
 
-            lvi.BackColor = HZjvEeIHQ2;
+            lvi.BackColor = firstRowBackColor;
             lvi.UseItemStyleForSubItems = false;
             lvi.Tag = dataType;
-            lvi.Group = I23i78CC5j;
-            h6ZSP0MZWZ.SmallImageList = dSlvpL1qHn;
+            lvi.Group = matrixGroup;
+            listMatrix.SmallImageList = rowHeightImages;
         }
         //检验名称是否已经被占用
         private bool CheckNames(string name)
         {
             int i;
 
-            for (i = 0; i < p9FvuB33gU.Count; i++)
+            for (i = 0; i < expertIds.Count; i++)
             {
-                if (((string)p9FvuB33gU[i]) == name)
+                if (((string)expertIds[i]) == name)
                 {
                     return true;
                 }
@@ -143,10 +143,10 @@ namespace AhpCtrl
             JudgeMatrixs matrixs;
             int i;
 
-            if (QNjvsHr97s)
+            if (groupDecision)
             {
                 expert = null;
-                foreach (Expert item in LC5v2nGwQ7.Experts)
+                foreach (Expert item in ahpDoc.Experts)
                 {
                     if (item.Enable)
                     {
@@ -164,12 +164,12 @@ namespace AhpCtrl
             }
             else
             {
-                matrixs = CFUvoxdmpX;
+                matrixs = resultMatrixs;
             }
 
             for (i = 0; i < matrixs.Count; i++)
             {
-                name = frYi3XfFjL.GetElementName(matrixs[i].UpperShapeID);
+                name = ahpCtrl.GetElementName(matrixs[i].UpperShapeID);
 
                 bi = new ButtonItem();
                 bi.ButtonStyle = eButtonStyle.ImageAndText;
@@ -183,7 +183,7 @@ namespace AhpCtrl
                 bi.Tooltip = "indexButton";
                 bi.Tag = matrixs[i].UpperShapeID;
 
-                gZ1SVSLYXm.Items.Add(bi);
+                matrixItems.Items.Add(bi);
             }
         }
 
@@ -199,7 +199,7 @@ namespace AhpCtrl
             int i, j;
             int number;
 
-            if (s0ivllqfmM == AggregateType.MatrixAggregateAri || s0ivllqfmM == AggregateType.MatrixAggregateGeo)
+            if (aggregateType == AggregateType.MatrixAggregateAri || aggregateType == AggregateType.MatrixAggregateGeo)
             {
                 name = "专家组合(各个有效专家权重相等)";
 
@@ -215,24 +215,24 @@ namespace AhpCtrl
                 bi.Tooltip = "aggregateButton";
                 bi.Tag = null;
 
-                AtTSSXe1cA.Items.Add(bi);
+                expertItems.Items.Add(bi);
             }
 
-            for (i = 0; i < LC5v2nGwQ7.Experts.Count; i++)
+            for (i = 0; i < ahpDoc.Experts.Count; i++)
             {
-                expert = (Expert)LC5v2nGwQ7.Experts[i];
+                expert = (Expert)ahpDoc.Experts[i];
                 if (!CheckNames(expert.ID))
                 {
                     continue;
                 }
 
                 //只有一个专家或未设置权重时各个有效专家权重相等
-                if (expert.Weight == -1d || Vu4vyBtLly == true)
+                if (expert.Weight == -1d || averageExpertWeight == true)
                 {
                     number = 0;
-                    for (j = 0; j < LC5v2nGwQ7.Experts.Count; j++)
+                    for (j = 0; j < ahpDoc.Experts.Count; j++)
                     {
-                        if (((Expert)LC5v2nGwQ7.Experts[j]).Enable != true)
+                        if (((Expert)ahpDoc.Experts[j]).Enable != true)
                         {
                             continue;
                         }
@@ -259,7 +259,7 @@ namespace AhpCtrl
                 bi.Tooltip = "expertButton";
                 bi.Tag = expert;
 
-                AtTSSXe1cA.Items.Add(bi);
+                expertItems.Items.Add(bi);
             }
         }
 
@@ -273,11 +273,11 @@ namespace AhpCtrl
             int i;
 
             expert = null;
-            if (QNjvsHr97s)
+            if (groupDecision)
             {
-                for (i = 0; i < AtTSSXe1cA.Items.Count; i++)
+                for (i = 0; i < expertItems.Items.Count; i++)
                 {
-                    bi = AtTSSXe1cA.Items[i] as ButtonItem;
+                    bi = expertItems.Items[i] as ButtonItem;
                     if (bi.Checked)
                     {
                         expert = bi.Tag as Expert;

@@ -44,7 +44,7 @@ namespace AhpCtrl
         private static object n7FIwqJP4Z6HRQ4LROcP(object a, object b, object c) { return string.Concat(a, b, c); }
         private static void vLMrf5JPeDbO4WGxcsQq(Control c, bool visible) { c.Visible = visible; }
         private static int vy1dBsJPFrvkLo9qKWTK(object list) { return ((ICollection)list).Count; }
-        private object myRLRlJPvDwx3BoPxwwr(object doc) { return this.frYi3XfFjL.MiddleLayWeightsResult; }
+        private object myRLRlJPvDwx3BoPxwwr(object doc) { return this.ahpCtrl.MiddleLayWeightsResult; }
         private static object fiQmYuJ03F6tbmm7RErW(Expert expert) { return expert.ID; }
         private static int OCPbWSJP6tyhxR7mNKba(JudgeMatrixs jms) { return jms.Count; }
         private static object YUQR0qJP5IIGyopdIOBm(object doc) { return ((Doc)doc).Experts; }
@@ -164,9 +164,9 @@ namespace AhpCtrl
         private void i7lvrbbCio(object sender, EventArgs e)
         {
             long id = -1;
-            for (int i = 0; i < this.gZ1SVSLYXm.Items.Count; i++)
+            for (int i = 0; i < this.matrixItems.Items.Count; i++)
             {
-                ButtonItem btn = this.gZ1SVSLYXm.Items[i] as ButtonItem;
+                ButtonItem btn = this.matrixItems.Items[i] as ButtonItem;
                 if (btn != null && btn.Checked)
                 {
                     id = (long)btn.Tag;
@@ -194,15 +194,15 @@ namespace AhpCtrl
         /// <summary>群决策时各专家的判断矩阵计算结果(Expert.MatrixCalculate，由宿主 AhpCtrl.CalWeighingForSubTree 算出)；模型有判断矩阵时为 true</summary>
         private bool KXhvYTHnUR()
         {
-            if (this.CFUvoxdmpX.Count <= 0)
+            if (this.resultMatrixs.Count <= 0)
             {
                 return false;
             }
-            if (!this.QNjvsHr97s)
+            if (!this.groupDecision)
             {
                 return true;
             }
-            foreach (Expert expert in this.LC5v2nGwQ7.Experts)
+            foreach (Expert expert in this.ahpDoc.Experts)
             {
                 if (expert.Matrixs != null && expert.MatrixCalculate == null)
                 {
@@ -215,19 +215,19 @@ namespace AhpCtrl
         /// <summary>列表的列、模型图副本</summary>
         private void a4EvgaRLi2()
         {
-            this.dLZiIZEYs7.Columns.Clear();
-            this.h6ZSP0MZWZ.Columns.Clear();
+            this.listResult.Columns.Clear();
+            this.listMatrix.Columns.Clear();
             int columns = 2;
-            foreach (JudgeMatrix jm in this.CFUvoxdmpX.JudgementMatrixs)
+            foreach (JudgeMatrix jm in this.resultMatrixs.JudgementMatrixs)
             {
                 columns = Math.Max(columns, jm.DimenseOfMatrix + 2);
             }
             for (int i = 0; i < columns; i++)
             {
-                this.dLZiIZEYs7.Columns.Add("", i == 0 ? 200 : 90);
-                this.h6ZSP0MZWZ.Columns.Add("", i == 0 ? 200 : 90);
+                this.listResult.Columns.Add("", i == 0 ? 200 : 90);
+                this.listMatrix.Columns.Add("", i == 0 ? 200 : 90);
             }
-            this.LC5v2nGwQ7.CopyGraphicShapesAndConns(this.Qr8vFKZSgu, this.lZrSX7X4VL);
+            this.ahpDoc.CopyGraphicShapesAndConns(this.mainGraph, this.graphCopy);
         }
 
         /// <summary>模型图与图表的图片(导出用)</summary>

@@ -25,7 +25,7 @@ namespace AhpCtrl
 			{
 				path = null;
 			}
-			document = new iTextSharp.text.Document(getPageSize(), this.Kk5vqJkmqa, this.vWYvzH4SBW, this.zemv0wxVaR, this.uynvkgBrXr);
+			document = new iTextSharp.text.Document(getPageSize(), this.marginLeft, this.marginRight, this.marginTop, this.marginBottom);
 			PdfWriter.GetInstance(document, new FileStream(filePath, FileMode.Create));
 			this.exportToPdf(document, path, 0);
 			if (path != null)
@@ -43,8 +43,8 @@ namespace AhpCtrl
 
 		private Rectangle getPageSize()
 		{
-			string str = this.XtRi4viWCD;
-			if (this.SyAiKo5QtJ)
+			string str = this.paperSize;
+			if (this.landscape)
 			{
 				if (str == "A3")
 				{
@@ -99,9 +99,9 @@ namespace AhpCtrl
 				Font font = new Font(bf, 24f, 0);
 				Font font2 = new Font(bf, 12f, 0);
 				Font font3 = new Font(bf, 12f, 1);
-				doc.AddTitle(this.ijAiZl5TxJ);
-				doc.AddAuthor(this.E4oiwgZn6D);
-				doc.AddSubject(this.aEYiPn2Y9F);
+				doc.AddTitle(this.docTitle);
+				doc.AddAuthor(this.docAuthor);
+				doc.AddSubject(this.docSubject);
 				StringBuilder stringBuilder = new StringBuilder();
 				int num = int.Parse(DateTime.Now.ToString("yyMMdd").Substring(0, 2));
 				int num2 = int.Parse(DateTime.Now.ToString("yyMMdd").Substring(2, 2));
@@ -114,11 +114,11 @@ namespace AhpCtrl
 				stringBuilder.Append(num3.ToString());
 				stringBuilder.Append("日");
 				doc.AddKeywords(stringBuilder.ToString());
-				if (this.eMginrf4vA)
+				if (this.printHeader)
 				{
-					HeaderFooter headerFooter = new HeaderFooter(new Phrase(this.iuSifHdO8Z, font2), false);
+					HeaderFooter headerFooter = new HeaderFooter(new Phrase(this.headerText, font2), false);
 					headerFooter.Border = 2;
-					switch (this.rtniUXUD1g)
+					switch (this.headerAlignment)
 					{
 					case 0:
 						headerFooter.Alignment = 0;
@@ -135,11 +135,11 @@ namespace AhpCtrl
 					}
 					doc.Header = headerFooter;
 				}
-				if (this.GnoiDU8YaG)
+				if (this.printFooter)
 				{
 					HeaderFooter headerFooter2 = new HeaderFooter(new Phrase("\0#\0"), new Phrase("\0#\0"));
 					headerFooter2.Border = 1;
-					switch (this.rbpiNCR5Jm)
+					switch (this.footerAlignment)
 					{
 					case 0:
 						headerFooter2.Alignment = 0;
@@ -157,7 +157,7 @@ namespace AhpCtrl
 					doc.Footer = headerFooter2;
 				}
 				doc.Open();
-				Paragraph paragraph = new Paragraph(this.ijAiZl5TxJ, font);
+				Paragraph paragraph = new Paragraph(this.docTitle, font);
 				paragraph.Alignment = 1;
 				doc.Add(paragraph);
 				Paragraph paragraph2 = new Paragraph("层次结构", font);
@@ -199,15 +199,15 @@ namespace AhpCtrl
 				}
 				doc.Add(new Paragraph(" ", font2));
 				StringBuilder stringBuilder2 = new StringBuilder();
-				stringBuilder2.Append(this.G6tiAd8bOA.Text);
-				stringBuilder2.Append(this.KBliWeXXtu.Text);
+				stringBuilder2.Append(this.labelConclusion.Text);
+				stringBuilder2.Append(this.labelScale.Text);
 				Paragraph paragraph3 = new Paragraph(stringBuilder2.ToString(), font3);
 				paragraph3.Alignment = 0;
 				doc.Add(paragraph3);
 				stringBuilder2.Remove(0, stringBuilder2.Length);
-				if (this.v7SSk0tHdv.Visible)
+				if (this.labelGroupDecision.Visible)
 				{
-					stringBuilder2.Append(this.v7SSk0tHdv.Text);
+					stringBuilder2.Append(this.labelGroupDecision.Text);
 				}
 				Paragraph paragraph4 = new Paragraph(stringBuilder2.ToString(), font3);
 				paragraph4.Alignment = 0;
@@ -218,22 +218,22 @@ namespace AhpCtrl
 				System.Windows.Forms.ListViewItem listViewItem = null;
 				Table table = null;
 				Cell cell = null;
-				for (count = 0; count < this.dLZiIZEYs7.Groups.Count; count++)
+				for (count = 0; count < this.listResult.Groups.Count; count++)
 				{
-					if ((ListRowDataType)this.dLZiIZEYs7.Groups[count].Tag == ListRowDataType.BottomItem && !this.GobFI9ivNF.Checked)
+					if ((ListRowDataType)this.listResult.Groups[count].Tag == ListRowDataType.BottomItem && !this.checkBoxItemBottom.Checked)
 					{
 						continue;
 					}
-					if ((ListRowDataType)this.dLZiIZEYs7.Groups[count].Tag == ListRowDataType.MiddleItem && !this.RwYFOqkxBJ.Checked)
+					if ((ListRowDataType)this.listResult.Groups[count].Tag == ListRowDataType.MiddleItem && !this.checkBoxItemMiddle.Checked)
 					{
 						continue;
 					}
-					if ((ListRowDataType)this.dLZiIZEYs7.Groups[count].Tag == ListRowDataType.TopItem && !this.nNhF723sgM.Checked)
+					if ((ListRowDataType)this.listResult.Groups[count].Tag == ListRowDataType.TopItem && !this.checkBoxItemTop.Checked)
 					{
 						continue;
 					}
-					table = new Table(this.dLZiIZEYs7.Groups[count].Items[0].SubItems.Count);
-					if (this.GQiiaUPc3T)
+					table = new Table(this.listResult.Groups[count].Items[0].SubItems.Count);
+					if (this.fitTablesToPage)
 					{
 						table.TableFitsPage = true;
 						table.CellsFitPage = true;
@@ -262,19 +262,19 @@ namespace AhpCtrl
 						break;
 					}
 					stringBuilder2.Remove(0, stringBuilder2.Length);
-					stringBuilder2.Append(this.dLZiIZEYs7.Groups[count].Header);
+					stringBuilder2.Append(this.listResult.Groups[count].Header);
 					cell = new Cell(new Phrase(stringBuilder2.ToString(), font3));
 					cell.HorizontalAlignment = 0;
-					cell.Colspan = this.dLZiIZEYs7.Groups[count].Items[0].SubItems.Count;
+					cell.Colspan = this.listResult.Groups[count].Items[0].SubItems.Count;
 					cell.Border = 0;
 					table.AddCell(cell);
 					table.DefaultCellBorder = 1;
 					table.DefaultCellBorderWidth = 1f;
 					table.DefaultHorizontalAlignment = 1;
 					table.DefaultVerticalAlignment = 1;
-					for (num6 = 0; num6 < this.dLZiIZEYs7.Groups[count].Items.Count; num6++)
+					for (num6 = 0; num6 < this.listResult.Groups[count].Items.Count; num6++)
 					{
-						listViewItem = this.dLZiIZEYs7.Groups[count].Items[num6];
+						listViewItem = this.listResult.Groups[count].Items[num6];
 						for (num7 = 0; num7 < listViewItem.SubItems.Count; num7++)
 						{
 							stringBuilder2.Remove(0, stringBuilder2.Length);
@@ -282,7 +282,7 @@ namespace AhpCtrl
 							cell = new Cell(new Phrase(stringBuilder2.ToString(), font2));
 							if (num6 == 0 || num7 == 0)
 							{
-								cell.BackgroundColor = new iTextSharp.text.BaseColor(this.EEgihgJgHN);
+								cell.BackgroundColor = new iTextSharp.text.BaseColor(this.exportHeaderBackColor);
 							}
 							table.AddCell(cell);
 						}
@@ -311,19 +311,19 @@ namespace AhpCtrl
 		private bool prepareExportImg(string picPath)
 		{
 			Netron.GraphLib.UI.GraphControl ctrl = null;
-			if (this.n1ti5Elav9)
+			if (this.directExport)
 			{
-				ctrl = this.Qr8vFKZSgu;
+				ctrl = this.mainGraph;
 			}
-			else if (this.CHmVhtc1rk.Checked)
+			else if (this.checkBoxItemChart.Checked)
 			{
-				ctrl = this.lZrSX7X4VL;
+				ctrl = this.graphCopy;
 			}
 			else
 			{
-				ctrl = this.Qr8vFKZSgu;
+				ctrl = this.mainGraph;
 			}
-			if (!this.SVfSz4KpGW.Checked)
+			if (!this.checkBoxItemR.Checked)
 			{
 				return false;
 			}
@@ -333,7 +333,7 @@ namespace AhpCtrl
 			}
 			try
 			{
-				bool fitBestSize = this.frYi3XfFjL.SelectedIndex == 0;
+				bool fitBestSize = this.ahpCtrl.SelectedIndex == 0;
 				ctrl.Refresh();
 				GlobalMethod.ExportImageFromGc(ctrl, picPath, true, fitBestSize, 100);
 			}

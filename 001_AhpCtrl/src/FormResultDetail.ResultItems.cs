@@ -15,10 +15,10 @@ namespace AhpCtrl
         private void CreateNormalResultItems()
         {
             ArrayList items = new ArrayList(0x10);
-            for (int index = 0; index < this.CFUvoxdmpX.Count; index++)
+            for (int index = 0; index < this.resultMatrixs.Count; index++)
             {
                 items.Clear();
-                JudgeMatrix matrix = (JudgeMatrix) this.CFUvoxdmpX[index];
+                JudgeMatrix matrix = (JudgeMatrix) this.resultMatrixs[index];
                 string key = "Matrix" + index.ToString();
                 string[] objArray1 = new string[14];
                 objArray1[0] = "第";
@@ -27,28 +27,28 @@ namespace AhpCtrl
                 objArray1[2] = "个矩阵；类型：";
                 objArray1[3] = "判断矩阵";
                 objArray1[4] = ";父节点：";
-                objArray1[5] = this.frYi3XfFjL.GetElementName(matrix.UpperShapeID);
+                objArray1[5] = this.ahpCtrl.GetElementName(matrix.UpperShapeID);
                 objArray1[6] = "；";
                 objArray1[7] = "权重：";
-                objArray1[8] = matrix.CalWeightiness(this.tgDvRAxSs3, this.kcxvmeK4Ic, this.vtcvjKrfDo, this.bPxvXiH346).ToString("0.0000");
+                objArray1[8] = matrix.CalWeightiness(this.usePso, this.psoPreciseLevel, this.weightCalcMethod, this.eigenPrecision).ToString("0.0000");
                 objArray1[9] = "；";
                 objArray1[10] = "标度方式：";
-                objArray1[11] = this.kK7iM6at4F;
+                objArray1[11] = this.goalText;
                 objArray1[12] = ";一致性检验：";
                 double num3 = matrix.CR;
                 objArray1[13] = num3.ToString("0.0000");
                 ListViewGroup group = this.AddListGroup(key, string.Concat(objArray1), ListRowDataType.Matrix);
-                items.Add(this.frYi3XfFjL.GetElementName(matrix.UpperShapeID));
+                items.Add(this.ahpCtrl.GetElementName(matrix.UpperShapeID));
                 for (int j = 0; j < matrix.DimenseOfMatrix; j++)
                 {
-                    items.Add(this.frYi3XfFjL.GetElementName(matrix.GetLowerShapeIDByIndex(j)));
+                    items.Add(this.ahpCtrl.GetElementName(matrix.GetLowerShapeIDByIndex(j)));
                 }
                 items.Add("节点权重");
                 this.InsertListRow(items, group, true, ListRowDataType.Matrix);
                 for (int i = 0; i < matrix.DimenseOfMatrix; i++)
                 {
                     items.Clear();
-                    items.Add(this.frYi3XfFjL.GetElementName(matrix.GetLowerShapeIDByIndex(i)));
+                    items.Add(this.ahpCtrl.GetElementName(matrix.GetLowerShapeIDByIndex(i)));
                     for (int k = 0; k < matrix.DimenseOfMatrix; k++)
                     {
                         double value = matrix.GetMatrixValueByIndex(i, k);
@@ -73,11 +73,11 @@ namespace AhpCtrl
             items.Add("子节点");
             items.Add("相对优先级权重");
             this.InsertListRow(items, group, true, ListRowDataType.BottomItem);
-            List<TextValuePair> list = new List<TextValuePair>(this.CFUvoxdmpX.FinalResults.Count);
-            for (int k = 0; k < this.CFUvoxdmpX.FinalResults.Count; k++)
+            List<TextValuePair> list = new List<TextValuePair>(this.resultMatrixs.FinalResults.Count);
+            for (int k = 0; k < this.resultMatrixs.FinalResults.Count; k++)
             {
-                ResultItem resultItem = (ResultItem) this.CFUvoxdmpX.FinalResults[k];
-                TextValuePair item = new TextValuePair(resultItem.ShapeID, this.frYi3XfFjL.GetElementName(resultItem.ShapeID), resultItem.Value);
+                ResultItem resultItem = (ResultItem) this.resultMatrixs.FinalResults[k];
+                TextValuePair item = new TextValuePair(resultItem.ShapeID, this.ahpCtrl.GetElementName(resultItem.ShapeID), resultItem.Value);
                 list.Add(item);
             }
             Comparison<TextValuePair> comparison = new Comparison<TextValuePair>(this.SortByWeight);
@@ -101,9 +101,9 @@ namespace AhpCtrl
         private void CreateMatrixResultItems(int index)
         {
             ArrayList items = new ArrayList(0x10);
-            JudgeMatrix matrix = (JudgeMatrix) this.CFUvoxdmpX[index];
+            JudgeMatrix matrix = (JudgeMatrix) this.resultMatrixs[index];
             string reliability;
-            if (this.tgDvRAxSs3)
+            if (this.usePso)
             {
                 reliability = "";
             }
@@ -115,28 +115,28 @@ namespace AhpCtrl
             string[] titleParts = new string[12];
             titleParts[0] = "第" + (index + 1).ToString();
             titleParts[1] = "个矩阵；类型：" + "判断矩阵" + ";父节点：";
-            titleParts[2] = this.frYi3XfFjL.GetElementName(matrix.UpperShapeID);
+            titleParts[2] = this.ahpCtrl.GetElementName(matrix.UpperShapeID);
             titleParts[3] = "；";
             titleParts[4] = "权重：";
-            titleParts[5] = matrix.CalWeightiness(this.tgDvRAxSs3, this.kcxvmeK4Ic, this.vtcvjKrfDo, this.bPxvXiH346).ToString("0.0000");
+            titleParts[5] = matrix.CalWeightiness(this.usePso, this.psoPreciseLevel, this.weightCalcMethod, this.eigenPrecision).ToString("0.0000");
             titleParts[6] = "；";
             titleParts[7] = "标度方式：";
-            titleParts[8] = this.kK7iM6at4F;
+            titleParts[8] = this.goalText;
             titleParts[9] = ";一致性检验：";
             titleParts[10] = matrix.CR.ToString("0.0000");
             titleParts[11] = reliability;
             ListViewGroup group = this.AddListGroup(key, string.Concat(titleParts), ListRowDataType.Matrix);
-            items.Add(this.frYi3XfFjL.GetElementName(matrix.UpperShapeID));
+            items.Add(this.ahpCtrl.GetElementName(matrix.UpperShapeID));
             for (int j = 0; j < matrix.DimenseOfMatrix; j++)
             {
-                items.Add(this.frYi3XfFjL.GetElementName(matrix.GetLowerShapeIDByIndex(j)));
+                items.Add(this.ahpCtrl.GetElementName(matrix.GetLowerShapeIDByIndex(j)));
             }
             items.Add("节点权重");
             this.InsertListRow(items, group, true, ListRowDataType.Matrix);
             for (int i = 0; i < matrix.DimenseOfMatrix; i++)
             {
                 items.Clear();
-                items.Add(this.frYi3XfFjL.GetElementName(matrix.GetLowerShapeIDByIndex(i)));
+                items.Add(this.ahpCtrl.GetElementName(matrix.GetLowerShapeIDByIndex(i)));
                 for (int k = 0; k < matrix.DimenseOfMatrix; k++)
                 {
                     double value = matrix.GetMatrixValueByIndex(i, k);
@@ -160,15 +160,15 @@ namespace AhpCtrl
             items.Add("子节点");
             items.Add("相对优先级权重");
             this.InsertListRow(items, group, true, ListRowDataType.BottomItem);
-            List<TextValuePair> list = new List<TextValuePair>(this.CFUvoxdmpX.FinalResults.Count);
-            for (int k = 0; k < this.CFUvoxdmpX.FinalResults.Count; k++)
+            List<TextValuePair> list = new List<TextValuePair>(this.resultMatrixs.FinalResults.Count);
+            for (int k = 0; k < this.resultMatrixs.FinalResults.Count; k++)
             {
-                ResultItem resultItem = (ResultItem) this.CFUvoxdmpX.FinalResults[k];
+                ResultItem resultItem = (ResultItem) this.resultMatrixs.FinalResults[k];
                 if (resultItem.ShapeID == 0L)
                 {
                     continue;
                 }
-                TextValuePair item = new TextValuePair(resultItem.ShapeID, this.frYi3XfFjL.GetElementName(resultItem.ShapeID), resultItem.Value);
+                TextValuePair item = new TextValuePair(resultItem.ShapeID, this.ahpCtrl.GetElementName(resultItem.ShapeID), resultItem.Value);
                 list.Add(item);
             }
             Comparison<TextValuePair> comparison = new Comparison<TextValuePair>(this.SortByWeight);

@@ -35,7 +35,7 @@ namespace AhpCtrl
 				strSr = Res.StrExportResult;
 			}
 
-			if (!OfficeEquipment.ExportJudgeMatrix(this, -1, -1, -1, strTitle, strSr, (object)frYi3XfFjL))
+			if (!OfficeEquipment.ExportJudgeMatrix(this, -1, -1, -1, strTitle, strSr, (object)ahpCtrl))
 			{
 				ExportMatrix();
 			}
@@ -43,53 +43,53 @@ namespace AhpCtrl
 
 		private void comboBoxItemCA_SelectedIndexChanged(object sender, EventArgs e)
 		{
-            if (nfpSqprwq6.SelectedIndex == 3)
+            if (comboBoxItemCA.SelectedIndex == 3)
             {
-                SVfSz4KpGW.Checked = false;
-                CHmVhtc1rk.Checked = false;
+                checkBoxItemR.Checked = false;
+                checkBoxItemChart.Checked = false;
             }
             else
             {
-                SVfSz4KpGW.Checked = true;
-                CHmVhtc1rk.Checked = true;
+                checkBoxItemR.Checked = true;
+                checkBoxItemChart.Checked = true;
             }
 		}
 
 		private void zoomInButton_Click(object sender, EventArgs e)
 		{
-			if (lZrSX7X4VL.Zoom < 3)
+			if (graphCopy.Zoom < 3)
 			{
-				lZrSX7X4VL.Zoom += (float)0.2;
+				graphCopy.Zoom += (float)0.2;
 			}
 		}
 
 		private void zoomOutButton_Click(object sender, EventArgs e)
 		{
-			if (lZrSX7X4VL.Zoom > 0.3f)
+			if (graphCopy.Zoom > 0.3f)
 			{
-				lZrSX7X4VL.Zoom -= (float)0.1;
+				graphCopy.Zoom -= (float)0.1;
 			}
 		}
 
 		private void zoom100_Click(object sender, EventArgs e)
 		{
-			lZrSX7X4VL.Zoom = (float)1.0;
+			graphCopy.Zoom = (float)1.0;
 		}
 
 		private void showGridButton_Click(object sender, EventArgs e)
 		{
-			lZrSX7X4VL.ShowGrid = xJiSb8DRBi.Checked;
+			graphCopy.ShowGrid = showGridButton.Checked;
 		}
 
         private void checkBoxItemR_CheckedChanged(object sender, DevComponents.DotNetBar.CheckBoxChangeEventArgs e)
         {
-            if (SVfSz4KpGW.Checked)
+            if (checkBoxItemR.Checked)
             {
-                CHmVhtc1rk.Checked = true;
+                checkBoxItemChart.Checked = true;
             }
             else
             {
-                CHmVhtc1rk.Checked = false;
+                checkBoxItemChart.Checked = false;
             }
         }
 
@@ -99,7 +99,7 @@ namespace AhpCtrl
             bool bFind;
             Expert selExpert;
 
-            if (lZrSX7X4VL.Shapes.Count <= 0)
+            if (graphCopy.Shapes.Count <= 0)
             {
                 return;
             }
@@ -107,9 +107,9 @@ namespace AhpCtrl
             fShapeId = -1;
             bFind = false;
 
-            foreach (Shape sp in lZrSX7X4VL.Shapes)
+            foreach (Shape sp in graphCopy.Shapes)
             {
-                foreach (DevComponents.DotNetBar.ButtonItem bItem in gZ1SVSLYXm.Items)
+                foreach (DevComponents.DotNetBar.ButtonItem bItem in matrixItems.Items)
                 {
                     if (sp.Id == (long)bItem.Tag)
                     {
@@ -130,7 +130,7 @@ namespace AhpCtrl
                 return;
             }
 
-            foreach (DevComponents.DotNetBar.ButtonItem bItem in gZ1SVSLYXm.Items)
+            foreach (DevComponents.DotNetBar.ButtonItem bItem in matrixItems.Items)
             {
                 if (fShapeId == (long)bItem.Tag)
                 {
@@ -144,13 +144,13 @@ namespace AhpCtrl
 
             selExpert = null;
 
-            if (QNjvsHr97s)
+            if (groupDecision)
             {
-                for (int i = 0; i < AtTSSXe1cA.Items.Count; i++)
+                for (int i = 0; i < expertItems.Items.Count; i++)
                 {
-                    if ((AtTSSXe1cA.Items[i] as DevComponents.DotNetBar.ButtonItem).Checked)
+                    if ((expertItems.Items[i] as DevComponents.DotNetBar.ButtonItem).Checked)
                     {
-                        selExpert = (AtTSSXe1cA.Items[i] as DevComponents.DotNetBar.ButtonItem).Tag as Expert;
+                        selExpert = (expertItems.Items[i] as DevComponents.DotNetBar.ButtonItem).Tag as Expert;
                         break;
                     }
                 }
@@ -158,7 +158,7 @@ namespace AhpCtrl
 
             ewIvIDKvbi(selExpert, fShapeId);
 
-            F8kilXRFKY.SelectedTabIndex = 1;
+            tabControlResult.SelectedTabIndex = 1;
 		}
 
 		#endregion 事件处理
@@ -176,18 +176,18 @@ namespace AhpCtrl
 			ListViewGroup group;
 
 			tempMat = null;
-			tempEx = (Expert)LC5v2nGwQ7.Experts[factor];
+			tempEx = (Expert)ahpDoc.Experts[factor];
 
 			for (j = 0; j < tempEx.MatrixCalculate.JudgementMatrixs.Count; j++)
 			{
 				tempMat = (global::AhpCtrl.CalRelative.JudgeMatrix)tempEx.MatrixCalculate.JudgementMatrixs[j];
 
-				if (tempEx.Weight == -1.0 || Vu4vyBtLly)
+				if (tempEx.Weight == -1.0 || averageExpertWeight)
 				{
 					validCount = 0;
-					for (i = 0; i < LC5v2nGwQ7.ExpertNumber; i++)
+					for (i = 0; i < ahpDoc.ExpertNumber; i++)
 					{
-						if (TestExpertFactor((Expert)LC5v2nGwQ7.Experts[i]))
+						if (TestExpertFactor((Expert)ahpDoc.Experts[i]))
 						{
 							validCount++;
 						}
@@ -199,7 +199,7 @@ namespace AhpCtrl
 					temp = tempEx.Weight;
 				}
 
-				if (tgDvRAxSs3)
+				if (usePso)
 				{
 					strCR = "";
 				}
@@ -211,9 +211,9 @@ namespace AhpCtrl
 				group = uP1vcS3tKl("Expert" + factor.ToString() + " " + j.ToString(),
 					factorOrder.ToString() + " " + (j + 1).ToString() + "::" + Res.StrExpert + tempEx.ID
 					+ "::" + Res.StrWeight + temp.ToString("F4")
-					+ "::" + frYi3XfFjL.GetElementName(tempMat.UpperShapeID)
-					+ "<<" + Res.StrCalWeight + tempMat.CalWeightiness(tgDvRAxSs3, kcxvmeK4Ic, vtcvjKrfDo, bPxvXiH346).ToString("F4")
-					+ "::" + Res.StrMethod + kK7iM6at4F
+					+ "::" + ahpCtrl.GetElementName(tempMat.UpperShapeID)
+					+ "<<" + Res.StrCalWeight + tempMat.CalWeightiness(usePso, psoPreciseLevel, weightCalcMethod, eigenPrecision).ToString("F4")
+					+ "::" + Res.StrMethod + goalText
 					+ Res.StrCI + tempMat.CI.ToString("F4") + strCR,
 					ListRowDataType.Matrix);
 
@@ -228,10 +228,10 @@ namespace AhpCtrl
 
 			temp = new System.Collections.ArrayList(16);
 
-			temp.Add(frYi3XfFjL.GetElementName(refMat.UpperShapeID));
+			temp.Add(ahpCtrl.GetElementName(refMat.UpperShapeID));
 			for (i = 0; i < refMat.DimenseOfMatrix; i++)
 			{
-				temp.Add(frYi3XfFjL.GetElementName(refMat.GetLowerShapeIDByIndex(i)));
+				temp.Add(ahpCtrl.GetElementName(refMat.GetLowerShapeIDByIndex(i)));
 			}
 			temp.Add("Weight");
 			InsertListRow(temp, tempGroup, true, ListRowDataType.Matrix);
@@ -239,7 +239,7 @@ namespace AhpCtrl
 			for (i = 0; i < refMat.DimenseOfMatrix; i++)
 			{
 				temp.Clear();
-				temp.Add(frYi3XfFjL.GetElementName(refMat.GetLowerShapeIDByIndex(i)));
+				temp.Add(ahpCtrl.GetElementName(refMat.GetLowerShapeIDByIndex(i)));
 
 				for (j = 0; j < refMat.DimenseOfMatrix; j++)
 				{

@@ -19,56 +19,56 @@ namespace AhpCtrl
                 bool usingPSOglobal, int preciseLevelPSO, int matrixCalcMethod,
                 double emPrecise, bool directExport, int exportType)
         {
-            HZjvEeIHQ2 = Color.FromArgb(245, 245, 255);
-            CBNvtGAfw7 = Color.FromArgb(255, 255, 255);
-            kcxvmeK4Ic = 2;
-            bPxvXiH346 = 1e-5;
-            s0ivllqfmM = AggregateType.ResultAggregateGeo;
-            Vu4vyBtLly = true;
+            firstRowBackColor = Color.FromArgb(245, 245, 255);
+            otherRowBackColor = Color.FromArgb(255, 255, 255);
+            psoPreciseLevel = 2;
+            eigenPrecision = 1e-5;
+            aggregateType = AggregateType.ResultAggregateGeo;
+            averageExpertWeight = true;
             X0Ivb6oPUG = -1;
-            zemv0wxVaR = 89.86f;
-            uynvkgBrXr = 89.86f;
-            Kk5vqJkmqa = 72f;
-            vWYvzH4SBW = 72f;
-            kK7iM6at4F = "";
-            XtRi4viWCD = (string)JGhg49JPEky8HysFBCwd(51804);
-            E4oiwgZn6D = (string)JGhg49JPEky8HysFBCwd(51812);
-            aEYiPn2Y9F = (string)JGhg49JPEky8HysFBCwd(51812);
-            GQiiaUPc3T = true;
-            EEgihgJgHN = Color.FromArgb(236, 236, 255);
-            rbpiNCR5Jm = 1;
-            rtniUXUD1g = 1;
-            ijAiZl5TxJ = (string)JGhg49JPEky8HysFBCwd(51812);
-            iuSifHdO8Z = (string)JGhg49JPEky8HysFBCwd(51812);
-            eMginrf4vA = true;
-            GnoiDU8YaG = true;
-            AigiBbe8SZ = -1;
+            marginTop = 89.86f;
+            marginBottom = 89.86f;
+            marginLeft = 72f;
+            marginRight = 72f;
+            goalText = "";
+            paperSize = (string)JGhg49JPEky8HysFBCwd(51804);
+            docAuthor = (string)JGhg49JPEky8HysFBCwd(51812);
+            docSubject = (string)JGhg49JPEky8HysFBCwd(51812);
+            fitTablesToPage = true;
+            exportHeaderBackColor = Color.FromArgb(236, 236, 255);
+            footerAlignment = 1;
+            headerAlignment = 1;
+            docTitle = (string)JGhg49JPEky8HysFBCwd(51812);
+            headerText = (string)JGhg49JPEky8HysFBCwd(51812);
+            printHeader = true;
+            printFooter = true;
+            presetExportType = -1;
             //load the language setting
             _language = (string)BsAGYBJPR8YVBqjwXYCy(VkcqVjJPscTMYSHUVHQo(FsNjtKJPLCQ41w8cO3DT(SCQDjDJPIOK9eGxTLrqp())));
 
             rwGvVlXrjF();
 
-            frYi3XfFjL = ahpCtrl;
+            this.ahpCtrl = ahpCtrl;
             //show pso?
-            this.tgDvRAxSs3 = usingPSOglobal;
-            this.kcxvmeK4Ic = preciseLevelPSO;
-            this.vtcvjKrfDo = matrixCalcMethod;
+            this.usePso = usingPSOglobal;
+            this.psoPreciseLevel = preciseLevelPSO;
+            this.weightCalcMethod = matrixCalcMethod;
             //误差精度范围
-            bPxvXiH346 = emPrecise;
+            eigenPrecision = emPrecise;
 
-            this.Qr8vFKZSgu = graphMain;
-            this.LC5v2nGwQ7 = doc;
-            this.CFUvoxdmpX = jms;
-            this.QNjvsHr97s = isShowGroupDecision;
-            this.Vu4vyBtLly = isAverageExpertWeight;
-            this.p9FvuB33gU = eids;
-            this.s0ivllqfmM = aggType;
+            this.mainGraph = graphMain;
+            this.ahpDoc = doc;
+            this.resultMatrixs = jms;
+            this.groupDecision = isShowGroupDecision;
+            this.averageExpertWeight = isAverageExpertWeight;
+            this.expertIds = eids;
+            this.aggregateType = aggType;
 
-            dSlvpL1qHn = new ImageList();
-            dSlvpL1qHn.ImageSize = new Size(1, 19);   //width = 1,height = 19
+            rowHeightImages = new ImageList();
+            rowHeightImages.ImageSize = new Size(1, 19);   //width = 1,height = 19
 
-            this.n1ti5Elav9 = directExport;
-            this.AigiBbe8SZ = exportType;
+            this.directExport = directExport;
+            this.presetExportType = exportType;
         }
 
         /**
@@ -76,14 +76,14 @@ namespace AhpCtrl
          */
         private void FormResultDetail_Load(object sender, EventArgs e)
         {
-            if (LC5v2nGwQ7 == null || CFUvoxdmpX == null)
+            if (ahpDoc == null || resultMatrixs == null)
             {
                 CdUex3JP8etF6TFLXL0m(this, JGhg49JPEky8HysFBCwd(51824), JGhg49JPEky8HysFBCwd(51878),
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
 
-            Y9euYUJP9Zct3RngPWFj(nfpSqprwq6, 0);
+            Y9euYUJP9Zct3RngPWFj(comboBoxItemCA, 0);
 
             if (!KXhvYTHnUR())
             {
@@ -94,48 +94,48 @@ namespace AhpCtrl
 
             a4EvgaRLi2();
 
-            if (QNjvsHr97s)
+            if (groupDecision)
             {
                 int selectedExpert = 0;
-                for (int i = 0; i < f3s8GVJPHFqgTaiknyjC(LC5v2nGwQ7); i++)
+                for (int i = 0; i < f3s8GVJPHFqgTaiknyjC(ahpDoc); i++)
                 {
-                    if (HVJ6GvJPK0GQRl62e2sv((Document.Expert)hSoWiLJPMUwK6vsxrtay(Jvkxa4JPwBx7JUCXTdjn(LC5v2nGwQ7), i)))
+                    if (HVJ6GvJPK0GQRl62e2sv((Document.Expert)hSoWiLJPMUwK6vsxrtay(Jvkxa4JPwBx7JUCXTdjn(ahpDoc), i)))
                     {
                         selectedExpert = i;
                         break;
                     }
                 }
 
-                Document.Expert expert = (Document.Expert)hSoWiLJPMUwK6vsxrtay(Jvkxa4JPwBx7JUCXTdjn(LC5v2nGwQ7), selectedExpert);
+                Document.Expert expert = (Document.Expert)hSoWiLJPMUwK6vsxrtay(Jvkxa4JPwBx7JUCXTdjn(ahpDoc), selectedExpert);
                 ScaleType scaleType = u9NhQJJPuklOPeijk01l(wV5B0lJPcnQ2AZyRUMWH(gVCt0tJPph4Q0b4AJWDC(expert), 0));
                 if (scaleType == default(ScaleType))
-                    CIsZicJPoMv027OUCTt0(KBliWeXXtu, JGhg49JPEky8HysFBCwd(110462));
+                    CIsZicJPoMv027OUCTt0(labelScale, JGhg49JPEky8HysFBCwd(110462));
                 else if (scaleType == ScaleType.Normal19)
-                    CIsZicJPoMv027OUCTt0(KBliWeXXtu, JGhg49JPEky8HysFBCwd(110496));
+                    CIsZicJPoMv027OUCTt0(labelScale, JGhg49JPEky8HysFBCwd(110496));
                 else
-                    CIsZicJPoMv027OUCTt0(KBliWeXXtu, JGhg49JPEky8HysFBCwd(51938));
+                    CIsZicJPoMv027OUCTt0(labelScale, JGhg49JPEky8HysFBCwd(51938));
 
-                FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(ft1JPXJPUtSSoO8Ibjr6(), JGhg49JPEky8HysFBCwd(110562)));
-                FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(v7SSk0tHdv), GVfuYvJPmvwoQvunYl3E()));
+                FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(ft1JPXJPUtSSoO8Ibjr6(), JGhg49JPEky8HysFBCwd(110562)));
+                FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(labelGroupDecision), GVfuYvJPmvwoQvunYl3E()));
 
-                if (s0ivllqfmM == AggregateType.ResultAggregateGeo)
-                    FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(v7SSk0tHdv), kD06ohJPrFEBd3KTS3mQ()));
-                else if (s0ivllqfmM == default(AggregateType))
-                    FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(v7SSk0tHdv), edVcZHJPCTBZAqxxnD4J()));
-                else if (s0ivllqfmM == AggregateType.MatrixAggregateGeo)
-                    FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(v7SSk0tHdv), hGkkokJPzL496wuBTEBd()));
-                else if (s0ivllqfmM == AggregateType.MatrixAggregateAri)
-                    FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(v7SSk0tHdv), nEGh63J0OdiswssiinEE()));
+                if (aggregateType == AggregateType.ResultAggregateGeo)
+                    FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(labelGroupDecision), kD06ohJPrFEBd3KTS3mQ()));
+                else if (aggregateType == default(AggregateType))
+                    FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(labelGroupDecision), edVcZHJPCTBZAqxxnD4J()));
+                else if (aggregateType == AggregateType.MatrixAggregateGeo)
+                    FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(labelGroupDecision), hGkkokJPzL496wuBTEBd()));
+                else if (aggregateType == AggregateType.MatrixAggregateAri)
+                    FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(labelGroupDecision), nEGh63J0OdiswssiinEE()));
                 else
-                    FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(v7SSk0tHdv), oYiBXbJ0JX0222wQ1VNu()));
+                    FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(labelGroupDecision), oYiBXbJ0JX0222wQ1VNu()));
 
-                vLMrf5JPeDbO4WGxcsQq(v7SSk0tHdv, true);
+                vLMrf5JPeDbO4WGxcsQq(labelGroupDecision, true);
 
                 ArrayList itemList = new ArrayList(16);
                 ListViewGroup grp = uP1vcS3tKl((string)JGhg49JPEky8HysFBCwd(110506), (string)JTjTnLJPVUMarCUGLrsr(), ListRowDataType.BottomItem);
                 GRuv5UQJZs(itemList, grp);
 
-                for (int i = 0; i < vy1dBsJPFrvkLo9qKWTK(myRLRlJPvDwx3BoPxwwr(LC5v2nGwQ7)); i++)
+                for (int i = 0; i < vy1dBsJPFrvkLo9qKWTK(myRLRlJPvDwx3BoPxwwr(ahpDoc)); i++)
                 {
                     object strName = ucXT9TJPNI4iiZ3AWstr(JGhg49JPEky8HysFBCwd(110530), i.ToString());
                     object strResult = n7FIwqJP4Z6HRQ4LROcP(BbvnrBJPkGsNvyWAj6R5(), (i + 1).ToString(), LEyx4oJPDN6foHnGplOE());
@@ -143,15 +143,15 @@ namespace AhpCtrl
                     HRcvO4r0Xn(i, itemList, grp);
                 }
 
-                if (s0ivllqfmM == AggregateType.MatrixAggregateAri || s0ivllqfmM == AggregateType.MatrixAggregateGeo)
+                if (aggregateType == AggregateType.MatrixAggregateAri || aggregateType == AggregateType.MatrixAggregateGeo)
                 {
                     xVcvDZLKxO();
                 }
 
                 int shownCount = 0;
-                for (int i = 0; i < f3s8GVJPHFqgTaiknyjC(LC5v2nGwQ7); i++)
+                for (int i = 0; i < f3s8GVJPHFqgTaiknyjC(ahpDoc); i++)
                 {
-                    if (oSrvQrfGZ5((string)fiQmYuJ03F6tbmm7RErW((Document.Expert)hSoWiLJPMUwK6vsxrtay(Jvkxa4JPwBx7JUCXTdjn(LC5v2nGwQ7), i))))
+                    if (oSrvQrfGZ5((string)fiQmYuJ03F6tbmm7RErW((Document.Expert)hSoWiLJPMUwK6vsxrtay(Jvkxa4JPwBx7JUCXTdjn(ahpDoc), i))))
                     {
                         shownCount++;
                         tehvfbjUp4(i, shownCount);
@@ -160,27 +160,27 @@ namespace AhpCtrl
             }
             else
             {
-                ScaleType scaleType = u9NhQJJPuklOPeijk01l(wV5B0lJPcnQ2AZyRUMWH(CFUvoxdmpX, 0));
+                ScaleType scaleType = u9NhQJJPuklOPeijk01l(wV5B0lJPcnQ2AZyRUMWH(resultMatrixs, 0));
                 if (scaleType == default(ScaleType))
-                    CIsZicJPoMv027OUCTt0(KBliWeXXtu, JGhg49JPEky8HysFBCwd(110462));
+                    CIsZicJPoMv027OUCTt0(labelScale, JGhg49JPEky8HysFBCwd(110462));
                 else if (scaleType == ScaleType.Normal19)
-                    CIsZicJPoMv027OUCTt0(KBliWeXXtu, JGhg49JPEky8HysFBCwd(110496));
+                    CIsZicJPoMv027OUCTt0(labelScale, JGhg49JPEky8HysFBCwd(110496));
                 else
-                    CIsZicJPoMv027OUCTt0(KBliWeXXtu, JGhg49JPEky8HysFBCwd(51938));
+                    CIsZicJPoMv027OUCTt0(labelScale, JGhg49JPEky8HysFBCwd(51938));
 
                 int nodeIndex;
-                for (nodeIndex = 0; nodeIndex < uRw8OWJPAru4yrv08eNf(YUQR0qJP5IIGyopdIOBm(LC5v2nGwQ7)); nodeIndex++)
+                for (nodeIndex = 0; nodeIndex < uRw8OWJPAru4yrv08eNf(YUQR0qJP5IIGyopdIOBm(ahpDoc)); nodeIndex++)
                 {
-                    if (mlkMY7JPdJAkCJcHwxo2(B0IHPQJPBDsa8TDejBkb(YUQR0qJP5IIGyopdIOBm(LC5v2nGwQ7), nodeIndex)))
+                    if (mlkMY7JPdJAkCJcHwxo2(B0IHPQJPBDsa8TDejBkb(YUQR0qJP5IIGyopdIOBm(ahpDoc), nodeIndex)))
                         break;
                 }
-                vLMrf5JPeDbO4WGxcsQq(v7SSk0tHdv, nodeIndex < uRw8OWJPAru4yrv08eNf(YUQR0qJP5IIGyopdIOBm(LC5v2nGwQ7)));
+                vLMrf5JPeDbO4WGxcsQq(labelGroupDecision, nodeIndex < uRw8OWJPAru4yrv08eNf(YUQR0qJP5IIGyopdIOBm(ahpDoc)));
 
                 ArrayList itemList = new ArrayList(16);
                 ListViewGroup grp = uP1vcS3tKl((string)JGhg49JPEky8HysFBCwd(110506), (string)JTjTnLJPVUMarCUGLrsr(), ListRowDataType.BottomItem);
                 v0Pv7j0Udy(itemList, grp);
 
-                for (int i = 0; i < vy1dBsJPFrvkLo9qKWTK(myRLRlJPvDwx3BoPxwwr(LC5v2nGwQ7)); i++)
+                for (int i = 0; i < vy1dBsJPFrvkLo9qKWTK(myRLRlJPvDwx3BoPxwwr(ahpDoc)); i++)
                 {
                     object strName = ucXT9TJPNI4iiZ3AWstr(JGhg49JPEky8HysFBCwd(110530), i.ToString());
                     object strResult = n7FIwqJP4Z6HRQ4LROcP(BbvnrBJPkGsNvyWAj6R5(), (i + 1).ToString(), LEyx4oJPDN6foHnGplOE());
@@ -188,51 +188,51 @@ namespace AhpCtrl
                     HRcvO4r0Xn(i, itemList, grp);
                 }
 
-                for (int i = 0; i < OCPbWSJP6tyhxR7mNKba(CFUvoxdmpX); i++)
+                for (int i = 0; i < OCPbWSJP6tyhxR7mNKba(resultMatrixs); i++)
                 {
                     BxEvBT7auL(i);
                 }
             }
 
-            if (QNjvsHr97s)
+            if (groupDecision)
             {
-                c5JdenJ0yvP3hHYeKccB(e7GSikQg2g, 200);
-                h6RwO2J0tPXZQCGXoBLt(Vc1Swr3x5C, true);
+                c5JdenJ0yvP3hHYeKccB(panelExperts, 200);
+                h6RwO2J0tPXZQCGXoBLt(splitterExperts, true);
             }
             else
             {
-                c5JdenJ0yvP3hHYeKccB(e7GSikQg2g, 0);
-                h6RwO2J0tPXZQCGXoBLt(Vc1Swr3x5C, false);
+                c5JdenJ0yvP3hHYeKccB(panelExperts, 0);
+                h6RwO2J0tPXZQCGXoBLt(splitterExperts, false);
             }
 
             PTUvTEE76D();
 
-            if (QNjvsHr97s)
+            if (groupDecision)
             {
                 H3Ovehq3MJ();
 
-                if (DsYfnfJ0X3mm6MnrCWQt(QGSV6BJ0byyqVUhZmYv5(AtTSSXe1cA)) > 0)
+                if (DsYfnfJ0X3mm6MnrCWQt(QGSV6BJ0byyqVUhZmYv5(expertItems)) > 0)
                 {
-                    yeIGjBJ004Kmc5PdJXTF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(AtTSSXe1cA), 0) as DevComponents.DotNetBar.ButtonItem, true);
+                    yeIGjBJ004Kmc5PdJXTF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(expertItems), 0) as DevComponents.DotNetBar.ButtonItem, true);
                 }
             }
 
-            if (DsYfnfJ0X3mm6MnrCWQt(QGSV6BJ0byyqVUhZmYv5(gZ1SVSLYXm)) > 0)
+            if (DsYfnfJ0X3mm6MnrCWQt(QGSV6BJ0byyqVUhZmYv5(matrixItems)) > 0)
             {
-                yeIGjBJ004Kmc5PdJXTF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(gZ1SVSLYXm), 0) as DevComponents.DotNetBar.ButtonItem, true);
+                yeIGjBJ004Kmc5PdJXTF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(matrixItems), 0) as DevComponents.DotNetBar.ButtonItem, true);
 
                 Document.Expert firstExpert = null;
-                if (DsYfnfJ0X3mm6MnrCWQt(QGSV6BJ0byyqVUhZmYv5(AtTSSXe1cA)) > 0)
+                if (DsYfnfJ0X3mm6MnrCWQt(QGSV6BJ0byyqVUhZmYv5(expertItems)) > 0)
                 {
-                    firstExpert = TDW8NbJ0nx0hS7PdTjyF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(AtTSSXe1cA), 0) as DevComponents.DotNetBar.ButtonItem) as Document.Expert;
+                    firstExpert = TDW8NbJ0nx0hS7PdTjyF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(expertItems), 0) as DevComponents.DotNetBar.ButtonItem) as Document.Expert;
                 }
-                ewIvIDKvbi(firstExpert, (long)TDW8NbJ0nx0hS7PdTjyF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(gZ1SVSLYXm), 0) as DevComponents.DotNetBar.ButtonItem));
+                ewIvIDKvbi(firstExpert, (long)TDW8NbJ0nx0hS7PdTjyF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(matrixItems), 0) as DevComponents.DotNetBar.ButtonItem));
             }
 
-            IVCOeZJ01Trm9b1iMUWu(VV3S2TxGbT, 0);
-            IVCOeZJ01Trm9b1iMUWu(F8kilXRFKY, 0);
+            IVCOeZJ01Trm9b1iMUWu(tabControlMain, 0);
+            IVCOeZJ01Trm9b1iMUWu(tabControlResult, 0);
 
-            if (n1ti5Elav9)
+            if (directExport)
             {
                 ExportMatrix();
                 y8lYydJ0j1CprloYve0t(this);
@@ -240,7 +240,7 @@ namespace AhpCtrl
 
             if (X0Ivb6oPUG == 0)
             {
-                ATLE9QJPhwrbOSkwOe3m(nrpS0Ow1nf, false);
+                ATLE9QJPhwrbOSkwOe3m(mi_结果报告, false);
             }
         }
     }
