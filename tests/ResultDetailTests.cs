@@ -110,7 +110,7 @@ namespace Tests
             using (global::AhpCtrl.AhpCtrl host = OpenModel())
             using (FormResultDetail form = OpenResultView(host))
             {
-                string xls = Export(form, "EYmvArTSai", ".xls");
+                string xls = Export(form, "SaveExcelFile", ".xls");
                 using (FileStream fs = File.OpenRead(xls))
                 {
                     NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
@@ -127,11 +127,11 @@ namespace Tests
                 string html = File.ReadAllText(Export(form, "exportMatrix2Html", ".html"));
                 Assert.Contains("0.5417", html);
 
-                string txt = File.ReadAllText(Export(form, "nghvSUTGIB", ".txt"));
+                string txt = File.ReadAllText(Export(form, "SaveTextFile", ".txt"));
                 Assert.Contains("plan A", txt);
                 Assert.Contains("0.5417", txt);
 
-                string rtf = File.ReadAllText(Export(form, "eFVvvYD4KJ", ".rtf"));
+                string rtf = File.ReadAllText(Export(form, "SaveRtfFile", ".rtf"));
                 Assert.StartsWith("{\\rtf1", rtf);
                 Assert.Contains("0.5417", rtf);
             }

@@ -99,7 +99,7 @@ namespace AhpCtrl
         private ItemPanel matrixItems;          // 判断矩阵
         private SaveFileDialog saveFileDialog;
 
-        private void rwGvVlXrjF()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.barTools = new DevComponents.DotNetBar.Bar();

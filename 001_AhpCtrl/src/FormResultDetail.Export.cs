@@ -132,7 +132,7 @@ namespace AhpCtrl
 				switch (format)
 				{
 				case 0:
-					EYmvArTSai(saveFileDialog.FileName);
+					SaveExcelFile(saveFileDialog.FileName);
 					break;
 				case 1:
 					exportMatrix2Pdf(saveFileDialog.FileName);
@@ -141,13 +141,13 @@ namespace AhpCtrl
 					exportMatrix2Html(saveFileDialog.FileName);
 					break;
 				case 3:
-					nghvSUTGIB(saveFileDialog.FileName);
+					SaveTextFile(saveFileDialog.FileName);
 					break;
 				case 4:
-					eFVvvYD4KJ(saveFileDialog.FileName);
+					SaveRtfFile(saveFileDialog.FileName);
 					break;
 				default:
-					EYmvArTSai(saveFileDialog.FileName);
+					SaveExcelFile(saveFileDialog.FileName);
 					break;
 				}
 			}
@@ -190,7 +190,7 @@ namespace AhpCtrl
 			{
 				Directory.CreateDirectory(imageFolder);
 			}
-			if (!RNSvCFO85K(imagePath))
+			if (!SaveExportImage(imagePath))
 			{
 				imagePath = null;
 			}
@@ -198,7 +198,7 @@ namespace AhpCtrl
 			using (FileStream htmlStream = new FileStream(filePath, FileMode.Create))	// the package's HtmlWriter leaves its stream open
 			{
 				iTextSharp.text.html.HtmlWriter.GetInstance(document, htmlStream);
-				s1WvJukUoA(document, imagePath, 2);
+				WriteDocument(document, imagePath, 2);
 			}
 			if (imagePath == null)
 			{
@@ -249,13 +249,13 @@ namespace AhpCtrl
 		private void exportMatrix2Pdf(string filePath)
 		{
 			string imagePath = string.Concat(Path.GetTempPath(), Constant.PicPrefix, DateTime.Now.Ticks.ToString(), Constant.PicExtension);
-			if (!RNSvCFO85K(imagePath))
+			if (!SaveExportImage(imagePath))
 			{
 				imagePath = null;
 			}
 			iTextSharp.text.Document document = new iTextSharp.text.Document();
 			iTextSharp.text.pdf.PdfWriter.GetInstance(document, new FileStream(filePath, FileMode.Create));
-			s1WvJukUoA(document, imagePath, 1);
+			WriteDocument(document, imagePath, 1);
 			if (imagePath == null)
 			{
 				return;

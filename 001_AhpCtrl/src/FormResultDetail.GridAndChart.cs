@@ -28,8 +28,8 @@ namespace AhpCtrl
         {
             JudgeMatrix jm = null;
             list.Clear();
-            list.Add(ebNGelJ0CZHoymTYqK9U());
-            list.Add(P31PVdJ0zCIP5XrljpVH());
+            list.Add(NameColumnText());
+            list.Add(WeightColumnText());
             InsertListRow(list, insertInto, true, ListRowDataType.MiddleItem);
             TextValuePair tvpair = null;
             List<TextValuePair> list2 = new List<TextValuePair>(resultMatrixs.Count);
@@ -61,7 +61,7 @@ namespace AhpCtrl
                     list2.Add(tvpair);
                 }
             }
-            list2.Sort(IDBv3poUZM);
+            list2.Sort(CompareByWeight);
             for (int j = 0; j < list2.Count; j++)
             {
                 list.Clear();
@@ -97,18 +97,18 @@ namespace AhpCtrl
             if (usePso)
                 tmp = "";
             else
-                tmp = string.Concat(JGhg49JPEky8HysFBCwd(110870), GGUpU5J0T29lfVj6wT22(), om.CR.ToString((string)JGhg49JPEky8HysFBCwd(46698)));
+                tmp = string.Concat(JGhg49JPEky8HysFBCwd(110870), ConsistencyRatioText(), om.CR.ToString((string)JGhg49JPEky8HysFBCwd(46698)));
 
             labelMatrixTitle.Text = string.Concat(new string[]
             {
                 ahpCtrl.GetElementName(om.UpperShapeID),
                 (string)JGhg49JPEky8HysFBCwd(34812),
-                (string)q3nNhcJ0BvkopHxaAjIV(),
+                (string)LocalWeightText(),
                 om.CalWeightiness(usePso, psoPreciseLevel, weightCalcMethod, eigenPrecision).ToString((string)JGhg49JPEky8HysFBCwd(46698)),
                 (string)JGhg49JPEky8HysFBCwd(110870),
-                (string)svwZRIJ0d91QmRh9iL1f(),
+                (string)ScaleMethodText(),
                 goalText,
-                (string)KDBGvQJ0ACLUPqE6cCop(),
+                (string)GoalWeightText(),
                 om.WeightinessToGoal.ToString((string)JGhg49JPEky8HysFBCwd(46698)),
                 tmp,
                 (string)JGhg49JPEky8HysFBCwd(52036)
@@ -166,8 +166,8 @@ namespace AhpCtrl
             GraphPane myPane = zedGraphControl.GraphPane;
 
             zedGraphControl.IsShowPointValues = true;
-            zedGraphControl.PointValueEvent -= new ZedGraphControl.PointValueHandler(b83vGt7wcM);
-            zedGraphControl.PointValueEvent += new ZedGraphControl.PointValueHandler(b83vGt7wcM);
+            zedGraphControl.PointValueEvent -= new ZedGraphControl.PointValueHandler(ChartPointValue);
+            zedGraphControl.PointValueEvent += new ZedGraphControl.PointValueHandler(ChartPointValue);
             this.zedGraphControl.ContextMenuBuilder -= new ZedGraphControl.ContextMenuBuilderEventHandler(this.MyContextMenuBuilder);
             this.zedGraphControl.ContextMenuBuilder += new ZedGraphControl.ContextMenuBuilderEventHandler(this.MyContextMenuBuilder);
             myPane.Chart.Fill = new Fill(

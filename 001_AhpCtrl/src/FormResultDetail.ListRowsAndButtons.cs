@@ -207,7 +207,7 @@ namespace AhpCtrl
                 bi.ButtonStyle = eButtonStyle.ImageAndText;
                 bi.Name = "btnExpertAggregate";
                 bi.Text = name;
-                bi.Click += new EventHandler(i7lvrbbCio);
+                bi.Click += new EventHandler(ExpertItem_Click);
                 bi.Checked = true;
                 bi.ButtonStyle = eButtonStyle.ImageAndText;
                 bi.OptionGroup = "resultGroup";
@@ -251,7 +251,7 @@ namespace AhpCtrl
                 bi.ButtonStyle = eButtonStyle.ImageAndText;
                 bi.Name = "btnExpert" + expert.ID;
                 bi.Text = name;
-                bi.Click += new EventHandler(i7lvrbbCio);
+                bi.Click += new EventHandler(ExpertItem_Click);
                 bi.Checked = true;
                 bi.ButtonStyle = eButtonStyle.ImageAndText;
                 bi.OptionGroup = "resultGroup";
@@ -286,7 +286,7 @@ namespace AhpCtrl
                 }
             }
 
-            ewIvIDKvbi(expert, (long)(sender as ButtonItem).Tag);
+            ShowMatrix(expert, (long)(sender as ButtonItem).Tag);
         }
     }
 }

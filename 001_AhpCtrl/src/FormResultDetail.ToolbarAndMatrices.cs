@@ -156,7 +156,7 @@ namespace AhpCtrl
                 }
             }
 
-            ewIvIDKvbi(selExpert, fShapeId);
+            ShowMatrix(selExpert, fShapeId);
 
             tabControlResult.SelectedTabIndex = 1;
 		}
@@ -208,7 +208,7 @@ namespace AhpCtrl
 					strCR = "::" + Res.StrCR + tempMat.CR.ToString("F4");
 				}
 
-				group = uP1vcS3tKl("Expert" + factor.ToString() + " " + j.ToString(),
+				group = AddDetailGroup("Expert" + factor.ToString() + " " + j.ToString(),
 					factorOrder.ToString() + " " + (j + 1).ToString() + "::" + Res.StrExpert + tempEx.ID
 					+ "::" + Res.StrWeight + temp.ToString("F4")
 					+ "::" + ahpCtrl.GetElementName(tempMat.UpperShapeID)

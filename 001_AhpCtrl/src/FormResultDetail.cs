@@ -44,9 +44,9 @@ namespace AhpCtrl
             printFooter = true;
             presetExportType = -1;
             //load the language setting
-            _language = (string)BsAGYBJPR8YVBqjwXYCy(VkcqVjJPscTMYSHUVHQo(FsNjtKJPLCQ41w8cO3DT(SCQDjDJPIOK9eGxTLrqp())));
+            _language = (string)ToText(GetCultureName(GetUICulture(GetCurrentThread())));
 
-            rwGvVlXrjF();
+            InitializeComponent();
 
             this.ahpCtrl = ahpCtrl;
             //show pso?
@@ -78,169 +78,169 @@ namespace AhpCtrl
         {
             if (ahpDoc == null || resultMatrixs == null)
             {
-                CdUex3JP8etF6TFLXL0m(this, JGhg49JPEky8HysFBCwd(51824), JGhg49JPEky8HysFBCwd(51878),
+                ShowMessage(this, JGhg49JPEky8HysFBCwd(51824), JGhg49JPEky8HysFBCwd(51878),
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
 
-            Y9euYUJP9Zct3RngPWFj(comboBoxItemCA, 0);
+            SetComboIndex(comboBoxItemCA, 0);
 
-            if (!KXhvYTHnUR())
+            if (!HasMatrixResults())
             {
-                CdUex3JP8etF6TFLXL0m(this, JGhg49JPEky8HysFBCwd(119464), JGhg49JPEky8HysFBCwd(1538),
+                ShowMessage(this, JGhg49JPEky8HysFBCwd(119464), JGhg49JPEky8HysFBCwd(1538),
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
 
-            a4EvgaRLi2();
+            InitListsAndGraph();
 
             if (groupDecision)
             {
                 int selectedExpert = 0;
-                for (int i = 0; i < f3s8GVJPHFqgTaiknyjC(ahpDoc); i++)
+                for (int i = 0; i < GetExpertNumber(ahpDoc); i++)
                 {
-                    if (HVJ6GvJPK0GQRl62e2sv((Document.Expert)hSoWiLJPMUwK6vsxrtay(Jvkxa4JPwBx7JUCXTdjn(ahpDoc), i)))
+                    if (IsExpertEnabled((Document.Expert)GetListItem(GetExperts(ahpDoc), i)))
                     {
                         selectedExpert = i;
                         break;
                     }
                 }
 
-                Document.Expert expert = (Document.Expert)hSoWiLJPMUwK6vsxrtay(Jvkxa4JPwBx7JUCXTdjn(ahpDoc), selectedExpert);
-                ScaleType scaleType = u9NhQJJPuklOPeijk01l(wV5B0lJPcnQ2AZyRUMWH(gVCt0tJPph4Q0b4AJWDC(expert), 0));
+                Document.Expert expert = (Document.Expert)GetListItem(GetExperts(ahpDoc), selectedExpert);
+                ScaleType scaleType = GetScaleType(GetMatrixAt(GetMatrixCalculate(expert), 0));
                 if (scaleType == default(ScaleType))
-                    CIsZicJPoMv027OUCTt0(labelScale, JGhg49JPEky8HysFBCwd(110462));
+                    SetText(labelScale, JGhg49JPEky8HysFBCwd(110462));
                 else if (scaleType == ScaleType.Normal19)
-                    CIsZicJPoMv027OUCTt0(labelScale, JGhg49JPEky8HysFBCwd(110496));
+                    SetText(labelScale, JGhg49JPEky8HysFBCwd(110496));
                 else
-                    CIsZicJPoMv027OUCTt0(labelScale, JGhg49JPEky8HysFBCwd(51938));
+                    SetText(labelScale, JGhg49JPEky8HysFBCwd(51938));
 
-                FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(ft1JPXJPUtSSoO8Ibjr6(), JGhg49JPEky8HysFBCwd(110562)));
-                FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(labelGroupDecision), GVfuYvJPmvwoQvunYl3E()));
+                SetControlText(labelGroupDecision, ConcatTwo(GroupDecisionText(), JGhg49JPEky8HysFBCwd(110562)));
+                SetControlText(labelGroupDecision, ConcatTwo(GetText(labelGroupDecision), AggregateByText()));
 
                 if (aggregateType == AggregateType.ResultAggregateGeo)
-                    FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(labelGroupDecision), kD06ohJPrFEBd3KTS3mQ()));
+                    SetControlText(labelGroupDecision, ConcatTwo(GetText(labelGroupDecision), ResultAggregateGeoText()));
                 else if (aggregateType == default(AggregateType))
-                    FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(labelGroupDecision), edVcZHJPCTBZAqxxnD4J()));
+                    SetControlText(labelGroupDecision, ConcatTwo(GetText(labelGroupDecision), ResultAggregateAriText()));
                 else if (aggregateType == AggregateType.MatrixAggregateGeo)
-                    FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(labelGroupDecision), hGkkokJPzL496wuBTEBd()));
+                    SetControlText(labelGroupDecision, ConcatTwo(GetText(labelGroupDecision), MatrixAggregateGeoText()));
                 else if (aggregateType == AggregateType.MatrixAggregateAri)
-                    FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(labelGroupDecision), nEGh63J0OdiswssiinEE()));
+                    SetControlText(labelGroupDecision, ConcatTwo(GetText(labelGroupDecision), MatrixAggregateAriText()));
                 else
-                    FIuVooJPQF5qZbIiJ9YE(labelGroupDecision, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(labelGroupDecision), oYiBXbJ0JX0222wQ1VNu()));
+                    SetControlText(labelGroupDecision, ConcatTwo(GetText(labelGroupDecision), OtherAggregateText()));
 
-                vLMrf5JPeDbO4WGxcsQq(labelGroupDecision, true);
+                SetVisible(labelGroupDecision, true);
 
                 ArrayList itemList = new ArrayList(16);
-                ListViewGroup grp = uP1vcS3tKl((string)JGhg49JPEky8HysFBCwd(110506), (string)JTjTnLJPVUMarCUGLrsr(), ListRowDataType.BottomItem);
-                GRuv5UQJZs(itemList, grp);
+                ListViewGroup grp = AddDetailGroup((string)JGhg49JPEky8HysFBCwd(110506), (string)BottomLayResultText(), ListRowDataType.BottomItem);
+                AddGroupAlternativeItems(itemList, grp);
 
-                for (int i = 0; i < vy1dBsJPFrvkLo9qKWTK(myRLRlJPvDwx3BoPxwwr(ahpDoc)); i++)
+                for (int i = 0; i < GetCount(GetMiddleLayWeights(ahpDoc)); i++)
                 {
-                    object strName = ucXT9TJPNI4iiZ3AWstr(JGhg49JPEky8HysFBCwd(110530), i.ToString());
-                    object strResult = n7FIwqJP4Z6HRQ4LROcP(BbvnrBJPkGsNvyWAj6R5(), (i + 1).ToString(), LEyx4oJPDN6foHnGplOE());
-                    grp = uP1vcS3tKl((string)strName, (string)strResult, ListRowDataType.MiddleItem);
-                    HRcvO4r0Xn(i, itemList, grp);
+                    object strName = ConcatTwo(JGhg49JPEky8HysFBCwd(110530), i.ToString());
+                    object strResult = ConcatThree(LayPrefixText(), (i + 1).ToString(), LaySuffixText());
+                    grp = AddDetailGroup((string)strName, (string)strResult, ListRowDataType.MiddleItem);
+                    AddLayerItems(i, itemList, grp);
                 }
 
                 if (aggregateType == AggregateType.MatrixAggregateAri || aggregateType == AggregateType.MatrixAggregateGeo)
                 {
-                    xVcvDZLKxO();
+                    AddAggregatedMatrices();
                 }
 
                 int shownCount = 0;
-                for (int i = 0; i < f3s8GVJPHFqgTaiknyjC(ahpDoc); i++)
+                for (int i = 0; i < GetExpertNumber(ahpDoc); i++)
                 {
-                    if (oSrvQrfGZ5((string)fiQmYuJ03F6tbmm7RErW((Document.Expert)hSoWiLJPMUwK6vsxrtay(Jvkxa4JPwBx7JUCXTdjn(ahpDoc), i))))
+                    if (IsExpertUsed((string)GetExpertId((Document.Expert)GetListItem(GetExperts(ahpDoc), i))))
                     {
                         shownCount++;
-                        tehvfbjUp4(i, shownCount);
+                        AddExpertMatrices(i, shownCount);
                     }
                 }
             }
             else
             {
-                ScaleType scaleType = u9NhQJJPuklOPeijk01l(wV5B0lJPcnQ2AZyRUMWH(resultMatrixs, 0));
+                ScaleType scaleType = GetScaleType(GetMatrixAt(resultMatrixs, 0));
                 if (scaleType == default(ScaleType))
-                    CIsZicJPoMv027OUCTt0(labelScale, JGhg49JPEky8HysFBCwd(110462));
+                    SetText(labelScale, JGhg49JPEky8HysFBCwd(110462));
                 else if (scaleType == ScaleType.Normal19)
-                    CIsZicJPoMv027OUCTt0(labelScale, JGhg49JPEky8HysFBCwd(110496));
+                    SetText(labelScale, JGhg49JPEky8HysFBCwd(110496));
                 else
-                    CIsZicJPoMv027OUCTt0(labelScale, JGhg49JPEky8HysFBCwd(51938));
+                    SetText(labelScale, JGhg49JPEky8HysFBCwd(51938));
 
                 int nodeIndex;
-                for (nodeIndex = 0; nodeIndex < uRw8OWJPAru4yrv08eNf(YUQR0qJP5IIGyopdIOBm(ahpDoc)); nodeIndex++)
+                for (nodeIndex = 0; nodeIndex < GetListCount(GetDocExperts(ahpDoc)); nodeIndex++)
                 {
-                    if (mlkMY7JPdJAkCJcHwxo2(B0IHPQJPBDsa8TDejBkb(YUQR0qJP5IIGyopdIOBm(ahpDoc), nodeIndex)))
+                    if (IsEnabled(GetExpertAt(GetDocExperts(ahpDoc), nodeIndex)))
                         break;
                 }
-                vLMrf5JPeDbO4WGxcsQq(labelGroupDecision, nodeIndex < uRw8OWJPAru4yrv08eNf(YUQR0qJP5IIGyopdIOBm(ahpDoc)));
+                SetVisible(labelGroupDecision, nodeIndex < GetListCount(GetDocExperts(ahpDoc)));
 
                 ArrayList itemList = new ArrayList(16);
-                ListViewGroup grp = uP1vcS3tKl((string)JGhg49JPEky8HysFBCwd(110506), (string)JTjTnLJPVUMarCUGLrsr(), ListRowDataType.BottomItem);
-                v0Pv7j0Udy(itemList, grp);
+                ListViewGroup grp = AddDetailGroup((string)JGhg49JPEky8HysFBCwd(110506), (string)BottomLayResultText(), ListRowDataType.BottomItem);
+                AddAlternativeItems(itemList, grp);
 
-                for (int i = 0; i < vy1dBsJPFrvkLo9qKWTK(myRLRlJPvDwx3BoPxwwr(ahpDoc)); i++)
+                for (int i = 0; i < GetCount(GetMiddleLayWeights(ahpDoc)); i++)
                 {
-                    object strName = ucXT9TJPNI4iiZ3AWstr(JGhg49JPEky8HysFBCwd(110530), i.ToString());
-                    object strResult = n7FIwqJP4Z6HRQ4LROcP(BbvnrBJPkGsNvyWAj6R5(), (i + 1).ToString(), LEyx4oJPDN6foHnGplOE());
-                    grp = uP1vcS3tKl((string)strName, (string)strResult, ListRowDataType.MiddleItem);
-                    HRcvO4r0Xn(i, itemList, grp);
+                    object strName = ConcatTwo(JGhg49JPEky8HysFBCwd(110530), i.ToString());
+                    object strResult = ConcatThree(LayPrefixText(), (i + 1).ToString(), LaySuffixText());
+                    grp = AddDetailGroup((string)strName, (string)strResult, ListRowDataType.MiddleItem);
+                    AddLayerItems(i, itemList, grp);
                 }
 
-                for (int i = 0; i < OCPbWSJP6tyhxR7mNKba(resultMatrixs); i++)
+                for (int i = 0; i < GetMatrixCount(resultMatrixs); i++)
                 {
-                    BxEvBT7auL(i);
+                    AddMatrixItems(i);
                 }
             }
 
             if (groupDecision)
             {
-                c5JdenJ0yvP3hHYeKccB(panelExperts, 200);
-                h6RwO2J0tPXZQCGXoBLt(splitterExperts, true);
+                SetWidth(panelExperts, 200);
+                SetControlVisible(splitterExperts, true);
             }
             else
             {
-                c5JdenJ0yvP3hHYeKccB(panelExperts, 0);
-                h6RwO2J0tPXZQCGXoBLt(splitterExperts, false);
+                SetWidth(panelExperts, 0);
+                SetControlVisible(splitterExperts, false);
             }
 
-            PTUvTEE76D();
+            FillMatrixItems();
 
             if (groupDecision)
             {
-                H3Ovehq3MJ();
+                FillExpertItems();
 
-                if (DsYfnfJ0X3mm6MnrCWQt(QGSV6BJ0byyqVUhZmYv5(expertItems)) > 0)
+                if (GetItemCount(GetPanelItems(expertItems)) > 0)
                 {
-                    yeIGjBJ004Kmc5PdJXTF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(expertItems), 0) as DevComponents.DotNetBar.ButtonItem, true);
+                    SetChecked(GetPanelItem(GetPanelItems(expertItems), 0) as DevComponents.DotNetBar.ButtonItem, true);
                 }
             }
 
-            if (DsYfnfJ0X3mm6MnrCWQt(QGSV6BJ0byyqVUhZmYv5(matrixItems)) > 0)
+            if (GetItemCount(GetPanelItems(matrixItems)) > 0)
             {
-                yeIGjBJ004Kmc5PdJXTF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(matrixItems), 0) as DevComponents.DotNetBar.ButtonItem, true);
+                SetChecked(GetPanelItem(GetPanelItems(matrixItems), 0) as DevComponents.DotNetBar.ButtonItem, true);
 
                 Document.Expert firstExpert = null;
-                if (DsYfnfJ0X3mm6MnrCWQt(QGSV6BJ0byyqVUhZmYv5(expertItems)) > 0)
+                if (GetItemCount(GetPanelItems(expertItems)) > 0)
                 {
-                    firstExpert = TDW8NbJ0nx0hS7PdTjyF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(expertItems), 0) as DevComponents.DotNetBar.ButtonItem) as Document.Expert;
+                    firstExpert = GetTag(GetPanelItem(GetPanelItems(expertItems), 0) as DevComponents.DotNetBar.ButtonItem) as Document.Expert;
                 }
-                ewIvIDKvbi(firstExpert, (long)TDW8NbJ0nx0hS7PdTjyF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(matrixItems), 0) as DevComponents.DotNetBar.ButtonItem));
+                ShowMatrix(firstExpert, (long)GetTag(GetPanelItem(GetPanelItems(matrixItems), 0) as DevComponents.DotNetBar.ButtonItem));
             }
 
-            IVCOeZJ01Trm9b1iMUWu(tabControlMain, 0);
-            IVCOeZJ01Trm9b1iMUWu(tabControlResult, 0);
+            SelectTab(tabControlMain, 0);
+            SelectTab(tabControlResult, 0);
 
             if (directExport)
             {
                 ExportMatrix();
-                y8lYydJ0j1CprloYve0t(this);
+                CloseForm(this);
             }
 
             if (X0Ivb6oPUG == 0)
             {
-                ATLE9QJPhwrbOSkwOe3m(mi_结果报告, false);
+                SetItemVisible(mi_结果报告, false);
             }
         }
     }
