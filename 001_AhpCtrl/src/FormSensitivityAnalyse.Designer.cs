@@ -1,6 +1,6 @@
 /*
  * The layout of the sensitivity dialog (its InitializeComponent is not in the repository): written from the fields
- * that FormSensitivityAnalyse2.cs declares and the uses in FormSensitivityAnalyse2.cs / FormSensitivityAnalyse_.cs.
+ * that FormSensitivityAnalyse.cs declares and the uses in FormSensitivityAnalyse.cs / FormSensitivityAnalyse.Calculation.cs.
  * Left: the elements whose weights can be analysed. Right, top to bottom: the weights of the chosen element
  * (sliders to drag), the resulting weights of the alternatives, the performance graphic, and the sensitivity
  * curves of one lower element (with the progress of their computation and the number of steps).

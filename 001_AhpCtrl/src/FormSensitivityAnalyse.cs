@@ -1,472 +1,291 @@
-using System;
-using System.Collections.Generic;
-using System.Drawing;
-using System.Windows.Forms;
-using System.Runtime.CompilerServices;
-using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Metro;
+using AhpCtrl.CalRelative;
 using OblaNex;
 using Common;
+using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-
+using DevComponents.DotNetBar.Metro;
+using DevComponents.Editors;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Runtime.CompilerServices;
+using System.Threading;
+using System.Windows.Forms;
+using ZedGraph;
 namespace AhpCtrl
 {
-    public partial class FormSensitivityAnalyse : DevComponents.DotNetBar.Metro.MetroForm
-    {
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetCornerType(object e, eCornerType l)
-        {
-            ((ElementStyle)e).CornerType = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Color GetBlackColor()
-        {
-            return Color.Black;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetForeColor(object e, Color l)
-        {
-            ((Control)e).ForeColor = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetItemControlStyle(object e, eDotNetBarStyle l)
-        {
-            ((BaseItemControl)e).Style = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAnchor(object e, AnchorStyles l)
-        {
-            ((Control)e).Anchor = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetBackColor(object e, Color l)
-        {
-            ((Control)e).BackColor = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddSliderValueChanged(object e, object l)
-        {
-            ((MultiSlider2)e).OnValueChanged += (MultiSlider2.ValueChanged)l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Color GetWhiteColor()
-        {
-            return Color.White;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterBackColor(object e, Color l)
-        {
-            ((ExpandableSplitter)e).BackColor = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterBackColor2(object e, Color l)
-        {
-            ((ExpandableSplitter)e).BackColor2 = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterBackColor2SchemePart(object e, eColorSchemePart l)
-        {
-            ((ExpandableSplitter)e).BackColor2SchemePart = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterBackColorSchemePart(object e, eColorSchemePart l)
-        {
-            ((ExpandableSplitter)e).BackColorSchemePart = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static Color ColorFromRgb(int e, int l, int m)
-        {
-            return Color.FromArgb(e, l, m);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterExpandFillColor(object e, Color l)
-        {
-            ((ExpandableSplitter)e).ExpandFillColor = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterExpandFillColorSchemePart(object e, eColorSchemePart l)
-        {
-            ((ExpandableSplitter)e).ExpandFillColorSchemePart = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterExpandLineColor(object e, Color l)
-        {
-            ((ExpandableSplitter)e).ExpandLineColor = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterExpandLineColorSchemePart(object e, eColorSchemePart l)
-        {
-            ((ExpandableSplitter)e).ExpandLineColorSchemePart = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterGripDarkColor(object e, Color l)
-        {
-            ((ExpandableSplitter)e).GripDarkColor = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterGripDarkColorSchemePart(object e, eColorSchemePart l)
-        {
-            ((ExpandableSplitter)e).GripDarkColorSchemePart = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterGripLightColor(object e, Color l)
-        {
-            ((ExpandableSplitter)e).GripLightColor = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterGripLightColorSchemePart(object e, eColorSchemePart l)
-        {
-            ((ExpandableSplitter)e).GripLightColorSchemePart = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterHotBackColor(object e, Color l)
-        {
-            ((ExpandableSplitter)e).HotBackColor = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterHotBackColor2(object e, Color l)
-        {
-            ((ExpandableSplitter)e).HotBackColor2 = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterHotBackColor2SchemePart(object e, eColorSchemePart l)
-        {
-            ((ExpandableSplitter)e).HotBackColor2SchemePart = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterHotBackColorSchemePart(object e, eColorSchemePart l)
-        {
-            ((ExpandableSplitter)e).HotBackColorSchemePart = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterHotExpandFillColor(object e, Color l)
-        {
-            ((ExpandableSplitter)e).HotExpandFillColor = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterHotExpandFillColorSchemePart(object e, eColorSchemePart l)
-        {
-            ((ExpandableSplitter)e).HotExpandFillColorSchemePart = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterHotExpandLineColor(object e, Color l)
-        {
-            ((ExpandableSplitter)e).HotExpandLineColor = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterHotExpandLineColorSchemePart(object e, eColorSchemePart l)
-        {
-            ((ExpandableSplitter)e).HotExpandLineColorSchemePart = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterHotGripDarkColor(object e, Color l)
-        {
-            ((ExpandableSplitter)e).HotGripDarkColor = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterHotGripDarkColorSchemePart(object e, eColorSchemePart l)
-        {
-            ((ExpandableSplitter)e).HotGripDarkColorSchemePart = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterHotGripLightColor(object e, Color l)
-        {
-            ((ExpandableSplitter)e).HotGripLightColor = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterHotGripLightColorSchemePart(object e, eColorSchemePart l)
-        {
-            ((ExpandableSplitter)e).HotGripLightColorSchemePart = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterStyle(object e, eSplitterStyle l)
-        {
-            ((ExpandableSplitter)e).Style = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetSplitterTabStop(object e, bool l)
-        {
-            ((Splitter)e).TabStop = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetListViewBorder(object e)
-        {
-            return ((ListViewEx)e).Border;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetElementStyleClass(object e, object l)
-        {
-            ((ElementStyle)e).Class = (string)l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetListViewColumns(object e)
-        {
-            return ((ListView)e).Columns;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddColumnHeaders(object e, object l)
-        {
-            ((ListView.ColumnHeaderCollection)e).AddRange((System.Windows.Forms.ColumnHeader[])l);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFullRowSelect(object e, bool l)
-        {
-            ((ListView)e).FullRowSelect = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetHeaderStyle(object e, ColumnHeaderStyle l)
-        {
-            ((ListView)e).HeaderStyle = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMultiSelect(object e, bool l)
-        {
-            ((ListView)e).MultiSelect = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetUseCompatibleStateImageBehavior(object e, bool l)
-        {
-            ((ListView)e).UseCompatibleStateImageBehavior = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetListViewView(object e, View l)
-        {
-            ((ListView)e).View = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddItemSelectionChanged(object e, object l)
-        {
-            ((ListView)e).ItemSelectionChanged += (ListViewItemSelectionChangedEventHandler)l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetColumnHeaderText(object e, object l)
-        {
-            ((System.Windows.Forms.ColumnHeader)e).Text = (string)l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetColumnHeaderWidth(object e, int l)
-        {
-            ((System.Windows.Forms.ColumnHeader)e).Width = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetHSplitCursor()
-        {
-            return Cursors.HSplit;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetLabelTextAlignment(object e, StringAlignment l)
-        {
-            ((LabelX)e).TextAlignment = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetProgressType(object e, eProgressItemType l)
-        {
-            ((ProgressBarX)e).ProgressType = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDisplayMember(object e, object l)
-        {
-            ((ListControl)e).DisplayMember = (string)l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetComboDrawMode(object e, System.Windows.Forms.DrawMode l)
-        {
-            ((System.Windows.Forms.ComboBox)e).DrawMode = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetComboDropDownHeight(object e, int l)
-        {
-            ((System.Windows.Forms.ComboBox)e).DropDownHeight = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetComboDropDownStyle(object e, ComboBoxStyle l)
-        {
-            ((System.Windows.Forms.ComboBox)e).DropDownStyle = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFormattingEnabled(object e, bool l)
-        {
-            ((ListControl)e).FormattingEnabled = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetComboIntegralHeight(object e, bool l)
-        {
-            ((System.Windows.Forms.ComboBox)e).IntegralHeight = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetComboItemHeight(object e, int l)
-        {
-            ((System.Windows.Forms.ComboBox)e).ItemHeight = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddComboItems(object e, object l)
-        {
-            ((System.Windows.Forms.ComboBox.ObjectCollection)e).AddRange((object[])l);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetComboBoxExStyle(object e, eDotNetBarStyle l)
-        {
-            ((ComboBoxEx)e).Style = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetComboBoxExWatermarkText(object e, object l)
-        {
-            ((ComboBoxEx)e).WatermarkText = (string)l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddComboSelectedIndexChanged(object e, object l)
-        {
-            ((System.Windows.Forms.ComboBox)e).SelectedIndexChanged += (EventHandler)l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAutoScaleDimensions(object e, SizeF l)
-        {
-            ((ContainerControl)e).AutoScaleDimensions = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetAutoScaleMode(object e, AutoScaleMode l)
-        {
-            ((ContainerControl)e).AutoScaleMode = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetClientSize(object e, Size l)
-        {
-            ((Form)e).ClientSize = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetControls(object e)
-        {
-            return ((Control)e).Controls;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetDoubleBuffered(object e, bool l)
-        {
-            ((FormSensitivityAnalyse)e).DoubleBuffered = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static object GetResourceObject(object e, object l)
-        {
-            return ((System.Resources.ResourceManager)e).GetObject((string)l);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetFormIcon(object e, object l)
-        {
-            ((Form)e).Icon = (Icon)l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetMinimizeBox(object e, bool l)
-        {
-            ((Form)e).MinimizeBox = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetControlName(object e, object l)
-        {
-            ((Control)e).Name = (string)l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetShowInTaskbar(object e, bool l)
-        {
-            ((Form)e).ShowInTaskbar = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void SetStartPosition(object e, FormStartPosition l)
-        {
-            ((Form)e).StartPosition = l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddFormClosing(object e, object l)
-        {
-            ((Form)e).FormClosing += (FormClosingEventHandler)l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void AddLoad(object e, object l)
-        {
-            ((Form)e).Load += (EventHandler)l;
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ResumeControlLayout(object e, bool l)
-        {
-            ((Control)e).ResumeLayout(l);
-        }
-
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void ResumeFormLayout(object e, bool l)
-        {
-            ((Control)e).ResumeLayout(l);
-        }
-    }
+	public partial class FormSensitivityAnalyse : MetroForm
+	{
+		private AhpCtrl ahpControl;
+		private Thread workerThread;
+		private static FormSensitivityAnalyse instance;
+		private static bool isCalculating;
+		private string currentElementName;
+		private List<string> curveNames;
+		private List<List<PointD>> curvePoints;
+		private double currentValue;
+		private int currentIndex;
+		private IContainer components;
+		private PanelEx panelEx1;
+		private ExpandableSplitter expandableSplitter1;
+		private PanelEx panelEx2;
+		private ExpandableSplitter expandableSplitter2;
+		private PanelEx panelEx3;
+		private PanelEx panelEx4;
+		private ExpandableSplitter expandableSplitter3;
+		private ExpandableSplitter expandableSplitter4;
+		private PanelEx panelEx5;
+		private ListViewEx listViewElements;
+		private ColumnHeader columnHeaderElement;
+		private MultiSlider2 multiSliderResult;
+		private PanelEx panelEx6;
+		private MultiSlider2 multiSliderWeights;
+		private LabelX labelX1;
+		private LabelX labelElementName;
+		private LabelX labelX2;
+		private PerformanceGraphic performanceGraphic;
+		private ComboBoxEx comboElement;
+		private ChangeGraphic changeGraphic;
+		private ComboBoxEx comboChartType;
+		private ComboItem comboItem1;
+		private ComboItem comboItem2;
+		private ComboItem comboItem3;
+		private LabelX labelX3;
+		private LabelX labelX4;
+		private PanelEx panelProgress;
+		private ProgressBarX progressBar1;
+		private LabelX labelX5;
+		private LabelX labelX6;
+		private ProgressBarX progressBar2;
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		public FormSensitivityAnalyse(AhpCtrl ahpCtrl)
+		{
+			this.InitializeComponent();
+			if (ahpCtrl != null)
+			{
+				this.ahpControl = ahpCtrl;
+				this.InitGraphics();
+				TreeView treeView = ahpCtrl.ElementTreeView;
+				if (treeView == null)
+				{
+					MessageBox.Show(this, DecryptString(119568), DecryptString(1538), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					return;
+				}
+				TreeNode rootNode = (TreeNode)treeView.Nodes[0].Clone();
+				this.FillElementList(rootNode);
+				this.comboChartType.SelectedIndex = 0;
+				instance = this;
+			}
+			else
+			{
+				MessageBox.Show(this, DecryptString(119568), DecryptString(1538), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void FormSensitivityAnalyse_Load(object sender, EventArgs e)
+		{
+			if (this.listViewElements.Items == null)
+			{
+				return;
+			}
+			if (this.listViewElements.Items.Count <= 0)
+			{
+				return;
+			}
+			if (this.listViewElements.Items[0] == null)
+			{
+				return;
+			}
+			this.listViewElements.Items[0].Selected = true;
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void listViewElements_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
+		{
+			long elementID = (long)e.Item.Tag;
+			string text = (string)this.ahpControl.GetElementName(elementID);
+			this.Text = string.Format(DecryptString(119592), text);
+			this.labelElementName.Text = text;
+			this.ShowElement(elementID);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void multiSliderWeights_ValueChanged(object sender, MultiSlider2.ValueChangedEventArgs e)
+		{
+			long iD = (long)this.listViewElements.SelectedItems[0].Tag;
+			this.RecalculateWeights(iD, e.Value);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void comboElement_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			try
+			{
+				long selectedID = (long)((ComboItem)this.comboElement.SelectedItem).Tag;
+			}
+			catch (Exception)
+			{
+				return;
+			}
+			this.changeGraphic.IsRestoreMovedLine = false;
+			this.btnCalSensitivity_Click(null, null);
+			this.changeGraphic.IsRestoreMovedLine = true;
+			this.changeGraphic.MoveChangedLine(this.changeGraphic.MovedValue);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void RecalculateWeights(long ElementID, List<ZSliderItem2> Weights)
+		{
+			List<ShapeIDWeightPair> list = new List<ShapeIDWeightPair>(Weights.Count);
+			ShapeIDWeightPair item = null;
+			for (int i = 0; i < Weights.Count; i++)
+			{
+				item = new ShapeIDWeightPair(Weights[i].ID, Weights[i].Value);
+				list.Add(item);
+			}
+			JudgeMatrixs judgeMatrixs = this.ahpControl.CalWeighingForSubTree(ElementID, false, false, true, ElementID, list, false);
+			if (judgeMatrixs == null)
+			{
+				throw new Exception(DecryptString(119626));
+			}
+			List<ZSliderItem2> list2 = new List<ZSliderItem2>(judgeMatrixs.FinalResults.Count);
+			ZSliderItem2 item2 = null;
+			ResultItem resultItem = null;
+			for (int j = 0; j < judgeMatrixs.FinalResults.Count; j++)
+			{
+				resultItem = (ResultItem)judgeMatrixs.FinalResults[j];
+				item2 = new ZSliderItem2(resultItem.ShapeID, resultItem.Value, resultItem.Text);
+				list2.Add(item2);
+			}
+			this.multiSliderResult.ReInitCtrl(list2, null, false);
+			List<ResultItem> list3 = new List<ResultItem>(judgeMatrixs.FinalResults.Count);
+			for (int k = 0; k < judgeMatrixs.FinalResults.Count; k++)
+			{
+				resultItem = new ResultItem(((ResultItem)judgeMatrixs.FinalResults[k]).ShapeID, ((ResultItem)judgeMatrixs.FinalResults[k]).Value);
+				list3.Add(resultItem);
+			}
+			this.performanceGraphic.SetWeightOfGoal(list3);
+			long iD = (long)((ComboItem)this.comboElement.SelectedItem).Tag;
+			double value = -1.0;
+			foreach (ZSliderItem2 current in Weights)
+			{
+				if (current.ID == iD)
+				{
+					value = current.Value;
+					break;
+				}
+			}
+			this.changeGraphic.MoveChangedLine(value);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private void ShowElement(long ElementID)
+		{
+			long elementID = 0L;
+			JudgeMatrixs judgeMatrixs = this.ahpControl.CalWeighingForSubTree(ElementID, false, false, false, -1L, null, false);
+			if (judgeMatrixs == null)
+			{
+				throw new Exception(DecryptString(119626));
+			}
+			JudgeMatrix judgeMatrix = judgeMatrixs.GetMatrixByShapeID(ElementID);
+			List<ZSliderItem2> list = new List<ZSliderItem2>(judgeMatrix.LowerShapeCount);
+			ZSliderItem2 zSliderItem = null;
+			for (int i = 0; i < judgeMatrix.LowerShapeCount; i++)
+			{
+				elementID = judgeMatrix.GetLowerShapeIDByIndex(i);
+				zSliderItem = new ZSliderItem2(elementID, judgeMatrix.GetWeightinessScaleByShapeID(elementID), (string)this.ahpControl.GetElementText(elementID));
+				list.Add(zSliderItem);
+			}
+			List<Color> colors = new List<Color>(1);
+			colors.Add(Color.Empty);
+			colors.Add(Color.Red);
+			this.multiSliderWeights.ReInitCtrl(list, colors, true);
+			list.Clear();
+			ResultItem resultItem = null;
+			for (int j = 0; j < judgeMatrixs.FinalResults.Count; j++)
+			{
+				resultItem = (ResultItem)judgeMatrixs.FinalResults[j];
+				zSliderItem = new ZSliderItem2(resultItem.ShapeID, resultItem.Value, resultItem.Text);
+				list.Add(zSliderItem);
+			}
+			this.multiSliderResult.ReInitCtrl(list, null, false);
+			list.Clear();
+			for (int k = 0; k < judgeMatrix.LowerShapeCount; k++)
+			{
+				elementID = judgeMatrix.GetLowerShapeIDByIndex(k);
+				zSliderItem = new ZSliderItem2(elementID, judgeMatrix.GetWeightinessScaleByShapeID(elementID), (string)this.ahpControl.GetElementText(elementID));
+				list.Add(zSliderItem);
+			}
+			list.Sort();
+			this.comboElement.Items.Clear();
+			this.comboElement.Tag = ElementID;
+			ComboItem comboItem = null;
+			for (int l = list.Count - 1; l >= 0; l--)
+			{
+				comboItem = new ComboItem();
+				comboItem.Text = list[l].LabelText;
+				comboItem.Tag = list[l].ID;
+				this.comboElement.Items.Add(comboItem);
+			}
+			this.comboElement.SelectedIndex = 0;
+			List<string> list2 = new List<string>(judgeMatrix.LowerShapeCount);
+			List<List<ResultItem>> list3 = new List<List<ResultItem>>(judgeMatrix.LowerShapeCount);
+			List<ResultItem> list4 = new List<ResultItem>(judgeMatrixs.FinalResults.Count);
+			List<ResultItem> list5 = null;
+			string text = null;
+			JudgeMatrixs subMatrixs = null;
+			for (int m = 0; m < judgeMatrix.LowerShapeCount; m++)
+			{
+				elementID = judgeMatrix.GetLowerShapeIDByIndex(m);
+				text = (string)this.ahpControl.Diagram.GetShapeText(elementID);
+				list2.Add(text);
+				subMatrixs = this.ahpControl.CalWeighingForSubTree(elementID, false, false, false, -1L, null, false);
+				list5 = new List<ResultItem>(subMatrixs.FinalResults.Count);
+				for (int n = 0; n < subMatrixs.FinalResults.Count; n++)
+				{
+					resultItem = new ResultItem(((ResultItem)subMatrixs.FinalResults[n]).ShapeID, ((ResultItem)subMatrixs.FinalResults[n]).Value);
+					list5.Add(resultItem);
+				}
+				list3.Add(list5);
+			}
+			for (int num = 0; num < judgeMatrixs.FinalResults.Count; num++)
+			{
+				resultItem = new ResultItem(((ResultItem)judgeMatrixs.FinalResults[num]).ShapeID, ((ResultItem)judgeMatrixs.FinalResults[num]).Value);
+				resultItem.Text = ((ResultItem)judgeMatrixs.FinalResults[num]).Text;
+				list4.Add(resultItem);
+			}
+			this.performanceGraphic.ReDraw(ElementID, (string)this.ahpControl.Diagram.GetShapeText(ElementID), list2, list3, list4);
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		private TreeNode FillElementList(TreeNode tn)
+		{
+			long num = 0L;
+			if (tn == null)
+			{
+				return null;
+			}
+			if (TreeNodeColor.RepeatedNodeColor.Equals(tn.BackColor))
+			{
+				return null;
+			}
+			if (TreeNodeColor.BottomNodeColor.Equals(tn.BackColor))
+			{
+				return null;
+			}
+			num = (long)tn.Tag;
+			if (!this.ahpControl.CanBeChangedElement(num))
+			{
+				this.listViewElements.Items.Add(this.ahpControl.GetElementName(num)).Tag = num;
+			}
+			foreach (TreeNode tn2 in tn.Nodes)
+			{
+				this.FillElementList(tn2);
+			}
+			return null;
+		}
+	}
 }
