@@ -91,13 +91,13 @@ namespace AhpCtrl
             this.ClientSize = new System.Drawing.Size(484, 364);
             MissingResourceTexts.ShowNames(this);
 
-            this.TitleAll__ = (string)QuesDefaultText.TitleAll;
-            this.TitleSummary__ = (string)QuesDefaultText.TitleSummary;
-            this.Summary__ = (string)QuesDefaultText.Summary;
-            this.TitleNote__ = (string)QuesDefaultText.TitleNote;
-            this.Note__ = (string)QuesDefaultText.NoteXls1;
-            this.TitleContent__ = (string)QuesDefaultText.TitleContent;
-            this.Thanks__ =  (string)QuesDefaultText.Thanks;
+            this.TitleAll__ = QuesDefaultText.TitleAll;
+            this.TitleSummary__ = QuesDefaultText.TitleSummary;
+            this.Summary__ = QuesDefaultText.Summary;
+            this.TitleNote__ = QuesDefaultText.TitleNote;
+            this.Note__ = QuesDefaultText.NoteXls1;
+            this.TitleContent__ = QuesDefaultText.TitleContent;
+            this.Thanks__ =  QuesDefaultText.Thanks;
             this.IsExportPDF__ = true;
         }
 
@@ -144,13 +144,13 @@ namespace AhpCtrl
 
         private void SaveControl()
         {
-            this.TitleAll__ = (string)this.textBoxTitleAll.Text.Trim();
-            this.TitleSummary__ = (string)this.textBoxTitleAnalysis.Text.Trim();
-            this.Summary__ = (string)this.textBoxAnalysis.Text.Trim();
-            this.TitleNote__ = (string)this.textBoxTitleNote.Text.Trim();
-            this.Note__ = (string)this.textBoxNote.Text.Trim();
-            this.TitleContent__ = (string)this.textBoxTitleContent.Text.Trim();
-            this.Thanks__ = (string)this.textBoxThanks.Text.Trim();
+            this.TitleAll__ = this.textBoxTitleAll.Text.Trim();
+            this.TitleSummary__ = this.textBoxTitleAnalysis.Text.Trim();
+            this.Summary__ = this.textBoxAnalysis.Text.Trim();
+            this.TitleNote__ = this.textBoxTitleNote.Text.Trim();
+            this.Note__ = this.textBoxNote.Text.Trim();
+            this.TitleContent__ = this.textBoxTitleContent.Text.Trim();
+            this.Thanks__ = this.textBoxThanks.Text.Trim();
             if (this.radioButtonExportPDF.Checked)
             {
                 this.IsExportPDF__ = true;
