@@ -6,59 +6,59 @@ namespace AhpCtrl
 {
     public partial class FormQuesSettings : Office2007Form
     {
-        private string TitleAll__;
-        private string TitleSummary__;
-        private string Summary__;
-        private string TitleNote__;
-        private string Note__;
-        private string TitleContent__;
-        private string Thanks__;
-        private bool IsExportPDF__;
-        private bool IsExportRTF__;
+        private string titleAll;
+        private string titleSummary;
+        private string summary;
+        private string titleNote;
+        private string note;
+        private string titleContent;
+        private string thanks;
+        private bool isExportPdf;
+        private bool isExportRtf;
 
         public string TitleAll
         {
-            get { return this.TitleAll__; }
+            get { return this.titleAll; }
         }
 
         public string TitleSummary
         {
-            get { return this.TitleSummary__; }
+            get { return this.titleSummary; }
         }
 
         public string Summary
         {
-            get { return this.Summary__; }
+            get { return this.summary; }
         }
 
         public string TitleNote
         {
-            get { return this.TitleNote__; }
+            get { return this.titleNote; }
         }
 
         public string Note
         {
-            get { return this.Note__; }
+            get { return this.note; }
         }
 
         public string TitleContent
         {
-            get { return this.TitleContent__; }
+            get { return this.titleContent; }
         }
 
         public string Thanks
         {
-            get { return this.Thanks__; }
+            get { return this.thanks; }
         }
 
         public bool IsExportPDF
         {
-            get { return this.IsExportPDF__; }
+            get { return this.isExportPdf; }
         }
 
         public bool IsExportRTF
         {
-            get { return this.IsExportRTF__; }
+            get { return this.isExportRtf; }
         }
 
         public FormQuesSettings()
@@ -91,14 +91,14 @@ namespace AhpCtrl
             this.ClientSize = new System.Drawing.Size(484, 364);
             MissingResourceTexts.ShowNames(this);
 
-            this.TitleAll__ = QuesDefaultText.TitleAll;
-            this.TitleSummary__ = QuesDefaultText.TitleSummary;
-            this.Summary__ = QuesDefaultText.Summary;
-            this.TitleNote__ = QuesDefaultText.TitleNote;
-            this.Note__ = QuesDefaultText.NoteXls1;
-            this.TitleContent__ = QuesDefaultText.TitleContent;
-            this.Thanks__ =  QuesDefaultText.Thanks;
-            this.IsExportPDF__ = true;
+            this.titleAll = QuesDefaultText.TitleAll;
+            this.titleSummary = QuesDefaultText.TitleSummary;
+            this.summary = QuesDefaultText.Summary;
+            this.titleNote = QuesDefaultText.TitleNote;
+            this.note = QuesDefaultText.NoteXls1;
+            this.titleContent = QuesDefaultText.TitleContent;
+            this.thanks =  QuesDefaultText.Thanks;
+            this.isExportPdf = true;
         }
 
         #region Form events:
@@ -144,22 +144,22 @@ namespace AhpCtrl
 
         private void SaveControl()
         {
-            this.TitleAll__ = this.textBoxTitleAll.Text.Trim();
-            this.TitleSummary__ = this.textBoxTitleAnalysis.Text.Trim();
-            this.Summary__ = this.textBoxAnalysis.Text.Trim();
-            this.TitleNote__ = this.textBoxTitleNote.Text.Trim();
-            this.Note__ = this.textBoxNote.Text.Trim();
-            this.TitleContent__ = this.textBoxTitleContent.Text.Trim();
-            this.Thanks__ = this.textBoxThanks.Text.Trim();
+            this.titleAll = this.textBoxTitleAll.Text.Trim();
+            this.titleSummary = this.textBoxTitleAnalysis.Text.Trim();
+            this.summary = this.textBoxAnalysis.Text.Trim();
+            this.titleNote = this.textBoxTitleNote.Text.Trim();
+            this.note = this.textBoxNote.Text.Trim();
+            this.titleContent = this.textBoxTitleContent.Text.Trim();
+            this.thanks = this.textBoxThanks.Text.Trim();
             if (this.radioButtonExportPDF.Checked)
             {
-                this.IsExportPDF__ = true;
-                this.IsExportRTF__ = false;
+                this.isExportPdf = true;
+                this.isExportRtf = false;
             }
             else
             {
-                this.IsExportPDF__ = false;
-                this.IsExportRTF__ = true;
+                this.isExportPdf = false;
+                this.isExportRtf = true;
             }
         }
         #endregion
