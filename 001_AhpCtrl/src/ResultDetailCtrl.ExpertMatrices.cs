@@ -71,7 +71,7 @@ namespace AhpCtrl
         private void showMatrix_ResulteList(int expertIndex, int index)
         {
             CalRelative.JudgeMatrix matrix = null;
-            Document.Expert expert = (Document.Expert)((Document.Expert)ahpDoc.Experts[expertIndex]);
+            Document.Expert expert = (Document.Expert)ahpDoc.Experts[expertIndex];
             for (int i = 0; i < expert.MatrixCalculate.Count; i++)
             {
                 matrix = (CalRelative.JudgeMatrix)expert.MatrixCalculate[i];
@@ -85,7 +85,7 @@ namespace AhpCtrl
                     int count = 0;
                     for (int j = 0; j < ahpDoc.Experts.Count; j++)
                     {
-                        if (((Document.Expert)((Document.Expert)ahpDoc.Experts[j])).Enable)
+                        if (((Document.Expert)ahpDoc.Experts[j]).Enable)
                             count++;
                     }
                     uweight = (double)1 / count;

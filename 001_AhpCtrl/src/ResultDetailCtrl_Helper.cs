@@ -134,13 +134,13 @@ namespace AhpCtrl {
                 _w_info = "";
             }
             else {
-                _w_info = (string)ConcatThree(cTmTUEKfrsjAPRFAmKd(110870),
+                _w_info = ConcatThree(cTmTUEKfrsjAPRFAmKd(110870),
                     Q2A36bHvP4F3RwslJgU(),
                     GetWeightToGoal(_matrix).ToString(this.numberFormat));
             }
 
             object title = ConcatTwo(cTmTUEKfrsjAPRFAmKd(110878), indexOfMatrix.ToString());
-            ListViewGroup _group = AddListGroup((string)title, (string)ConcatParts(new string[]{
+            ListViewGroup _group = AddListGroup((string)title, ConcatParts(new string[]{
                 (indexOfMatrix + 1).ToString(), // 判断矩阵序列，从1开始
                 (string)cTmTUEKfrsjAPRFAmKd(88338),
                 (string)AsName(GetShapeName(this.ahpDoc, GetUpperShapeId(_matrix))),
