@@ -229,7 +229,7 @@ namespace AhpCtrl
             this.graphCopy.ShowGrid = this.checkShowGrid.Checked;
         }
 
-        void hherCheckBox_CheckedChanged(object sender, CheckBoxChangeEventArgs e)
+        void checkExportModel_CheckedChanged(object sender, CheckBoxChangeEventArgs e)
         {
             if (checkExportModel.Checked)
                 checkExportChart.Enabled = true;

@@ -291,7 +291,7 @@ namespace AhpCtrl
         private void ShowWeightsOnGraph() { this.RefreshWeightDisplay(); }
         private void FillResultGrid() { this.ShowResult(); }
         private void FillMatrixItems() { this.BuildMatrixButtons(); }
-        private void FillResultExpertItems() { this.match(); }
+        private void FillResultExpertItems() { this.BuildResultExpertButtons(); }
         private void FillMatrixExpertItems() { this.BuildExpertButtons(); }
         private void ShowMatrix(Expert expert, long matrixId) { this.FormatJudgeMatrix(expert, matrixId); }
         private void switchMatrixClassCtrl(Expert expert, long matrixId) { this.FormatJudgeMatrix(expert, matrixId); }

@@ -24,7 +24,7 @@ namespace AhpCtrl {
             FillResultGrid();
         }
 
-        private void match() {
+        private void BuildResultExpertButtons() {
             resultExpertItems.Items.Clear();
 
             string tooltip = null;
