@@ -177,8 +177,8 @@ namespace AhpCtrl {
                         AddToList(alInfo, z_Val.ToString(this.numberFormat));
                     }
                     else {
-                        Fraction ConsisRatio = new Fraction(GetMatrixValue(_matrix, i, j), this.numberFormat, true);
-                        AddToList(alInfo, ConsisRatio.ToString());
+                        Fraction fraction = new Fraction(GetMatrixValue(_matrix, i, j), this.numberFormat, true);
+                        AddToList(alInfo, fraction.ToString());
                     }
                 }
 
