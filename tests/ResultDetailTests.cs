@@ -59,25 +59,25 @@ namespace Tests
             using (global::AhpCtrl.AhpCtrl host = OpenModel())
             using (FormResultDetail form = OpenResultView(host))
             {
-                string[] rows = Rows(Field<ListView>(form, "dLZiIZEYs7"));
+                string[] rows = Rows(Field<ListView>(form, "listResult"));
                 Assert.Contains("plan A|0.5417", rows);                 // 13/24
                 Assert.Contains("plan B|0.4583", rows);                 // 11/24
                 Assert.Contains("cost|0.625", rows);                    // middle layer (format: hidden string)
                 Assert.Contains("quality|0.375", rows);
                 Assert.Contains("cost|1.0000|3.0000|0.7500", rows);     // expert A's goal matrix with its weights
                 Assert.Contains("cost|1.0000|1.0000|0.5000", rows);     // expert B's
-                ListViewGroup[] groups = Field<ListView>(form, "dLZiIZEYs7").Groups.Cast<ListViewGroup>().ToArray();
+                ListViewGroup[] groups = Field<ListView>(form, "listResult").Groups.Cast<ListViewGroup>().ToArray();
                 Assert.Contains(groups, g => g.Header.Contains("expert A") && g.Header.Contains("StrCR0.0000"));
 
                 // the experts and the matrices to choose; the first expert's goal matrix is shown with its chart
-                DevComponents.DotNetBar.ItemPanel experts = Field<DevComponents.DotNetBar.ItemPanel>(form, "AtTSSXe1cA");
+                DevComponents.DotNetBar.ItemPanel experts = Field<DevComponents.DotNetBar.ItemPanel>(form, "expertItems");
                 Assert.Equal(2, experts.Items.Count);
-                string[] matrix = Rows(Field<ListView>(form, "h6ZSP0MZWZ"));
+                string[] matrix = Rows(Field<ListView>(form, "listMatrix"));
                 Assert.Equal("goal|cost|quality|", matrix[0]);
                 Assert.Equal("cost|1|3|0.75", matrix[1]);          // (format: hidden string)
-                Assert.Equal(2, Field<ZedGraph.ZedGraphControl>(form, "i6jSR5WS15").GraphPane.CurveList.Count);
+                Assert.Equal(2, Field<ZedGraph.ZedGraphControl>(form, "zedGraphControl").GraphPane.CurveList.Count);
                 // the diagram copy
-                Assert.Equal(5, Field<GraphControl>(form, "lZrSX7X4VL").Shapes.Count);
+                Assert.Equal(5, Field<GraphControl>(form, "graphCopy").Shapes.Count);
             }
         }
 
@@ -110,7 +110,7 @@ namespace Tests
             using (global::AhpCtrl.AhpCtrl host = OpenModel())
             using (FormResultDetail form = OpenResultView(host))
             {
-                string xls = Export(form, "EYmvArTSai", ".xls");
+                string xls = Export(form, "SaveExcelFile", ".xls");
                 using (FileStream fs = File.OpenRead(xls))
                 {
                     NPOI.SS.UserModel.ISheet sheet = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0);
@@ -127,11 +127,11 @@ namespace Tests
                 string html = File.ReadAllText(Export(form, "exportMatrix2Html", ".html"));
                 Assert.Contains("0.5417", html);
 
-                string txt = File.ReadAllText(Export(form, "nghvSUTGIB", ".txt"));
+                string txt = File.ReadAllText(Export(form, "SaveTextFile", ".txt"));
                 Assert.Contains("plan A", txt);
                 Assert.Contains("0.5417", txt);
 
-                string rtf = File.ReadAllText(Export(form, "eFVvvYD4KJ", ".rtf"));
+                string rtf = File.ReadAllText(Export(form, "SaveRtfFile", ".rtf"));
                 Assert.StartsWith("{\\rtf1", rtf);
                 Assert.Contains("0.5417", rtf);
             }
@@ -154,7 +154,7 @@ namespace Tests
                     new ArrayList { "expert A", "expert B" }, AggregateType.ResultAggregateGeo, false, 2, 2, 1e-5, false, -1, "goal");
                 form.Controls.Add(panel);
                 form.Show();
-                ListView list = Field<ListView>(panel, "lDVYoCY5uJ");
+                ListView list = Field<ListView>(panel, "listResult");
                 string[] rows = Rows(list);
                 Assert.Contains(rows, r => r.StartsWith("plan A|"));
                 Assert.Contains(rows, r => r.StartsWith("plan B|"));
@@ -165,7 +165,7 @@ namespace Tests
                 Assert.Contains(headers, h => h.Contains("expert A") && h.Contains("_goal_") && h.Contains("ConsistencyCaption"));
                 Assert.Contains(headers, h => h.Contains("expert B") && h.Contains("_quality_") && h.Contains("ConsistencyCaption"));
 
-                ZedGraph.CurveList bars = Field<ZedGraph.ZedGraphControl>(panel, "gNNL56Z3Yk").GraphPane.CurveList;   // one bar per element
+                ZedGraph.CurveList bars = Field<ZedGraph.ZedGraphControl>(panel, "weightChart").GraphPane.CurveList;   // one bar per element
                 Assert.Equal(0.75, bars[0].Points[0].Y, 4);
                 Assert.Equal(0.25, bars[1].Points[0].Y, 4);
             }
@@ -208,7 +208,7 @@ namespace Tests
                     string txt = File.ReadAllText(export("ExportToTxt", ".txt"));
                     Assert.Contains("plan A", txt);
                     Assert.Contains("quality\t1/3\t1\t", txt);
-                    Assert.True(new FileInfo(export("BvSr2buEyM", ".png")).Length > 0);
+                    Assert.True(new FileInfo(export("SaveGraphImage", ".png")).Length > 0);
                 }
             }
             finally

@@ -19,56 +19,56 @@ namespace AhpCtrl
                 bool usingPSOglobal, int preciseLevelPSO, int matrixCalcMethod,
                 double emPrecise, bool directExport, int exportType)
         {
-            HZjvEeIHQ2 = Color.FromArgb(245, 245, 255);
-            CBNvtGAfw7 = Color.FromArgb(255, 255, 255);
-            kcxvmeK4Ic = 2;
-            bPxvXiH346 = 1e-5;
-            s0ivllqfmM = AggregateType.ResultAggregateGeo;
-            Vu4vyBtLly = true;
+            firstRowBackColor = Color.FromArgb(245, 245, 255);
+            otherRowBackColor = Color.FromArgb(255, 255, 255);
+            psoPreciseLevel = 2;
+            eigenPrecision = 1e-5;
+            aggregateType = AggregateType.ResultAggregateGeo;
+            averageExpertWeight = true;
             X0Ivb6oPUG = -1;
-            zemv0wxVaR = 89.86f;
-            uynvkgBrXr = 89.86f;
-            Kk5vqJkmqa = 72f;
-            vWYvzH4SBW = 72f;
-            kK7iM6at4F = "";
-            XtRi4viWCD = (string)JGhg49JPEky8HysFBCwd(51804);
-            E4oiwgZn6D = (string)JGhg49JPEky8HysFBCwd(51812);
-            aEYiPn2Y9F = (string)JGhg49JPEky8HysFBCwd(51812);
-            GQiiaUPc3T = true;
-            EEgihgJgHN = Color.FromArgb(236, 236, 255);
-            rbpiNCR5Jm = 1;
-            rtniUXUD1g = 1;
-            ijAiZl5TxJ = (string)JGhg49JPEky8HysFBCwd(51812);
-            iuSifHdO8Z = (string)JGhg49JPEky8HysFBCwd(51812);
-            eMginrf4vA = true;
-            GnoiDU8YaG = true;
-            AigiBbe8SZ = -1;
+            marginTop = 89.86f;
+            marginBottom = 89.86f;
+            marginLeft = 72f;
+            marginRight = 72f;
+            goalText = "";
+            paperSize = (string)JGhg49JPEky8HysFBCwd(51804);
+            docAuthor = (string)JGhg49JPEky8HysFBCwd(51812);
+            docSubject = (string)JGhg49JPEky8HysFBCwd(51812);
+            fitTablesToPage = true;
+            exportHeaderBackColor = Color.FromArgb(236, 236, 255);
+            footerAlignment = 1;
+            headerAlignment = 1;
+            docTitle = (string)JGhg49JPEky8HysFBCwd(51812);
+            headerText = (string)JGhg49JPEky8HysFBCwd(51812);
+            printHeader = true;
+            printFooter = true;
+            presetExportType = -1;
             //load the language setting
-            _language = (string)BsAGYBJPR8YVBqjwXYCy(VkcqVjJPscTMYSHUVHQo(FsNjtKJPLCQ41w8cO3DT(SCQDjDJPIOK9eGxTLrqp())));
+            _language = (string)ToText(GetCultureName(GetUICulture(GetCurrentThread())));
 
-            rwGvVlXrjF();
+            InitializeComponent();
 
-            frYi3XfFjL = ahpCtrl;
+            this.ahpCtrl = ahpCtrl;
             //show pso?
-            this.tgDvRAxSs3 = usingPSOglobal;
-            this.kcxvmeK4Ic = preciseLevelPSO;
-            this.vtcvjKrfDo = matrixCalcMethod;
+            this.usePso = usingPSOglobal;
+            this.psoPreciseLevel = preciseLevelPSO;
+            this.weightCalcMethod = matrixCalcMethod;
             //误差精度范围
-            bPxvXiH346 = emPrecise;
+            eigenPrecision = emPrecise;
 
-            this.Qr8vFKZSgu = graphMain;
-            this.LC5v2nGwQ7 = doc;
-            this.CFUvoxdmpX = jms;
-            this.QNjvsHr97s = isShowGroupDecision;
-            this.Vu4vyBtLly = isAverageExpertWeight;
-            this.p9FvuB33gU = eids;
-            this.s0ivllqfmM = aggType;
+            this.mainGraph = graphMain;
+            this.ahpDoc = doc;
+            this.resultMatrixs = jms;
+            this.groupDecision = isShowGroupDecision;
+            this.averageExpertWeight = isAverageExpertWeight;
+            this.expertIds = eids;
+            this.aggregateType = aggType;
 
-            dSlvpL1qHn = new ImageList();
-            dSlvpL1qHn.ImageSize = new Size(1, 19);   //width = 1,height = 19
+            rowHeightImages = new ImageList();
+            rowHeightImages.ImageSize = new Size(1, 19);   //width = 1,height = 19
 
-            this.n1ti5Elav9 = directExport;
-            this.AigiBbe8SZ = exportType;
+            this.directExport = directExport;
+            this.presetExportType = exportType;
         }
 
         /**
@@ -76,171 +76,171 @@ namespace AhpCtrl
          */
         private void FormResultDetail_Load(object sender, EventArgs e)
         {
-            if (LC5v2nGwQ7 == null || CFUvoxdmpX == null)
+            if (ahpDoc == null || resultMatrixs == null)
             {
-                CdUex3JP8etF6TFLXL0m(this, JGhg49JPEky8HysFBCwd(51824), JGhg49JPEky8HysFBCwd(51878),
+                ShowMessage(this, JGhg49JPEky8HysFBCwd(51824), JGhg49JPEky8HysFBCwd(51878),
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
 
-            Y9euYUJP9Zct3RngPWFj(nfpSqprwq6, 0);
+            SetComboIndex(comboBoxItemCA, 0);
 
-            if (!KXhvYTHnUR())
+            if (!HasMatrixResults())
             {
-                CdUex3JP8etF6TFLXL0m(this, JGhg49JPEky8HysFBCwd(119464), JGhg49JPEky8HysFBCwd(1538),
+                ShowMessage(this, JGhg49JPEky8HysFBCwd(119464), JGhg49JPEky8HysFBCwd(1538),
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
 
-            a4EvgaRLi2();
+            InitListsAndGraph();
 
-            if (QNjvsHr97s)
+            if (groupDecision)
             {
                 int selectedExpert = 0;
-                for (int i = 0; i < f3s8GVJPHFqgTaiknyjC(LC5v2nGwQ7); i++)
+                for (int i = 0; i < GetExpertNumber(ahpDoc); i++)
                 {
-                    if (HVJ6GvJPK0GQRl62e2sv((Document.Expert)hSoWiLJPMUwK6vsxrtay(Jvkxa4JPwBx7JUCXTdjn(LC5v2nGwQ7), i)))
+                    if (IsExpertEnabled((Document.Expert)GetListItem(GetExperts(ahpDoc), i)))
                     {
                         selectedExpert = i;
                         break;
                     }
                 }
 
-                Document.Expert expert = (Document.Expert)hSoWiLJPMUwK6vsxrtay(Jvkxa4JPwBx7JUCXTdjn(LC5v2nGwQ7), selectedExpert);
-                ScaleType scaleType = u9NhQJJPuklOPeijk01l(wV5B0lJPcnQ2AZyRUMWH(gVCt0tJPph4Q0b4AJWDC(expert), 0));
+                Document.Expert expert = (Document.Expert)GetListItem(GetExperts(ahpDoc), selectedExpert);
+                ScaleType scaleType = GetScaleType(GetMatrixAt(GetMatrixCalculate(expert), 0));
                 if (scaleType == default(ScaleType))
-                    CIsZicJPoMv027OUCTt0(KBliWeXXtu, JGhg49JPEky8HysFBCwd(110462));
+                    SetText(labelScale, JGhg49JPEky8HysFBCwd(110462));
                 else if (scaleType == ScaleType.Normal19)
-                    CIsZicJPoMv027OUCTt0(KBliWeXXtu, JGhg49JPEky8HysFBCwd(110496));
+                    SetText(labelScale, JGhg49JPEky8HysFBCwd(110496));
                 else
-                    CIsZicJPoMv027OUCTt0(KBliWeXXtu, JGhg49JPEky8HysFBCwd(51938));
+                    SetText(labelScale, JGhg49JPEky8HysFBCwd(51938));
 
-                FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(ft1JPXJPUtSSoO8Ibjr6(), JGhg49JPEky8HysFBCwd(110562)));
-                FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(v7SSk0tHdv), GVfuYvJPmvwoQvunYl3E()));
+                SetControlText(labelGroupDecision, ConcatTwo(GroupDecisionText(), JGhg49JPEky8HysFBCwd(110562)));
+                SetControlText(labelGroupDecision, ConcatTwo(GetText(labelGroupDecision), AggregateByText()));
 
-                if (s0ivllqfmM == AggregateType.ResultAggregateGeo)
-                    FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(v7SSk0tHdv), kD06ohJPrFEBd3KTS3mQ()));
-                else if (s0ivllqfmM == default(AggregateType))
-                    FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(v7SSk0tHdv), edVcZHJPCTBZAqxxnD4J()));
-                else if (s0ivllqfmM == AggregateType.MatrixAggregateGeo)
-                    FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(v7SSk0tHdv), hGkkokJPzL496wuBTEBd()));
-                else if (s0ivllqfmM == AggregateType.MatrixAggregateAri)
-                    FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(v7SSk0tHdv), nEGh63J0OdiswssiinEE()));
+                if (aggregateType == AggregateType.ResultAggregateGeo)
+                    SetControlText(labelGroupDecision, ConcatTwo(GetText(labelGroupDecision), ResultAggregateGeoText()));
+                else if (aggregateType == default(AggregateType))
+                    SetControlText(labelGroupDecision, ConcatTwo(GetText(labelGroupDecision), ResultAggregateAriText()));
+                else if (aggregateType == AggregateType.MatrixAggregateGeo)
+                    SetControlText(labelGroupDecision, ConcatTwo(GetText(labelGroupDecision), MatrixAggregateGeoText()));
+                else if (aggregateType == AggregateType.MatrixAggregateAri)
+                    SetControlText(labelGroupDecision, ConcatTwo(GetText(labelGroupDecision), MatrixAggregateAriText()));
                 else
-                    FIuVooJPQF5qZbIiJ9YE(v7SSk0tHdv, ucXT9TJPNI4iiZ3AWstr(sWmAN9JPidSEdScLAXjO(v7SSk0tHdv), oYiBXbJ0JX0222wQ1VNu()));
+                    SetControlText(labelGroupDecision, ConcatTwo(GetText(labelGroupDecision), OtherAggregateText()));
 
-                vLMrf5JPeDbO4WGxcsQq(v7SSk0tHdv, true);
+                SetVisible(labelGroupDecision, true);
 
                 ArrayList itemList = new ArrayList(16);
-                ListViewGroup grp = uP1vcS3tKl((string)JGhg49JPEky8HysFBCwd(110506), (string)JTjTnLJPVUMarCUGLrsr(), ListRowDataType.BottomItem);
-                GRuv5UQJZs(itemList, grp);
+                ListViewGroup grp = AddDetailGroup((string)JGhg49JPEky8HysFBCwd(110506), (string)BottomLayResultText(), ListRowDataType.BottomItem);
+                AddGroupAlternativeItems(itemList, grp);
 
-                for (int i = 0; i < vy1dBsJPFrvkLo9qKWTK(myRLRlJPvDwx3BoPxwwr(LC5v2nGwQ7)); i++)
+                for (int i = 0; i < GetCount(GetMiddleLayWeights(ahpDoc)); i++)
                 {
-                    object strName = ucXT9TJPNI4iiZ3AWstr(JGhg49JPEky8HysFBCwd(110530), i.ToString());
-                    object strResult = n7FIwqJP4Z6HRQ4LROcP(BbvnrBJPkGsNvyWAj6R5(), (i + 1).ToString(), LEyx4oJPDN6foHnGplOE());
-                    grp = uP1vcS3tKl((string)strName, (string)strResult, ListRowDataType.MiddleItem);
-                    HRcvO4r0Xn(i, itemList, grp);
+                    object strName = ConcatTwo(JGhg49JPEky8HysFBCwd(110530), i.ToString());
+                    object strResult = ConcatThree(LayPrefixText(), (i + 1).ToString(), LaySuffixText());
+                    grp = AddDetailGroup((string)strName, (string)strResult, ListRowDataType.MiddleItem);
+                    AddLayerItems(i, itemList, grp);
                 }
 
-                if (s0ivllqfmM == AggregateType.MatrixAggregateAri || s0ivllqfmM == AggregateType.MatrixAggregateGeo)
+                if (aggregateType == AggregateType.MatrixAggregateAri || aggregateType == AggregateType.MatrixAggregateGeo)
                 {
-                    xVcvDZLKxO();
+                    AddAggregatedMatrices();
                 }
 
                 int shownCount = 0;
-                for (int i = 0; i < f3s8GVJPHFqgTaiknyjC(LC5v2nGwQ7); i++)
+                for (int i = 0; i < GetExpertNumber(ahpDoc); i++)
                 {
-                    if (oSrvQrfGZ5((string)fiQmYuJ03F6tbmm7RErW((Document.Expert)hSoWiLJPMUwK6vsxrtay(Jvkxa4JPwBx7JUCXTdjn(LC5v2nGwQ7), i))))
+                    if (IsExpertUsed((string)GetExpertId((Document.Expert)GetListItem(GetExperts(ahpDoc), i))))
                     {
                         shownCount++;
-                        tehvfbjUp4(i, shownCount);
+                        AddExpertMatrices(i, shownCount);
                     }
                 }
             }
             else
             {
-                ScaleType scaleType = u9NhQJJPuklOPeijk01l(wV5B0lJPcnQ2AZyRUMWH(CFUvoxdmpX, 0));
+                ScaleType scaleType = GetScaleType(GetMatrixAt(resultMatrixs, 0));
                 if (scaleType == default(ScaleType))
-                    CIsZicJPoMv027OUCTt0(KBliWeXXtu, JGhg49JPEky8HysFBCwd(110462));
+                    SetText(labelScale, JGhg49JPEky8HysFBCwd(110462));
                 else if (scaleType == ScaleType.Normal19)
-                    CIsZicJPoMv027OUCTt0(KBliWeXXtu, JGhg49JPEky8HysFBCwd(110496));
+                    SetText(labelScale, JGhg49JPEky8HysFBCwd(110496));
                 else
-                    CIsZicJPoMv027OUCTt0(KBliWeXXtu, JGhg49JPEky8HysFBCwd(51938));
+                    SetText(labelScale, JGhg49JPEky8HysFBCwd(51938));
 
                 int nodeIndex;
-                for (nodeIndex = 0; nodeIndex < uRw8OWJPAru4yrv08eNf(YUQR0qJP5IIGyopdIOBm(LC5v2nGwQ7)); nodeIndex++)
+                for (nodeIndex = 0; nodeIndex < GetListCount(GetDocExperts(ahpDoc)); nodeIndex++)
                 {
-                    if (mlkMY7JPdJAkCJcHwxo2(B0IHPQJPBDsa8TDejBkb(YUQR0qJP5IIGyopdIOBm(LC5v2nGwQ7), nodeIndex)))
+                    if (IsEnabled(GetExpertAt(GetDocExperts(ahpDoc), nodeIndex)))
                         break;
                 }
-                vLMrf5JPeDbO4WGxcsQq(v7SSk0tHdv, nodeIndex < uRw8OWJPAru4yrv08eNf(YUQR0qJP5IIGyopdIOBm(LC5v2nGwQ7)));
+                SetVisible(labelGroupDecision, nodeIndex < GetListCount(GetDocExperts(ahpDoc)));
 
                 ArrayList itemList = new ArrayList(16);
-                ListViewGroup grp = uP1vcS3tKl((string)JGhg49JPEky8HysFBCwd(110506), (string)JTjTnLJPVUMarCUGLrsr(), ListRowDataType.BottomItem);
-                v0Pv7j0Udy(itemList, grp);
+                ListViewGroup grp = AddDetailGroup((string)JGhg49JPEky8HysFBCwd(110506), (string)BottomLayResultText(), ListRowDataType.BottomItem);
+                AddAlternativeItems(itemList, grp);
 
-                for (int i = 0; i < vy1dBsJPFrvkLo9qKWTK(myRLRlJPvDwx3BoPxwwr(LC5v2nGwQ7)); i++)
+                for (int i = 0; i < GetCount(GetMiddleLayWeights(ahpDoc)); i++)
                 {
-                    object strName = ucXT9TJPNI4iiZ3AWstr(JGhg49JPEky8HysFBCwd(110530), i.ToString());
-                    object strResult = n7FIwqJP4Z6HRQ4LROcP(BbvnrBJPkGsNvyWAj6R5(), (i + 1).ToString(), LEyx4oJPDN6foHnGplOE());
-                    grp = uP1vcS3tKl((string)strName, (string)strResult, ListRowDataType.MiddleItem);
-                    HRcvO4r0Xn(i, itemList, grp);
+                    object strName = ConcatTwo(JGhg49JPEky8HysFBCwd(110530), i.ToString());
+                    object strResult = ConcatThree(LayPrefixText(), (i + 1).ToString(), LaySuffixText());
+                    grp = AddDetailGroup((string)strName, (string)strResult, ListRowDataType.MiddleItem);
+                    AddLayerItems(i, itemList, grp);
                 }
 
-                for (int i = 0; i < OCPbWSJP6tyhxR7mNKba(CFUvoxdmpX); i++)
+                for (int i = 0; i < GetMatrixCount(resultMatrixs); i++)
                 {
-                    BxEvBT7auL(i);
+                    AddMatrixItems(i);
                 }
             }
 
-            if (QNjvsHr97s)
+            if (groupDecision)
             {
-                c5JdenJ0yvP3hHYeKccB(e7GSikQg2g, 200);
-                h6RwO2J0tPXZQCGXoBLt(Vc1Swr3x5C, true);
+                SetWidth(panelExperts, 200);
+                SetControlVisible(splitterExperts, true);
             }
             else
             {
-                c5JdenJ0yvP3hHYeKccB(e7GSikQg2g, 0);
-                h6RwO2J0tPXZQCGXoBLt(Vc1Swr3x5C, false);
+                SetWidth(panelExperts, 0);
+                SetControlVisible(splitterExperts, false);
             }
 
-            PTUvTEE76D();
+            FillMatrixItems();
 
-            if (QNjvsHr97s)
+            if (groupDecision)
             {
-                H3Ovehq3MJ();
+                FillExpertItems();
 
-                if (DsYfnfJ0X3mm6MnrCWQt(QGSV6BJ0byyqVUhZmYv5(AtTSSXe1cA)) > 0)
+                if (GetItemCount(GetPanelItems(expertItems)) > 0)
                 {
-                    yeIGjBJ004Kmc5PdJXTF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(AtTSSXe1cA), 0) as DevComponents.DotNetBar.ButtonItem, true);
+                    SetChecked(GetPanelItem(GetPanelItems(expertItems), 0) as DevComponents.DotNetBar.ButtonItem, true);
                 }
             }
 
-            if (DsYfnfJ0X3mm6MnrCWQt(QGSV6BJ0byyqVUhZmYv5(gZ1SVSLYXm)) > 0)
+            if (GetItemCount(GetPanelItems(matrixItems)) > 0)
             {
-                yeIGjBJ004Kmc5PdJXTF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(gZ1SVSLYXm), 0) as DevComponents.DotNetBar.ButtonItem, true);
+                SetChecked(GetPanelItem(GetPanelItems(matrixItems), 0) as DevComponents.DotNetBar.ButtonItem, true);
 
                 Document.Expert firstExpert = null;
-                if (DsYfnfJ0X3mm6MnrCWQt(QGSV6BJ0byyqVUhZmYv5(AtTSSXe1cA)) > 0)
+                if (GetItemCount(GetPanelItems(expertItems)) > 0)
                 {
-                    firstExpert = TDW8NbJ0nx0hS7PdTjyF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(AtTSSXe1cA), 0) as DevComponents.DotNetBar.ButtonItem) as Document.Expert;
+                    firstExpert = GetTag(GetPanelItem(GetPanelItems(expertItems), 0) as DevComponents.DotNetBar.ButtonItem) as Document.Expert;
                 }
-                ewIvIDKvbi(firstExpert, (long)TDW8NbJ0nx0hS7PdTjyF(GUiUTWJ0PDaSmog8L9Nu(QGSV6BJ0byyqVUhZmYv5(gZ1SVSLYXm), 0) as DevComponents.DotNetBar.ButtonItem));
+                ShowMatrix(firstExpert, (long)GetTag(GetPanelItem(GetPanelItems(matrixItems), 0) as DevComponents.DotNetBar.ButtonItem));
             }
 
-            IVCOeZJ01Trm9b1iMUWu(VV3S2TxGbT, 0);
-            IVCOeZJ01Trm9b1iMUWu(F8kilXRFKY, 0);
+            SelectTab(tabControlMain, 0);
+            SelectTab(tabControlResult, 0);
 
-            if (n1ti5Elav9)
+            if (directExport)
             {
                 ExportMatrix();
-                y8lYydJ0j1CprloYve0t(this);
+                CloseForm(this);
             }
 
             if (X0Ivb6oPUG == 0)
             {
-                ATLE9QJPhwrbOSkwOe3m(nrpS0Ow1nf, false);
+                SetItemVisible(mi_结果报告, false);
             }
         }
     }

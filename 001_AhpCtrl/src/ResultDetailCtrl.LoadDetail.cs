@@ -14,8 +14,8 @@ namespace AhpCtrl
         private void LoadMatrixDetail()
         {
             //清除Griview中已经显示的文档内容
-            lDVYoCY5uJ.Groups.Clear();
-            lDVYoCY5uJ.Items.Clear();
+            listResult.Groups.Clear();
+            listResult.Items.Clear();
 
             ListViewGroup lvg = null;
 
@@ -27,47 +27,47 @@ namespace AhpCtrl
             double GEMatrixWeight;
             string rowName;
 
-            if (qauYZ6WfsU)
+            if (groupDecision)
             {
                 int expertIndex = 0;
-                for (int i = 0; i < kgjrzCVcH8.Experts.Count; i++)
+                for (int i = 0; i < ahpDoc.Experts.Count; i++)
                 {
-                    if (((Expert)kgjrzCVcH8.Experts[i]).Enable)
+                    if (((Expert)ahpDoc.Experts[i]).Enable)
                     {
                         expertIndex = i;
                         break;
                     }
                 }
 
-                scaleType = ((Expert)kgjrzCVcH8.Experts[expertIndex]).MatrixCalculate[0].MatrixScaleType;
+                scaleType = ((Expert)ahpDoc.Experts[expertIndex]).MatrixCalculate[0].MatrixScaleType;
                 if (scaleType == ScaleType.E0585)
-                    PFogMJSsJs.Text = "scaleText01";
+                    labelScale.Text = "scaleText01";
                 else if (scaleType != ScaleType.Normal19)
-                    PFogMJSsJs.Text = "scaleText";
+                    labelScale.Text = "scaleText";
                 else
-                    PFogMJSsJs.Text = "scaleText19";
+                    labelScale.Text = "scaleText19";
 
-                oy0LGdBPJa.Text = ResultText.WeightPrefix + "weightTitle";
-                oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.ExpertWeightSuffix;
-                switch (jqfYnI2xlx)
+                labelWeightTitle.Text = ResultText.WeightPrefix + "weightTitle";
+                labelWeightTitle.Text = labelWeightTitle.Text + ResultText.ExpertWeightSuffix;
+                switch (aggregateType)
                 {
                     case AggregateType.ResultAggregateGeo:
-                        oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.ResultGeoText;
+                        labelWeightTitle.Text = labelWeightTitle.Text + ResultText.ResultGeoText;
                         break;
                     case AggregateType.ResultAggregateAri:
-                        oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.ResultAriText;
+                        labelWeightTitle.Text = labelWeightTitle.Text + ResultText.ResultAriText;
                         break;
                     case AggregateType.MatrixAggregateGeo:
-                        oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.MatrixGeoText;
+                        labelWeightTitle.Text = labelWeightTitle.Text + ResultText.MatrixGeoText;
                         break;
                     case AggregateType.MatrixAggregateAri:
-                        oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.MatrixAriText;
+                        labelWeightTitle.Text = labelWeightTitle.Text + ResultText.MatrixAriText;
                         break;
                     default:
-                        oy0LGdBPJa.Text = oy0LGdBPJa.Text + ResultText.DefaultAggregateText;
+                        labelWeightTitle.Text = labelWeightTitle.Text + ResultText.DefaultAggregateText;
                         break;
                 }
-                oy0LGdBPJa.Visible = true;
+                labelWeightTitle.Visible = true;
 
                 arry = new ArrayList(16);
                 jm = null;
@@ -80,9 +80,9 @@ namespace AhpCtrl
                     jZ = 0;
                     faJZ = 0;
                     GEMatrixWeight = 0;
-                    for (int i = 0; i < sTTYMOYrUG.JudgementMatrixs.Count; i++)
+                    for (int i = 0; i < resultMatrixs.JudgementMatrixs.Count; i++)
                     {
-                        jm = (JudgeMatrix)sTTYMOYrUG[i];
+                        jm = (JudgeMatrix)resultMatrixs[i];
                         foreach (Netron.GraphLib.Shape shape in (ArrayList)this.LayerShapes[k])
                         {
                             if (shape.ShapeID == jm.UpperShapeID)
@@ -100,8 +100,8 @@ namespace AhpCtrl
                     else
                         GEMatrixWeight = jZ / faJZ;
 
-                    rowName = ResultText.LayerPrefix + (k + 1) + ResultText.LayerSeparator + ResultText.WeightSeparator + GEMatrixWeight.ToString(di0rkBeFXD);
-                    if (jqfYnI2xlx != AggregateType.MatrixAggregateAri && jqfYnI2xlx != AggregateType.MatrixAggregateGeo)
+                    rowName = ResultText.LayerPrefix + (k + 1) + ResultText.LayerSeparator + ResultText.WeightSeparator + GEMatrixWeight.ToString(numberFormat);
+                    if (aggregateType != AggregateType.MatrixAggregateAri && aggregateType != AggregateType.MatrixAggregateGeo)
                         rowName += "weightSuffix";
 
                     lvg = addRowData("layer" + k.ToString(), rowName, ListRowDataType.MiddleItem);
@@ -110,9 +110,9 @@ namespace AhpCtrl
 
                 AddExpertHeader();
                 int number = 0;
-                for (int j = 0; j < kgjrzCVcH8.Experts.Count; j++)
+                for (int j = 0; j < ahpDoc.Experts.Count; j++)
                 {
-                    if (IsExpertIncluded(((Expert)kgjrzCVcH8.Experts[j]).ID))
+                    if (IsExpertIncluded(((Expert)ahpDoc.Experts[j]).ID))
                     {
                         number++;
                         AddExpertRow(j, number);
@@ -121,20 +121,20 @@ namespace AhpCtrl
             }
             else
             {
-                scaleType = ((JudgeMatrix)sTTYMOYrUG[0]).MatrixScaleType;
+                scaleType = ((JudgeMatrix)resultMatrixs[0]).MatrixScaleType;
                 if (scaleType == ScaleType.E0585)
-                    PFogMJSsJs.Text = "scaleText01";
+                    labelScale.Text = "scaleText01";
                 else if (scaleType != ScaleType.Normal19)
-                    PFogMJSsJs.Text = "scaleText";
+                    labelScale.Text = "scaleText";
                 else
-                    PFogMJSsJs.Text = "scaleText19";
+                    labelScale.Text = "scaleText19";
 
                 int n;
-                for (n = 0; n < kgjrzCVcH8.Experts.Count; n++)
+                for (n = 0; n < ahpDoc.Experts.Count; n++)
                 {
-                    if (((Expert)kgjrzCVcH8.Experts[n]).Weight != -1d) break;
+                    if (((Expert)ahpDoc.Experts[n]).Weight != -1d) break;
                 }
-                oy0LGdBPJa.Visible = n < kgjrzCVcH8.Experts.Count;
+                labelWeightTitle.Visible = n < ahpDoc.Experts.Count;
 
                 arry = new ArrayList(16);
                 jm = null;
@@ -147,9 +147,9 @@ namespace AhpCtrl
                     jZ = 0;
                     faJZ = 0;
                     GEMatrixWeight = 0;
-                    for (int i = 0; i < sTTYMOYrUG.JudgementMatrixs.Count; i++)
+                    for (int i = 0; i < resultMatrixs.JudgementMatrixs.Count; i++)
                     {
-                        jm = (JudgeMatrix)sTTYMOYrUG[i];
+                        jm = (JudgeMatrix)resultMatrixs[i];
                         foreach (Netron.GraphLib.Shape shape in (ArrayList)this.LayerShapes[k])
                         {
                             if (shape.ShapeID == jm.UpperShapeID)
@@ -167,13 +167,13 @@ namespace AhpCtrl
                     else
                         GEMatrixWeight = jZ / faJZ;
 
-                    rowName = ResultText.LayerPrefix + (k + 1) + ResultText.LayerSeparator + ResultText.WeightSeparator + GEMatrixWeight.ToString(di0rkBeFXD);
+                    rowName = ResultText.LayerPrefix + (k + 1) + ResultText.LayerSeparator + ResultText.WeightSeparator + GEMatrixWeight.ToString(numberFormat);
 
                     lvg = addRowData("layer" + k.ToString(), rowName, ListRowDataType.MiddleItem);
                     AddLayerItems(k, arry, lvg);
                 }
 
-                for (int i = 0; i < sTTYMOYrUG.Count; i++)
+                for (int i = 0; i < resultMatrixs.Count; i++)
                 {
                     AddMatrixRow(i);
                 }
@@ -189,52 +189,52 @@ namespace AhpCtrl
                 title = "exportTitle";
             string caption = ResultText.ExportCaption;
 
-            if (LimitCheck.IsLimited(this, -1, -1, -1, title, caption, FkGYAgt5rf.RegisterState)) return;
+            if (LimitCheck.IsLimited(this, -1, -1, -1, title, caption, ahpCtrl.RegisterState)) return;
             ExportMatrix();
         }
 
         void cmbRule_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (QCVLcX2HwE.SelectedIndex != 3)
+            if (comboExportFormat.SelectedIndex != 3)
             {
-                hivLQXivZM.Enabled = true;
-                ENXLL1UjYk.Enabled = true;
+                checkExportModel.Enabled = true;
+                checkExportChart.Enabled = true;
             }
             else
             {
-                hivLQXivZM.Enabled = false;
-                ENXLL1UjYk.Enabled = false;
+                checkExportModel.Enabled = false;
+                checkExportChart.Enabled = false;
             }
         }
 
         void tooltip_resizeup_Click(object sender, EventArgs e)
         {
-            if (this.IO3L7Zkj45.Zoom < 3f)
-                this.IO3L7Zkj45.Zoom = this.IO3L7Zkj45.Zoom + 0.2f;
+            if (this.graphCopy.Zoom < 3f)
+                this.graphCopy.Zoom = this.graphCopy.Zoom + 0.2f;
         }
 
         void tooltip_resizedown_Click(object sender, EventArgs e)
         {
-            if (this.IO3L7Zkj45.Zoom > 0.3f)
-                this.IO3L7Zkj45.Zoom = this.IO3L7Zkj45.Zoom - 0.1f;
+            if (this.graphCopy.Zoom > 0.3f)
+                this.graphCopy.Zoom = this.graphCopy.Zoom - 0.1f;
         }
 
         void tooltip_resizereset_Click(object sender, EventArgs e)
         {
-            this.IO3L7Zkj45.Zoom = 1f;
+            this.graphCopy.Zoom = 1f;
         }
 
         void showGridButton_Click(object sender, EventArgs e)
         {
-            this.IO3L7Zkj45.ShowGrid = this.wEiLHQc1uV.Checked;
+            this.graphCopy.ShowGrid = this.checkShowGrid.Checked;
         }
 
-        void hherCheckBox_CheckedChanged(object sender, CheckBoxChangeEventArgs e)
+        void checkExportModel_CheckedChanged(object sender, CheckBoxChangeEventArgs e)
         {
-            if (hivLQXivZM.Checked)
-                ENXLL1UjYk.Enabled = true;
+            if (checkExportModel.Checked)
+                checkExportChart.Enabled = true;
             else
-                ENXLL1UjYk.Enabled = false;
+                checkExportChart.Enabled = false;
         }
     }
 }
