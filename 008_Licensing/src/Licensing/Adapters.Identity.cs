@@ -1,5 +1,5 @@
 /*
- * The members that Adapters.2.cs (the activation-text composers, reached from
+ * The members that Adapters.ActivationText.cs (the activation-text composers, reached from
  * TrialLicensing.LicenseState.BuildOptionsString) calls. The rest of the Adapters runtime stays
  * out of the build (its readers and crypto members are defined nowhere). The hardware records it
  * read through WMI are not rebuilt: each reads as empty, as the runtime's own readers answer
