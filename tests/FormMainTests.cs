@@ -322,7 +322,7 @@ namespace Tests
             SetField("currentPath", path);
             Call("SaveFile", form, EventArgs.Empty);
             Assert.False((bool)Field("isDirty"));
-            Call("so5HCJ4KW", new object[] { null });
+            Call("ResetModel", new object[] { null });
             Call("OpenModelFile", path);
             Assert.Equal(2, Model.Testees.Length);
             Assert.Equal(2, Ctl<DevComponents.DotNetBar.ItemPanel>("inputPanel").Items.Count);

@@ -59,7 +59,7 @@ namespace zalnotia
 
         private void ClearResults(object sender, EventArgs e)
         {
-            so5HCJ4KW(null);
+            ResetModel(null);
         }
 
         private void ImportData(object sender, EventArgs e)

@@ -148,10 +148,10 @@ namespace zalnotia
             }
             if (this.evaluationModel == null)
             {
-                string mTO3yU85p = models[0].UUID;
+                string modelUuid = models[0].UUID;
                 for (int i = 1; i < models.Count; i++)
                 {
-                    if (mTO3yU85p != models[i].UUID)
+                    if (modelUuid != models[i].UUID)
                     {
                         if(!englishMode)
                         {
@@ -267,10 +267,10 @@ namespace zalnotia
             }
             else
             {
-                string mTO3yU85p = this.evaluationModel.UUID;
+                string modelUuid = this.evaluationModel.UUID;
                 for (int i = 0; i < models.Count; i++)
                 {
-                    if (mTO3yU85p != models[i].UUID)
+                    if (modelUuid != models[i].UUID)
                     {
                         if(!englishMode)
                         {

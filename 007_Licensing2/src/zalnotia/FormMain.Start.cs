@@ -74,7 +74,7 @@ namespace zalnotia
         }
 
         //清除当前模型与结果
-        private void so5HCJ4KW(object state)
+        private void ResetModel(object state)
         {
             evaluationModel = null;
             evaluationResults = null;
