@@ -103,9 +103,9 @@ namespace zalnotia
                 if (result == null)
                 {
                     if (englishMode)
-                        result = (string)LookupText(7890);
+                        result = LookupText(7890);
                     else
-                        result = (string)LookupText(7880);
+                        result = LookupText(7880);
                 }
 
                 if (englishMode)

@@ -25,25 +25,25 @@ namespace zalnotia
 
             string reportSheetName;
             if (englishMode)
-                reportSheetName = (string)LookupText(3978);
+                reportSheetName = LookupText(3978);
             else
-                reportSheetName = (string)LookupText(3450);
+                reportSheetName = LookupText(3450);
 
             HSSFWorkbook book = new HSSFWorkbook();
 
             #region 创建表样式
             IFont fontTitle = book.CreateFont();
-            fontTitle.FontName = (string)LookupText(9546);
+            fontTitle.FontName = LookupText(9546);
             fontTitle.FontHeightInPoints = 24;
             fontTitle.Boldweight = 9;
 
             IFont font1 = book.CreateFont();
-            font1.FontName = (string)LookupText(9546);
+            font1.FontName = LookupText(9546);
             font1.Boldweight = 9;
             font1.Color = 12;
 
             IFont font2 = book.CreateFont();
-            font2.FontName = (string)LookupText(9546);
+            font2.FontName = LookupText(9546);
             font2.Boldweight = 16;
             font2.Color = 8;
             font2.Boldweight = 128;
@@ -97,9 +97,9 @@ namespace zalnotia
                 row.HeightInPoints = 36f;
                 cell = row.CreateCell(0);
                 if (englishMode)
-                    cell.SetCellValue((string)LookupText(9570));
+                    cell.SetCellValue(LookupText(9570));
                 else
-                    cell.SetCellValue((string)LookupText(9554));
+                    cell.SetCellValue(LookupText(9554));
                 cell.CellStyle = cell1;
                 rowIndex++;
 
@@ -121,25 +121,25 @@ namespace zalnotia
                 row = sheet.CreateRow(rowIndex);
                 cell = row.CreateCell(cellIndex);
                 if (englishMode)
-                    cell.SetCellValue((string)LookupText(1038));
+                    cell.SetCellValue(LookupText(1038));
                 else
-                    cell.SetCellValue((string)LookupText(3438));
+                    cell.SetCellValue(LookupText(3438));
                 cell.CellStyle = cell3;
                 cellIndex++;
 
                 cell = row.CreateCell(cellIndex);
                 if (englishMode)
-                    cell.SetCellValue((string)LookupText(9636));
+                    cell.SetCellValue(LookupText(9636));
                 else
-                    cell.SetCellValue((string)LookupText(9624));
+                    cell.SetCellValue(LookupText(9624));
                 cell.CellStyle = cell3;
                 cellIndex++;
 
                 cell = row.CreateCell(cellIndex);
                 if (englishMode)
-                    cell.SetCellValue((string)LookupText(4052));
+                    cell.SetCellValue(LookupText(4052));
                 else
-                    cell.SetCellValue((string)LookupText(9650));
+                    cell.SetCellValue(LookupText(9650));
                 cell.CellStyle = cell3;
                 rowIndex++;
 
@@ -199,16 +199,16 @@ namespace zalnotia
                 row = sheet.CreateRow(rowIndex);
                 cell = row.CreateCell(cellIndex);
                 if (englishMode)
-                    cell.SetCellValue((string)LookupText(9636));
+                    cell.SetCellValue(LookupText(9636));
                 else
-                    cell.SetCellValue((string)LookupText(3478));
+                    cell.SetCellValue(LookupText(3478));
                 cell.CellStyle = cell4;
                 cellIndex++;
                 cell = row.CreateCell(cellIndex);
                 if (englishMode)
-                    cell.SetCellValue((string)LookupText(3844));
+                    cell.SetCellValue(LookupText(3844));
                 else
-                    cell.SetCellValue((string)LookupText(3490));
+                    cell.SetCellValue(LookupText(3490));
                 cell.CellStyle = cell4;
                 rowIndex++;
 
@@ -245,16 +245,16 @@ namespace zalnotia
                 row = sheet.CreateRow(rowIndex);
                 cell = row.CreateCell(cellIndex);
                 if (englishMode)
-                    cell.SetCellValue((string)LookupText(3792));
+                    cell.SetCellValue(LookupText(3792));
                 else
-                    cell.SetCellValue((string)LookupText(3462));
+                    cell.SetCellValue(LookupText(3462));
                 cell.CellStyle = cell4;
                 cellIndex++;
                 cell = row.CreateCell(cellIndex);
                 if (englishMode)
-                    cell.SetCellValue((string)LookupText(9814));
+                    cell.SetCellValue(LookupText(9814));
                 else
-                    cell.SetCellValue((string)LookupText(3470));
+                    cell.SetCellValue(LookupText(3470));
                 cell.CellStyle = cell4;
                 rowIndex++;
 
@@ -307,9 +307,9 @@ namespace zalnotia
                 row.HeightInPoints = 36f;
                 cell = row.CreateCell(0);
                 if (englishMode)
-                    cell.SetCellValue((string)LookupText(9852));
+                    cell.SetCellValue(LookupText(9852));
                 else
-                    cell.SetCellValue((string)LookupText(9888));
+                    cell.SetCellValue(LookupText(9888));
                 cell.CellStyle = cell1;
                 rowIndex++;
 
@@ -318,9 +318,9 @@ namespace zalnotia
                 rowIndex++;
                 MergeCells(sheet, rowIndex, cellIndex, rowIndex, cellIndex + 2);
                 if (englishMode)
-                    sb.Append((string)LookupText(9948) + sum.ToString() + (string)LookupText(9970) + diffM.ToString());
+                    sb.Append(LookupText(9948) + sum.ToString() + LookupText(9970) + diffM.ToString());
                 else
-                    sb.Append((string)LookupText(9904) + sum.ToString() + (string)LookupText(9924) + diffM.ToString());
+                    sb.Append(LookupText(9904) + sum.ToString() + LookupText(9924) + diffM.ToString());
                 cell = sheet.CreateRow(rowIndex).CreateCell(cellIndex);
                 cell.CellStyle = cell2;
                 cell.SetCellValue(sb.ToString());
@@ -342,7 +342,7 @@ namespace zalnotia
                     List<long> ids = new List<long>(GetCollectionCount(GetGraphShapes(graphControl)));
                     foreach (Shape shape in (IEnumerable)GetGraphShapes(graphControl))
                     {
-                        if (GetEntityTag(shape).ToString().Trim() == (string)LookupText(8552))
+                        if (GetEntityTag(shape).ToString().Trim() == LookupText(8552))
                             continue;
                         ids.Add(GetShapeId(shape));
                     }
@@ -391,7 +391,7 @@ namespace zalnotia
                                 string targetName = (string)LookupItemText(evaluationModel, item);
                                 if (targetName == null)
                                     continue;
-                                indexList.Append((string)LookupText(8566) + targetName);
+                                indexList.Append(LookupText(8566) + targetName);
                             }
                             if (!englishMode)
                             {
@@ -400,7 +400,7 @@ namespace zalnotia
                                 collection.Append(((string)GetTesteeName(testee)).Trim());
                                 collection.Append(LookupText(8620));
                                 collection.Append(indexList);
-                                MessageBox.Show(collection.ToString(), (string)LookupText(606), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show(collection.ToString(), LookupText(606), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                             else
                             {
@@ -409,7 +409,7 @@ namespace zalnotia
                                 collection.Append(((string)GetTesteeName(testee)).Trim());
                                 collection.Append(LookupText(8796));
                                 collection.Append(indexList);
-                                MessageBox.Show(collection.ToString(), (string)LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show(collection.ToString(), LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                             return;
                         }
@@ -417,7 +417,7 @@ namespace zalnotia
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message, (string)LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(ex.Message, LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
                 }
@@ -443,23 +443,23 @@ namespace zalnotia
                     row = sheet.CreateRow(rowIndex);
                     cell = row.CreateCell(cellIndex);
                     if (englishMode)
-                        cell.SetCellValue((string)LookupText(3792));
+                        cell.SetCellValue(LookupText(3792));
                     else
-                        cell.SetCellValue((string)LookupText(3636));
+                        cell.SetCellValue(LookupText(3636));
                     cell.CellStyle = cell3;
                     cellIndex++;
                     cell = row.CreateCell(cellIndex);
                     if (englishMode)
-                        cell.SetCellValue((string)LookupText(10030));
+                        cell.SetCellValue(LookupText(10030));
                     else
-                        cell.SetCellValue((string)LookupText(10022));
+                        cell.SetCellValue(LookupText(10022));
                     cell.CellStyle = cell3;
                     cellIndex++;
                     cell = row.CreateCell(cellIndex);
                     if (englishMode)
-                        cell.SetCellValue((string)LookupText(10058));
+                        cell.SetCellValue(LookupText(10058));
                     else
-                        cell.SetCellValue((string)LookupText(10048));
+                        cell.SetCellValue(LookupText(10048));
                     cell.CellStyle = cell3;
                     rowIndex++;
 
@@ -522,7 +522,7 @@ namespace zalnotia
                         sb = new StringBuilder();
                         MergeCells(sheet, rowIndex, cellIndex, rowIndex, cellIndex + 2);
                         if (!englishMode)
-                            sb.Append((string)LookupText(3064) + layerNo.ToString() + (string)LookupText(3072));
+                            sb.Append(LookupText(3064) + layerNo.ToString() + LookupText(3072));
                         else if (layerNo == 1)
                             sb.Append(LookupText(3084));
                         else if (layerNo == 2)
@@ -530,7 +530,7 @@ namespace zalnotia
                         else if (layerNo == 3)
                             sb.Append(LookupText(3194));
                         else
-                            sb.Append((string)LookupText(3248) + layerNo.ToString() + (string)LookupText(3260));
+                            sb.Append(LookupText(3248) + layerNo.ToString() + LookupText(3260));
                         cell = sheet.CreateRow(rowIndex).CreateCell(cellIndex);
                         cell.CellStyle = cell2;
                         cell.SetCellValue(sb.ToString());
@@ -540,23 +540,23 @@ namespace zalnotia
                         row = sheet.CreateRow(rowIndex);
                         cell = row.CreateCell(cellIndex);
                         if (englishMode)
-                            cell.SetCellValue((string)LookupText(3792));
+                            cell.SetCellValue(LookupText(3792));
                         else
-                            cell.SetCellValue((string)LookupText(3636));
+                            cell.SetCellValue(LookupText(3636));
                         cell.CellStyle = cell3;
                         cellIndex++;
                         cell = row.CreateCell(cellIndex);
                         if (englishMode)
-                            cell.SetCellValue((string)LookupText(10030));
+                            cell.SetCellValue(LookupText(10030));
                         else
-                            cell.SetCellValue((string)LookupText(10022));
+                            cell.SetCellValue(LookupText(10022));
                         cell.CellStyle = cell3;
                         cellIndex++;
                         cell = row.CreateCell(cellIndex);
                         if (englishMode)
-                            cell.SetCellValue((string)LookupText(10058));
+                            cell.SetCellValue(LookupText(10058));
                         else
-                            cell.SetCellValue((string)LookupText(10048));
+                            cell.SetCellValue(LookupText(10048));
                         cell.CellStyle = cell3;
                         rowIndex++;
 
@@ -611,23 +611,23 @@ namespace zalnotia
                     row = sheet.CreateRow(rowIndex);
                     cell = row.CreateCell(cellIndex);
                     if (englishMode)
-                        cell.SetCellValue((string)LookupText(3792));
+                        cell.SetCellValue(LookupText(3792));
                     else
-                        cell.SetCellValue((string)LookupText(3636));
+                        cell.SetCellValue(LookupText(3636));
                     cell.CellStyle = cell3;
                     cellIndex++;
                     cell = row.CreateCell(cellIndex);
                     if (englishMode)
-                        cell.SetCellValue((string)LookupText(10030));
+                        cell.SetCellValue(LookupText(10030));
                     else
-                        cell.SetCellValue((string)LookupText(10022));
+                        cell.SetCellValue(LookupText(10022));
                     cell.CellStyle = cell3;
                     cellIndex++;
                     cell = row.CreateCell(cellIndex);
                     if (englishMode)
-                        cell.SetCellValue((string)LookupText(10058));
+                        cell.SetCellValue(LookupText(10058));
                     else
-                        cell.SetCellValue((string)LookupText(10048));
+                        cell.SetCellValue(LookupText(10048));
                     cell.CellStyle = cell3;
                     rowIndex++;
 
@@ -694,7 +694,7 @@ namespace zalnotia
                     List<long> ids = new List<long>(GetCollectionCount(GetGraphShapes(graphControl)));
                     foreach (Shape shape in (IEnumerable)GetGraphShapes(graphControl))
                     {
-                        if (GetEntityTag(shape).ToString().Trim() == (string)LookupText(8552))
+                        if (GetEntityTag(shape).ToString().Trim() == LookupText(8552))
                             continue;
                         ids.Add(GetShapeId(shape));
                     }
@@ -743,7 +743,7 @@ namespace zalnotia
                                 string targetName = (string)LookupItemText(evaluationModel, item);
                                 if (targetName == null)
                                     continue;
-                                indexList.Append((string)LookupText(8566) + targetName);
+                                indexList.Append(LookupText(8566) + targetName);
                             }
                             if (!englishMode)
                             {
@@ -752,7 +752,7 @@ namespace zalnotia
                                 collection.Append(((string)GetTesteeName(testee)).Trim());
                                 collection.Append(LookupText(8620));
                                 collection.Append(indexList);
-                                MessageBox.Show(collection.ToString(), (string)LookupText(606), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show(collection.ToString(), LookupText(606), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                             else
                             {
@@ -761,14 +761,14 @@ namespace zalnotia
                                 collection.Append(((string)GetTesteeName(testee)).Trim());
                                 collection.Append(LookupText(8796));
                                 collection.Append(indexList);
-                                MessageBox.Show(collection.ToString(), (string)LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                MessageBox.Show(collection.ToString(), LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             }
                             return;
                         }
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message, (string)LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(ex.Message, LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
 
@@ -777,7 +777,7 @@ namespace zalnotia
                     {
                         if (item.Trim().ToUpper() == sheetName.Trim().ToUpper())
                         {
-                            sheetName = sheetName.Trim() + (string)LookupText(10120) + doubleCount.ToString();
+                            sheetName = sheetName.Trim() + LookupText(10120) + doubleCount.ToString();
                             doubleCount++;
                         }
                     }
@@ -792,9 +792,9 @@ namespace zalnotia
                     row.HeightInPoints = 36f;
                     cell = row.CreateCell(0);
                     if (englishMode)
-                        cell.SetCellValue((string)LookupText(10140));
+                        cell.SetCellValue(LookupText(10140));
                     else
-                        cell.SetCellValue((string)LookupText(10126));
+                        cell.SetCellValue(LookupText(10126));
                     cell.CellStyle = cell1;
                     rowIndex++;
 
@@ -821,9 +821,9 @@ namespace zalnotia
                         rowIndex++;
                         MergeCells(sheet, rowIndex, cellIndex, rowIndex, cellIndex + 1);
                         if (!englishMode)
-                            sb.Append(string.Concat(new string[] { testeeName, (string)LookupText(8450), list, (string)LookupText(8456), testeeScore.ToString(), (string)LookupText(1090) }));
+                            sb.Append(string.Concat(new string[] { testeeName, LookupText(8450), list, LookupText(8456), testeeScore.ToString(), LookupText(1090) }));
                         else
-                            sb.Append(string.Concat(new string[] { testeeName, (string)LookupText(8450), list, (string)LookupText(8498), testeeScore.ToString(), (string)LookupText(1090) }));
+                            sb.Append(string.Concat(new string[] { testeeName, LookupText(8450), list, LookupText(8498), testeeScore.ToString(), LookupText(1090) }));
                         cell = sheet.CreateRow(rowIndex).CreateCell(cellIndex);
                         cell.CellStyle = cell2;
                         cell.SetCellValue(sb.ToString());
@@ -847,16 +847,16 @@ namespace zalnotia
                         row = sheet.CreateRow(rowIndex);
                         cell = row.CreateCell(cellIndex);
                         if (englishMode)
-                            cell.SetCellValue((string)LookupText(3792));
+                            cell.SetCellValue(LookupText(3792));
                         else
-                            cell.SetCellValue((string)LookupText(3636));
+                            cell.SetCellValue(LookupText(3636));
                         cell.CellStyle = cell3;
                         cellIndex++;
                         cell = row.CreateCell(cellIndex);
                         if (englishMode)
-                            cell.SetCellValue((string)LookupText(4052));
+                            cell.SetCellValue(LookupText(4052));
                         else
-                            cell.SetCellValue((string)LookupText(3644));
+                            cell.SetCellValue(LookupText(3644));
                         cell.CellStyle = cell3;
                         rowIndex++;
 
@@ -887,16 +887,16 @@ namespace zalnotia
                         row = sheet.CreateRow(rowIndex);
                         cell = row.CreateCell(cellIndex);
                         if (englishMode)
-                            cell.SetCellValue((string)LookupText(9636));
+                            cell.SetCellValue(LookupText(9636));
                         else
-                            cell.SetCellValue((string)LookupText(3478));
+                            cell.SetCellValue(LookupText(3478));
                         cell.CellStyle = cell3;
                         cellIndex++;
                         cell = row.CreateCell(cellIndex);
                         if (englishMode)
-                            cell.SetCellValue((string)LookupText(10186));
+                            cell.SetCellValue(LookupText(10186));
                         else
-                            cell.SetCellValue((string)LookupText(6552));
+                            cell.SetCellValue(LookupText(6552));
                         cell.CellStyle = cell3;
                         rowIndex++;
 
@@ -914,7 +914,7 @@ namespace zalnotia
                                 cell = row.CreateCell(cellIndex);
                                 if (index == indexMx)
                                     cell.CellStyle = cell7;
-                                cell.SetCellValue(array[index].ToString((string)LookupText(2594)));
+                                cell.SetCellValue(array[index].ToString(LookupText(2594)));
                                 rowIndex++;
                             }
                         }
@@ -941,9 +941,9 @@ namespace zalnotia
                         rowIndex++;
                         MergeCells(sheet, rowIndex, cellIndex, rowIndex, cellIndex + 1);
                         if (!englishMode)
-                            sb.Append(string.Concat(new string[] { testeeName, (string)LookupText(8450), list, (string)LookupText(8456), testeeScore.ToString(), (string)LookupText(1090) }));
+                            sb.Append(string.Concat(new string[] { testeeName, LookupText(8450), list, LookupText(8456), testeeScore.ToString(), LookupText(1090) }));
                         else
-                            sb.Append(string.Concat(new string[] { testeeName, (string)LookupText(8450), list, (string)LookupText(8498), testeeScore.ToString(), (string)LookupText(1090) }));
+                            sb.Append(string.Concat(new string[] { testeeName, LookupText(8450), list, LookupText(8498), testeeScore.ToString(), LookupText(1090) }));
                         cell = sheet.CreateRow(rowIndex).CreateCell(cellIndex);
                         cell.CellStyle = cell2;
                         cell.SetCellValue(sb.ToString());
@@ -954,11 +954,11 @@ namespace zalnotia
                         {
                             double shapeScore = FindShapeScore(GetShapeId(shape), scoreList);
                             SetShapeShowWeight(shape, true);
-                            SetShapeWeightText(shape, shapeScore.ToString((string)LookupText(2594)));
+                            SetShapeWeightText(shape, shapeScore.ToString(LookupText(2594)));
                         }
                         RefreshControl(graphControl);
 
-                        string tempName = (string)GetTempFolderPath() + (string)LookupText(10196) + DateTime.Now.Ticks.ToString() + (string)LookupText(10210);
+                        string tempName = (string)GetTempFolderPath() + LookupText(10196) + DateTime.Now.Ticks.ToString() + LookupText(10210);
                         DeselectAllShapes(graphControl);
                         SaveGraphImage(graphControl, tempName, true, graphImageOption, 100);
                         byte[] bytes = File.ReadAllBytes(tempName);
@@ -976,7 +976,7 @@ namespace zalnotia
                         }
                         catch
                         {
-                            MessageBox.Show(this, (string)LookupText(10222), (string)GetErrorCaption(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show(this, LookupText(10222), (string)GetErrorCaption(), MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         #endregion
 
@@ -990,7 +990,7 @@ namespace zalnotia
                             sb = new StringBuilder();
                             MergeCells(sheet, rowIndex, cellIndex, rowIndex, cellIndex + 1);
                             if (!englishMode)
-                                sb.Append((string)LookupText(3064) + layerNo.ToString() + (string)LookupText(3072));
+                                sb.Append(LookupText(3064) + layerNo.ToString() + LookupText(3072));
                             else if (layerNo == 1)
                                 sb.Append(LookupText(3084));
                             else if (layerNo == 2)
@@ -998,7 +998,7 @@ namespace zalnotia
                             else if (layerNo == 3)
                                 sb.Append(LookupText(3194));
                             else
-                                sb.Append((string)LookupText(3248) + layerNo.ToString() + (string)LookupText(3260));
+                                sb.Append(LookupText(3248) + layerNo.ToString() + LookupText(3260));
                             cell = sheet.CreateRow(rowIndex).CreateCell(cellIndex);
                             cell.CellStyle = cell2;
                             cell.SetCellValue(sb.ToString());
@@ -1008,16 +1008,16 @@ namespace zalnotia
                             row = sheet.CreateRow(rowIndex);
                             cell = row.CreateCell(cellIndex);
                             if (englishMode)
-                                cell.SetCellValue((string)LookupText(3792));
+                                cell.SetCellValue(LookupText(3792));
                             else
-                                cell.SetCellValue((string)LookupText(3636));
+                                cell.SetCellValue(LookupText(3636));
                             cell.CellStyle = cell3;
                             cellIndex++;
                             cell = row.CreateCell(cellIndex);
                             if (englishMode)
-                                cell.SetCellValue((string)LookupText(4052));
+                                cell.SetCellValue(LookupText(4052));
                             else
-                                cell.SetCellValue((string)LookupText(3644));
+                                cell.SetCellValue(LookupText(3644));
                             cell.CellStyle = cell3;
                             rowIndex++;
 
@@ -1053,16 +1053,16 @@ namespace zalnotia
                         row = sheet.CreateRow(rowIndex);
                         cell = row.CreateCell(cellIndex);
                         if (englishMode)
-                            cell.SetCellValue((string)LookupText(3792));
+                            cell.SetCellValue(LookupText(3792));
                         else
-                            cell.SetCellValue((string)LookupText(3636));
+                            cell.SetCellValue(LookupText(3636));
                         cell.CellStyle = cell3;
                         cellIndex++;
                         cell = row.CreateCell(cellIndex);
                         if (englishMode)
-                            cell.SetCellValue((string)LookupText(4052));
+                            cell.SetCellValue(LookupText(4052));
                         else
-                            cell.SetCellValue((string)LookupText(3644));
+                            cell.SetCellValue(LookupText(3644));
                         cell.CellStyle = cell3;
                         rowIndex++;
 
@@ -1094,16 +1094,16 @@ namespace zalnotia
                         row = sheet.CreateRow(rowIndex);
                         cell = row.CreateCell(cellIndex);
                         if (englishMode)
-                            cell.SetCellValue((string)LookupText(9636));
+                            cell.SetCellValue(LookupText(9636));
                         else
-                            cell.SetCellValue((string)LookupText(3478));
+                            cell.SetCellValue(LookupText(3478));
                         cell.CellStyle = cell3;
                         cellIndex++;
                         cell = row.CreateCell(cellIndex);
                         if (englishMode)
-                            cell.SetCellValue((string)LookupText(10186));
+                            cell.SetCellValue(LookupText(10186));
                         else
-                            cell.SetCellValue((string)LookupText(6552));
+                            cell.SetCellValue(LookupText(6552));
                         cell.CellStyle = cell3;
                         rowIndex++;
 
@@ -1121,7 +1121,7 @@ namespace zalnotia
                                 cell = row.CreateCell(cellIndex);
                                 if (index == indexMx)
                                     cell.CellStyle = cell7;
-                                cell.SetCellValue(array[index].ToString((string)LookupText(2594)));
+                                cell.SetCellValue(array[index].ToString(LookupText(2594)));
                                 rowIndex++;
                             }
                         }
@@ -1150,11 +1150,11 @@ namespace zalnotia
                 }
                 if (!englishMode)
                 {
-                    MessageBox.Show((string)LookupText(10308) + filepath, (string)LookupText(10348), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(LookupText(10308) + filepath, LookupText(10348), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
                 {
-                    MessageBox.Show((string)LookupText(10356) + filepath, (string)LookupText(10348), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(LookupText(10356) + filepath, LookupText(10348), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             catch (Exception ex)
@@ -1164,7 +1164,7 @@ namespace zalnotia
                     collection.Append(LookupText(10406));
                 else
                     collection.Append(LookupText(10446));
-                MessageBox.Show(collection.ToString() + ex.Message, (string)LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(collection.ToString() + ex.Message, LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }

@@ -39,7 +39,7 @@ namespace zalnotia
                 return;
             }
 
-            string scoreFormat = (string)LookupText(2594);
+            string scoreFormat = LookupText(2594);
 
             GridPanel scorePanel = (GridPanel)GetSuperGridPrimaryGrid(gradeGrid);
             SetGridPanelSelectionGranularity(scorePanel, SelectionGranularity.Row);
@@ -66,11 +66,11 @@ namespace zalnotia
             object summaryText;
             if (englishMode)
             {
-                summaryText = JoinStrings(new string[] { (string)LookupText(8474), testeeName, (string)LookupText(8450), maxLevelText, (string)LookupText(8498), testeeScore.ToString(scoreFormat), (string)LookupText(1090) });
+                summaryText = JoinStrings(new string[] { LookupText(8474), testeeName, LookupText(8450), maxLevelText, LookupText(8498), testeeScore.ToString(scoreFormat), LookupText(1090) });
             }
             else
             {
-                summaryText = JoinStrings(new string[] { (string)LookupText(8430), testeeName, (string)LookupText(8450), maxLevelText, (string)LookupText(8456), testeeScore.ToString(scoreFormat), (string)LookupText(1090) });
+                summaryText = JoinStrings(new string[] { LookupText(8430), testeeName, LookupText(8450), maxLevelText, LookupText(8456), testeeScore.ToString(scoreFormat), LookupText(1090) });
             }
             SetControlText(scoreLabel, summaryText);
             SetControlText(gradeLabel, summaryText);
@@ -89,7 +89,7 @@ namespace zalnotia
                     {
                         VisualStyles<CellVisualStyle> levelStyles = (VisualStyles<CellVisualStyle>)GetGridContainerCellStyles(levelRow);
                         SetVisualStyleTextColor(levelStyles.Default, GetBlueColor());
-                        SetVisualStyleFont(levelStyles.Default, new Font((string)LookupText(318), 9f, FontStyle.Bold));
+                        SetVisualStyleFont(levelStyles.Default, new Font(LookupText(318), 9f, FontStyle.Bold));
                     }
                     membershipRows.Add(levelRow);
                 }
@@ -102,7 +102,7 @@ namespace zalnotia
             SetCellVisualStyleAlignment(((VisualStyles<CellVisualStyle>)GetGridCellStyles(maxLevelCells[1])).Default, Alignment.MiddleLeft);
             VisualStyles<CellVisualStyle> maxLevelStyles = (VisualStyles<CellVisualStyle>)GetGridContainerCellStyles(maxLevelRow);
             SetVisualStyleTextColor(maxLevelStyles.Default, GetBlueColor());
-            SetVisualStyleFont(maxLevelStyles.Default, new Font((string)LookupText(318), 9f, FontStyle.Bold));
+            SetVisualStyleFont(maxLevelStyles.Default, new Font(LookupText(318), 9f, FontStyle.Bold));
             membershipRows.Add(maxLevelRow);
 
             List<FCEResult> fceResult = evaluationModel.CalcAlternativeScoreForTestee(e);
@@ -177,7 +177,7 @@ namespace zalnotia
                     {
                         string itemName = (string)LookupItemText(evaluationModel, itemid);
                         if (itemName == null) continue;
-                        sb.Append((string)LookupText(8566) + itemName);
+                        sb.Append(LookupText(8566) + itemName);
                     }
                     if (!englishMode)
                     {

@@ -14,7 +14,7 @@ namespace zalnotia
             {
                 if (englishMode)
                 {
-                    MessageBox.Show((string)LookupText(2024), (string)LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(LookupText(2024), LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 MessageBox.Show("未打开模型", CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -23,9 +23,9 @@ namespace zalnotia
             if (currentPath == null)
             {
                 dlg = new SaveFileDialog();
-                dlg.DefaultExt = (string)LookupText(2060);
-                if (englishMode) dlg.Filter = (string)LookupText(2106);
-                else dlg.Filter = (string)LookupText(2070);
+                dlg.DefaultExt = LookupText(2060);
+                if (englishMode) dlg.Filter = LookupText(2106);
+                else dlg.Filter = LookupText(2070);
                 dlg.FileName = string.Concat(GetXlsTitle(evaluationModel), LookupText(2148));
                 if (System.Windows.Forms.DialogResult.OK != dlg.ShowDialog(this)) return;
                 try
@@ -52,8 +52,8 @@ namespace zalnotia
                     MessageBox.Show("保存模型文件发生错误：" + currentPath,
                                     CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 else
-                    MessageBox.Show((string)LookupText(2198) + currentPath,
-                                    (string)LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(LookupText(2198) + currentPath,
+                                    LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -74,7 +74,7 @@ namespace zalnotia
             {
                 if (englishMode)
                 {
-                    MessageBox.Show((string)LookupText(2298), (string)LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(LookupText(2298), LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 MessageBox.Show("权重系数总和不为1，不能保存",
@@ -82,7 +82,7 @@ namespace zalnotia
                 return;
             }
             dlg = new SaveFileDialog();
-            dlg.DefaultExt = (string)LookupText(1600);
+            dlg.DefaultExt = LookupText(1600);
             dlg.Filter = "excel文件(*.xlsx)|*.xlsx|所有文件(*.*)|*.*";
             dlg.FileName = string.Concat(GetXlsTitle(evaluationModel), LookupText(2436));
             if (System.Windows.Forms.DialogResult.OK == dlg.ShowDialog(this))
@@ -97,8 +97,8 @@ namespace zalnotia
                         MessageBox.Show("保存矩阵结果文件发生错误：",
                                         CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     else
-                        MessageBox.Show((string)LookupText(2478),
-                                        (string)LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(LookupText(2478),
+                                        LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
@@ -148,13 +148,13 @@ namespace zalnotia
             if (Math.Abs(total - 1) > 1e-05)
             {
                 if (englishMode)
-                    statusLabel.Text = string.Concat(LookupText(2620), total.ToString((string)LookupText(2594)), LookupText(2602));
+                    statusLabel.Text = string.Concat(LookupText(2620), total.ToString(LookupText(2594)), LookupText(2602));
                 else
-                    statusLabel.Text = string.Concat(LookupText(2516), total.ToString((string)LookupText(2594)), LookupText(2602));
+                    statusLabel.Text = string.Concat(LookupText(2516), total.ToString(LookupText(2594)), LookupText(2602));
                 return;
             }
-            if (englishMode) statusLabel.Text = (string)LookupText(2712);
-            else statusLabel.Text = (string)LookupText(1178);
+            if (englishMode) statusLabel.Text = LookupText(2712);
+            else statusLabel.Text = LookupText(1178);
             weightGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = membershipGrid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
             isInt = false;
             for (int i = 0; i < membershipGrid.Rows.Count; i++)
@@ -187,7 +187,7 @@ namespace zalnotia
             if (evaluationModel == null) return;
             if (!isDirty) return;
             if (englishMode)
-                result = MessageBox.Show((string)LookupText(2866), (string)LookupText(2934),
+                result = MessageBox.Show(LookupText(2866), LookupText(2934),
                                          MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             else
                 result = MessageBox.Show("当前已经打开新模型，是否保存修改?", CompanyName,
@@ -210,8 +210,8 @@ namespace zalnotia
                         MessageBox.Show("保存模型文件发生错误：" + currentPath,
                                         CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     else
-                        MessageBox.Show((string)LookupText(2198) + currentPath,
-                                        (string)LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(LookupText(2198) + currentPath,
+                                        LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     e.Cancel = true;
                     return;
                 }
@@ -219,7 +219,7 @@ namespace zalnotia
             else
             {
                 dlg = new SaveFileDialog();
-                dlg.DefaultExt = (string)LookupText(2060);
+                dlg.DefaultExt = LookupText(2060);
                 dlg.Filter = "模型文件 *.ffce|*.ffce|所有文件(*.*)|*.*";
                 if (System.Windows.Forms.DialogResult.OK != dlg.ShowDialog(this))
                 {
@@ -236,8 +236,8 @@ namespace zalnotia
                         MessageBox.Show("保存模型文件发生错误：" + dlg.FileName,
                                         CompanyName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     else
-                        MessageBox.Show((string)LookupText(2198) + dlg.FileName,
-                                        (string)LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(LookupText(2198) + dlg.FileName,
+                                        LookupText(752), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     e.Cancel = true;
                     return;
                 }

@@ -124,7 +124,7 @@ namespace zalnotia
             SetHelpButtonText(this.metroShell, null);
             SetHelpButtonVisible(this.metroShell, false);
             AddSubItems(GetShellItems(this.metroShell), new DevComponents.DotNetBar.BaseItem[] { this.mainTab, this.extraTab, this.clearButton, this.saveButton, this.startButton, this.runButton });
-            SetKeyTipsFont(this.metroShell, new Font((string)LookupText(4078), 7f));
+            SetKeyTipsFont(this.metroShell, new Font(LookupText(4078), 7f));
             SetControlLocation(this.metroShell, new Point(1, 1));
             SetControlName(this.metroShell, LookupText(4094));
             SetSettingsButtonVisible(this.metroShell, false);
@@ -146,7 +146,7 @@ namespace zalnotia
             SetQatPlaceBelowRibbonText(GetSystemText(this.metroShell), LookupText(4578));
             SetQatRemoveItemText(GetSystemText(this.metroShell), LookupText(4780));
             SetControlTabIndex(this.metroShell, 0);
-            SetMetroShellTabStripFont(this.metroShell, new Font((string)LookupText(506), 10.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0));
+            SetMetroShellTabStripFont(this.metroShell, new Font(LookupText(506), 10.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0));
             SetControlText(this.metroShell, LookupText(4850));
             AddMetroShellSelectedTabChanged(this.metroShell, new EventHandler(this.UpdateControlVisibility));
 
@@ -217,7 +217,7 @@ namespace zalnotia
             SetItemControlContainerControlProcessDialogKey(this.statusBar, true);
             SetControlDock(this.statusBar, DockStyle.Bottom);
             SetItemControlDragDropSupport(this.statusBar, true);
-            SetControlFont(this.statusBar, new Font((string)LookupText(506), 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0));
+            SetControlFont(this.statusBar, new Font(LookupText(506), 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte)0));
             SetControlForeColor(this.statusBar, GetBlackColor());
             AddSubItems(GetMetroStatusBarItems(this.statusBar), new DevComponents.DotNetBar.BaseItem[] { this.statusBarLabel });
             SetMetroStatusBarLicenseKey(this.statusBar, LookupText(5112));
@@ -286,7 +286,7 @@ namespace zalnotia
             SetBarCanReorderTabs(this.inputBar, false);
             SetBarCloseSingleTab(this.inputBar, true);
             AddControlToCollection(GetControlCollection(this.inputBar), this.inputDockPanel);
-            SetControlFont(this.inputBar, new Font((string)LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
+            SetControlFont(this.inputBar, new Font(LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
             SetBarGrabHandleStyle(this.inputBar, DevComponents.DotNetBar.eGrabHandleStyle.Caption);
             AddSubItems(GetBarItems(this.inputBar), new DevComponents.DotNetBar.BaseItem[] { this.inputDock });
             SetBarLayoutType(this.inputBar, DevComponents.DotNetBar.eLayoutType.DockContainer);
@@ -318,7 +318,7 @@ namespace zalnotia
             AddColumnsToCollection(GetDataGridViewColumns(this.criteriaGrid), new DataGridViewColumn[] { this.criteriaNameColumn, this.criteriaValueColumn });
             SetCellStyleAlignment(criteriaCellStyle, DataGridViewContentAlignment.MiddleLeft);
             SetCellStyleBackColor(criteriaCellStyle, GetSystemWindowColor());
-            SetCellStyleFont(criteriaCellStyle, new Font((string)LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
+            SetCellStyleFont(criteriaCellStyle, new Font(LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
             SetCellStyleForeColor(criteriaCellStyle, GetBlackColor());
             SetCellStyleSelectionBackColor(criteriaCellStyle, GetSystemHighlightColor());
             SetCellStyleSelectionForeColor(criteriaCellStyle, GetBlackColor());
@@ -394,7 +394,7 @@ namespace zalnotia
             SetBarCanReorderTabs(this.resultBar, false);
             SetBarCloseSingleTab(this.resultBar, true);
             AddControlToCollection(GetControlCollection(this.resultBar), this.resultDockPanel);
-            SetControlFont(this.resultBar, new Font((string)LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
+            SetControlFont(this.resultBar, new Font(LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
             SetBarGrabHandleStyle(this.resultBar, DevComponents.DotNetBar.eGrabHandleStyle.Caption);
             AddSubItems(GetBarItems(this.resultBar), new DevComponents.DotNetBar.BaseItem[] { this.resultDock });
             SetBarLayoutType(this.resultBar, DevComponents.DotNetBar.eLayoutType.DockContainer);
@@ -431,7 +431,7 @@ namespace zalnotia
             AddColumnsToCollection(GetDataGridViewColumns(this.weightGrid), new DataGridViewColumn[] { this.weightNameColumn, this.weightValueColumn });
             SetCellStyleAlignment(weightCellStyle, DataGridViewContentAlignment.MiddleLeft);
             SetCellStyleBackColor(weightCellStyle, GetSystemWindowColor());
-            SetCellStyleFont(weightCellStyle, new Font((string)LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
+            SetCellStyleFont(weightCellStyle, new Font(LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
             SetCellStyleForeColor(weightCellStyle, GetBlackColor());
             SetCellStyleSelectionBackColor(weightCellStyle, GetSystemHighlightColor());
             SetCellStyleSelectionForeColor(weightCellStyle, GetBlackColor());
@@ -507,7 +507,7 @@ namespace zalnotia
             AddColumnsToCollection(GetDataGridViewColumns(this.levelGrid), new DataGridViewColumn[] { this.levelNameColumn, this.levelValueColumn });
             SetCellStyleAlignment(levelCellStyle, DataGridViewContentAlignment.MiddleLeft);
             SetCellStyleBackColor(levelCellStyle, GetSystemWindowColor());
-            SetCellStyleFont(levelCellStyle, new Font((string)LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
+            SetCellStyleFont(levelCellStyle, new Font(LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
             SetCellStyleForeColor(levelCellStyle, GetBlackColor());
             SetCellStyleSelectionBackColor(levelCellStyle, GetSystemHighlightColor());
             SetCellStyleSelectionForeColor(levelCellStyle, GetBlackColor());
@@ -628,7 +628,7 @@ namespace zalnotia
             SetControlForeColor(this.inputTabs, GetBlackColor());
             SetControlLocation(this.inputTabs, new Point(219, 65));
             SetControlName(this.inputTabs, LookupText(6268));
-            SetTabSelectedFont(this.inputTabs, new Font((string)LookupText(506), 8.25f, FontStyle.Bold));
+            SetTabSelectedFont(this.inputTabs, new Font(LookupText(506), 8.25f, FontStyle.Bold));
             SetSelectedTabIndex(this.inputTabs, 1);
             SetControlSize(this.inputTabs, new Size(545, 612));
             SetTabStripStyle(this.inputTabs, DevComponents.DotNetBar.eTabStripStyle.Metro);
@@ -662,7 +662,7 @@ namespace zalnotia
             SetControlForeColor(this.resultTabs, GetBlackColor());
             SetControlLocation(this.resultTabs, new Point(1, 1));
             SetControlName(this.resultTabs, LookupText(6348));
-            SetTabSelectedFont(this.resultTabs, new Font((string)LookupText(506), 8.25f, FontStyle.Bold));
+            SetTabSelectedFont(this.resultTabs, new Font(LookupText(506), 8.25f, FontStyle.Bold));
             SetSelectedTabIndex(this.resultTabs, 1);
             SetControlSize(this.resultTabs, new Size(543, 582));
             SetTabStripStyle(this.resultTabs, DevComponents.DotNetBar.eTabStripStyle.Metro);
@@ -693,7 +693,7 @@ namespace zalnotia
             SetControlAnchor(this.scoreLabel, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
             SetControlBackColor(this.scoreLabel, MakeColorFromArgb(255, 255, 255));
             SetElementCornerType(GetItemControlBackgroundStyle(this.scoreLabel), DevComponents.DotNetBar.eCornerType.Square);
-            SetControlFont(this.scoreLabel, new Font((string)LookupText(506), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
+            SetControlFont(this.scoreLabel, new Font(LookupText(506), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
             SetControlForeColor(this.scoreLabel, GetBlackColor());
             SetControlLocation(this.scoreLabel, new Point(5, 4));
             SetControlName(this.scoreLabel, LookupText(6406));
@@ -808,7 +808,7 @@ namespace zalnotia
             SetControlAnchor(this.gradeLabel, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
             SetControlBackColor(this.gradeLabel, MakeColorFromArgb(255, 255, 255));
             SetElementCornerType(GetItemControlBackgroundStyle(this.gradeLabel), DevComponents.DotNetBar.eCornerType.Square);
-            SetControlFont(this.gradeLabel, new Font((string)LookupText(506), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
+            SetControlFont(this.gradeLabel, new Font(LookupText(506), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
             SetControlForeColor(this.gradeLabel, GetBlackColor());
             SetControlLocation(this.gradeLabel, new Point(5, 4));
             SetControlName(this.gradeLabel, LookupText(6714));
@@ -877,7 +877,7 @@ namespace zalnotia
             SetControlAnchor(this.graphLabel, AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
             SetControlBackColor(this.graphLabel, MakeColorFromArgb(255, 255, 255));
             SetElementCornerType(GetItemControlBackgroundStyle(this.graphLabel), DevComponents.DotNetBar.eCornerType.Square);
-            SetControlFont(this.graphLabel, new Font((string)LookupText(506), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
+            SetControlFont(this.graphLabel, new Font(LookupText(506), 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
             SetControlForeColor(this.graphLabel, GetBlackColor());
             SetControlLocation(this.graphLabel, new Point(5, 4));
             SetControlName(this.graphLabel, LookupText(6876));
@@ -923,7 +923,7 @@ namespace zalnotia
             AddColumnsToCollection(GetDataGridViewColumns(this.examinerGrid), new DataGridViewColumn[] { this.examinerIndexColumn, this.examinerNameColumn, this.examinerValueColumn });
             SetCellStyleAlignment(examinerCellStyle, DataGridViewContentAlignment.MiddleLeft);
             SetCellStyleBackColor(examinerCellStyle, GetSystemWindowColor());
-            SetCellStyleFont(examinerCellStyle, new Font((string)LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
+            SetCellStyleFont(examinerCellStyle, new Font(LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
             SetCellStyleForeColor(examinerCellStyle, GetBlackColor());
             SetCellStyleSelectionBackColor(examinerCellStyle, GetSystemHighlightColor());
             SetCellStyleSelectionForeColor(examinerCellStyle, GetBlackColor());
@@ -974,7 +974,7 @@ namespace zalnotia
             AddControlToCollection(GetChildControls(this), this.toolbarRightDockSite);
             AddControlToCollection(GetChildControls(this), this.toolbarTopDockSite);
             AddControlToCollection(GetChildControls(this), this.toolbarBottomDockSite);
-            SetControlFont(this, new Font((string)LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
+            SetControlFont(this, new Font(LookupText(506), 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0));
             SetFormIcon(this, (Icon)LookupResource(resources, LookupText(7134)));
             SetControlName2(this, LookupText(7158));
             SetFormStartPosition(this, FormStartPosition.CenterScreen);

@@ -101,7 +101,7 @@ namespace zalnotia
             Color ellipseTextColor = MakeColorFromArgb(0, 0, 0);
             Color ovalTextColor = MakeColorFromArgb(0, 0, 0);
 
-            Font labelFont = new Font((string)LookupText(8950), 10.5f);
+            Font labelFont = new Font(LookupText(8950), 10.5f);
             XmlDocument xmldoc = new XmlDocument();
             try
             {
