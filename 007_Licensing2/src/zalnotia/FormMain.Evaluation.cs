@@ -17,7 +17,7 @@ namespace zalnotia
         /// <param name="testeeId">被测人员ID</param>
         /// <param name="examinerId">评价人ID</param>
         /// <param name="testees">被测人员结果集</param>
-        private void EvaluateTestees(long testeeId, long examinerId, Testee[] testees)
+        private void ShowExaminerScores(long testeeId, long examinerId, Testee[] testees)
         {
             examinerGrid.Rows.Clear();
 
@@ -227,7 +227,7 @@ namespace zalnotia
         /// <summary>
         /// 对选中结果对应的被测人员进行评价
         /// </summary>
-        void RemoveMatchingTestees()
+        void EvaluateSelectedTestee()
         {
             if (criteriaGrid.SelectedRows == null || criteriaGrid.SelectedRows.Count <= 0)
             {

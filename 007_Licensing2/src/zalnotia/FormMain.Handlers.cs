@@ -128,7 +128,7 @@ namespace zalnotia
             evaluationResults = results;
             ShowResults(results);
             ApplyEditingState(true);
-            RemoveMatchingTestees();
+            EvaluateSelectedTestee();
         }
 
         private void HandleWeightCellEdit(object sender, DataGridViewCellEventArgs e)
@@ -177,7 +177,7 @@ namespace zalnotia
             evaluationResults = results;
             ShowResults(results);
             ApplyEditingState(true);
-            RemoveMatchingTestees();
+            EvaluateSelectedTestee();
         }
 
         private void ConfirmClose(object sender, System.Windows.Forms.FormClosingEventArgs e)
@@ -247,7 +247,7 @@ namespace zalnotia
 
         private void ResetCalculation(object sender, DataGridViewCellEventArgs e)
         {
-            RemoveMatchingTestees();
+            EvaluateSelectedTestee();
         }
     }
 }

@@ -100,7 +100,7 @@ namespace zalnotia
             ShowResults(results);
             ShowLevelValues((LevelValue[])GetLevelValues(evaluationModel));
             ShowWeightVectors((WeightVector[])GetWeightVectors(evaluationModel));
-            RemoveMatchingTestees();
+            EvaluateSelectedTestee();
             if (GetStringLength(GetModelXml(evaluationModel)) > 0)
             {
                 resultTab.Visible = true;
@@ -192,7 +192,7 @@ namespace zalnotia
                 projectDataId = (long)GetItemTag(GetSelectedPanelItem(inputPanel));
                 projectDataInfoId = (long)GetItemTag(GetSelectedPanelItem(resultPanel));
 
-                EvaluateTestees(projectDataId, projectDataInfoId, (Testee[])GetTestees(evaluationModel));
+                ShowExaminerScores(projectDataId, projectDataInfoId, (Testee[])GetTestees(evaluationModel));
             }
             catch (Exception ex)
             {
