@@ -185,14 +185,14 @@ namespace zalnotia
         //提交被评对象数据
         private void SubmitTesteeData(object e, EventArgs o)
         {
-            long projectDataId = -1;
-            long projectDataInfoId = -1;
+            long testeeId = -1;
+            long examinerId = -1;
             try
             {
-                projectDataId = (long)GetItemTag(GetSelectedPanelItem(inputPanel));
-                projectDataInfoId = (long)GetItemTag(GetSelectedPanelItem(resultPanel));
+                testeeId = (long)GetItemTag(GetSelectedPanelItem(inputPanel));
+                examinerId = (long)GetItemTag(GetSelectedPanelItem(resultPanel));
 
-                ShowExaminerScores(projectDataId, projectDataInfoId, (Testee[])GetTestees(evaluationModel));
+                ShowExaminerScores(testeeId, examinerId, (Testee[])GetTestees(evaluationModel));
             }
             catch (Exception ex)
             {
@@ -217,9 +217,9 @@ namespace zalnotia
             if (GetSelectedPanelItem(inputPanel) == null)
                 return;
 
-            long projectDataId = (long)GetItemTag(GetSelectedPanelItem(inputPanel));
+            long testeeId = (long)GetItemTag(GetSelectedPanelItem(inputPanel));
 
-            InitExpertList(projectDataId, (Testee[])GetTestees(evaluationModel));
+            InitExpertList(testeeId, (Testee[])GetTestees(evaluationModel));
         }
         #endregion
     }
