@@ -176,7 +176,7 @@ namespace zalnotia
                 SetButtonItemOptionGroup(item, "testee");
                 SetButtonItemAutoCheckOnClick(item, true);
                 SetButtonItemHotTrackingStyle(item, eHotTrackingStyle.Default);
-                AddBaseItemClick(item, new EventHandler(this.LoadTesteeList));
+                AddBaseItemClick(item, new EventHandler(this.LoadExpertList));
                 AddSubItem(GetPanelItems(inputPanel), item);
             }
             RefreshControl(inputPanel);
@@ -199,7 +199,7 @@ namespace zalnotia
                     SetButtonItemOptionGroup(item, "examiner");
                     SetButtonItemAutoCheckOnClick(item, true);
                     SetButtonItemHotTrackingStyle(item, eHotTrackingStyle.Default);
-                    AddBaseItemClick(item, new EventHandler(this.SubmitTesteeData));
+                    AddBaseItemClick(item, new EventHandler(this.ShowSelectedScores));
                     AddSubItem(GetPanelItems(resultPanel), item);
                 }
                 break;

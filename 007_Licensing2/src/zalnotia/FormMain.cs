@@ -183,7 +183,7 @@ namespace zalnotia
         }
 
         //提交被评对象数据
-        private void SubmitTesteeData(object e, EventArgs o)
+        private void ShowSelectedScores(object e, EventArgs o)
         {
             long testeeId = -1;
             long examinerId = -1;
@@ -212,7 +212,7 @@ namespace zalnotia
         }
 
         //加载所选项目的被评对象
-        private void LoadTesteeList(object e, EventArgs o)
+        private void LoadExpertList(object e, EventArgs o)
         {
             if (GetSelectedPanelItem(inputPanel) == null)
                 return;
