@@ -13,7 +13,7 @@ namespace zalnotia
     {
         #region 事件
         //切换主页与计算页的界面
-        private void UpdateControlVisibility(object e, EventArgs o)
+        private void UpdateControlVisibility(object sender, EventArgs e)
         {
             if (metroShell.SelectedTab == mainTab)
             {
@@ -113,7 +113,7 @@ namespace zalnotia
         }
 
         //选择Excel文档导入
-        private void SelectImportFiles(object e, EventArgs o)
+        private void SelectImportFiles(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.DefaultExt = LookupText(1600);
@@ -183,7 +183,7 @@ namespace zalnotia
         }
 
         //提交被评对象数据
-        private void ShowSelectedScores(object e, EventArgs o)
+        private void ShowSelectedScores(object sender, EventArgs e)
         {
             long testeeId = -1;
             long examinerId = -1;
@@ -203,16 +203,16 @@ namespace zalnotia
             }
         }
 
-        private void OnIdleHandler(object e, EventArgs o)
+        private void OnIdleHandler(object sender, EventArgs e)
         {
         }
 
-        private void OnClosingHandler(object e, EventArgs o)
+        private void OnClosingHandler(object sender, EventArgs e)
         {
         }
 
         //加载所选项目的被评对象
-        private void LoadExpertList(object e, EventArgs o)
+        private void LoadExpertList(object sender, EventArgs e)
         {
             if (GetSelectedPanelItem(inputPanel) == null)
                 return;
