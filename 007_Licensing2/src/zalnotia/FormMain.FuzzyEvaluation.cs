@@ -16,14 +16,14 @@ namespace zalnotia
     public partial class FormMain : MetroAppForm
     {
         #region Methods
-        private void RunFuzzyEvaluation(Testee e)
+        private void RunFuzzyEvaluation(Testee testee)
         {
-            string testeeName = (string)GetTesteeName(e);
+            string testeeName = (string)GetTesteeName(testee);
             double testeeScore = -1d;
             double[] membership = null;
             foreach (FCEResult result in evaluationResults)
             {
-                if (GetFceResultId(result) != GetTesteeId(e))
+                if (GetFceResultId(result) != GetTesteeId(testee))
                     continue;
                 testeeScore = GetFceResultValue(result);
                 membership = (double[])GetFceResultEvaVector(result);
@@ -105,7 +105,7 @@ namespace zalnotia
             SetVisualStyleFont(maxLevelStyles.Default, new Font(LookupText(318), 9f, FontStyle.Bold));
             membershipRows.Add(maxLevelRow);
 
-            List<FCEResult> fceResult = evaluationModel.CalcAlternativeScoreForTestee(e);
+            List<FCEResult> fceResult = evaluationModel.CalcAlternativeScoreForTestee(testee);
             CustomCollection<GridElement> scoreRows = (CustomCollection<GridElement>)GetGridContainerRows(scorePanel);
             int rowIndex = 0;
 
@@ -183,7 +183,7 @@ namespace zalnotia
                     {
                         StringBuilder stringBuilder = new StringBuilder();
                         stringBuilder.Append(LookupText(8572));
-                        stringBuilder.Append(TrimString(GetTesteeName(e)));
+                        stringBuilder.Append(TrimString(GetTesteeName(testee)));
                         stringBuilder.Append(LookupText(8620));
                         stringBuilder.Append(sb);
                         string str = stringBuilder.ToString();
@@ -193,7 +193,7 @@ namespace zalnotia
                     {
                         StringBuilder stringBuilder = new StringBuilder();
                         stringBuilder.Append(LookupText(8710));
-                        stringBuilder.Append(TrimString(GetTesteeName(e)));
+                        stringBuilder.Append(TrimString(GetTesteeName(testee)));
                         stringBuilder.Append(LookupText(8796));
                         stringBuilder.Append(sb);
                         string str = stringBuilder.ToString();
