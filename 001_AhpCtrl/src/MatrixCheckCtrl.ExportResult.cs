@@ -377,6 +377,11 @@ namespace AhpCtrl
                     }
                     iexceptNum++;
                     string workSheetName = ToSheetName(exp.ExpertName);
+                    if (wbh.GetSheetIndex(workSheetName) >= 0)
+                    {
+                        // 同名工作表已存在(专家名过滤后相同): 加序号区分
+                        workSheetName = workSheetName.Substring(0, Math.Min(workSheetName.Length, 25)) + "(" + iexceptNum + ")";
+                    }
 
                     sheet = wbh.CreateSheet(workSheetName);
 
