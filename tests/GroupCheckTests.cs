@@ -73,6 +73,7 @@ namespace Tests
                 List<ExceptDataOfMatrixItem> flagged = grid.PrimaryGrid.Rows.Cast<GridRow>().Select(r => (ExceptDataOfMatrixItem)r.Tag).ToList();
                 ExceptDataOfMatrixItem outlier = flagged.Single(d => d.Shape1ID == 11 && d.Shape2ID == 12);
                 Assert.Equal(10, outlier.MaxDiff, 6);
+                Assert.Equal(-1d / 3, outlier.Avg, 6);   // the group mean of 1, 4 and -6
                 Assert.Contains("BigDiff", outlier.ExceptReason);
                 Assert.Contains("InCompatible", outlier.ExceptReason);
                 Assert.Equal(new[] { "expert A", "expert B", "expert C" }, outlier.ItemDatas.Select(i => i.ExpertID));
@@ -223,6 +224,16 @@ namespace Tests
                     ((Expert)doc.Experts[1]).Enable = false;
                     all.OfType<ItemPanel>().Single(p => p.Name == "itemPanelTools").Items.OfType<CheckBoxItem>().Single().Checked = false;
                     Assert.Equal(new[] { "expert A", "expert C" }, experts.Items.Cast<ButtonItem>().Select(b => b.Text));
+
+                    // two inconsistent experts whose names give the same sheet name: each keeps a sheet of its own
+                    ((Expert)doc.Experts[1]).Enable = true;
+                    doc.Experts[2] = new Expert("group 2/expert B", 1, Matrices(5, -5, 5));
+                    model.CalWeighingForSubTree(1, true, false, false, -1L, null, false);
+                    typeof(MatrixCheckCtrl).GetMethod("ExportResult", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(ctrl, new object[] { path, listed });
+                    using (System.IO.FileStream f = System.IO.File.OpenRead(path))
+                        Assert.Equal(new[] { "expert B", "expert B(2)" }, new[] { 1, 2 }.Select(new HSSFWorkbook(f).GetSheetName));
+                    System.IO.File.Delete(path);
                     host.Dispose();
                 }
             }

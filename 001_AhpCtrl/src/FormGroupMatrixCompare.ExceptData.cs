@@ -152,7 +152,7 @@ namespace AhpCtrl
             }
 
             deviation = count > 0 ? Math.Sqrt((double)total / count) : 0d;
-            average = Math.Round(average);
+            average = Math.Round(average, 6);
 
             ////////////////////////////////////////////////////////////////////////////////
             // 无所选异常时不返回数据
