@@ -312,6 +312,13 @@ namespace Tests
                 Assert.Equal("Goal(3)", panel.Items[0].Text);
                 MatrixSliderControl slider = Field<MatrixSliderControl>(ctrl, "matrixSlider");
                 Assert.Single(Field<List<RelativeSliderControl>>(slider, "relatives"));
+
+                // a new list: the first, checked matrix's tip is shown, and an edit of it is kept
+                ctrl.Matrices = new List<WSMatrix> { m1, m2 };
+                Assert.Equal("tip", Field<DevComponents.DotNetBar.Controls.TextBoxX>(ctrl, "txtTips").Text);
+                Field<DevComponents.DotNetBar.Controls.TextBoxX>(ctrl, "txtTips").Text = "new tip";
+                Call(ctrl, "btn_Check_OnClick", panel.Items[1], EventArgs.Empty);
+                Assert.Equal("new tip", m1.Tips);
             }
         }
 

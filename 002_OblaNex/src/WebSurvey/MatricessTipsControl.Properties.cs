@@ -29,12 +29,13 @@ namespace OblaNex.WebSurvey
                 {
                     CreateButtonItem(m);
                 }
-                // The first matrix goes straight to the slider. This setter sets neither currBtn
-                // nor the text box.
+                // The first matrix goes to the slider, and its button and tip become the ones being edited.
                 if (this.matrices.Count > 0)
                 {
                     (this.itemPanel.Items[0] as ButtonItem).Checked = true;
+                    this.currBtn = this.itemPanel.Items[0] as ButtonItem;
                     this.matrixSlider.Matrix = (this.itemPanel.Items[0] as ButtonItem).Tag as WSMatrix;
+                    this.txtTips.Text = (this.currBtn.Tag as WSMatrix).Tips;
                 }
                 this.itemPanel.ResumeLayout(false);
             }

@@ -55,8 +55,7 @@ namespace OblaNex.WebSurvey
         private void btn_Check_OnClick(Object sender, EventArgs e)
         {
             if (sender == null) { return; }
-            // On the first click nothing is saved. An edit is stored only when another button is
-            // clicked.
+            // An edit is stored in the matrix being edited only when a button is clicked.
             if (currBtn != null)
             {
                 (this.currBtn.Tag as WSMatrix).Tips = this.txtTips.Text.Trim();
