@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -68,6 +69,8 @@ namespace Tests
                             this.Data = data.ToString();
                             writer.WriteLine("250 OK");
                         }
+                        else if (cmd.StartsWith("STARTTLS"))
+                            writer.WriteLine("454 TLS not available");
                         else if (cmd.StartsWith("QUIT"))
                         {
                             writer.WriteLine("221 bye");
@@ -86,11 +89,12 @@ namespace Tests
         {
             string model = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".ahpml");
             string zip = Path.Combine(Path.GetTempPath(), "ES_expert A.es");
+            LocalSmtp plain = new LocalSmtp();
             LocalSmtp smtp = new LocalSmtp();
             string server = Consts.SMTPServer;
             int port = Consts.SMTPPort;
             Consts.SMTPServer = "localhost";
-            Consts.SMTPPort = smtp.Port;
+            Consts.SMTPPort = plain.Port;
             try
             {
                 using (global::AhpCtrl.AhpCtrl ctrl = AhpScreensTests.Model())
@@ -111,6 +115,18 @@ namespace Tests
                         Assert.Equal("publisher@survey.example", ((Control)Field(commit, "lbSendtoEmail")).Text);
                         Assert.Equal("yaahp专家数据 —— goal", ((Control)Field(commit, "lbSubject")).Text);
                         ((Control)Field(commit, "tbName")).Text = "expert A";
+                        // SSL by default: a server that offers no secure connection gets no mail
+                        using (AhpScreensTests.MessageBoxes boxes = new AhpScreensTests.MessageBoxes())
+                        {
+                            ((Button)Field(commit, "bnOK")).PerformClick();
+                            Assert.Equal(new[] { "数据发送失败！\n请检查Internet连接！" }, boxes.Texts);
+                        }
+                        Assert.False(commit.IsOK);
+                        Assert.Null(plain.Data);
+
+                        // this local server speaks plain SMTP: the setting turns SSL off for it
+                        Consts.SMTPEnableSsl = false;
+                        Consts.SMTPPort = smtp.Port;
                         using (AhpScreensTests.MessageBoxes boxes = new AhpScreensTests.MessageBoxes())
                         {
                             ((Button)Field(commit, "bnOK")).PerformClick();
@@ -119,8 +135,10 @@ namespace Tests
                         Assert.True(commit.IsOK);
                         Assert.True(File.Exists(model));     // saved again through the host control
                         Assert.Equal("publisher@survey.example", smtp.Recipient);
-                        Assert.Contains("UEsDB", smtp.Data);    // the zip (PK\x03\x04) attached in base64
-                        using (ZipArchive archive = new ZipArchive(File.OpenRead(zip)))
+                        Assert.False(File.Exists(zip));      // the temporary zip is removed once sent
+                        // the zip (PK\x03\x04) attached in base64
+                        string attached = string.Concat(smtp.Data.Substring(smtp.Data.IndexOf("UEsDB")).Split('\n').Select(l => l.Trim()).TakeWhile(l => l.Length > 0 && !l.StartsWith("--")));
+                        using (ZipArchive archive = new ZipArchive(new MemoryStream(Convert.FromBase64String(attached))))
                             Assert.Equal(Path.GetFileName(model), archive.Entries[0].Name);
 
                         // "save as": the zip goes where the save dialog points
@@ -160,6 +178,7 @@ namespace Tests
             {
                 Consts.SMTPServer = server;
                 Consts.SMTPPort = port;
+                Consts.SMTPEnableSsl = true;
                 File.Delete(model);
                 File.Delete(zip);
             }

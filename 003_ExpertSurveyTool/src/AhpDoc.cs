@@ -37,8 +37,11 @@ namespace ExpertSurveyTool
         public static string SMTPServer = System.Configuration.ConfigurationManager.AppSettings["SMTPServer"] ?? "localhost";
         public static int SMTPPort = int.Parse(System.Configuration.ConfigurationManager.AppSettings["SMTPPort"] ?? "25");
         public static string EWEmailAddress = "expert_agent@survey-mail.example";
-        public static string EWLogin = "expert_agent@survey-mail.example";
-        public static string EWPwd = "YOUR_SMTP_PASSWORD";
+        // the mail account's login and password: the settings "SMTPLogin"/"SMTPPassword" (appSettings), no password in the code;
+        // the mail goes over SSL unless the setting "SMTPEnableSsl" is false
+        public static string EWLogin = System.Configuration.ConfigurationManager.AppSettings["SMTPLogin"] ?? "expert_agent@survey-mail.example";
+        public static string EWPwd = System.Configuration.ConfigurationManager.AppSettings["SMTPPassword"] ?? "";
+        public static bool SMTPEnableSsl = bool.Parse(System.Configuration.ConfigurationManager.AppSettings["SMTPEnableSsl"] ?? "true");
         public static string WWW = "http://www.survey-mail.example";
 
         public static string EWUserDir = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData).Trim() + "\\yaahp\\eme\\";

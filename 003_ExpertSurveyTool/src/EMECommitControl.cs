@@ -131,6 +131,7 @@ namespace ExpertSurveyTool
                 MessageBoxEx.Show(this, "数据发送失败！\n请检查Internet连接！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 isOK = false;
             }
+            File.Delete(zipFilePathName);
         }
 
         private void SendMail(string mailto, string mailfrom, string name, string subject, string body, string attachmentFilePathName, string loginname, string pwd)
@@ -157,7 +158,13 @@ namespace ExpertSurveyTool
             smtpclient.Host = Consts.SMTPServer;
             smtpclient.Port = Consts.SMTPPort;
             smtpclient.Credentials = new System.Net.NetworkCredential(loginname.Trim(), pwd.Trim());
-            smtpclient.Send(mail);
+            smtpclient.EnableSsl = Consts.SMTPEnableSsl;
+            using (mail)
+            using (attachment)  // releases the zip file
+            using (smtpclient)
+            {
+                smtpclient.Send(mail);
+            }
         }
 
         private void bnSave_Click(object sender, EventArgs e)
