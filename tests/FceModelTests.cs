@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using FuzzyComprehensiveEvaluation.Model;
 using Xunit;
 
@@ -41,6 +42,22 @@ namespace Tests
             File.Delete(path);
             Assert.Equal(78.0, read.CalcFCE()[0].Result, 6);
             Assert.Equal("T1", read.Testees[0].Name);
+        }
+
+        [Fact]
+        public void MiddleLayersAreAddressedByTheirNumber()
+        {
+            FCEModel model = new FCEModel();
+            AHPWeights weights = new AHPWeights(1);
+            for (int layNo = 1; layNo <= 3; layNo++)
+            {
+                model.AddMiddleLay(layNo);
+                weights.AddMiddleLay(layNo);
+            }
+            model.AddWeightVectorToMiddleLay(3, 31, "C", 0.5);
+            weights.AddWeightVectorToMiddleLay(3, 31, "C", 0.5);
+            Assert.Equal(new[] { 0, 0, 1 }, model.MiddleWeights.Select(m => m.WeightVectors.Length));
+            Assert.Equal(new[] { 0, 0, 1 }, weights.MiddleWeights.Select(m => m.WeightVectors.Length));
         }
     }
 }

@@ -120,7 +120,7 @@ namespace FuzzyComprehensiveEvaluation.Model
         /// <param name="val">权重向量的值</param>
         public void AddWeightVectorToMiddleLay(int layNo, long id, string text, double val)
         {
-            listMiddleWeight[layNo].AddWeightVector(id, text, val);
+            listMiddleWeight.Find(m => m.LayNo == layNo).AddWeightVector(id, text, val);
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace FuzzyComprehensiveEvaluation.Model
         /// <param name="index">权重向量的索引</param>
         public void RemoveWeightVectorByIndexToMiddleLay(int layNo, int index)
         {
-            listMiddleWeight[layNo].RemoveWeightVectorByIndex(index);
+            listMiddleWeight.Find(m => m.LayNo == layNo).RemoveWeightVectorByIndex(index);
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace FuzzyComprehensiveEvaluation.Model
         /// <param name="id">权重向量的id</param>
         public void RemoveWeightVectorByIDToMiddleLay(int layNo, long id)
         {
-            listMiddleWeight[layNo].RemoveWeightVectorByID(id);
+            listMiddleWeight.Find(m => m.LayNo == layNo).RemoveWeightVectorByID(id);
         }
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace FuzzyComprehensiveEvaluation.Model
         /// <param name="layNo">中间层的层号</param>
         public void ClearWeightVectorToMiddleLay(int layNo)
         {
-            listMiddleWeight[layNo].ClearWeightVector();
+            listMiddleWeight.Find(m => m.LayNo == layNo).ClearWeightVector();
         }
 
         /// <summary>

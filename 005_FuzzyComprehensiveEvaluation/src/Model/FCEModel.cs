@@ -87,22 +87,22 @@ namespace FuzzyComprehensiveEvaluation.Model
 
         public void AddWeightVectorToMiddleLay(int layNo, long id, string text, double val)
         {
-            this.middles[layNo].AddWeightVector(id, text, val);
+            this.middles.Find(m => m.LayNo == layNo).AddWeightVector(id, text, val);
         }
 
         public void RemoveWeightVectorByIndexToMiddleLay(int layNo, int index)
         {
-            this.middles[layNo].RemoveWeightVectorByIndex(index);
+            this.middles.Find(m => m.LayNo == layNo).RemoveWeightVectorByIndex(index);
         }
 
         public void RemoveWeightVectorByIDToMiddleLay(int layNo, long id)
         {
-            this.middles[layNo].RemoveWeightVectorByID(id);
+            this.middles.Find(m => m.LayNo == layNo).RemoveWeightVectorByID(id);
         }
 
         public void ClearWeightVectorToMiddleLay(int layNo)
         {
-            this.middles[layNo].ClearWeightVector();
+            this.middles.Find(m => m.LayNo == layNo).ClearWeightVector();
         }
         #endregion
 
