@@ -351,8 +351,8 @@ namespace OblaNex {
             chartCtrl.PrimaryYAxis.GridLineType.ForeColor = Color.LightGray;
             // Only the bar chart gets an explicit X range: from 0 to the largest value plus 0.03,
             // with steps of 0.1. For a largest value of 0.5 that is 0 to 0.53.
-            chartCtrl.PrimaryXAxis.RangeType = ChartAxisRangeType.Set;
             if (chartType == ResultChartType.Bar) {
+                chartCtrl.PrimaryXAxis.RangeType = ChartAxisRangeType.Set;
                 chartCtrl.PrimaryXAxis.Range = new MinMaxInfo(0, this.maxValue + 0.03, 0.1);
             }
             index1 = 0;
